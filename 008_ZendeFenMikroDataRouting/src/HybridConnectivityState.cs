@@ -1,0 +1,1 @@
+namespace ZendeFen.Mikro.Data.Routing;

@@ -1,0 +1,561 @@
+namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
+{
+    public partial class FenveliaAndroidKullaniciDuzenleme : DevExpress.XtraEditors.XtraForm
+    {
+        #region Windows Form Designer generated code
+        private void InitializeComponentPart57()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FenveliaAndroidKullaniciDuzenleme));
+            labelControl985.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl985.Location = new System.Drawing.Point(578, 354);
+            this.labelControl985.Name = "labelControl985";
+            this.labelControl985.Size = new System.Drawing.Size(169, 19);
+            this.labelControl985.TabIndex = 620;
+            this.labelControl985.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl986.Appearance.Options.UseTextOptions = true;
+            this.labelControl986.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl986.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl986.Location = new System.Drawing.Point(578, 327);
+            this.labelControl986.Name = "labelControl986";
+            this.labelControl986.Size = new System.Drawing.Size(169, 19);
+            this.labelControl986.TabIndex = 619;
+            this.labelControl986.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl987.Appearance.Options.UseTextOptions = true;
+            this.labelControl987.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl987.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl987.Location = new System.Drawing.Point(578, 304);
+            this.labelControl987.Name = "labelControl987";
+            this.labelControl987.Size = new System.Drawing.Size(169, 19);
+            this.labelControl987.TabIndex = 618;
+            this.labelControl987.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl1381.Appearance.Options.UseTextOptions = true;
+            this.labelControl1381.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl1381.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1381.Location = new System.Drawing.Point(578, 276);
+            this.labelControl1381.Name = "labelControl1381";
+            this.labelControl1381.Size = new System.Drawing.Size(169, 19);
+            this.labelControl1381.TabIndex = 617;
+            this.labelControl1381.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl1382.Appearance.Options.UseTextOptions = true;
+            this.labelControl1382.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl1382.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1382.Location = new System.Drawing.Point(578, 249);
+            this.labelControl1382.Name = "labelControl1382";
+            this.labelControl1382.Size = new System.Drawing.Size(169, 19);
+            this.labelControl1382.TabIndex = 616;
+            this.labelControl1382.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.AlisFaturasiMaksimumIskontoStoktanOku.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.AlisFaturasiMaksimumIskontoStoktanOku.FormattingEnabled = true;
+            this.AlisFaturasiMaksimumIskontoStoktanOku.Location = new System.Drawing.Point(602, 405);
+            this.AlisFaturasiMaksimumIskontoStoktanOku.Name = "AlisFaturasiMaksimumIskontoStoktanOku";
+            this.AlisFaturasiMaksimumIskontoStoktanOku.Size = new System.Drawing.Size(183, 21);
+            this.AlisFaturasiMaksimumIskontoStoktanOku.TabIndex = 615;
+            this.labelControl1383.Appearance.Options.UseTextOptions = true;
+            this.labelControl1383.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1383.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1383.Location = new System.Drawing.Point(356, 408);
+            this.labelControl1383.Name = "labelControl1383";
+            this.labelControl1383.Size = new System.Drawing.Size(240, 13);
+            this.labelControl1383.TabIndex = 614;
+            this.labelControl1383.Text = "Maksimum iskonto yüzdesini stok kartından oku :";
+            this.labelControl1384.Appearance.Options.UseTextOptions = true;
+            this.labelControl1384.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1384.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1384.Location = new System.Drawing.Point(360, 382);
+            this.labelControl1384.Name = "labelControl1384";
+            this.labelControl1384.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1384.TabIndex = 613;
+            this.labelControl1384.Text = "Maksimum iskonto 6 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Location = new System.Drawing.Point(518, 379);
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Name = "AlisFaturasiMaksimumIskonto6Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto6Yuzdesi.TabIndex = 612;
+            this.labelControl1385.Appearance.Options.UseTextOptions = true;
+            this.labelControl1385.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1385.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1385.Location = new System.Drawing.Point(360, 356);
+            this.labelControl1385.Name = "labelControl1385";
+            this.labelControl1385.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1385.TabIndex = 611;
+            this.labelControl1385.Text = "Maksimum iskonto 5 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Location = new System.Drawing.Point(518, 353);
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Name = "AlisFaturasiMaksimumIskonto5Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto5Yuzdesi.TabIndex = 610;
+            this.labelControl1386.Appearance.Options.UseTextOptions = true;
+            this.labelControl1386.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1386.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1386.Location = new System.Drawing.Point(360, 330);
+            this.labelControl1386.Name = "labelControl1386";
+            this.labelControl1386.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1386.TabIndex = 609;
+            this.labelControl1386.Text = "Maksimum iskonto 4 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Location = new System.Drawing.Point(518, 327);
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Name = "AlisFaturasiMaksimumIskonto4Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto4Yuzdesi.TabIndex = 608;
+            this.labelControl1387.Appearance.Options.UseTextOptions = true;
+            this.labelControl1387.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1387.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1387.Location = new System.Drawing.Point(360, 304);
+            this.labelControl1387.Name = "labelControl1387";
+            this.labelControl1387.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1387.TabIndex = 607;
+            this.labelControl1387.Text = "Maksimum iskonto 3 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Location = new System.Drawing.Point(518, 301);
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Name = "AlisFaturasiMaksimumIskonto3Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto3Yuzdesi.TabIndex = 606;
+            this.labelControl1388.Appearance.Options.UseTextOptions = true;
+            this.labelControl1388.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1388.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1388.Location = new System.Drawing.Point(360, 278);
+            this.labelControl1388.Name = "labelControl1388";
+            this.labelControl1388.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1388.TabIndex = 605;
+            this.labelControl1388.Text = "Maksimum iskonto 2 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Location = new System.Drawing.Point(518, 275);
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Name = "AlisFaturasiMaksimumIskonto2Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto2Yuzdesi.TabIndex = 604;
+            this.labelControl1389.Appearance.Options.UseTextOptions = true;
+            this.labelControl1389.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1389.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1389.Location = new System.Drawing.Point(360, 252);
+            this.labelControl1389.Name = "labelControl1389";
+            this.labelControl1389.Size = new System.Drawing.Size(152, 13);
+            this.labelControl1389.TabIndex = 603;
+            this.labelControl1389.Text = "Maksimum iskonto 1 yüzdesi : ";
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Location = new System.Drawing.Point(518, 249);
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Name = "AlisFaturasiMaksimumIskonto1Yuzdesi";
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Properties.IsFloatValue = false;
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Properties.Mask.EditMask = "N00";
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.Size = new System.Drawing.Size(54, 20);
+            this.AlisFaturasiMaksimumIskonto1Yuzdesi.TabIndex = 602;
+            this.labelControl1390.Appearance.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.labelControl1390.Appearance.Options.UseFont = true;
+            this.labelControl1390.Appearance.Options.UseTextOptions = true;
+            this.labelControl1390.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            labelControl1390.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1390.Location = new System.Drawing.Point(360, 224);
+            this.labelControl1390.Name = "labelControl1390";
+            this.labelControl1390.Size = new System.Drawing.Size(148, 19);
+            this.labelControl1390.TabIndex = 601;
+            this.labelControl1390.Text = "İskonto ayarları";
+            this.AlisFaturasiKaynakDepoDegistirebilir.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.AlisFaturasiKaynakDepoDegistirebilir.Location = new System.Drawing.Point(189, 174);
+            this.AlisFaturasiKaynakDepoDegistirebilir.Name = "AlisFaturasiKaynakDepoDegistirebilir";
+            this.AlisFaturasiKaynakDepoDegistirebilir.Properties.Caption = "Değiştirebilir";
+            this.AlisFaturasiKaynakDepoDegistirebilir.Size = new System.Drawing.Size(88, 20);
+            this.AlisFaturasiKaynakDepoDegistirebilir.TabIndex = 421;
+            this.labelControl1189.Appearance.Options.UseTextOptions = true;
+            this.labelControl1189.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl1189.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1189.Location = new System.Drawing.Point(110, 196);
+            this.labelControl1189.Name = "labelControl1189";
+            this.labelControl1189.Size = new System.Drawing.Size(449, 13);
+            this.labelControl1189.TabIndex = 420;
+            this.labelControl1189.Text = "Farklı kaynak depo no vermek için depo no seçiniz. Sıfır verilmesi durumunda dikk" +
+    "ate alınmaz.";
+            this.labelControl1190.Appearance.Options.UseTextOptions = true;
+            this.labelControl1190.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl1190.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1190.Location = new System.Drawing.Point(17, 173);
+            this.labelControl1190.Name = "labelControl1190";
+            this.labelControl1190.Size = new System.Drawing.Size(87, 13);
+            this.labelControl1190.TabIndex = 419;
+            this.labelControl1190.Text = "Kaynak depo no :";
+            this.AlisFaturasiKaynakDepoNo.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.AlisFaturasiKaynakDepoNo.Location = new System.Drawing.Point(110, 170);
+            this.AlisFaturasiKaynakDepoNo.Name = "AlisFaturasiKaynakDepoNo";
+            this.AlisFaturasiKaynakDepoNo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.AlisFaturasiKaynakDepoNo.Size = new System.Drawing.Size(67, 20);
+            this.AlisFaturasiKaynakDepoNo.TabIndex = 418;
+            this.labelControl982.Appearance.Options.UseTextOptions = true;
+            this.labelControl982.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl982.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl982.Location = new System.Drawing.Point(128, 405);
+            this.labelControl982.Name = "labelControl982";
+            this.labelControl982.Size = new System.Drawing.Size(192, 13);
+            this.labelControl982.TabIndex = 388;
+            this.labelControl982.Text = "Birden fazla seçeneği virgül ile ayırınız";
+            this.EkleyebilecegiSezonKodlariAlisFaturasi.Location = new System.Drawing.Point(128, 379);
+            this.EkleyebilecegiSezonKodlariAlisFaturasi.Name = "EkleyebilecegiSezonKodlariAlisFaturasi";
+            this.EkleyebilecegiSezonKodlariAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiSezonKodlariAlisFaturasi.TabIndex = 382;
+            this.labelControl988.Appearance.Options.UseTextOptions = true;
+            this.labelControl988.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl988.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl988.Location = new System.Drawing.Point(5, 382);
+            this.labelControl988.Name = "labelControl988";
+            this.labelControl988.Size = new System.Drawing.Size(117, 13);
+            this.labelControl988.TabIndex = 381;
+            this.labelControl988.Text = "Sezon kodları :";
+            this.EkleyebilecegiKategorilerAlisFaturasi.Location = new System.Drawing.Point(128, 353);
+            this.EkleyebilecegiKategorilerAlisFaturasi.Name = "EkleyebilecegiKategorilerAlisFaturasi";
+            this.EkleyebilecegiKategorilerAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiKategorilerAlisFaturasi.TabIndex = 380;
+            this.labelControl989.Appearance.Options.UseTextOptions = true;
+            this.labelControl989.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl989.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl989.Location = new System.Drawing.Point(5, 356);
+            this.labelControl989.Name = "labelControl989";
+            this.labelControl989.Size = new System.Drawing.Size(117, 13);
+            this.labelControl989.TabIndex = 379;
+            this.labelControl989.Text = "Kategori kodları :";
+            this.labelControl990.Appearance.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.labelControl990.Appearance.Options.UseFont = true;
+            this.labelControl990.Appearance.Options.UseTextOptions = true;
+            this.labelControl990.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            labelControl990.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl990.Location = new System.Drawing.Point(33, 224);
+            this.labelControl990.Name = "labelControl990";
+            this.labelControl990.Size = new System.Drawing.Size(194, 19);
+            this.labelControl990.TabIndex = 378;
+            this.labelControl990.Text = "Ekleyebileceği stok grupları";
+            this.EkleyebilecegiReyonlarAlisFaturasi.Location = new System.Drawing.Point(128, 301);
+            this.EkleyebilecegiReyonlarAlisFaturasi.Name = "EkleyebilecegiReyonlarAlisFaturasi";
+            this.EkleyebilecegiReyonlarAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiReyonlarAlisFaturasi.TabIndex = 375;
+            this.labelControl991.Appearance.Options.UseTextOptions = true;
+            this.labelControl991.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl991.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl991.Location = new System.Drawing.Point(5, 304);
+            this.labelControl991.Name = "labelControl991";
+            this.labelControl991.Size = new System.Drawing.Size(117, 13);
+            this.labelControl991.TabIndex = 376;
+            this.labelControl991.Text = "Reyon kodları :";
+            this.EkleyebilecegiMarkalarAlisFaturasi.Location = new System.Drawing.Point(128, 327);
+            this.EkleyebilecegiMarkalarAlisFaturasi.Name = "EkleyebilecegiMarkalarAlisFaturasi";
+            this.EkleyebilecegiMarkalarAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiMarkalarAlisFaturasi.TabIndex = 377;
+            this.labelControl992.Appearance.Options.UseTextOptions = true;
+            this.labelControl992.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl992.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl992.Location = new System.Drawing.Point(5, 330);
+            this.labelControl992.Name = "labelControl992";
+            this.labelControl992.Size = new System.Drawing.Size(117, 13);
+            this.labelControl992.TabIndex = 374;
+            this.labelControl992.Text = "Marka kodları :";
+            this.EkleyebilecegiUreticilerAlisFaturasi.Location = new System.Drawing.Point(128, 275);
+            this.EkleyebilecegiUreticilerAlisFaturasi.Name = "EkleyebilecegiUreticilerAlisFaturasi";
+            this.EkleyebilecegiUreticilerAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiUreticilerAlisFaturasi.TabIndex = 373;
+            this.labelControl993.Appearance.Options.UseTextOptions = true;
+            this.labelControl993.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl993.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl993.Location = new System.Drawing.Point(5, 278);
+            this.labelControl993.Name = "labelControl993";
+            this.labelControl993.Size = new System.Drawing.Size(117, 13);
+            this.labelControl993.TabIndex = 372;
+            this.labelControl993.Text = "Üretici kodları :";
+            this.EkleyebilecegiAnaGruplarAlisFaturasi.Location = new System.Drawing.Point(128, 249);
+            this.EkleyebilecegiAnaGruplarAlisFaturasi.Name = "EkleyebilecegiAnaGruplarAlisFaturasi";
+            this.EkleyebilecegiAnaGruplarAlisFaturasi.Size = new System.Drawing.Size(192, 20);
+            this.EkleyebilecegiAnaGruplarAlisFaturasi.TabIndex = 371;
+            this.labelControl994.Appearance.Options.UseTextOptions = true;
+            this.labelControl994.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl994.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl994.Location = new System.Drawing.Point(5, 252);
+            this.labelControl994.Name = "labelControl994";
+            this.labelControl994.Size = new System.Drawing.Size(117, 13);
+            this.labelControl994.TabIndex = 370;
+            this.labelControl994.Text = "Ana grup kodları";
+            this.labelControl798.Appearance.Options.UseTextOptions = true;
+            this.labelControl798.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl798.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl798.Location = new System.Drawing.Point(460, 512);
+            this.labelControl798.Name = "labelControl798";
+            this.labelControl798.Size = new System.Drawing.Size(192, 13);
+            this.labelControl798.TabIndex = 311;
+            this.labelControl798.Text = "Birden fazla seçeneği virgül ile ayırınız";
+            this.labelControl802.Appearance.Options.UseTextOptions = true;
+            this.labelControl802.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl802.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl802.Location = new System.Drawing.Point(233, 590);
+            this.labelControl802.Name = "labelControl802";
+            this.labelControl802.Size = new System.Drawing.Size(459, 13);
+            this.labelControl802.TabIndex = 310;
+            this.labelControl802.Text = "Bazı yazıcıların buffer\'ı küçük olduğundan bekleme süresini arttırmak gerekebilir" +
+    ". 1000=1 saniye";
+            this.labelControl803.Appearance.Options.UseTextOptions = true;
+            this.labelControl803.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl803.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl803.Location = new System.Drawing.Point(4, 590);
+            this.labelControl803.Name = "labelControl803";
+            this.labelControl803.Size = new System.Drawing.Size(150, 13);
+            this.labelControl803.TabIndex = 309;
+            this.labelControl803.Text = "Satırlar arası bekleme süresi :";
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.EditValue = new decimal(new int[] {
+            0,
+            0,
+            0,
+            0});
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.Location = new System.Drawing.Point(160, 586);
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.Name = "YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi";
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.Size = new System.Drawing.Size(67, 20);
+            this.YazdirmaAlisFaturasiSatirlarArasiBeklemeSuresi.TabIndex = 308;
+            this.YazdirmaAlisFaturasiBluetoothAygitIsmi.Location = new System.Drawing.Point(160, 535);
+            this.YazdirmaAlisFaturasiBluetoothAygitIsmi.Name = "YazdirmaAlisFaturasiBluetoothAygitIsmi";
+            this.YazdirmaAlisFaturasiBluetoothAygitIsmi.Size = new System.Drawing.Size(294, 20);
+            this.YazdirmaAlisFaturasiBluetoothAygitIsmi.TabIndex = 305;
+            this.labelControl805.Appearance.Options.UseTextOptions = true;
+            this.labelControl805.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl805.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl805.Location = new System.Drawing.Point(11, 537);
+            this.labelControl805.Name = "labelControl805";
+            this.labelControl805.Size = new System.Drawing.Size(143, 13);
+            this.labelControl805.TabIndex = 304;
+            this.labelControl805.Text = "Bluetooth Aygıt İsmi :";
+            this.labelControl806.Appearance.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.labelControl806.Appearance.Options.UseFont = true;
+            this.labelControl806.Appearance.Options.UseTextOptions = true;
+            this.labelControl806.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            labelControl806.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl806.Location = new System.Drawing.Point(19, 481);
+            this.labelControl806.Name = "labelControl806";
+            this.labelControl806.Size = new System.Drawing.Size(192, 19);
+            this.labelControl806.TabIndex = 303;
+            this.labelControl806.Text = "Yazdırma ayarları";
+            this.YazdirmaAlisFaturasiSablonAdi.Location = new System.Drawing.Point(160, 509);
+            this.YazdirmaAlisFaturasiSablonAdi.Name = "YazdirmaAlisFaturasiSablonAdi";
+            this.YazdirmaAlisFaturasiSablonAdi.Size = new System.Drawing.Size(294, 20);
+            this.YazdirmaAlisFaturasiSablonAdi.TabIndex = 302;
+            this.labelControl807.Appearance.Options.UseTextOptions = true;
+            this.labelControl807.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl807.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl807.Location = new System.Drawing.Point(11, 511);
+            this.labelControl807.Name = "labelControl807";
+            this.labelControl807.Size = new System.Drawing.Size(143, 13);
+            this.labelControl807.TabIndex = 301;
+            this.labelControl807.Text = "Şablon adı :";
+            this.YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir.Location = new System.Drawing.Point(160, 561);
+            this.YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir.Name = "YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir";
+            this.YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir.Properties.Caption = "Sadece aktarılmış evraklar yazdırılabilir";
+            this.YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir.Size = new System.Drawing.Size(222, 20);
+            this.YazdirmaAlisFaturasiSadeceAktarilanlariYazdirabilir.TabIndex = 300;
+            this.AlisFaturasindaOtomatikIadeYap.Location = new System.Drawing.Point(17, 117);
+            this.AlisFaturasindaOtomatikIadeYap.Name = "AlisFaturasindaOtomatikIadeYap";
+            this.AlisFaturasindaOtomatikIadeYap.Properties.Caption = "Otomatik iade evrağı yap";
+            this.AlisFaturasindaOtomatikIadeYap.Size = new System.Drawing.Size(156, 20);
+            this.AlisFaturasindaOtomatikIadeYap.TabIndex = 299;
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.Location = new System.Drawing.Point(17, 92);
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.Name = "SiparisKarsilamaDisindaAlisFaturasiGirilemez";
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.Properties.Caption = "Sipariş karşılama dışında alış faturası girilemez";
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.Size = new System.Drawing.Size(261, 20);
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.TabIndex = 298;
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ParametreTextEdit_KeyDown);
+            this.SiparisKarsilamaDisindaAlisFaturasiGirilemez.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ParametreCheckEditMouseClick);
+            this.labelControl373.Appearance.Options.UseTextOptions = true;
+            this.labelControl373.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.labelControl373.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            labelControl373.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.labelControl373.Location = new System.Drawing.Point(160, 36);
+            this.labelControl373.Name = "labelControl373";
+            this.labelControl373.Size = new System.Drawing.Size(568, 39);
+            this.labelControl373.TabIndex = 269;
+            this.labelControl373.Text = resources.GetString("labelControl373.Text");
+            this.EvrakSeri_AlisFaturasi.Location = new System.Drawing.Point(87, 36);
+            this.EvrakSeri_AlisFaturasi.Name = "EvrakSeri_AlisFaturasi";
+            this.EvrakSeri_AlisFaturasi.Properties.MaxLength = 100;
+            this.EvrakSeri_AlisFaturasi.Size = new System.Drawing.Size(67, 20);
+            this.EvrakSeri_AlisFaturasi.TabIndex = 181;
+            this.EvrakSeri_AlisFaturasi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ParametreTextEdit_KeyDown);
+            this.EvrakSeri_AlisFaturasi.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ParametreCheckEditMouseClick);
+            this.labelControl20.Appearance.Options.UseTextOptions = true;
+            this.labelControl20.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            labelControl20.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl20.Location = new System.Drawing.Point(17, 39);
+            this.labelControl20.Name = "labelControl20";
+            this.labelControl20.Size = new System.Drawing.Size(64, 13);
+            this.labelControl20.TabIndex = 180;
+            this.labelControl20.Text = "Evrak seri :";
+            this.Goster_AnaMenu_Alis_Faturasi.Location = new System.Drawing.Point(17, 14);
+            this.Goster_AnaMenu_Alis_Faturasi.Name = "Goster_AnaMenu_Alis_Faturasi";
+            this.Goster_AnaMenu_Alis_Faturasi.Properties.Caption = "Alış faturası girebilir";
+            this.Goster_AnaMenu_Alis_Faturasi.Size = new System.Drawing.Size(205, 20);
+            this.Goster_AnaMenu_Alis_Faturasi.TabIndex = 179;
+            this.Goster_AnaMenu_Alis_Faturasi.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ParametreTextEdit_KeyDown);
+            this.Goster_AnaMenu_Alis_Faturasi.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ParametreCheckEditMouseClick);
+            this.CariKilitliIseFaturaAlma.Location = new System.Drawing.Point(17, 142);
+            this.CariKilitliIseFaturaAlma.Name = "CariKilitliIseFaturaAlma";
+            this.CariKilitliIseFaturaAlma.Properties.Caption = "Cari kilitli ise fatura alma";
+            this.CariKilitliIseFaturaAlma.Size = new System.Drawing.Size(170, 20);
+            this.CariKilitliIseFaturaAlma.TabIndex = 178;
+            this.CariKilitliIseFaturaAlma.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ParametreTextEdit_KeyDown);
+            this.CariKilitliIseFaturaAlma.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ParametreCheckEditMouseClick);
+            this.xtraTabPage53.AutoScroll = true;
+            this.xtraTabPage53.AutoScrollMargin = new System.Drawing.Size(0, 50);
+            this.xtraTabPage53.AutoScrollMinSize = new System.Drawing.Size(0, 50);
+            this.xtraTabPage53.Controls.Add(this.labelControl996);
+            this.xtraTabPage53.Controls.Add(this.labelControl997);
+            this.xtraTabPage53.Controls.Add(this.labelControl998);
+            this.xtraTabPage53.Controls.Add(this.labelControl999);
+            this.xtraTabPage53.Controls.Add(this.labelControl1000);
+            this.xtraTabPage53.Controls.Add(this.labelControl1411);
+            this.xtraTabPage53.Controls.Add(this.labelControl1412);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskontoStoktanOku);
+            this.xtraTabPage53.Controls.Add(this.labelControl1413);
+            this.xtraTabPage53.Controls.Add(this.labelControl1414);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto6Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1415);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto5Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1416);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto4Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1417);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto3Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1418);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto2Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1419);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiMaksimumIskonto1Yuzdesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1420);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiKaynakDepoDegistirebilir);
+            this.xtraTabPage53.Controls.Add(this.labelControl1183);
+            this.xtraTabPage53.Controls.Add(this.labelControl1184);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiKaynakDepoNo);
+            this.xtraTabPage53.Controls.Add(this.labelControl1120);
+            this.xtraTabPage53.Controls.Add(this.labelControl1119);
+            this.xtraTabPage53.Controls.Add(this.labelControl1118);
+            this.xtraTabPage53.Controls.Add(this.labelControl1162);
+            this.xtraTabPage53.Controls.Add(this.labelControl1163);
+            this.xtraTabPage53.Controls.Add(this.labelControl1165);
+            this.xtraTabPage53.Controls.Add(this.labelControl1166);
+            this.xtraTabPage53.Controls.Add(this.tableLayoutPanel14);
+            this.xtraTabPage53.Controls.Add(this.AlisIrsaliyesiEvrakBazliAlanOzellikleriniKullan);
+            this.xtraTabPage53.Controls.Add(this.labelControl995);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiSezonKodlariAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1001);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiKategorilerAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1002);
+            this.xtraTabPage53.Controls.Add(this.labelControl1003);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiReyonlarAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1004);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiMarkalarAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1005);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiUreticilerAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1006);
+            this.xtraTabPage53.Controls.Add(this.EkleyebilecegiAnaGruplarAlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl1007);
+            this.xtraTabPage53.Controls.Add(this.labelControl804);
+            this.xtraTabPage53.Controls.Add(this.labelControl808);
+            this.xtraTabPage53.Controls.Add(this.labelControl809);
+            this.xtraTabPage53.Controls.Add(this.YazdirmaAlisIrsaliyesiSatirlarArasiBeklemeSuresi);
+            this.xtraTabPage53.Controls.Add(this.YazdirmaAlisIrsaliyesiBluetoothAygitIsmi);
+            this.xtraTabPage53.Controls.Add(this.labelControl810);
+            this.xtraTabPage53.Controls.Add(this.labelControl811);
+            this.xtraTabPage53.Controls.Add(this.YazdirmaAlisIrsaliyesiSablonAdi);
+            this.xtraTabPage53.Controls.Add(this.labelControl812);
+            this.xtraTabPage53.Controls.Add(this.YazdirmaAlisIrsaliyesiSadeceAktarilanlariYazdirabilir);
+            this.xtraTabPage53.Controls.Add(this.SiparisKarsilamaDisindaAlisIrsaliyesiGirilemez);
+            this.xtraTabPage53.Controls.Add(this.labelControl374);
+            this.xtraTabPage53.Controls.Add(this.EvrakSeri_AlisIrsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.labelControl24);
+            this.xtraTabPage53.Controls.Add(this.Goster_AnaMenu_Alis_Irsaliyesi);
+            this.xtraTabPage53.Controls.Add(this.CariKilitliIseIrsaliyeAlma);
+            this.xtraTabPage53.Name = "xtraTabPage53";
+            this.xtraTabPage53.Size = new System.Drawing.Size(818, 622);
+            this.xtraTabPage53.Text = "Alış irsaliyesi";
+            this.labelControl996.Appearance.Options.UseTextOptions = true;
+            this.labelControl996.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl996.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl996.Location = new System.Drawing.Point(366, 372);
+            this.labelControl996.Name = "labelControl996";
+            this.labelControl996.Size = new System.Drawing.Size(427, 35);
+            this.labelControl996.TabIndex = 644;
+            this.labelControl996.Text = "Stok kartında seçilen alana 20,10,0,0,0,0 şeklinde altı iskonto için değer giril" +
+    "mesi gerekir.\r\nFormata uygun değer girilmediği taktirde üstteki değerler kullan" +
+    "ılır.";
+            this.labelControl997.Appearance.Options.UseTextOptions = true;
+            this.labelControl997.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl997.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl997.Location = new System.Drawing.Point(574, 324);
+            this.labelControl997.Name = "labelControl997";
+            this.labelControl997.Size = new System.Drawing.Size(169, 19);
+            this.labelControl997.TabIndex = 643;
+            this.labelControl997.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl998.Appearance.Options.UseTextOptions = true;
+            this.labelControl998.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl998.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl998.Location = new System.Drawing.Point(574, 299);
+            this.labelControl998.Name = "labelControl998";
+            this.labelControl998.Size = new System.Drawing.Size(169, 19);
+            this.labelControl998.TabIndex = 642;
+            this.labelControl998.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl999.Appearance.Options.UseTextOptions = true;
+            this.labelControl999.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl999.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl999.Location = new System.Drawing.Point(574, 272);
+            this.labelControl999.Name = "labelControl999";
+            this.labelControl999.Size = new System.Drawing.Size(169, 19);
+            this.labelControl999.TabIndex = 641;
+            this.labelControl999.Text = "Sıfır verilirse ekranda gösterilmez.";
+            this.labelControl1000.Appearance.Options.UseTextOptions = true;
+            this.labelControl1000.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            labelControl1000.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1000.Location = new System.Drawing.Point(574, 249);
+            this.labelControl1000.Name = "labelControl1000";
+            this.labelControl1000.Size = new System.Drawing.Size(169, 19);
+            this.labelControl1000.TabIndex = 640;
+        }
+        #endregion
+    }
+}

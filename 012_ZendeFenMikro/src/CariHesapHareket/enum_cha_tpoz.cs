@@ -1,0 +1,9 @@
+namespace ZendeFen.Mikro.CariHesapHareket;
+/// <summary>
+/// Acik is 0 and Kapali is 1, and default(enum_cha_tpoz) is Acik.
+/// </summary>
+public enum enum_cha_tpoz
+{ 
+    Acik,
+    Kapali,
+}

@@ -1,0 +1,18 @@
+namespace ZendeFen.Mikro.Evraklar;
+/// <summary>
+/// Yok is zero, so a default value means no error; append new members at the end.
+/// </summary>
+public enum enum_AlinanTeklifGirisHatasi
+{
+    Yok = 0,
+    EvrakTipi,
+    TanimYok,
+    SatirYok,
+    TeklifBagli,
+    Dovizli,
+    StokDisi,
+    Varyantli,
+    Fiyatsiz,
+    IskontoTuruKarisik,
+    DesteklenmeyenSatir
+}

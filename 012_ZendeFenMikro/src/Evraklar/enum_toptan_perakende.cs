@@ -1,0 +1,11 @@
+namespace ZendeFen.Mikro.Evraklar
+{
+    /// <summary>
+    /// Toptan is zero and is the default.
+    /// </summary>
+    public enum enum_toptan_perakende
+    {
+        Toptan,
+        Perakende
+    }
+}

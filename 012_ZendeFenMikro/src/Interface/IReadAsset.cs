@@ -1,0 +1,13 @@
+using System.IO;
+
+
+namespace ZendeFen.Mikro.Interface
+{
+    /// <summary>
+    /// Reads a bundled asset as a stream.
+    /// </summary>
+    public interface IReadAsset
+    {
+        Stream ReadStreamFromAsset(string filename);
+    }
+}

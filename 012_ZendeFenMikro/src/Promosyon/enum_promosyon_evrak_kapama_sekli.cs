@@ -1,0 +1,14 @@
+namespace ZendeFen.Mikro.Promosyon
+{
+    /// <summary>
+    /// hepsi is zero and means all closing types.
+    /// </summary>
+    public enum enum_promosyon_evrak_kapama_sekli
+    {
+        hepsi,
+        acik,
+        kasaveyabankadan,
+        kasadan,
+        bankadan
+    }
+}

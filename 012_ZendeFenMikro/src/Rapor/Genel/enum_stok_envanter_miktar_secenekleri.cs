@@ -1,0 +1,13 @@
+namespace ZendeFen.Mikro.Rapor.Genel
+{
+    /// <summary>
+    /// Gosterme is zero and hides the column.
+    /// </summary>
+    public enum enum_stok_envanter_miktar_secenekleri
+    {
+        Gosterme,
+        MiktarBirim1,
+        MiktarBirim2,
+        MiktarBirim3
+    }
+}
