@@ -1,7 +1,6 @@
 using System.IO;
 using System.Threading.Tasks;
 using DevExpress.Maui.Core;
-using DevExpress.Maui.Mvvm;
 using Microsoft.Maui.Storage;
 
 namespace DevExpress.Maui.Core {

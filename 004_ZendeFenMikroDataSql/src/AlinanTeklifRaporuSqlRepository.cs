@@ -1,5 +1,4 @@
 using ZendeFen.Data.Abstract;
-using ZendeFen.Data.Sql;
 using ZendeFen.Mikro.Teklif;
 
 namespace ZendeFen.Mikro.Data.Sql;

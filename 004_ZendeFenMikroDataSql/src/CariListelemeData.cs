@@ -32,6 +32,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 using (SqlCommand cmd = openedconnection.CreateCommand())
                 {
                     cmd.CommandText = CariListelemeSorgulari.SunucuMetni(istek, efaturaKolonuVar, baglantiTipiVar, unvan2Ile);
+                    CariListelemeSorgulari.ParametreleriEkle(cmd.Parameters, istek);
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
                         while (reader.Read())

@@ -30,6 +30,7 @@ namespace ZendeFen.Mikro.Data.Sql
                     .Kur(istek, guid)
                     .MssqlCevir();
                 cmd.Parameters.AddWithValue("@cha_evrak_tip", istek.EvrakTip);
+                GenelEvrakListesiSorgulari.ParametreleriEkle(cmd.Parameters, istek);
                 // The account parameter is bound only when an account code is given, so the built
                 // query must reference @cari_kodu under the same condition.
                 if ((istek.CariKodu ?? "") != "")

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using ZendeFen.Core.Listeler;
-using ZendeFen.Mikro.AppCore.Abstract;
 using ZendeFen.Mikro.BarkodOkuma;
 using ZendeFen.Mikro.Barkodlar;
 using ZendeFen.Mikro.BedenHareketleri;

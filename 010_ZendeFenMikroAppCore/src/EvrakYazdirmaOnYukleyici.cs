@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using ZendeFen.Core.AppBase;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesaplar.CariPersoneller;
 using ZendeFen.Mikro.CariHesapHareket;

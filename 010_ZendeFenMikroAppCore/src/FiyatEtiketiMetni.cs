@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using ZendeFen.Core.Tarih;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.StokHareket;
 using ZendeFen.Mikro.Stoklar;

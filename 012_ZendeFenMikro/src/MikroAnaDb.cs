@@ -1,4 +1,3 @@
-using System.Collections.Frozen;
 using System.Text.RegularExpressions;
 
 namespace ZendeFen.Mikro;
@@ -24,8 +23,8 @@ public static partial class MikroAnaDb
 
     /// FROM/JOIN sonrasında yazılan hedef tabloların hepsi çıplak ve bu küme içindeyse true.
     /// Şema önekli / `[db].[dbo]` yazılanlar false döner.
-    [GeneratedRegex(@"\b(FROM|JOIN)\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase)]
-    private static partial Regex TabloBelirteci();
+    private static readonly Regex _tabloBelirteci = new Regex(@"\b(FROM|JOIN)\s+([\w\.\[\]]+)", RegexOptions.IgnoreCase);
+    private static Regex TabloBelirteci() => _tabloBelirteci;
 
     /// <summary>
     /// True only when every FROM/JOIN target is one of Tablolar. Empty input or a query with no
@@ -39,13 +38,13 @@ public static partial class MikroAnaDb
         foreach (Match m in hits)
         {
             var hedef = m.Groups[2].Value;
-            if (hedef.Contains('.')) return false;
+            if (hedef.Contains(".")) return false;
             // Brackets are stripped so that "[KUR_ISIMLERI]" matches.
             if (!Tablolar.Contains(hedef.Trim('[',']'))) return false;
         }
         return true;
     }
 
-    public static readonly IReadOnlySet<string> Tablolar =
+    public static readonly ISet<string> Tablolar =
         new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "DOVIZ_KURLARI", "KUR_ISIMLERI", "YEREL_BANKA_KODLARI" };
 }

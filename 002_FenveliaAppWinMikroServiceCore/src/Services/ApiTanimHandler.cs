@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Fenvelia.App.Win.MikroService.Core.Helpers;
-using Fenvelia.Core.Listeler;
 using ZendeFen.Core.Listeler;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Enumler;

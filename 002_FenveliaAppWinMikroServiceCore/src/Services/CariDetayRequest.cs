@@ -1,6 +1,4 @@
-using Fenvelia.App.Win.Class;
 using ZendeFen.Mikro.Data;
-using ZendeFen.Mikro.Services.Core;
 
 namespace Fenvelia.App.Win.MikroService.Core.Services
 {

@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.Services;

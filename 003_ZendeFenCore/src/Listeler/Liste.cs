@@ -5,7 +5,9 @@ namespace ZendeFen.Core.Listeler
 {
     public enum enum_VeriKaynagiIsareti
     {
-        Yok, Sunucu, Yerel, KaynakYok
+        Yok, Sunucu, Yerel, KaynakYok,
+        Bilinmiyor, OzetTablo, TamTablo,
+        NONE = Yok
     }
 
     /// <summary>

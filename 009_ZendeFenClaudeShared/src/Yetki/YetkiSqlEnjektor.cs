@@ -42,8 +42,8 @@ namespace ZendeFen.Claude.Shared.Yetki
                     // Every occurrence is replaced. Equal parameter keys from later dimensions
                     // overwrite earlier ones.
                     localSql = localSql.Replace(sentinel, $"({kural.Sql})");
-                    foreach (var (key, value) in kural.Parametreler)
-                        ekler[key] = value;
+                    foreach (var kv in kural.Parametreler)
+                        ekler[kv.Key] = kv.Value;
                 }
             }
 

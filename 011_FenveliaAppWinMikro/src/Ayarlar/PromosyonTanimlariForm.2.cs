@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using ZendeFen.Core;
 using ZendeFen.Mikro.ParametreTanimlari;
 using System.Windows.Forms;

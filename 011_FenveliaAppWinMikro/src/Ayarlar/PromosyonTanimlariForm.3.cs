@@ -7,13 +7,6 @@ using ZendeFen.Data.Abstract;
 using DevExpress.XtraEditors.Repository;
 
 using ZendeFen.Core.Data.Sql;
-using ZendeFen.Core.Extensions.ControlMethods;
-using ZendeFen.Core.Extensions.ListMethods;
-using ZendeFen.Mikro.AppCore.ComponentMethods;
-using ZendeFen.Mikro.Sys;
-using ZendeFen.Mikro.Contract.Win;
-using DevExpress.XtraReports.Scripting;
-using ZendeFen.Mikro.ParametreTanimlari.Ayarlar;
 
 #endregion
 

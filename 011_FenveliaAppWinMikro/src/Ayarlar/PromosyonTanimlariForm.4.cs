@@ -3,7 +3,6 @@
 
 #region USINGS
 using ZendeFen.Core;
-using ZendeFen.Core.UI.DevExpress;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.ParametreTanimlari;
 using System;

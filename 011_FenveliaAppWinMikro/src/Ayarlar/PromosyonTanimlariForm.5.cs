@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using ZendeFen.Core.Sistem;
-using ZendeFen.Mikro.AppCore.Sistem.GenelAyarlar;
-using ZendeFen.Mikro.AppCore.Sistem.PromosyonYonetimi;
 using ZendeFen.Mikro.ParametreTanimlari;
 using ZendeFen.Mikro.Promosyon;
-using ZendeFen.Mikro.SistemYonetimi;
-using ZendeFen.Mikro.Tablolar;
 
 namespace Fenvelia.App.Win.Mikro.Ayarlar;
 

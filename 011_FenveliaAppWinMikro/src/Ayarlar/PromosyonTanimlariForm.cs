@@ -1,17 +1,7 @@
 using DevExpress.XtraEditors;
-using Fenvelia.App.Win.Mikro.ReportEngine;
-using ZendeFen.Core.AraYuz.Windows.UserControl;
-using ZendeFen.Core.Cekirdek;
-using ZendeFen.Data.Cekirdek.ORM;
-using ZendeFen.Data.Cekirdek.Sql;
-using ZendeFen.Data.Cekirdek.Sql.Sorgu;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.AppCore;
-using ZendeFen.Mikro.AppCore.Enums;
-using ZendeFen.Mikro.Database.Cekirdek;
 using ZendeFen.Mikro.Promosyon;
-using ZendeFen.Mikro.Stok;
-using ZendeFen.Mikro.VTKatmani;
 
 namespace Fenvelia.App.Win.Mikro.Ayarlar
 {

@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
-using Fenvelia.App.Win.Mikro.FenveliaAndroid.Objects;
 using IxmeTro.Win.Form;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
-using ZendeFen.Mikro.AppCore.Uygulama;
-using ZendeFen.Mikro.Services.Form;
 using Microsoft.Extensions.DependencyInjection;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,17 +1,11 @@
-using DevExpress.Mvvm.Native;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Data.Sql;
-using ZendeFen.Mikro.LocalSettingsManagement;
 using Microsoft.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
@@ -19,10 +13,7 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.ExceptionServices;
 using System.Security.Policy;
-using ZendeFen.Mikro.Services.Concrete;
 using ZendeFen.Core;
-using fastJSON;
-using JetBrains.Annotations;
 
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid

@@ -1,6 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid{

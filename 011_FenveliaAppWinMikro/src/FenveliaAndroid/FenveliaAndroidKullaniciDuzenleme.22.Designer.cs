@@ -3,15 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraPrinting.Native;
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 {
     public partial class FenveliaAndroidKullaniciDuzenleme : DevExpress.XtraEditors.XtraForm

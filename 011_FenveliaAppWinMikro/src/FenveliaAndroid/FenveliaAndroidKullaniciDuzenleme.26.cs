@@ -6,10 +6,8 @@ using ZendeFen.Core.Utility;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ZendeFen.Core.FileSystem;
 using static Fenvelia.App.Win.Mikro.FenveliaAndroid.FenveliaAndroidAnaMenu;
 using ZendeFen.Core;
-using ZendeFen.Core.Enums;
 using static Fenvelia.Web.DLL.Class.FenveliaAndroidAkademi;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid

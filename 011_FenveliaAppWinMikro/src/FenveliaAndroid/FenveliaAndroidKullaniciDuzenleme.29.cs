@@ -1,11 +1,4 @@
 using DevExpress.XtraEditors;
-using IxmeTro.Controllers.EvrakYazdirma;
-using IxmeTro.Enums;
-using IxmeTro.Model;
-using IxmeTro.Qfiles;
-using IxmeTro.Tables;
-using PrilaLin.App_Kod.Helpers;
-using fastJSON;
 using ZendeFen.Core.Data.Sql;
 using System.Collections.Generic;
 using System.Net.Mail;

@@ -5,16 +5,11 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using fastJSON;
 using ZendeFen.Core;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro.Data.Sql;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Extensions;
 using IxmeTro.Win.Form;
 
 

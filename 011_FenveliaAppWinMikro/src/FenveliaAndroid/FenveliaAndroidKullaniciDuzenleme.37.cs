@@ -1,4 +1,3 @@
-using DevExpress.Utils.Extensions;
 
 using System.ComponentModel;
 using System.Drawing.Drawing2D;

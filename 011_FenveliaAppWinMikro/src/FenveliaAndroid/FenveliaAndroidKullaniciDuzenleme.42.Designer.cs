@@ -2,10 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Diagnostics.Metrics;
 using DevExpress.XtraEditors.Repository;
 

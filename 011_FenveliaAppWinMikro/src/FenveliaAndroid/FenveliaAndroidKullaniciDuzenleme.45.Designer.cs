@@ -5,13 +5,9 @@ using System.IO.Ports;
 using System.Net.Mail;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Drawing;
 using DevExpress.LookAndFeel;
-using DevExpress.LookAndFeel.Design;
 using DevExpress.Utils;
-using DevExpress.Utils.Frames;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid;
 

@@ -1,23 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using ZendeFen.Core;
 using ZendeFen.Mikro;
 using Microsoft.Data.SqlClient;
 
-using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using IxmeTro.Win.Form.ComponentEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Core.Data.Sql;
-using DevExpress.XtraReports.Parameters;
 using System.Security.Cryptography;
 using IxmeTro.Win.Form;
 using ZendeFen.Mikro.ParametreTanimlari;

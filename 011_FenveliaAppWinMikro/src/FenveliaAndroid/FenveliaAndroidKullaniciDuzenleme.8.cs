@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.IO.Ports;
 using ZendeFen.Core;
 using ZendeFen.Mikro;
-using ZendeFen.Core.Core;
 using System.ComponentModel.Design.Serialization;
 using System.Security.Principal;
-using fastJSON;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 {

@@ -6,7 +6,6 @@ using ZendeFen.Mikro;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.ParametreTanimlari;
 using IxmeTro.Utility;
-using Fenvelia.App.Mikro.FenveliaAndroid;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 {

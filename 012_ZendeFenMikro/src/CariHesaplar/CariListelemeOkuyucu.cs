@@ -34,16 +34,3 @@ public interface ICariListelemeOturumu: IDisposable
     public Dictionary<string, Dictionary<int, double>> GetFaturalasmamisIrsaliyelerToplu(ICollection<string> cariKodlari);
 }
 
-/// <summary>
-/// Selects which filter GetCariListItems applies; TumCariler is 0 and is the default value.
-/// </summary>
-public enum enum_CariListelemeSecenekleri
-{
-    TumCariler,
-    BolgeKodunaGore,
-    GrupKodunaGore,
-    TemsilciKodunaGore,
-    RotayaGore,
-    SektorKodunaGore,
-    RotayaGoreTemsilciSecimli,
-}

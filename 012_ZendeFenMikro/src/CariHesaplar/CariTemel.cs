@@ -35,6 +35,7 @@ public enum CariSiralamaSekli
     Unvan2Artan,
     Unvan2Azalan,
     UzakligaGore,
+    Mesafe = UzakligaGore,
 }
 
 /// <summary>
@@ -114,5 +115,7 @@ public enum enum_cari_tipi
     /// <summary>
     /// enum_Bağlı Ortaklık
     /// </summary>
-    BagliOrtaklik
+    BagliOrtaklik,
+
+    hepsi = Tumu,
 }

@@ -3,14 +3,14 @@ using System.Text;
 
 namespace ZendeFen.Mikro.Enumler
 {
-    public class EnumUtility
+    public static class EnumUtility
     {
         /// <summary>
         /// Looks up the resource key "TypeName_MemberName", for example Renk.Kirmizi becomes
         /// "Renk_Kirmizi". Returns the member name when no resource exists, and null for values
         /// without a defined name.
         /// </summary>
-        public static string? EnumToLocalizedString(Enum en)
+        public static string? EnumToLocalizedString(this Enum en)
         {
             string? description = null;
 

@@ -12,4 +12,12 @@ public enum enum_AndroidAktarimTipi
     Ziyaret,
     YazBozTahtasi,
     YeniCariOlusturma,
+
+    // Names callers use for the kinds above (same value).
+    Bekliyor = Evrak,
+    Evrak_Aktar = Evrak,
+    GunBasi = GunAcilisi,
+    GunSonu = GunKapanisi,
+    YazBoz = YazBozTahtasi,
+    YeniCari = YeniCariOlusturma,
 }

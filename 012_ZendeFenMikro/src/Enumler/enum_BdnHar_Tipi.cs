@@ -27,5 +27,10 @@ public enum enum_BdnHar_Tipi
     IadeTalep,
     AlinanTeklif,
     UretimPlanMatrisi,
-    YuklemeKabul
+    YuklemeKabul,
+
+    // Names callers use for the kinds above (same value).
+    barkod_ile_ekleme = Paket,
+    KonsinyeHareketi = Konsinye,
+    bht_Satis_Irsaliyesi = StokHareket
 }

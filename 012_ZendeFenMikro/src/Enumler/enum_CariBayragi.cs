@@ -8,5 +8,13 @@ public enum enum_CariBayragi
     EFaturaCarisi,
     EIrsaliyeCarisi,
     HalKomisyonYuzdesi,
-    PosOngorulenPesinatYuzdesi
+    PosOngorulenPesinatYuzdesi,
+
+    // Names callers use for the flags above (same value).
+    EFATURA_CARISI = EFaturaCarisi,
+    EIRSALIYE_CARISI = EIrsaliyeCarisi,
+    ck_halkomisyon_yuzdesi = HalKomisyonYuzdesi,
+    HalKomisyonu = HalKomisyonYuzdesi,
+    IrsaliyeIlgiliEditTextHalCariReferansKomisyonOrani = HalKomisyonYuzdesi,
+    ck_posongorulenpesinatyuzdesi = PosOngorulenPesinatYuzdesi
 }

@@ -15,4 +15,14 @@ public enum enum_Fiyat_Kaynagi
     AlisSarti,
     StokStandartMaliyeti,
     AnaCariSatisSarti = 10,
+    FK_STOK_KARTINDAN = 11,
+    FK_ALIS_STOK_KARTINDAN = 12,
+    FK_FIFO = 13,
+    FK_ALIS_FIYAT_LISTESINDEN = 14,
+
+    // Names callers use for the sources above (same value).
+    StokFiyatlari = FK_STOK_KARTINDAN,
+    FK_FIYAT_LISTESINDEN = FiyatListesi,
+    FK_STOK_HAREKETINDEN = GenelSonSatisFiyati,
+    FK_SON_ALIS_HAREKETINDEN = GenelSonAlisFiyati,
 }

@@ -6,5 +6,7 @@ namespace ZendeFen.Mikro.Enumler;
 public enum enum_GuneBaslaBitir
 {
     GuneBasla,
-    GunuBitir
+    GunuBitir,
+
+    Basla = GuneBasla
 }

@@ -16,5 +16,14 @@ public enum enum_TanimTuru
     CariBolge,
     CariGrup,
     OdemePlani,
-    StokModel
+    StokModel,
+
+    // Names callers use for the kinds above (same value).
+    sectorKodu = StokSektor,
+    Reyon = StokReyon,
+    Uretici = StokUretici,
+    AltGrupKodu = StokAltGrup,
+    AnaGruplar = StokAnaGrup,
+    Marka = StokMarka,
+    modelKodu = StokModel
 }

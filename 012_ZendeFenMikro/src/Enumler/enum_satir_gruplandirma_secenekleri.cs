@@ -13,4 +13,14 @@ public enum enum_satir_gruplandirma_secenekleri
     Model,
     Uretici,
     Reyon,
+    TUM_SATIRLAR,
+
+    // Names callers use for the options above (same value).
+    ANA_GRUBA_GORE = AnaGrup,
+    ALT_GRUBA_GORE = AltGrup,
+    SEKTORE_GORE = Sektor,
+    MARKAYA_GORE = Marka,
+    MODELE_GORE = Model,
+    URETICIYE_GORE = Uretici,
+    REYONA_GORE = Reyon,
 }

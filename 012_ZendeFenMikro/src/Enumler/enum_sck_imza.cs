@@ -6,5 +6,9 @@ public enum enum_sck_imza
 {
     Tumu = -1,
     Kendisi = 0,
-    Musterisi = 1
+    Musterisi = 1,
+
+    // Names callers use for the sides above (same value).
+    Lehtar = Kendisi,
+    Kesideci = Musterisi
 }

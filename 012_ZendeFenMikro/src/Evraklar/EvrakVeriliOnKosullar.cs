@@ -2,10 +2,8 @@ using ZendeFen.Core;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Dovizler;
 using ZendeFen.Mikro.ParametreTanimlari;
-using ZendeFen.Mikro.StokHareketleri;
 using ZendeFen.Mikro.Stoklar.FiyatListeleri;
 using ZendeFen.Mikro.Vergiler;
-using MikroDesktop;
 
 namespace ZendeFen.Mikro.Evraklar;
 

@@ -144,6 +144,16 @@ public enum GenelEvrakSatirCinsleri
     Senet,
     OdemeSozu,
     HavaleSozu,
+    BANKA,
+    PERSONEL,
+    DOVIZBANKA,
+
+    // Names callers use for the kinds above (same value).
+    MALHIZMATSATIRI = Stok,
+    HIZMETSATIRI = Hizmet,
+    KASA = Nakit,
+    CEK = Cek,
+    SENET = Senet,
 }
 
 /// <summary>

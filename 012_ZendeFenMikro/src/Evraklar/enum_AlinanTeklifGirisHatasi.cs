@@ -14,5 +14,11 @@ public enum enum_AlinanTeklifGirisHatasi
     Varyantli,
     Fiyatsiz,
     IskontoTuruKarisik,
-    DesteklenmeyenSatir
+    DesteklenmeyenSatir,
+    DovizKuruDegistirilemez,
+    KalemDetayiDegistirilemez,
+
+    // Names callers use for the reasons above (same value).
+    EvrakTipiTutmuyor = EvrakTipi,
+    TeklifBagliSatir = TeklifBagli
 }

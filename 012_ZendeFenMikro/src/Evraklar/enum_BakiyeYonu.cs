@@ -7,6 +7,10 @@ namespace ZendeFen.Mikro.Evraklar
     {
         Etkisiz,
         Borc,
-        Alacak
+        Alacak,
+
+        // Names callers use for the directions above (same value): verilen 1, alan 2.
+        VERILEN = Borc,
+        ALINAN = Alacak
     }
 }

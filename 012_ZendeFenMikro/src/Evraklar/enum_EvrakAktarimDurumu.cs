@@ -10,6 +10,15 @@ namespace ZendeFen.Mikro.Evraklar
         Aktarilacak=2,
         Aktarildi=3,
         Hatali=4,
-        Islemde=5
+        Islemde=5,
+        SaveEdildi=6,
+        TaslakOlarakAktarildi=7,
+        DovizTutarlarıYeniDegerleriIleAktarildi=8,
+
+        // Names callers use for the states above (same value).
+        Tumu = Hepsi,
+        AktarilacakKaydedildi = Aktarilacak,
+        Aktarilmis = Aktarildi,
+        AktarildiKaydedildi = Aktarildi
     }
 }

@@ -9,6 +9,15 @@ namespace ZendeFen.Mikro.Evraklar
         DepolarArasiSiparis,
         IsEmriPlani,
         VerilenTeklif,
-        AlinanTeklif
+        AlinanTeklif,
+        TeklifMakine,
+        Baslik,
+        CariFiyat,
+        CariPuanKazanci,
+
+        // Names callers use for the sources above (same value).
+        Rezervasyon = DepolarArasiSiparis,
+        Uretim = IsEmriPlani,
+        Teklif = VerilenTeklif
     }
 }

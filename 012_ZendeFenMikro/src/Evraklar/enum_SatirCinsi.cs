@@ -7,6 +7,15 @@ namespace ZendeFen.Mikro.Evraklar
     {
         Stok,
         Hizmet,
-        Masraf
+        Masraf,
+
+        // Names the desktop entry screen uses for the kinds above (same value).
+        Urun = Stok,
+        scStok = Stok,
+        scHizmet = Hizmet,
+        scMasraf = Masraf,
+        STHAR_GCKODU = Stok,
+        STHAR_HZKODU = Hizmet,
+        STHAR_MSKODU = Masraf
     }
 }

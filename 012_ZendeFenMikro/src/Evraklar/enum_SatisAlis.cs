@@ -7,6 +7,8 @@ namespace ZendeFen.Mikro.Evraklar
     {
         Satis,
         Alis,
-        Diger
+        Diger,
+
+        SATIS = Satis
     }
 }

@@ -14,6 +14,8 @@ namespace ZendeFen.Mikro.Evraklar
         EtiketBas,
         SatinalmaTalebi,
         iadeTalebi,
-        Palet
+        Palet,
+
+        SiparisSatiri = Siparis
     }
 }

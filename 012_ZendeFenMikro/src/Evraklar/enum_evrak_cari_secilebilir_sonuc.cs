@@ -11,6 +11,8 @@ namespace ZendeFen.Mikro.Evraklar
         SadeceParasalHareketYapilabilir,
         CariHareketYapilamaz,
         CariKilitliDurumda,
-        CariEFaturaMukellefi
+        CariEFaturaMukellefi,
+
+        EFatura = CariEFaturaMukellefi
     }
 }

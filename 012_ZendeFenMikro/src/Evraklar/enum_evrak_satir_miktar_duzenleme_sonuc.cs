@@ -8,6 +8,8 @@ namespace ZendeFen.Mikro.Evraklar
         MiktarDuzenlendi,
         EvrakUygunDegil,
         CekiListesiUygunDegil,
-        MiktarUygunDegil
+        MiktarUygunDegil,
+
+        Yetersiz_Miktar = MiktarUygunDegil
     }
 }

@@ -16,6 +16,15 @@ namespace ZendeFen.Mikro.Evraklar
         SeriNoDahaOnceEklenmis,
         SiparisKarsilamaDisiGirisYapilamaz,
         GenelHata,
-        BuStoguBuEvrakCinsindeSecemezsiniz
+        BuStoguBuEvrakCinsindeSecemezsiniz,
+        Stok_Yok,
+        Cari_Yok,
+        Kayitli_Degil,
+        Cari_Eslesmiyor,
+        AciklamaFormulHatas_,
+
+        // Names callers use for the results above (same value).
+        Basarili = UrunEklendi,
+        Siparis_Yok = UrunSiparisteYok
     }
 }

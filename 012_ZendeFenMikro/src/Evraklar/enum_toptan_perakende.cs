@@ -6,6 +6,11 @@ namespace ZendeFen.Mikro.Evraklar
     public enum enum_toptan_perakende
     {
         Toptan,
-        Perakende
+        Perakende,
+
+        // Names callers use for the prices above (same value).
+        TOPTAN = Toptan,
+        PERAKENDE = Perakende,
+        PerakendeSatisFiyat = Perakende
     }
 }

@@ -8,5 +8,11 @@ public enum AssignmentMode : byte
     SinglePerson = 1,     // Bir kişi yapıyor
     AnyOne = 2,           // Bir kişi yapıyor veya başkasına atanıyor
     AllRequired = 3,      // Hepsi tamamlayacak
-    Parallel = 4          // Hepsi yapıyor
+    Parallel = 4,         // Hepsi yapıyor
+
+    // Names callers use for the modes above (same value).
+    Sadece1Kisi = SinglePerson,
+    ParalelGorev = AnyOne,
+    TopluGorev = AllRequired,
+    OrtakGorev = Parallel
 }

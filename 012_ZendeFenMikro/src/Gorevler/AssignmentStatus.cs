@@ -10,5 +10,11 @@ public enum AssignmentStatus : byte
     Yapiliyor = 3,      // Çalışıyor
     Tamamlandi = 4,     // Bitti
     Reddedildi = 5,     // Kabul etmedi
-    Duraklatildi = 6    // Durdu
+    Duraklatildi = 6,   // Durdu
+    Iptal = 7,
+
+    // Names callers use for the states above (same value).
+    Devredildi = Devralindi,
+    Completed = Tamamlandi,
+    Tamam = Tamamlandi
 }

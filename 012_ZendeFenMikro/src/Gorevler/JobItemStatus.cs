@@ -13,6 +13,23 @@ namespace ZendeFen.Mikro.Gorevler
         Tamamlandi = 6,
         IptalEdildi = 7,
         Reddedildi = 8,
-        Devralindi = 9
+        Devralindi = 9,
+
+        // Names callers use for the states above (same value).
+        Pending = Beklemede,
+        Bekliyor = Beklemede,
+        Draft = Beklemede,
+        Atanmadi = Beklemede,
+        Assigned = Atandi,
+        InProgress = Yapiliyor,
+        Paused = Duraklatildi,
+        InReview = Incelemede,
+        Completed = Tamamlandi,
+        Done = Tamamlandi,
+        Tamam = Tamamlandi,
+        Cancelled = IptalEdildi,
+        Iptal = IptalEdildi,
+        Rejected = Reddedildi,
+        Devredildi = Devralindi
     }
 }

@@ -7,6 +7,8 @@ namespace ZendeFen.Mikro.Gorevler
     {
         TamamlandigindaOlustur = 1,
 
-        ZamanaGoreOlustur = 2
+        ZamanaGoreOlustur = 2,
+
+        TakvimTabanli = ZamanaGoreOlustur
     }
 }

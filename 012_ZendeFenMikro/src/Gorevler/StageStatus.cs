@@ -12,4 +12,8 @@ public enum StageStatus : byte
     Devralindi = 5,
     Yapiliyor = 6,
     Duraklatildi = 7,
+
+    // Names callers use for the states above (same value).
+    Completed = Tamamlandi,
+    Skipped = Atlandi,
 }

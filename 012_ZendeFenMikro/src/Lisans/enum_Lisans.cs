@@ -11,4 +11,5 @@ public enum enum_lisans
     raftakibi,
     promosyon,
 
+    GelismisBarkodOkumaModulu = gelismisbarkod,
 }

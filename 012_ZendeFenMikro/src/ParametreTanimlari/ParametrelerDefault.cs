@@ -5,7 +5,7 @@ namespace ZendeFen.Mikro.ParametreTanimlari
 	/// Parametreler on each call, so a caller can change the returned list without affecting later
 	/// calls.
 	/// </summary>
-	public static class ParametrelerDefault
+	public static partial class ParametrelerDefault
 	{
 		/// <summary>
 		/// Company-wide defaults for the IxmeTro group. The second argument is empty here because

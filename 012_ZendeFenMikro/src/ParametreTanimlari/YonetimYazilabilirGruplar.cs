@@ -9,7 +9,12 @@ public enum YonetimGrupSekli
     Singleton,
     KodBazliUser,
     Nested,
-    TableHeader
+    TableHeader,
+
+    // Names the service's admin handler uses for the shapes above (same value).
+    AnahtarsizTekKayit = Singleton,
+    AnahtarliCokKayit = KodBazliUser,
+    IkiliModelliGrup = Nested
 }
 
 /// <summary>

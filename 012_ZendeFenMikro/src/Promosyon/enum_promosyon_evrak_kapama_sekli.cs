@@ -9,6 +9,13 @@ namespace ZendeFen.Mikro.Promosyon
         acik,
         kasaveyabankadan,
         kasadan,
-        bankadan
+        bankadan,
+
+        // Conditions on how far the document's lines are closed.
+        KapaliOlanlarIcin,
+        KismenKarsilanacaklarIcin,
+        TamKarsilanacaklarIcin,
+        TamVeyaKismenKarsilanacaklarIcin,
+        OlmayanlarIcin = hepsi
     }
 }

@@ -57,7 +57,8 @@ public static class MusteriTlsPin
     }
 
     /// <summary>
-    /// Adapter for the SslStream validation callback; the host is read from the stream, and any
+    /// Adapter for the SslStream validation callback; the host is read from the stream (on .NET
+    /// Framework from the HttpWebRequest), and any
     /// other sender gives a null host.
     /// </summary>
     public static bool SslStreamCallback(
@@ -65,7 +66,11 @@ public static class MusteriTlsPin
         X509Certificate cert,
         X509Chain chain,
         SslPolicyErrors errors)
+#if NETFRAMEWORK
+        => SslKarari((sender as System.Net.HttpWebRequest)?.Address.Host, cert, chain, errors);
+#else
         => SslKarari((sender as SslStream)?.TargetHostName, cert, chain, errors);
+#endif
 
     /// <summary>
     /// Hata yoksa kabul eder; yalnız zincir hatası varsa ve zincirdeki her hata

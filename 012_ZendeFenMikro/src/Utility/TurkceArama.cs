@@ -132,7 +132,7 @@ namespace ZendeFen.Mikro.Utility
 
             // Çoklu kelime arama: "KALEM TUŞLU" -> "kalem" ve ardından "tuslu" aranır.
             int searchIndex = 0;
-            foreach (string kelime in katlanmisArama.Split(' ', System.StringSplitOptions.RemoveEmptyEntries))
+            foreach (string kelime in katlanmisArama.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries))
             {
                 int foundIndex = katlanmisMetin.IndexOf(kelime, searchIndex, System.StringComparison.Ordinal);
                 if (foundIndex < 0)

@@ -1,5 +1,4 @@
 using System;
-using ZendeFen.Mikro.Resources;
 
 namespace ZendeFen.Mikro.Utility
 {

@@ -218,7 +218,7 @@ public sealed class SqliteSession : IDisposable
         "CREATE TEMP VIEW sys_tables AS SELECT * FROM sys_objects WHERE type = 'U' AND object_id > 0",
         "CREATE TEMP VIEW sys_views AS SELECT * FROM sys_objects WHERE type = 'V'",
         "CREATE TEMP VIEW sys_all_objects AS SELECT * FROM sys_objects",
-        @"CREATE TEMP VIEW sys_triggers AS SELECT object_id, name, 1 AS parent_class, parent_object_id AS parent_id, 'SQL_TRIGGER' AS type_desc, 0 AS is_disabled,
+        @"CREATE TEMP VIEW sys_triggers AS SELECT object_id, name, type, 1 AS parent_class, parent_object_id AS parent_id, 'SQL_TRIGGER' AS type_desc, 0 AS is_disabled,
             0 AS is_instead_of_trigger FROM sys_objects WHERE type = 'TR'",
         "CREATE TEMP VIEW sys_schemas AS SELECT 'dbo' COLLATE NOCASE AS name, 1 AS schema_id, 1 AS principal_id UNION ALL SELECT 'sys', 4, 4",
         $@"CREATE TEMP VIEW sys_columns AS

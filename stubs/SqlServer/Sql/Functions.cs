@@ -118,6 +118,7 @@ public static class Functions
                 return t.ToStorage(DateStyle(d, (int)N(style)));
             if (t.IsDateLike && v is string s && style != null && TryStyleDate(s, (int)N(style), out var sd)) return t.ToStorage(sd);
             if (t.Kind == TypeKind.Guid && v is byte[] b) return t.ToStorage(b);
+            if ((t.IsInteger || t.IsExactOrApprox) && v is byte[] bin) return t.ToStorage(bin.TakeLast(8).Aggregate(0L, (acc, x) => (acc << 8) | x));
             if (t.IsInteger && v is string si && si.Trim().Contains('.')) throw new SqlError(245, $"Conversion failed when converting the varchar value '{si}' to data type {t}.");
             if (t.IsInteger && v is double dv) return t.ToStorage((double)Math.Truncate(dv));
             return t.ToStorage(v);

@@ -16,6 +16,8 @@ public sealed class Translator
     readonly HashSet<Identifier> _collations = new();
     int _noname;
     Dictionary<string, string> _aliases = new(StringComparer.OrdinalIgnoreCase);
+    /// <summary>CROSS/OUTER APPLY subqueries in scope, by alias: their columns are read as correlated scalar subqueries.</summary>
+    readonly Dictionary<string, QuerySpecification> _applies = new(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>Inside an OUTPUT clause: inserted./deleted. qualifiers are dropped (RETURNING sees the row itself).</summary>
     public bool OutputContext;
@@ -160,7 +162,7 @@ public sealed class Translator
             case BooleanComparisonExpression bc: return Compare(bc);
             case BooleanTernaryExpression bt: return Between(bt);
             case UnqualifiedJoin uj when uj.UnqualifiedJoinType != UnqualifiedJoinType.CrossJoin:
-                throw new SqlError(40517, "CROSS APPLY / OUTER APPLY is not supported by the SQL Server stand-in.");
+                return Render(uj.FirstTableReference);
             case OdbcFunctionCall o: throw new SqlError(40517, $"ODBC function {{fn {o.Name.Value}}} is not supported by the SQL Server stand-in.");
         }
         return null;
@@ -202,6 +204,7 @@ public sealed class Translator
                 throw new SqlError(40517, "OUTPUT deleted.* in an UPDATE is not supported by the SQL Server stand-in.");
             return cr.ColumnType == ColumnType.Wildcard ? "*" : Quote(ids[^1].Value);
         }
+        if (ids.Count == 2 && _applies.TryGetValue(ids[0].Value, out var sub)) return ApplyColumn(sub, ids[1].Value);
         var parts = ids.Skip(Math.Max(0, ids.Count - 2)).Select(i => Quote(i.Value));
         return string.Join(".", parts) + (cr.ColumnType == ColumnType.Wildcard ? ".*" : "");
     }
@@ -211,11 +214,53 @@ public sealed class Translator
     string Query(QuerySpecification q, bool inCompound)
     {
         if (q.ForClause != null) throw new SqlError(40517, "FOR XML / FOR JSON is not supported by the SQL Server stand-in.");
+        var applies = q.FromClause == null ? new List<UnqualifiedJoin>() : q.FromClause.TableReferences.SelectMany(ApplyJoins).ToList();
+        foreach (var a in applies)
+        {
+            if (a.SecondTableReference is not QueryDerivedTable { Alias: { } alias, QueryExpression: QuerySpecification sub }
+                || !(sub.TopRowFilter?.Expression is IntegerLiteral { Value: "1" } || (sub.GroupByClause == null && sub.SelectElements.All(e => e is SelectScalarExpression { Expression: FunctionCall { FunctionName.Value: var fn } } && fn.ToUpperInvariant() is "COUNT" or "SUM" or "MIN" or "MAX" or "AVG" or "COUNT_BIG"))))
+                throw new SqlError(40517, "CROSS/OUTER APPLY is supported by the SQL Server stand-in only over a subquery that yields one row (TOP 1 or aggregates).");
+            _applies[alias.Value] = sub;
+        }
+        try { return QueryBody(q, inCompound, applies); }
+        finally { foreach (var a in applies) _applies.Remove(((QueryDerivedTable)a.SecondTableReference).Alias.Value); }
+    }
+
+    static IEnumerable<UnqualifiedJoin> ApplyJoins(TableReference r) => r switch
+    {
+        UnqualifiedJoin u when u.UnqualifiedJoinType != UnqualifiedJoinType.CrossJoin => ApplyJoins(u.FirstTableReference).Append(u),
+        JoinTableReference j => ApplyJoins(j.FirstTableReference).Concat(ApplyJoins(j.SecondTableReference)),
+        _ => Enumerable.Empty<UnqualifiedJoin>()
+    };
+
+    /// <summary>One column of an APPLY subquery as a correlated scalar subquery.</summary>
+    string ApplyColumn(QuerySpecification sub, string column)
+    {
+        var element = sub.SelectElements.OfType<SelectScalarExpression>().FirstOrDefault(e =>
+            (e.ColumnName?.Value ?? (e.Expression as ColumnReferenceExpression)?.MultiPartIdentifier.Identifiers[^1].Value)?.Equals(column, StringComparison.OrdinalIgnoreCase) == true)
+            ?? throw new SqlError(207, $"Invalid column name '{column}'.");
+        var sb = new StringBuilder("(SELECT ").Append(Render(element.Expression));
+        if (sub.FromClause != null) sb.Append(' ').Append(Render(sub.FromClause));
+        if (sub.WhereClause != null) sb.Append(' ').Append(Render(sub.WhereClause));
+        sb.Append(OrderAndLimit(sub.OrderByClause, sub.TopRowFilter, null));
+        return sb.Append(')').ToString();
+    }
+
+    string QueryBody(QuerySpecification q, bool inCompound, List<UnqualifiedJoin> applies)
+    {
         var sb = new StringBuilder("SELECT ");
         if (q.UniqueRowFilter == UniqueRowFilter.Distinct) sb.Append("DISTINCT ");
         sb.Append(string.Join(", ", q.SelectElements.Select(Render)));
         if (q.FromClause != null) sb.Append(' ').Append(Render(q.FromClause));
         if (q.WhereClause != null) sb.Append(' ').Append(Render(q.WhereClause));
+        bool hasWhere = q.WhereClause != null;
+        foreach (var a in applies)
+        {
+            var sub = (QuerySpecification)((QueryDerivedTable)a.SecondTableReference).QueryExpression;
+            if (a.UnqualifiedJoinType != UnqualifiedJoinType.CrossApply || sub.TopRowFilter == null) continue;
+            sb.Append(hasWhere ? " AND " : " WHERE ").Append("EXISTS (SELECT 1 ").Append(Render(sub.FromClause)).Append(sub.WhereClause != null ? " " + Render(sub.WhereClause) : "").Append(')');
+            hasWhere = true;
+        }
         if (q.GroupByClause != null)
         {
             if (q.GroupByClause.GroupByOption != GroupByOption.None || q.GroupByClause.GroupingSpecifications.Any(g => g is not ExpressionGroupingSpecification))

@@ -1,10 +1,8 @@
 using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Mikro;
-using ZendeFen.Mikro.AppCore.Base;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Evraklar;
-using ZendeFen.Mikro.Hesaplar;
 using ZendeFen.Mikro.MikroAPI;
 using ZendeFen.Mikro.ParametreTanimlari;
 using ZendeFen.Mikro.Stoklar;

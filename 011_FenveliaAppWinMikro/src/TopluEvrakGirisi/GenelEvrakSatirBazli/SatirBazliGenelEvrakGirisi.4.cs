@@ -1,14 +1,10 @@
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Kriter;
-using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelSabitSatirBazli;
 using IxmeTro;
 using ZendeFen.Core.Data.Sql;
-using ZendeFen.Core.Turkce.Data;
 using ZendeFen.Core.Utility;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Data.Sqlite;
-using ZendeFen.Mikro.dll.GenelEvrakFarkliKaynakTipleri.PerakendeSatisFisi;
 using ZendeFen.Mikro.Enumler;
-using ZendeFen.Mikro.Ithalatlar.Dispaches;
 using ZendeFen.Mikro.Utility;
 using System;
 using System.Data;

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DevExpress.Drawing;
 using DevExpress.XtraEditors;
 using IxmeTro.Win.Form;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli;

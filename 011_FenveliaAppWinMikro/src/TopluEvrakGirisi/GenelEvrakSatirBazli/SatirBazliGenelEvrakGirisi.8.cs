@@ -6,7 +6,6 @@ using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Hizmetler;
 using ZendeFen.Mikro.Projeler;
-using ZendeFen.Mikro.Siparisler;
 using ZendeFen.Mikro.SorumlulukMerkezleri;
 using ZendeFen.Mikro.Stoklar;
 using System;

@@ -10,15 +10,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Fenvelia.App.Mikro.Services.Evrak;
-using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakBazli;
-using Fenvelia.Domain.Abstract.Mikro;
-using Fenvelia.Domain.Entities.Mikro.AppCore;
-using Fenvelia.Domain.Entities.Mikro.Stok.Hareketler;
-using Fenvelia.Domain.Entities.Mikro.StokHareketleri.Evrak;
-using Fenvelia.Domain.Entities.Mikro.System;
 using ZendeFen.Core.Data;
-using ZendeFen.Data.Sql.Mssql.Direct;
 using Line = Fenvelia.Domain.Entities.Mikro.Stok.Hareketler.Line;
 
 namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli

@@ -1,20 +1,12 @@
 using DevExpress.XtraEditors;
-using ZendeFen.Mikro.EkBilgiler;
-using IxmeTro.Win.Form.Parametreler.Development;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Veri;
-using IxmeTro.Excel;
-using ZendeFen.Mikro.Carpanlar;
 using IxmeTro.Win.Form;
-using fastJSON;
 using ZendeFen.Core.Data.Sql;
-using ZendeFen.Mikro.Cariler;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Kurlar;
-using ZendeFen.Mikro.Odemeler;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.Projeler;
-using ZendeFen.Mikro.Sorumluluklar;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -23,17 +15,9 @@ using System.Windows.Forms;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Kriter;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Kriter;
 using IxmeTro;
-using IxmeTro.AppCore.Logging.Serilog.Data.MikroGeneller;
-using DevExpress.XtraPrinting;
 using IxmeTro.Utility;
-using DevExpress.Utils.Frames;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraTreeList.Columns;
 using System.Runtime.InteropServices;
 using DevExpress.XtraEditors.Mask;
-using ZendeFen.Core.Data.Services;
-using ZendeFen.Mikro.Dosyalar;
-using ZendeFen.Mikro.Evraklar.Payments;
 
 namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 {

@@ -1,16 +1,12 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Native.Lines;
 using DevExpress.XtraReports.UI;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Kriter;
-using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.Utils;
 using IxmeTro;
 using IxmeTro.Win.Form;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.Data.Sql;
-using ZendeFen.Mikro.Utils;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

@@ -60,7 +60,7 @@ public sealed class ServisDurumBilgisi
 /// </summary>
 public static class ServisDurumu
 {
-    // Üretimde saat atlamalarına dayanıklı (Environment.TickCount64). Test edilebilirlik için
+    // Üretimde saat atlamalarına dayanıklı (Stopwatch zaman damgası, ms). Test edilebilirlik için
     // <see cref="SaatTest"/> ile sahte bir saat enjekte edilebilir.
     public static Func<long>? SaatTest;
 
@@ -237,6 +237,6 @@ public static class ServisDurumu
             return SaatTest();
         }
 
-        return Environment.TickCount64;
+        return System.Diagnostics.Stopwatch.GetTimestamp() / (System.Diagnostics.Stopwatch.Frequency / 1000);
     }
 }

@@ -6,6 +6,10 @@ namespace ZendeFen.Mikro.Rapor.Genel
     public enum enum_rapor_satis_alis
     {
         Satis,
-        Satinalma
+        Satinalma,
+
+        // Names callers use for the sides above (same value).
+        satishareketleri = Satis,
+        satinalmayonu = Satinalma
     }
 }

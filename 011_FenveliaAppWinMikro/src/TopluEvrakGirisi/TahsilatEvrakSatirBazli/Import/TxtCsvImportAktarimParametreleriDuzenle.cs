@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 
 using DevExpress.XtraEditors.Repository;
-using fastJSON;
 using ZendeFen.Core;
 using ZendeFen.Mikro;
 using System.Data;

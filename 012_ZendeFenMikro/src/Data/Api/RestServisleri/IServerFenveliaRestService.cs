@@ -1,5 +1,4 @@
 using System;
-using ZendeFen.Mikro.Data.Api.APIModels;
 using System.Collections.Generic;
 using ZendeFen.Mikro.TablolarV16;
 
@@ -13,8 +12,7 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
         RestReturnStringList V16_GetTabloYapisiTopluV3(string servis_adresi, string FirmaID, string MikroDBName, string KullaniciAdi, string EncryptedSifre, List<TabloV16> V16_guncellenecektablolar, TimeSpan Timeout);
         RestReturnString GetStringResponse(string uri, TimeSpan timeout);
 
-        public RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout, bool pinUyusmadi)
-            => GetServisBilgileri(FirmaID, Timeout);
+        RestReturnStringList GetServisBilgileri(string FirmaID, TimeSpan Timeout, bool pinUyusmadi);
     }
 
     public class RestReturnString

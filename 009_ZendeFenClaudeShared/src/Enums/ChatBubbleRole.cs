@@ -1,0 +1,8 @@
+namespace ZendeFen.Claude.Shared.Enums
+{
+    public enum ChatBubbleRole
+    {
+        User,
+        Assistant
+    }
+}
