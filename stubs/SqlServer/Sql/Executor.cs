@@ -49,6 +49,8 @@ public sealed class Executor : IDisposable
     public int LastErrorNumber;
     public SqlError Caught;
     public bool NoCount;
+    /// <summary>Set when the client sent an attention: the batch stops before its next statement.</summary>
+    public volatile bool Cancel;
     long _tranDescriptor;
     static long _descriptorSeed = DateTime.UtcNow.Ticks;
 
@@ -146,6 +148,7 @@ public sealed class Executor : IDisposable
     {
         try
         {
+            if (Cancel) throw new SqlError(3617, "Query was canceled by user.", 11);
             _tr.BeginStatement(st);
             Catalog.Stale = true;
             ExecCore(st);

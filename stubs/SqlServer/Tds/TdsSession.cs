@@ -27,23 +27,75 @@ public sealed class TdsSession
         _spid = spid;
     }
 
-    public void Run()
+    readonly System.Collections.Concurrent.BlockingCollection<(byte Type, byte Status, byte[] Payload)?> _inbox = new();
+    volatile bool _executing, _cancelled;
+    int _attentionsAnswered;
+
+    /// <summary>Reads messages on its own thread, so that an attention (cancel) can stop a running statement.</summary>
+    void Reader()
     {
         try
         {
-            while (ReadMessage() is var (type, status, payload))
+            while (ReadMessage() is { } m)
+            {
+                if (m.Type == 0x06 && _executing && _ex != null)
+                {
+                    _cancelled = true;
+                    _ex.Cancel = true;
+                    SQLitePCL.raw.sqlite3_interrupt(_ex.Sqlite.Conn.Handle);
+                }
+                _inbox.Add(m);
+            }
+        }
+        catch (Exception) { }
+        _inbox.Add(null);
+    }
+
+    public void Run()
+    {
+        new Thread(Reader) { IsBackground = true, Name = "tds-read-" + _spid }.Start();
+        try
+        {
+            while (_inbox.Take() is var (type, status, payload))
             {
                 if ((status & 0x18) != 0 && _ex != null) _ex.Reset((status & 0x10) != 0);
-                switch (type)
+                if (type == 0x06)
                 {
-                    case 0x12: PreLogin(); break;
-                    case 0x10: Login(payload); break;
-                    case 0x01: Request(payload, false); break;
-                    case 0x03: Request(payload, true); break;
-                    case 0x0E: TransactionManager(payload); break;
-                    case 0x06: { var w = new TokenWriter(false); w.Attention(); Send(w.ToArray()); break; }
-                    default: return;
+                    if (_attentionsAnswered > 0) { _attentionsAnswered--; continue; }
+                    var w = new TokenWriter(false);
+                    w.Attention();
+                    Send(w.ToArray());
+                    continue;
                 }
+                _executing = true;
+                byte[] response;
+                try
+                {
+                    response = type switch
+                    {
+                        0x12 => PreLogin(),
+                        0x10 => Login(payload),
+                        0x01 => Request(payload, false),
+                        0x03 => Request(payload, true),
+                        0x0E => TransactionManager(payload),
+                        _ => null
+                    };
+                }
+                finally
+                {
+                    _executing = false;
+                    if (_ex != null) _ex.Cancel = false;
+                }
+                if (response == null) return;
+                if (_cancelled)
+                {
+                    _cancelled = false;
+                    _attentionsAnswered++;
+                    var w = new TokenWriter(false);
+                    w.Attention();
+                    response = w.ToArray();
+                }
+                Send(response);
             }
         }
         catch (IOException) { }
@@ -113,7 +165,7 @@ public sealed class TdsSession
 
     // ---------------------------------------------------------------- pre-login and login
 
-    void PreLogin()
+    byte[] PreLogin()
     {
         var options = new (byte Token, byte[] Data)[]
         {
@@ -134,10 +186,10 @@ public sealed class TdsSession
         }
         ms.WriteByte(0xFF);
         foreach (var (_, data) in options) ms.Write(data);
-        Send(ms.ToArray());
+        return ms.ToArray();
     }
 
-    void Login(byte[] p)
+    byte[] Login(byte[] p)
     {
         string Field(int at)
         {
@@ -156,8 +208,7 @@ public sealed class TdsSession
         {
             w.Error(new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. {e.Message}", 11));
             w.Finish(true, false);
-            Send(w.ToArray());
-            return;
+            return w.ToArray();
         }
         if (requested >= 512 && requested <= 32767) _packetSize = requested;
         w.EnvString(1, database, "master");
@@ -167,16 +218,16 @@ public sealed class TdsSession
         w.LoginAck();
         w.EnvString(4, _packetSize.ToString(CultureInfo.InvariantCulture), "4096");
         w.Finish(false, false);
-        Send(w.ToArray());
+        return w.ToArray();
     }
 
     // ---------------------------------------------------------------- requests
 
     static int SkipAllHeaders(byte[] p) => p.Length >= 4 ? (int)BitConverter.ToUInt32(p, 0) : 0;
 
-    void Request(byte[] p, bool rpc)
+    byte[] Request(byte[] p, bool rpc)
     {
-        if (_ex == null) return;
+        if (_ex == null) return null;
         int pos = SkipAllHeaders(p);
         if (!rpc)
         {
@@ -187,8 +238,7 @@ public sealed class TdsSession
             try { _ex.ExecuteBatch(sql, w); }
             catch (SqlError e) { w.Error(e); error = true; }
             w.Finish(error, false);
-            Send(w.ToArray());
-            return;
+            return w.ToArray();
         }
         var all = new TokenWriter(true);
         _ex.SetOutput(all);
@@ -203,7 +253,7 @@ public sealed class TdsSession
             if (!more) break;
             pos++;
         }
-        Send(all.ToArray());
+        return all.ToArray();
     }
 
     sealed class RpcParam
@@ -268,9 +318,9 @@ public sealed class TdsSession
         }
     }
 
-    void TransactionManager(byte[] p)
+    byte[] TransactionManager(byte[] p)
     {
-        if (_ex == null) return;
+        if (_ex == null) return null;
         int pos = SkipAllHeaders(p);
         int type = BitConverter.ToUInt16(p, pos); pos += 2;
         var w = new TokenWriter(false);
@@ -301,7 +351,7 @@ public sealed class TdsSession
         }
         catch (SqlError e) { w.Error(e); error = true; }
         w.Finish(error, false);
-        Send(w.ToArray());
+        return w.ToArray();
     }
 
     // ---------------------------------------------------------------- typed parameter values
