@@ -26,8 +26,8 @@ public static class CariBayrakSorgulari
     {
         enum_CariBayragi.EFaturaCarisi => "cari_efatura_fl",
         enum_CariBayragi.EIrsaliyeCarisi => "cari_eirsaliye_fl",
-        enum_CariBayragi.HalKomisyonYuzdesi => "cari_hal_komisyon_yuzde",
-        enum_CariBayragi.PosOngorulenPesinatYuzdesi => "cari_pos_ongpesyuzde",
+        enum_CariBayragi.HalKomisyonYuzdesi => "cari_HalKomisyonYuzdesi",
+        enum_CariBayragi.PosOngorulenPesinatYuzdesi => "cari_PosOngorulenPesinatYuzdesi",
         _ => throw new ArgumentOutOfRangeException(nameof(bayrak)),
     };
 }

@@ -25,7 +25,7 @@ namespace ZendeFen.Mikro.Data.Sql
 
             // Runs one scalar query per requested flag. Flags the database version does not
             // support are skipped and keep their defaults.
-            foreach (var bayrak in Enum.GetValues<enum_CariBayragi>())
+            foreach (enum_CariBayragi bayrak in Enum.GetValues(typeof(enum_CariBayragi)))
             {
                 if (!istek.Istensin(bayrak)) continue;
                 if (mikroSurumu < CariBayrakSorgulari.AsgariMikroSurumu(bayrak)) continue;

@@ -166,6 +166,7 @@ public partial class CARI_HESAP_HAREKETLERI
     public string Sck_TCMB_Sube_kodu { get; set; } = "";
     public string sck_vdaire_no { get; set; } = "";
     public Guid cha_Guid { get; set; }
+    public string cha_uuid { get; set; } = "";
 
     /// <summary>
     /// Writes the columns in declaration order after the format version; <see cref="ReadFromBinaryReader"/>
@@ -331,6 +332,7 @@ public partial class CARI_HESAP_HAREKETLERI
         w.Write(x.Sck_TCMB_Sube_kodu ?? "");
         w.Write(x.sck_vdaire_no ?? "");
         w.Write(x.cha_Guid.ToByteArray());
+        w.Write(x.cha_uuid ?? "");
     }
 
     public static CARI_HESAP_HAREKETLERI ReadFromBinaryReader(BinaryReader r)
@@ -492,6 +494,7 @@ public partial class CARI_HESAP_HAREKETLERI
         x.Sck_TCMB_Sube_kodu = r.ReadString();
         x.sck_vdaire_no = r.ReadString();
         x.cha_Guid = new Guid(r.ReadBytes(16));
+        x.cha_uuid = r.ReadString();
         return x;
     }
 }

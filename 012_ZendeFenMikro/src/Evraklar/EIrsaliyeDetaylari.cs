@@ -8,7 +8,7 @@ namespace ZendeFen.Mikro.Evraklar;
 /// </summary>
 public class EIrsaliyeDetaylari
 {
-    public Guid eir_uuid { get; set; }
+    public string eir_uuid { get; set; } = "";
     public enum_sth_eirs_tipi eir_tipi { get; set; }
     public bool sth_matbu_fl { get; set; }
     public string eir_matbu_belge_no { get; set; } = "";

@@ -15,7 +15,7 @@ using ZendeFen.Mikro.Stoklar.StokRenkleri;
 using ZendeFen.Mikro.StokHareket;
 using ZendeFen.Mikro.Vergiler;
 using ZendeFen.Mikro.Utility;
-using static ZendeFen.Mikro.CariHesaplar.CariTeminatBilgileri;
+using ZendeFen.Mikro.CariHesaplar.CariTeminatBilgileri;
 
 namespace ZendeFen.Mikro.Evraklar;
 

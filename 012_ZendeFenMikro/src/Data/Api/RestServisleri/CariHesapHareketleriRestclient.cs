@@ -90,7 +90,7 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
 					item.cha_cari_cins = (enum_cha_cari_cins)binaryreader.ReadInt32();
 					item.cha_kod = binaryreader.ReadString();
 					item.cha_karsidgrupno = binaryreader.ReadInt32();
-					item.cha_cari_cins = (enum_cha_cari_cins)binaryreader.ReadInt32();
+					item.cha_kasa_hizmet = (enum_cha_cari_cins)binaryreader.ReadInt32();
 					item.cha_kasa_hizkod = binaryreader.ReadString();
 					item.cha_srmrkkodu = binaryreader.ReadString();
 					item.cha_karsisrmrkkodu = binaryreader.ReadString();
