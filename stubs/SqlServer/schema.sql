@@ -264,6 +264,7 @@ CREATE TABLE "CARI_HESAPLAR" (
   "cari_satis_fk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "cari_odemeplan_no" int DEFAULT (0),
   "cari_iskonto_kodu" float DEFAULT (0),
+  "cari_satis_isk_kod" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "cari_CepTel" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "cari_EMail" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "cari_wwwadresi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,

@@ -12,7 +12,7 @@ namespace SqlServerStandIn.Tds;
 public sealed class TdsSession
 {
     readonly TcpClient _client;
-    readonly NetworkStream _stream;
+    Stream _stream;
     readonly DataStore _store;
     readonly int _spid;
     int _packetSize = 4096;
@@ -36,6 +36,14 @@ public sealed class TdsSession
     {
         try
         {
+            if (ReadMessage() is not { } first) { _inbox.Add(null); return; }
+            if (first.Type == 0x12)
+            {
+                bool tls = ClientWantsEncryption(first.Payload);
+                Send(PreLogin(tls));
+                if (tls) _stream = TlsOverTds.Start(_stream);
+            }
+            else _inbox.Add(first);
             while (ReadMessage() is { } m)
             {
                 if (m.Type == 0x06 && _executing && _ex != null)
@@ -73,7 +81,7 @@ public sealed class TdsSession
                 {
                     response = type switch
                     {
-                        0x12 => PreLogin(),
+                        0x12 => PreLogin(false),
                         0x10 => Login(payload),
                         0x01 => Request(payload, false),
                         0x03 => Request(payload, true),
@@ -165,12 +173,25 @@ public sealed class TdsSession
 
     // ---------------------------------------------------------------- pre-login and login
 
-    byte[] PreLogin()
+    /// <summary>ENCRYPT_ON / ENCRYPT_REQ from the client (SqlClient's default Encrypt=true): the connection runs over TLS.
+    /// ENCRYPT_OFF / ENCRYPT_NOT_SUP (Encrypt=false): answered ENCRYPT_NOT_SUP, so no TLS happens at all.</summary>
+    static bool ClientWantsEncryption(byte[] p)
+    {
+        for (int i = 0; i + 4 < p.Length && p[i] != 0xFF; i += 5)
+            if (p[i] == 0x01)
+            {
+                int off = (p[i + 1] << 8) | p[i + 2];
+                return off < p.Length && (p[off] == 0x01 || p[off] == 0x03);
+            }
+        return false;
+    }
+
+    byte[] PreLogin(bool tls)
     {
         var options = new (byte Token, byte[] Data)[]
         {
             (0x00, new byte[] { 16, 0, 0x03, 0xE8, 0, 0 }),   // VERSION 16.0.1000
-            (0x01, new byte[] { 0x02 }),                      // ENCRYPTION: ENCRYPT_NOT_SUP
+            (0x01, new byte[] { tls ? (byte)0x01 : (byte)0x02 }),   // ENCRYPTION: ENCRYPT_ON or ENCRYPT_NOT_SUP
             (0x02, new byte[] { 0x00 }),                      // INSTOPT
             (0x03, Array.Empty<byte>()),                      // THREADID
             (0x04, new byte[] { 0x00 }),                      // MARS off
