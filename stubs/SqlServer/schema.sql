@@ -264,7 +264,6 @@ CREATE TABLE "CARI_HESAPLAR" (
   "cari_satis_fk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "cari_odemeplan_no" int DEFAULT (0),
   "cari_iskonto_kodu" float DEFAULT (0),
-  "cari_satis_isk_kod" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "cari_CepTel" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "cari_EMail" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "cari_wwwadresi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
@@ -2000,10 +1999,24 @@ CREATE TABLE "DOVIZ_CINSLERI" (
 );
 
 CREATE TABLE "_FENVELIA_PARAMETRELER" (
+  "ID" uniqueidentifier DEFAULT (tsql_newid()) COLLATE NOCASE,
   "ParametreProgram" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "ParametreUser" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "ParametreAnaGrubu" nvarchar(100) DEFAULT ('') COLLATE NOCASE,
   "ParametreAltGrubu" nvarchar(100) DEFAULT ('') COLLATE NOCASE,
+  "ParametreID" int DEFAULT (0),
   "ParametreAdi" nvarchar(100) DEFAULT ('') COLLATE NOCASE,
   "ParametreDegeri" nvarchar(-1) COLLATE NOCASE
+);
+
+CREATE TABLE "_FENVELIA_SYNC" (
+  "TriggerRECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "TabloID" int DEFAULT (0),
+  "KayitGuid" uniqueidentifier DEFAULT ('00000000-0000-0000-0000-000000000000') COLLATE NOCASE
+);
+
+CREATE TABLE "_FENVELIA_SYNC_DEL" (
+  "TriggerRECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "TabloID" int DEFAULT (0),
+  "KayitGuid" uniqueidentifier DEFAULT ('00000000-0000-0000-0000-000000000000') COLLATE NOCASE
 );

@@ -220,6 +220,8 @@ public sealed class SqliteSession : IDisposable
         "CREATE TEMP VIEW sys_all_objects AS SELECT * FROM sys_objects",
         @"CREATE TEMP VIEW sys_triggers AS SELECT object_id, name, type, 1 AS parent_class, parent_object_id AS parent_id, 'SQL_TRIGGER' AS type_desc, 0 AS is_disabled,
             0 AS is_instead_of_trigger FROM sys_objects WHERE type = 'TR'",
+        @"CREATE TEMP VIEW sys_sql_modules AS SELECT o.object_id, COALESCE((SELECT t.definition FROM main._standin_triggers t WHERE t.name = o.name AND o.type = 'TR'),
+            (SELECT m.sql FROM main.sqlite_master m WHERE m.name = o.name)) AS definition FROM sys_objects o WHERE o.type IN ('TR', 'V')",
         "CREATE TEMP VIEW sys_schemas AS SELECT 'dbo' COLLATE NOCASE AS name, 1 AS schema_id, 1 AS principal_id UNION ALL SELECT 'sys', 4, 4",
         $@"CREATE TEMP VIEW sys_columns AS
            SELECT m.rowid AS object_id, p.name COLLATE NOCASE AS name, p.cid + 1 AS column_id, tsql_typeid(p.type) AS system_type_id, tsql_typeid(p.type) AS user_type_id,

@@ -505,6 +505,7 @@ public sealed class Executor : IDisposable
     string Value(ScalarExpression x, SqlType columnType)
     {
         if (x is StringLiteral s && columnType is { IsDateLike: true } && SqlType.TryParseDate(s.Value, out var d)) return Translator.Lit((string)columnType.ToStorage(d));
+        if (x is StringLiteral g && columnType is { Kind: TypeKind.Guid } && Guid.TryParse(g.Value, out var guid)) return Translator.Lit(guid.ToString("D").ToUpperInvariant());
         return _tr.Render(x);
     }
 

@@ -174,7 +174,7 @@ public sealed class Translator
 
     static readonly HashSet<string> SysViews = new(StringComparer.OrdinalIgnoreCase)
     {
-        "objects", "tables", "views", "all_objects", "triggers", "schemas", "columns", "all_columns", "identity_columns", "computed_columns", "indexes", "types", "databases"
+        "objects", "tables", "views", "all_objects", "triggers", "schemas", "sql_modules", "columns", "all_columns", "identity_columns", "computed_columns", "indexes", "types", "databases"
     };
 
     public string ObjectName(SchemaObjectName n)
@@ -397,6 +397,7 @@ public sealed class Translator
             case "COUNT_BIG": return Call("count");
             case "STRING_AGG": return $"group_concat({Args(p)}){over}";
             case "OBJECT_ID": return ObjectIdSql(A(0), p.Count > 1 ? A(1) : null);
+            case "OBJECT_DEFINITION": return $"(SELECT definition FROM temp.sys_sql_modules WHERE object_id = {A(0)})";
             case "OBJECT_NAME": return $"(SELECT name FROM temp.sys_objects WHERE object_id = {A(0)})";
             case "COL_LENGTH": return $"(SELECT max_length FROM temp.sys_columns WHERE object_id = {ObjectIdSql(A(0), null)} AND name = {A(1)})";
             case "COL_NAME": return $"(SELECT name FROM temp.sys_columns WHERE object_id = {A(0)} AND column_id = {A(1)})";
