@@ -128,7 +128,7 @@ public sealed class GorevLookupKapsami
         if (string.IsNullOrWhiteSpace(csv)) return Array.Empty<int>();
         // Non-numeric entries are silently skipped and duplicates removed: " 2, x,2,5" gives [2,
         // 5].
-        return csv.Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries)
+        return csv.Split(',')
             .Select(x => int.TryParse(x, NumberStyles.Integer, CultureInfo.InvariantCulture, out var n)
                 ? n : (int?)null)
             .Where(n => n != null).Select(n => n.Value).Distinct().ToArray();

@@ -16,7 +16,7 @@ namespace ZendeFen.Mikro.Data.Sql
         /// matching items. Items with no assignment rows keep whatever Assignments they already
         /// held.
         /// </summary>
-        private static async Task EnrichWithAssignmentsAsync(SqlConnection conn, List<JobItem> items, CancellationToken ct = default)
+        private static async Task AtamaDurumlariniDoldurAsync(SqlConnection conn, List<JobItem> items, CancellationToken ct = default)
         {
             // An empty batch would build an "IN ()" clause, which is invalid SQL, so it returns
             // early.
@@ -44,7 +44,7 @@ namespace ZendeFen.Mikro.Data.Sql
         /// Returns the new status only when it was derived and saved. Null means the item is
         /// missing, closed, or has no assignments, the status is unchanged, or an error was logged.
         /// </summary>
-        private async Task<JobItemStatus?> ComputeAndApplyJobStatusAsync(SqlConnection conn, Guid jobId, string actor, CancellationToken ct = default)
+        private async Task<JobItemStatus?> AtamalardanGorevDurumuTuretAsync(SqlConnection conn, Guid jobId, string? actor, CancellationToken ct = default)
         {
             try
             {

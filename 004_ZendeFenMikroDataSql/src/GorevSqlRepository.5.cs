@@ -12,7 +12,7 @@ public partial class GorevSqlRepository : IGorevRepository
     /// locked assignment, a wrong actor or a closed job. With no actor code the assignee and
     /// closed-job checks are skipped.
     /// </summary>
-    public async Task<bool> AtamaDurumunuGuncelleAsync(Guid assignmentId, AssignmentStatus status,
+    public async Task<bool> ChangeAssignmentStatusAsync(Guid assignmentId, AssignmentStatus status,
         string? actorPersonelKodu = null, CancellationToken ct = default)
     {
         // Notifications, audit and status derivation after the commit reuse this connection
@@ -158,21 +158,13 @@ public partial class GorevSqlRepository : IGorevRepository
                 // The related person is appended to the recipients and may duplicate a code
                 // already in the list.
                 var alicilar = new List<string>(aliciKodlari) { ilgiliKod };
-                await BildirimGuvenliAsync(() => BildirimHelper.CreateAsync(
-                    actorCode: aktorKod,
-                    type: tip.Value,
-                    title: GorevAksiyon.BildirimBasligi(tip.Value),
-                    body: $"{aktorAd ?? aktorKod}, '{baslik}' görevindeki durumu gönderdi.",
-                    refType: "Job",
-                    refId: jobId,
-                    recipientPersonelCodes: alicilar));
+                await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar, aktorKod, tip.Value, jobId, baslik ?? "",
+                    $"{aktorAd ?? aktorKod}, '{baslik}' görevini {AtamaEylemMetni(tip.Value)}.", ct));
             }
 
             // Denetim kaydi (kim/ne/ne zaman).
-            await DenetimGuvenliAsync(() => DenetimHelper.EkleAsync(
-                source: DenetimNotherVeri.Kaynak, entityType: "JobAssignment", entityId: assignmentId,
-                action: DenetimKaynagi.AtamaDurumGuncelle, actorCode: actorPersonelKodu,
-                newValues: new { Status = (int)status }));
+            await DenetimGuvenliAsync(() => DenetimYazAsync(conn, null, jobId, "JobAssignment", assignmentId.ToString(),
+                "AssignmentStatus", oncekiDurum.ToString(), status.ToString(), "Atama durumu güncellendi.", actorPersonelKodu ?? "", ct));
         }
 
         // Atamalardan gorev durumu turetilir; toplu/ortak gorev tamamlandiysa bildirim gider.
@@ -185,12 +177,8 @@ public partial class GorevSqlRepository : IGorevRepository
             {
                 var (baslik2, ilgiliKod2, aliciKodlari2) = await GorevIlgilileriAsync(conn, jobId, ct);
                 var alicilar2 = new List<string>(aliciKodlari2) { ilgiliKod2 };
-                await BildirimGuvenliAsync(() => BildirimHelper.CreateAsync(
-                    type: NotificationType.JobTamamlandi,
-                    title: GorevAksiyon.BildirimBasligi(NotificationType.JobTamamlandi),
-                    body: $"'{baslik2}' görevinin tüm yapiliyor bildirimleri tamamlandi.",
-                    refType: "Job", refId: jobId,
-                    recipientPersonelCodes: alicilar2));
+                await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar2, null, NotificationType.JobTamamlandi, jobId, baslik2 ?? "",
+                    $"'{baslik2}' görevinin tüm yapiliyor bildirimleri tamamlandi.", ct));
             }
         }
         return etki > 0;

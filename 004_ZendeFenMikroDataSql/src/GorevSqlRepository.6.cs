@@ -18,7 +18,7 @@ public partial class GorevSqlRepository : IGorevRepository
     /// closed, an earlier stage is still open, or the update touches no row. Returns true only
     /// after the update, audit, notifications and order status refresh have run.
     /// </summary>
-    public async Task<bool> AsamaAksiyonAsync(Guid stageId, StageStatus status, string? actorPersonelKodu, CancellationToken ct = default)
+    public async Task<bool> ChangeStageStatusAsync(Guid stageId, StageStatus status, string? actorPersonelKodu = null, CancellationToken ct = default)
     {
         using SqlConnection conn = _factory.CreateOpenConnection();
 
@@ -82,7 +82,7 @@ public partial class GorevSqlRepository : IGorevRepository
         if (guncellenen == 0) return false;
         // The old status comes from the first read, so audit and notification describe the
         // transition from that read and not from any later change.
-        await DenetimGuvenliAsync(() => DenetimUretAsync(conn, "JobStages", stageId, "AsamaAksiyonu", eskiAsamaDurumu.ToString(), status.ToString(), actorPersonelKodu, ct));
+        await DenetimGuvenliAsync(() => DenetimYazAsync(conn, null, jobId, "Stage", stageId.ToString(), "StageStatus", eskiAsamaDurumu.ToString(), status.ToString(), $"'{stageTitle}' aşaması: {eskiAsamaDurumu} → {status}", actorPersonelKodu ?? "", ct));
         if (GorevDurumKarari.StageAksiyonBildirimi(eskiAsamaDurumu, status) is { } asamaTip)
         {
             var (baslik, kanalAdi, ilgili) = await GorevIlgilileriAsync(conn, jobId, ct);
@@ -90,7 +90,7 @@ public partial class GorevSqlRepository : IGorevRepository
             string? aktorKod = string.IsNullOrWhiteSpace(actorPersonelKodu) ? atananKod : actorPersonelKodu;
             string? aktorAd = await KullaniciAdiCozAsync(conn, aktorKod, ct);
             var alicilar = new List<string>(ilgili) { kanalAdi };
-            await BildirimGuvenliAsync(() => BildirimUretAsync(conn, alicilar, asamaTip, $"Aşama: {baslik}", $"'{stageTitle}' aşaması \"{status}\" oldu (Sipariş: {jobId}).", aktorKod, aktorAd, "JobItem", jobId, null, JobType.Siparis.ToString(), ct));
+            await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar, aktorKod, asamaTip, jobId, $"Aşama: {baslik}", $"'{stageTitle}' aşaması \"{status}\" oldu (Sipariş: {jobId}).", ct));
         }
 
         // The order status is refreshed after the stage update and before the remaining-stage
@@ -111,7 +111,7 @@ public partial class GorevSqlRepository : IGorevRepository
             if (Convert.ToInt32(await cv.ExecuteScalarAsync(ct)) == 0)
             {
                 var alicilar = new List<string>(ilgili) { kanalAdi };
-                await BildirimGuvenliAsync(() => BildirimUretAsync(conn, alicilar, NotificationType.GorevTamamlandi, $"Görev Tamamlandı: {baslik}", $"Görevin tüm aşamaları tamamlandı/atlandı. Görev tamamlandı (Sipariş: {jobId}).", actorPersonelKodu, null, "JobItem", jobId, null, JobType.Siparis.ToString(), ct));
+                await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar, actorPersonelKodu, NotificationType.GorevTamamlandi, jobId, $"Görev Tamamlandı: {baslik}", $"Görevin tüm aşamaları tamamlandı/atlandı. Görev tamamlandı (Sipariş: {jobId}).", ct));
             }
             else
             {
@@ -135,7 +135,7 @@ public partial class GorevSqlRepository : IGorevRepository
                 }
                 if (!string.IsNullOrWhiteSpace(sonrakiAtanan))
                 {
-                    await BildirimGuvenliAsync(() => BildirimUretAsync(conn, [sonrakiAtanan], NotificationType.GorevAtanma, $"Sıradaki aşama: {sonrakiBaslik}", $"Sıradaki aşama siz (\"{sonrakiBaslik}\") için başladı. Aşamanıza atandınız, işe başlayabilirsiniz (Sipariş: {jobId}).", actorPersonelKodu, null, "JobItem", jobId, null, JobType.Siparis.ToString(), ct));
+                    await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, [sonrakiAtanan], actorPersonelKodu, NotificationType.GorevAtanma, jobId, $"Sıradaki aşama: {sonrakiBaslik}", $"Sıradaki aşama siz (\"{sonrakiBaslik}\") için başladı. Aşamanıza atandınız, işe başlayabilirsiniz (Sipariş: {jobId}).", ct));
                 }
             }
         }

@@ -1,6 +1,5 @@
 using System.Data;
 using Microsoft.Data.SqlClient;
-using ZendeFen.Core.Abstract.Log;
 using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Gorevler;
 
@@ -16,7 +15,7 @@ public partial class GorevSqlRepository : IGorevRepository
     /// change warrants it and writes an audit entry. Returns false when the task is closed or no
     /// row matched.
     /// </summary>
-    public async Task<bool> GuncelleAsync(string actorPersonelKodu, JobItem job, CancellationToken ct = default)
+    public async Task<bool> UpdateJobAsync(JobItem job, string? actorPersonelKodu = null, CancellationToken ct = default)
     {
         job.UpdatedAt = DateTime.Now;
         using var conn = _factory.CreateOpenConnection();
@@ -74,32 +73,16 @@ public partial class GorevSqlRepository : IGorevRepository
                 alicilar = new List<string>(alicilar) { assignedByPersonelKodu };
                 // Runs through a guard wrapper, so the outcome of notifying does not change the
                 // return value after a successful update.
-                await BildirimGuvenliAsync(() => _bildirimServisi.GorevOlayiAsync(new GorevOlayi
-                {
-                    Tip = gtip.Value,
-                    GorevId = job.Id,
-                    GorevBaslik = baslik,
-                    GorevDurum = job.Status,
-                    AlicilarPersonelKodu = alicilar,
-                    AktorPersonelKodu = actorPersonelKodu,
-                }, ct));
+                await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar, actorPersonelKodu, gtip.Value, job.Id, baslik ?? "",
+                    $"{baslik} — {GuncellemeBildirimMetni(gtip.Value)}", ct));
             }
         }
 
         // The audit entry is written only when a row was actually updated.
         if (bt > 0)
         {
-            await DenetimGuvenliAsync(() => _denetim.AsyncKaydetir(new SistemTraceData(
-                nameof(GuncelleAsync),
-                job.Title ?? "")
-            {
-                TableName = "JobItems",
-                PersonelKodu = actorPersonelKodu,
-                JobId = job.Id,
-                LogLevel = (int)LogLevelEnum.Message,
-                RecordId = System.Xml.XmlConvert.ToString(job.Id),
-                Created = DateTime.Now,
-            }, ct));
+            await DenetimGuvenliAsync(() => DenetimYazAsync(conn, null, job.Id, "Job", job.Id.ToString(), "Update", null, null,
+                "Görev güncellendi: " + job.Title, actorPersonelKodu ?? "", ct));
         }
 
         return bt > 0;

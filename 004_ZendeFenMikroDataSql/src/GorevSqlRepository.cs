@@ -8,6 +8,7 @@ using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Gorevler;
 using ZendeFen.Mikro.ParametreTanimlari;
+using JobStageStatus = ZendeFen.Mikro.Gorevler.StageStatus;
 
 namespace ZendeFen.Mikro.Data.Sql
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Microsoft.Data.SqlClient;
 using Xunit;
@@ -93,6 +94,8 @@ public sealed class SqlStandInFixture : IDisposable
         }
     }
 
+    private static string KaynakYolu([CallerFilePath] string yol = "") => yol;
+
     private static int BosPort()
     {
         var l = new TcpListener(IPAddress.Loopback, 0);
@@ -128,9 +131,11 @@ public sealed class SqlStandInFixture : IDisposable
     /// </summary>
     private static string StandInDll()
     {
-        var kok = new DirectoryInfo(AppContext.BaseDirectory);
+        // The test output may lie outside the repository (--artifacts-path), so the search starts
+        // from this source file's folder.
+        var kok = new DirectoryInfo(Path.GetDirectoryName(KaynakYolu())!);
         while (kok != null && !File.Exists(Path.Combine(kok.FullName, "Fenvelia.sln"))) kok = kok.Parent;
-        if (kok == null) throw new InvalidOperationException("Fenvelia.sln not found above " + AppContext.BaseDirectory);
+        if (kok == null) throw new InvalidOperationException("Fenvelia.sln not found above " + KaynakYolu());
         var proje = Path.Combine(kok.FullName, "stubs", "SqlServer");
         var aday = new[] { Path.Combine(proje, "bin"), Path.Combine(kok.FullName, "artifacts") }
             .Where(Directory.Exists)

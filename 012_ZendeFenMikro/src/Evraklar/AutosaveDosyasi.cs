@@ -39,7 +39,11 @@ namespace ZendeFen.Mikro.Evraklar
                     govde(akim);
                 // This is reached only if govde returned normally. Overwrite is true, so an
                 // existing autosave is replaced in one step.
+#if NETFRAMEWORK
+                if (File.Exists(dosyaYolu)) File.Replace(gecici, dosyaYolu, null); else File.Move(gecici, dosyaYolu);
+#else
                 File.Move(gecici, dosyaYolu, true);
+#endif
             }
             catch
             {

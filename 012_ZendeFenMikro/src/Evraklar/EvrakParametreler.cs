@@ -38,8 +38,8 @@ public class EvrakParametreler
     public int FirmaDegisinceFirmaNo1 { get; set; }
     public int FirmaDegisinceFirmaNo2 { get; set; }
     public int FirmaDegisinceFirmaNo3 { get; set; }
-    public int sepet_siralama_secenegi { get; set; }
-    public int karsilama_siralama_secenegi { get; set; }
+    public enum_evrak_sepet_siralama_secenekleri sepet_siralama_secenegi { get; set; }
+    public enum_evrak_karsilama_siralama_secenekleri karsilama_siralama_secenegi { get; set; }
     public bool GormeFirmaNo { get; set; }
     public bool GormeSubeNo { get; set; }
     public bool GormeNormalIade { get; set; }

@@ -93,7 +93,7 @@ public static class EvrakPaylasimi
         if (string.IsNullOrWhiteSpace(ham))
             return Array.Empty<string>();
         // Entries are trimmed and blanks dropped, so "a, ,b," gives two options: "a" and "b".
-        return ham.Split(FormSeciciAyrac, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+        return ham.Split(FormSeciciAyrac).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
     }
 
     /// <summary>

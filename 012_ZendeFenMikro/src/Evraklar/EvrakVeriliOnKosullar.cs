@@ -34,7 +34,7 @@ public static class EvrakVeriliOnKosullar
             if ((evrak.evraktipi == enum_GenelEvrakTipleri.AlinanSiparis
                   && !p._GetParametre("AlinanSiparisteKrediKontroluYapma")._GetBoolean)
                 || (evrak.evraktipi == enum_GenelEvrakTipleri.SatisFaturasi
-                     && evrak.kapamasekli == enum_EvrakKapamaSekli.Acik)
+                     && evrak.kapamasekli == enum_KapamaSekli.AcikHesap)
                 || (evrak.evraktipi == enum_GenelEvrakTipleri.ProformaSiparis
                      && !p._GetParametre("ProformaAlinanSiparisteKrediKontroluYapma")._GetBoolean)
                 || evrak.evraktipi == enum_GenelEvrakTipleri.SatisIrsaliyesi

@@ -60,13 +60,13 @@ namespace ZendeFen.Mikro.Evraklar
             GirdiImzasiKarariniOku = null;
             // Tests may swap the clock, so a reset restores the system tick count alongside the
             // reader and cache.
-            Saat                  = () => Environment.TickCount64;
+            Saat                  = () => System.Diagnostics.Stopwatch.GetTimestamp() * 1000 / System.Diagnostics.Stopwatch.Frequency;
             _okundu               = false;
             _sonOkumaTick         = 0;
             _sonSonuc             = true;
         }
 
         /// <summary>Önbellek süresinin ölçüldüğü zaman kaynağı (ms).</summary>
-        public static Func<long> Saat = () => Environment.TickCount64;
+        public static Func<long> Saat = () => System.Diagnostics.Stopwatch.GetTimestamp() * 1000 / System.Diagnostics.Stopwatch.Frequency;
     }
 }

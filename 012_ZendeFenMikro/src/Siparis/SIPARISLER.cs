@@ -62,7 +62,7 @@ public partial class SIPARISLER
     public DateTime sip_tarih { get; set; }
     public DateTime sip_belge_tarih { get; set; }
     public string sip_belgeno { get; set; } = "";
-    public int sip_harekettipi { get; set; }
+    public enum_sip_harekettipi sip_harekettipi { get; set; }
     public int sip_masvergi_pntr { get; set; }
     public string sip_teslimturu { get; set; } = "";
     public bool sip_vergisiz_fl { get; set; }
@@ -177,7 +177,7 @@ public partial class SIPARISLER
         w.Write(x.sip_tarih.Ticks);
         w.Write(x.sip_belge_tarih.Ticks);
         w.Write(x.sip_belgeno ?? "");
-        w.Write(x.sip_harekettipi);
+        w.Write((int)x.sip_harekettipi);
         w.Write(x.sip_masvergi_pntr);
         w.Write(x.sip_teslimturu ?? "");
         w.Write(x.sip_vergisiz_fl);
@@ -288,7 +288,7 @@ public partial class SIPARISLER
         x.sip_tarih = new DateTime(r.ReadInt64());
         x.sip_belge_tarih = new DateTime(r.ReadInt64());
         x.sip_belgeno = r.ReadString();
-        x.sip_harekettipi = r.ReadInt32();
+        x.sip_harekettipi = (enum_sip_harekettipi)r.ReadInt32();
         x.sip_masvergi_pntr = r.ReadInt32();
         x.sip_teslimturu = r.ReadString();
         x.sip_vergisiz_fl = r.ReadBoolean();

@@ -28,7 +28,7 @@ public static class StokHareketiEkSql
         // return line all yield false, so no extension row is opened.
         return hareket != null
             && UretimEvrakKimligi.StokHareketiUretir(evraktipi)
-            && hareket.sth_tip == enum_StokHareketTipi.Stok_Hareketi
+            && hareket.sth_tip == enum_sth_tip.Giris
             && hareket.sth_normal_iade == enum_sth_normal_iade.Normal;
     }
 

@@ -148,9 +148,15 @@ namespace ZendeFen.Mikro.Yazdirma
                     // The exception filter turns only the internal timeout into a
                     // TimeoutException. Cancellation by the caller still surfaces as
                     // OperationCanceledException.
+#if NETFRAMEWORK
+                    try { using (baglanti.Token.Register(soket.Close)) await Task.Factory.FromAsync(soket.BeginConnect, soket.EndConnect, adres, port, null).ConfigureAwait(false); }
+                    catch (Exception) when (baglanti.IsCancellationRequested)
+                    { ct.ThrowIfCancellationRequested(); throw new TimeoutException("Yazıcıya bağlanılamadı (zaman aşımı): " + adres + ":" + port); }
+#else
                     try { await soket.ConnectAsync(adres, port, baglanti.Token).ConfigureAwait(false); }
                     catch (OperationCanceledException) when (!ct.IsCancellationRequested)
                     { throw new TimeoutException("Yazıcıya bağlanılamadı (zaman aşımı): " + adres + ":" + port); }
+#endif
                 }
                 for (int i = 0; i < isi.Parcalar.Count; i++)
                 {
@@ -159,9 +165,16 @@ namespace ZendeFen.Mikro.Yazdirma
                         // Each part gets its own 2500 ms timeout, so a long job is not bounded by
                         // a single overall timeout.
                         deneme.CancelAfter(GonderimZamanAsimiMs);
+#if NETFRAMEWORK
+                        byte[] parca = isi.Parcalar[i];
+                        try { using (deneme.Token.Register(soket.Close)) await Task.Factory.FromAsync((cb, st) => soket.BeginSend(parca, 0, parca.Length, SocketFlags.None, cb, st), soket.EndSend, null).ConfigureAwait(false); }
+                        catch (Exception) when (deneme.IsCancellationRequested)
+                        { ct.ThrowIfCancellationRequested(); throw new TimeoutException("Yazıcıya gönderim zaman aşımı: " + adres + ":" + port); }
+#else
                         try { await soket.SendAsync(isi.Parcalar[i], SocketFlags.None, deneme.Token).ConfigureAwait(false); }
                         catch (OperationCanceledException) when (!ct.IsCancellationRequested)
                         { throw new TimeoutException("Yazıcıya gönderim zaman aşımı: " + adres + ":" + port); }
+#endif
                     }
                     // The delay after each text line uses the caller's token, so cancelling stops
                     // the job midway. Parts already sent stay printed.

@@ -21,9 +21,9 @@ namespace ZendeFen.Mikro.Yazdirma
                 return EtiketYaziciDili.Bilinmiyor;
             // The order of checks matters. A ZPL or TEC marker wins even if the template also
             // contains lines that look like TSPL or EPL.
-            if (sablon.Contains("^XA", StringComparison.OrdinalIgnoreCase))
+            if (sablon.IndexOf("^XA", StringComparison.OrdinalIgnoreCase) >= 0)
                 return EtiketYaziciDili.Zpl;
-            if (sablon.Contains("{D", StringComparison.Ordinal) && sablon.Contains("|}", StringComparison.Ordinal))
+            if (sablon.IndexOf("{D", StringComparison.Ordinal) >= 0 && sablon.IndexOf("|}", StringComparison.Ordinal) >= 0)
                 return EtiketYaziciDili.Tec;
 
             bool tspl = false, tsplBaski = false, epl = false, eplBaski = false;
@@ -61,9 +61,9 @@ namespace ZendeFen.Mikro.Yazdirma
                 case EtiketYaziciDili.Epl:
                     // Backslash is escaped first. Otherwise the backslashes added for quotes would
                     // be doubled again, so O"B becomes O\"B and not O\\"B.
-                    return metin.Replace("\\", "\\\\", StringComparison.Ordinal).Replace("\"", "\\\"", StringComparison.Ordinal);
+                    return metin.Replace("\\", "\\\\").Replace("\"", "\\\"");
                 case EtiketYaziciDili.Tspl:
-                    return metin.Replace("\"", "\\[\"]", StringComparison.Ordinal);
+                    return metin.Replace("\"", "\\[\"]");
                 case EtiketYaziciDili.Zpl:
                     // ^ ve ~ boşluğa çevrilir.
                     return metin.Replace('^', ' ').Replace('~', ' ');

@@ -38,7 +38,7 @@ public static class YazdirmaHexKomutlari
         for (var i = 0; i < sonuc.Length; i++)
         {
             // Either letter case is accepted, and any other stray character throws.
-            if (!byte.TryParse(metin.AsSpan(i * 2, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out sonuc[i]))
+            if (!byte.TryParse(metin.Substring(i * 2, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out sonuc[i]))
                 throw new ArgumentException($"Hex komut dizisinde geçersiz karakter: '{hex}'");
         }
 

@@ -179,6 +179,9 @@ public sealed class SqliteSession : IDisposable
     SqlError Error(int rc, string sql)
     {
         var msg = raw.sqlite3_errmsg(Conn.Handle).utf8_to_string();
+        var fromFunction = Functions.LastError;
+        Functions.LastError = null;
+        if (fromFunction != null && msg.Contains(fromFunction.Message)) return new SqlError(fromFunction.Number, fromFunction.Message, fromFunction.Class);
         int basic = rc & 0xFF;
         if (basic == raw.SQLITE_BUSY || basic == raw.SQLITE_LOCKED)
             return new SqlError(1205, "Transaction was deadlocked on lock resources with another process and has been chosen as the deadlock victim. Rerun the transaction.", 13);

@@ -30,6 +30,7 @@ public static class Functions
         F(c, "lower", a => a[0] == null ? null : SqlType.Text(a[0]).ToLower(Tr));
         F(c, "tsql_add", a => Arith(a[0], a[1], true));
         F(c, "tsql_sub", a => Arith(a[0], a[1], false));
+        F(c, "tsql_div", a => Divide(a[0], a[1], a[2] is long exact && exact != 0));
         F(c, "tsql_convert", a => Convert(SqlType.Text(a[0]), a[1], a.Length > 2 ? a[2] : null, a.Length > 3 && a[3] is long t && t != 0));
         F(c, "tsql_getdate", a => SqlType.FormatDate(DateTime.Now));
         F(c, "tsql_getutcdate", a => SqlType.FormatDate(DateTime.UtcNow));
@@ -63,7 +64,7 @@ public static class Functions
         F(c, "tsql_power", a => a[0] == null || a[1] == null ? null : Num(Math.Pow(D(a[0]), D(a[1])), a[0] is long));
         F(c, "tsql_sqrt", a => a[0] == null ? null : Math.Sqrt(D(a[0])));
         F(c, "tsql_round", a => a[0] == null ? null : Round(a[0], a.Length > 1 ? (int)N(a[1]) : 0, a.Length > 2 && N(a[2]) != 0));
-        F(c, "tsql_checksum", a => (long)string.Join("|", a.Select(x => SqlType.Text(x) is { } t ? Fold(t) : "")).GetHashCode());
+        F(c, "tsql_checksum", a => (long)string.Join("|", a.Select(x => SqlType.Text(x) is { } t ? Fold(t) : "")).Aggregate(17, (h, ch) => unchecked(h * 31 + ch)));
         F(c, "tsql_objname", a => ObjName(SqlType.Text(a[0])));
         F(c, "tsql_objtype", a => a[0] == null ? null : SqlType.Text(a[0]).Trim().ToUpperInvariant());
         F(c, "tsql_typename", a => SqlType.Parse(SqlType.Text(a[0]))?.Name ?? SqlType.Text(a[0])?.ToLowerInvariant());
@@ -82,7 +83,14 @@ public static class Functions
         });
     }
 
-    static void F(SqliteConnection c, string name, Func<object[], object> f) => c.CreateFunction<object>(name, args => f(args), false);
+    /// <summary>The last error a function raised on this thread, so that its number reaches the client.</summary>
+    [ThreadStatic] public static SqlError LastError;
+
+    static void F(SqliteConnection c, string name, Func<object[], object> f) => c.CreateFunction<object>(name, args =>
+    {
+        try { return f(args); }
+        catch (SqlError e) { LastError = e; throw; }
+    }, false);
 
     static double D(object v) => SqlType.TryDouble(v, out var d) ? d : throw new SqlError(8114, $"Error converting data type to numeric: '{SqlType.Text(v)}'.");
     static long N(object v) => v == null ? 0 : SqlType.TryLong(v, out var l) ? l : throw new SqlError(245, $"Conversion failed when converting the value '{SqlType.Text(v)}' to data type int.");
@@ -105,6 +113,14 @@ public static class Functions
         if (SqlType.TryLong(a, out var ia) && SqlType.TryLong(b, out var ib) && !(a is double) && !(b is double) && !(a is string s1 && s1.Contains('.')) && !(b is string s2 && s2.Contains('.')))
             return add ? ia + ib : ia - ib;
         return add ? D(a) + D(b) : D(a) - D(b);
+    }
+
+    static object Divide(object a, object b, bool exact)
+    {
+        if (a == null || b == null) return null;
+        if (SqlType.TryDouble(b, out var d) && d == 0) throw new SqlError(8134, "Divide by zero error encountered.");
+        if (exact && SqlType.TryLong(a, out var x) && SqlType.TryLong(b, out var y) && a is not double && b is not double) return x / y;
+        return D(a) / D(b);
     }
 
     /// <summary>CAST / CONVERT (with the date styles the code uses) to a T-SQL type, in SQLite storage form.</summary>

@@ -324,7 +324,7 @@ public sealed class Translator
             case BinaryExpressionType.Multiply: return $"({l} * {r})";
             case BinaryExpressionType.Divide:
                 bool exact = lt is { IsInteger: true } && rt is { IsInteger: true };
-                return exact ? $"({l} / {r})" : $"(CAST({l} AS REAL) / {r})";
+                return $"tsql_div({l}, {r}, {(exact ? 1 : 0)})";
             case BinaryExpressionType.Modulo: return $"({l} % {r})";
             case BinaryExpressionType.BitwiseAnd: return $"({l} & {r})";
             case BinaryExpressionType.BitwiseOr: return $"({l} | {r})";

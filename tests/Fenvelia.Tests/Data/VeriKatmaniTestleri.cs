@@ -23,13 +23,13 @@ public class CariVeriTestleri
 
     private static string YeniDb() => "MikroDB_V16_H8" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-    private void Cari(string db, string kod, string unvan1, string unvan2 = "", string iskonto = "", bool efatura = false,
+    private void Cari(string db, string kod, string unvan1, string unvan2 = "", bool efatura = false,
         double posYuzde = 0, string temsilci = "", bool iptal = false)
         => _sql.Calistir(db,
-            "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_unvan2, cari_satis_isk_kod, cari_efatura_fl, cari_PosOngorulenPesinatYuzdesi, " +
+            "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_unvan2, cari_efatura_fl, cari_PosOngorulenPesinatYuzdesi, " +
             "cari_temsilci_kodu, cari_iptal, cari_doviz_cinsi, cari_doviz_cinsi1, cari_doviz_cinsi2, cari_hareket_tipi, cari_baglanti_tipi, cari_cari_kilitli_flg) " +
-            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, 0, 1, 2, 0, 1, 0)",
-            kod, unvan1, unvan2, iskonto, efatura, posYuzde, temsilci, iptal);
+            "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, 0, 1, 2, 0, 1, 0)",
+            kod, unvan1, unvan2, efatura, posYuzde, temsilci, iptal);
 
     private void CariHareket(string db, string kod, int grupNo, int tip, double meblag, int evrakTip = 63, string seri = "A",
         int sira = 1, DateTime? tarih = null, string belgeNo = "")
@@ -57,9 +57,7 @@ public class CariVeriTestleri
     public async Task Iskonto_gruplari_tekil_ve_sirali_gelir()
     {
         var db = YeniDb();
-        Cari(db, "C1", "Alfa", iskonto: "B");
-        Cari(db, "C2", "Beta", iskonto: "A");
-        Cari(db, "C3", "Gama", iskonto: "B");
+        _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_satis_isk_kod) VALUES ('C1', 'Alfa', 'B'), ('C2', 'Beta', 'A'), ('C3', 'Gama', 'B')");
 
         var liste = await MikroSqlFactory.CreateCariIskontoGrupRepository(_sql.Baglanti, db).GetIskontoGruplariAsync();
 

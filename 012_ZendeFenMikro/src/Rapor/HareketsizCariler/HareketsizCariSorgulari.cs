@@ -1,3 +1,4 @@
+using ZendeFen.Mikro.Rapor.Genel;
 using ZendeFen.Mikro.Utility;
 using System;
 

@@ -17,8 +17,8 @@ public static class DepoMevcuduHesabi
     /// </summary>
     public static DepoMevcuduSonucu Hesapla(DepoMevcuduIstegi istek, IDepoMevcuduOkuyucu okuyucu)
     {
-        ArgumentNullException.ThrowIfNull(istek);
-        ArgumentNullException.ThrowIfNull(okuyucu);
+        if (istek == null) throw new ArgumentNullException(nameof(istek));
+        if (okuyucu == null) throw new ArgumentNullException(nameof(okuyucu));
 
         var stok = istek.StokKodu ?? "";
         var parti = istek.PartiKodu ?? "";

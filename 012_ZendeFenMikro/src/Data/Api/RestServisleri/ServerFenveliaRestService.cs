@@ -30,6 +30,13 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
         {
             // The handler decompresses gzip Content-Encoding replies transparently, and every TLS
             // connection goes through MusteriTlsPin.SslStreamCallback for certificate validation.
+#if NETFRAMEWORK
+            var httpHandler = new HttpClientHandler
+            {
+                AutomaticDecompression = DecompressionMethods.GZip,
+                ServerCertificateCustomValidationCallback = (m, c, z, e) => MusteriTlsPin.SslStreamCallback(m, c, z, e)
+            };
+#else
             var httpHandler = new SocketsHttpHandler
             {
                 AutomaticDecompression = DecompressionMethods.GZip,
@@ -38,6 +45,7 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
                     RemoteCertificateValidationCallback = MusteriTlsPin.SslStreamCallback
                 }
             };
+#endif
             _client = new HttpClient(httpHandler);
             // Sent on every request made through this client, not only those that expect
             // compressed replies.

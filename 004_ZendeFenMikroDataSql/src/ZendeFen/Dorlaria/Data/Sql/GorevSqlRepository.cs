@@ -2,17 +2,17 @@ using Microsoft.Data.SqlClient;
 using ZendeFen.Core;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
-using ZendeFen.Dorlaria.Gorevler;
+using ZendeFen.Mikro.Gorevler;
 using System.Data.Common;
 
-namespace ZendeFen.Dorlaria.Data.Sql;
+namespace ZendeFen.Mikro.Data.Sql;
 
 public partial class GorevSqlRepository : IGorevRepository
 {
-    // Bir gorev adiminin durumunu gunceller; degisiklik olduysa bildirim ve denetim kaydi
-    // uretir, adim tamamlandiysa gerekirse tekrar uretimi tetikler
-    public async Task<bool> DurumGuncelleAsync(Guid id, JobItemStatus status, string actorPersonelKodu, bool bildirimGonder = true,
-        CancellationToken ct = default)
+    // Bir gorevin durumunu gunceller; degisiklik olduysa bildirim ve denetim kaydi
+    // uretir, gorev tamamlandiysa gerekirse tekrar uretimi tetikler
+    private async Task<bool> ChangeJobStatusCoreAsync(Guid id, JobItemStatus status, string? actorPersonelKodu, bool bildirimGonder,
+        CancellationToken ct)
     {
         bool transitionedToCompleted;
         using (var conn = _factory.CreateOpenConnection())
@@ -55,23 +55,21 @@ public partial class GorevSqlRepository : IGorevRepository
                 // The actor is appended after the related people. A List keeps duplicates, so the
                 // actor may appear twice.
                 var alicilar = new List<string>(ilgililer) { actor };
-                await BildirimGuvenliAsync(() => _bildirimSaglayici.GorevBildirimiGonderAsync(id, alicilar, tip, actorPersonelKodu, baslik));
+                await BildirimGuvenliAsync(() => BildirimYazAsync(conn, null, alicilar, actorPersonelKodu, tip, id, baslik ?? "",
+                    $"{baslik} — {DurumBildirimMetni(tip)}", ct));
             }
 
             // Denetim: durum degisimi kaydedilir (fail-safe)
             if (transitionedToCompleted)
             {
                 // This runs even when notification was skipped or bildirimGonder is false.
-                await DenetimGuvenliAsync(() => _denetim.KaydetAsync(DenetimKaydi.Ekleme(
-                    id: id,
-                    niteleyenAnahtarlar: new Dictionary<string, string?> { ["Durum"] = status.ToString() },
-                    actorPersonelKodu: actorPersonelKodu,
-                    metin: $"Görev adımı durumu {(JobItemStatus)eski} → {status}",
-                    oncesiAnlik: new Dictionary<string, string?> { ["Durum"] = ((JobItemStatus)eski).ToString() })));
+                await DenetimGuvenliAsync(() => DenetimYazAsync(conn, null, id, "Job", id.ToString(), "StatusChange",
+                    DurumAd((JobItemStatus)eski), DurumAd(status),
+                    $"Görev durumu {DurumAd((JobItemStatus)eski)} → {DurumAd(status)}", actorPersonelKodu ?? "", ct));
             }
         }
 
-        // Tamamlanan adim icin gerekirse tekrar uretilir
+        // Tamamlanan gorev icin gerekirse tekrar uretilir
         if (transitionedToCompleted && status == JobItemStatus.Done)
             await TekrarUretGerekirseAsync(id, ct);
 

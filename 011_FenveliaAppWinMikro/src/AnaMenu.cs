@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ZendeFen.Mikro;
+
+namespace Fenvelia.App.Win.Mikro
+{
+    /// <summary>
+    /// Main form: the connection in use and one entry per screen of the program; an entry opens its
+    /// screen over the same <see cref="MikroUygulamaBilgileri"/>.
+    /// </summary>
+    public class AnaMenu : Form
+    {
+        private readonly MikroUygulamaBilgileri _mikrouygulamabilgileri;
+        private readonly FlowLayoutPanel girisler = new FlowLayoutPanel();
+
+        public AnaMenu(MikroUygulamaBilgileri mikrouygulamabilgileri, string hata)
+        {
+            _mikrouygulamabilgileri = mikrouygulamabilgileri;
+            Text = "Fenvelia Mikro";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(520, 420);
+
+            var baglanti = new Label
+            {
+                Name = "l_baglanti",
+                Dock = DockStyle.Top,
+                Height = 40,
+                Padding = new Padding(8, 6, 8, 0),
+                Text = "Sunucu: " + mikrouygulamabilgileri.baglantibilgileri.SqlServer + "   Firma: " + mikrouygulamabilgileri.MikroFirmaDBName
+                    + "   Kullanıcı: " + mikrouygulamabilgileri.mikrokullanici.User_no
+            };
+            var hataEtiketi = new Label { Name = "l_hata", Dock = DockStyle.Bottom, Height = 40, ForeColor = Color.DarkRed, Text = hata ?? "", Padding = new Padding(8, 0, 8, 0) };
+            girisler.Name = "girisler";
+            girisler.Dock = DockStyle.Fill;
+            girisler.FlowDirection = FlowDirection.TopDown;
+            girisler.Padding = new Padding(8);
+            Controls.Add(girisler);
+            Controls.Add(baglanti);
+            Controls.Add(hataEtiketi);
+
+            foreach (var giris in Girisler())
+            {
+                var ekran = giris.Value;
+                var b = new Button { Text = giris.Key, Width = 480, Height = 32 };
+                b.Click += (s, e) => EkranAc(ekran);
+                girisler.Controls.Add(b);
+            }
+        }
+
+        /// <summary>The screens in the program, by title, each made over the shared settings.</summary>
+        private IEnumerable<KeyValuePair<string, Func<Form>>> Girisler()
+        {
+            var mub = _mikrouygulamabilgileri;
+            yield break;
+        }
+
+        private void EkranAc(Func<Form> ekran)
+        {
+            try
+            {
+                using (Form f = ekran())
+                    f.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Ekran açılamadı! Hata : " + ex.Message, "HATA");
+            }
+        }
+    }
+}
