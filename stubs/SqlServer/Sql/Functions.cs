@@ -30,7 +30,7 @@ public static class Functions
         F(c, "lower", a => a[0] == null ? null : SqlType.Text(a[0]).ToLower(Tr));
         F(c, "tsql_add", a => Arith(a[0], a[1], true));
         F(c, "tsql_sub", a => Arith(a[0], a[1], false));
-        F(c, "tsql_div", a => Divide(a[0], a[1], a[2] is long exact && exact != 0));
+        F(c, "tsql_div", a => Divide(a[0], a[1], a[2] is long exact && (exact == 1 || (exact == 2 && a[0] is long && a[1] is long))));
         F(c, "tsql_convert", a => Convert(SqlType.Text(a[0]), a[1], a.Length > 2 ? a[2] : null, a.Length > 3 && a[3] is long t && t != 0));
         F(c, "tsql_getdate", a => SqlType.FormatDate(DateTime.Now));
         F(c, "tsql_getutcdate", a => SqlType.FormatDate(DateTime.UtcNow));

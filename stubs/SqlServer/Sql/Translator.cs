@@ -323,8 +323,9 @@ public sealed class Translator
             case BinaryExpressionType.Subtract: return numeric ? $"({l} - {r})" : $"tsql_sub({l}, {r})";
             case BinaryExpressionType.Multiply: return $"({l} * {r})";
             case BinaryExpressionType.Divide:
-                bool exact = lt is { IsInteger: true } && rt is { IsInteger: true };
-                return $"tsql_div({l}, {r}, {(exact ? 1 : 0)})";
+                // 1: both integer types; 0: a decimal/float side; 2: unknown, decided by the values
+                int exact = lt is { IsInteger: true } && rt is { IsInteger: true } ? 1 : lt is { IsInteger: false } || rt is { IsInteger: false } ? 0 : 2;
+                return $"tsql_div({l}, {r}, {exact})";
             case BinaryExpressionType.Modulo: return $"({l} % {r})";
             case BinaryExpressionType.BitwiseAnd: return $"({l} & {r})";
             case BinaryExpressionType.BitwiseOr: return $"({l} | {r})";
