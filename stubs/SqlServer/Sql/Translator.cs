@@ -442,9 +442,14 @@ public sealed class Translator
         return Render(lit);
     }
 
+    /// <summary>Comparisons of text compare case-insensitively (the database's _CI_AS collation), also when a side is an
+    /// expression rather than a column; a string literal compared with a date column is written in the stored date form.</summary>
     string Compare(BooleanComparisonExpression bc)
     {
-        if (bc.FirstExpression is not StringLiteral && bc.SecondExpression is not StringLiteral && bc.ComparisonType is not (BooleanComparisonType.NotLessThan or BooleanComparisonType.NotGreaterThan)) return null;
+        ScalarExpression l = bc.FirstExpression, r = bc.SecondExpression;
+        bool explicitCollation = l is PrimaryExpression { Collation: not null } || r is PrimaryExpression { Collation: not null };
+        bool text = !explicitCollation && (IsTextLike(l) || IsTextLike(r));
+        if (!text && l is not StringLiteral && r is not StringLiteral && bc.ComparisonType is not (BooleanComparisonType.NotLessThan or BooleanComparisonType.NotGreaterThan)) return null;
         var op = bc.ComparisonType switch
         {
             BooleanComparisonType.Equals => "=", BooleanComparisonType.GreaterThan => ">", BooleanComparisonType.LessThan => "<",
@@ -453,8 +458,10 @@ public sealed class Translator
             BooleanComparisonType.NotEqualToBrackets or BooleanComparisonType.NotEqualToExclamation => "<>",
             _ => throw new SqlError(4147, "The query uses non-ANSI outer join operators (*= or =*).")
         };
-        return DateSide(bc.FirstExpression, bc.SecondExpression) + " " + op + " " + DateSide(bc.SecondExpression, bc.FirstExpression);
+        return DateSide(l, r) + (text ? " COLLATE NOCASE " : " ") + op + " " + DateSide(r, l);
     }
+
+    bool IsTextLike(ScalarExpression e) => e is StringLiteral || Infer(e) is { IsText: true } or { Kind: TypeKind.Guid };
 
     string Between(BooleanTernaryExpression bt)
     {
