@@ -46,6 +46,7 @@ public static class Functions
         F(c, "tsql_reverse", a => Str(a[0], s => new string(s.Reverse().ToArray())));
         F(c, "tsql_stuff", a => Str(a[0], s => Stuff(s, (int)N(a[1]), (int)N(a[2]), SqlType.Text(a[3]) ?? "")));
         F(c, "tsql_concat", a => string.Concat(a.Select(x => SqlType.Text(x) ?? "")));
+        F(c, "tsql_concat_ws", a => string.Join(SqlType.Text(a[0]) ?? "", a.Skip(1).Where(x => x != null).Select(SqlType.Text)));
         F(c, "tsql_str", a => a[0] == null ? null : SqlType.TryDouble(a[0], out var d) ? d.ToString("F" + (a.Length > 2 ? N(a[2]) : 0), SqlType.Inv).PadLeft(a.Length > 1 ? (int)N(a[1]) : 10) : null);
         F(c, "tsql_dateadd", a => DateAdd(SqlType.Text(a[0]), a[1], a[2]));
         F(c, "tsql_datediff", a => DateDiff(SqlType.Text(a[0]), a[1], a[2]));

@@ -115,7 +115,7 @@ public sealed class Translator
         FunctionCall or LeftFunctionCall or RightFunctionCall or CastCall or ConvertCall or TryCastCall or TryConvertCall or ParseCall or TryParseCall => true,
         BinaryExpression or GlobalVariableExpression or ParameterlessCall or QuerySpecification or BinaryQueryExpression or QueryParenthesisExpression => true,
         SelectScalarExpression or SelectSetVariable or ColumnReferenceExpression or BooleanComparisonExpression or BooleanTernaryExpression or UnqualifiedJoin => true,
-        IIfCall or AtTimeZoneCall or OdbcFunctionCall => true,
+        IIfCall or AtTimeZoneCall or OdbcFunctionCall or SelectStarExpression => true,
         _ => false
     };
 
@@ -157,6 +157,7 @@ public sealed class Translator
                 return qp.OrderByClause == null && qp.OffsetClause == null ? "SELECT * FROM (" + Render(qp.QueryExpression) + ")"
                     : "SELECT * FROM (" + Render(qp.QueryExpression) + ")" + OrderAndLimit(qp.OrderByClause, null, qp.OffsetClause);
             case SelectScalarExpression se: return SelectElement(se);
+            case SelectStarExpression when OutputContext: return "*";
             case SelectSetVariable sv: return Render(sv.Expression) + " AS " + Quote("__var_" + sv.Variable.Name);
             case ColumnReferenceExpression cr: return Column(cr);
             case BooleanComparisonExpression bc: return Compare(bc);
@@ -393,6 +394,7 @@ public sealed class Translator
                 return $"tsql_{(name == "DATEDIFF_BIG" ? "datediff" : name.ToLowerInvariant())}({Lit(DatePartName(p[0]))}{string.Concat(p.Skip(1).Select(x => ", " + Render(x)))})";
             case "YEAR": case "MONTH": case "DAY": return $"tsql_datepart({Lit(name.ToLowerInvariant())}, {A(0)})";
             case "SUBSTRING": return $"substr({Args(p)})";
+            case "CONCAT_WS": return $"tsql_concat_ws({Args(p)})";
             case "CHAR": case "NCHAR": return $"char({A(0)})";
             case "ASCII": case "UNICODE": return $"unicode({A(0)})";
             case "COUNT_BIG": return Call("count");
