@@ -114,7 +114,11 @@ public sealed class SqliteSession : IDisposable
         return a;
     }
 
-    public void Exec(string sql) { using var cmd = Conn.CreateCommand(); cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
+    /// <summary>Runs the stand-in's own statements (separated by ';', no parameters).</summary>
+    public void Exec(string sql)
+    {
+        foreach (var part in sql.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)) Run(part, null);
+    }
 
     /// <summary>Runs one SQLite statement; parameters (@name) are bound by the binder.</summary>
     public RawResult Run(string sql, Func<string, object> binder, bool prepareOnly = false)

@@ -116,6 +116,7 @@ public sealed class Executor : IDisposable
             throw new SqlError(102, $"Incorrect syntax near line {e.Line}, column {e.Column}: {e.Message}") { Statement = sql };
         }
         var saved = _vars;
+        int tableVarMark = _tableVars.Count;
         try
         {
             foreach (var batch in script.Batches)
@@ -128,7 +129,7 @@ public sealed class Executor : IDisposable
                     foreach (var st in batch.Statements) Exec(st);
                 }
                 catch (Return) { }
-                finally { DropTableVariables(); }
+                finally { DropTableVariables(tableVarMark); }
             }
         }
         finally
@@ -138,10 +139,10 @@ public sealed class Executor : IDisposable
         }
     }
 
-    void DropTableVariables()
+    void DropTableVariables(int mark)
     {
-        foreach (var t in _tableVars) try { Sqlite.Exec($"DROP TABLE IF EXISTS temp.{Translator.Quote(t)}"); } catch { }
-        _tableVars.Clear();
+        foreach (var t in _tableVars.Skip(mark)) try { Sqlite.Exec($"DROP TABLE IF EXISTS temp.{Translator.Quote(t)}"); } catch (SqlError) { }
+        _tableVars.RemoveRange(mark, _tableVars.Count - mark);
     }
 
     void Exec(TSqlStatement st)
