@@ -1751,7 +1751,15 @@ CREATE TABLE "PROJELER" (
   "pro_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "pro_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "pro_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "pro_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+  "pro_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pro_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "pro_ana_projekodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pro_bolgekodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pro_grupkodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pro_muh_kod_artikeli" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
+  "pro_musterikodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pro_sektorkodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pro_sormerkodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "SORUMLULUK_MERKEZLERI" (
@@ -1772,7 +1780,8 @@ CREATE TABLE "SORUMLULUK_MERKEZLERI" (
   "som_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "som_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "som_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "som_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+  "som_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "som_MuhArtikeli" nvarchar(10) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "HIZMET_HESAPLARI" (

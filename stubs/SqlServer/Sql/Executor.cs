@@ -108,13 +108,7 @@ public sealed class Executor : IDisposable
     public void ExecuteBatch(string sql, IOutput output, IEnumerable<(string Name, Var Value)> parameters = null)
     {
         _out = output;
-        var parser = new TSql170Parser(true);
-        var script = parser.Parse(new StringReader(sql), out var errors) as TSqlScript;
-        if (errors.Count > 0)
-        {
-            var e = errors[0];
-            throw new SqlError(102, $"Incorrect syntax near line {e.Line}, column {e.Column}: {e.Message}") { Statement = sql };
-        }
+        var script = Parse(sql);
         var saved = _vars;
         int tableVarMark = _tableVars.Count;
         try
@@ -137,6 +131,14 @@ public sealed class Executor : IDisposable
             if (parameters != null) foreach (var (name, value) in parameters) if (_vars.TryGetValue(name, out var v)) value.Value = v.Value;
             _vars = saved;
         }
+    }
+
+    static TSqlScript Parse(string sql)
+    {
+        var script = new TSql170Parser(true).Parse(new StringReader(sql), out var errors) as TSqlScript;
+        if (errors.Count == 0) return script;
+        var e = errors[0];
+        throw new SqlError(102, $"Incorrect syntax near line {e.Line}, column {e.Column}: {e.Message}") { Statement = sql };
     }
 
     void DropTableVariables(int mark)
@@ -318,7 +320,7 @@ public sealed class Executor : IDisposable
         return r.Rows.Count > 0 ? r.Rows[0][0] : null;
     }
 
-    bool Predicate(BooleanExpression p) => Run($"SELECT CASE WHEN {_tr.Render(p)} THEN 1 ELSE 0 END").Rows[0][0] is long l && l == 1;
+    bool Predicate(BooleanExpression p) => Run($"SELECT CASE WHEN {_tr.Predicate(p)} THEN 1 ELSE 0 END").Rows[0][0] is long l && l == 1;
 
     void SetVariable(SetVariableStatement sv)
     {
@@ -495,11 +497,15 @@ public sealed class Executor : IDisposable
             default: throw new SqlError(40517, "INSERT … EXEC is not supported by the SQL Server stand-in.");
         }
         var colSql = cols.Count > 0 && source != "DEFAULT VALUES" ? " (" + string.Join(", ", cols.Select(Translator.Quote)) + ")" : "";
-        var rr = Run($"{cte}INSERT INTO {target}{colSql} {source}{Returning(ins.OutputClause, ins.OutputIntoClause, table, false)}");
+        var triggers = Triggers(ins.Target, TriggerActionType.Insert);
+        var returning = WithRowImage(Returning(ins.OutputClause, ins.OutputIntoClause, table, false), triggers);
+        var rr = Run($"{cte}INSERT INTO {target}{colSql} {source}{returning}");
         RowCount = rr.Changes;
         if (rr.Changes > 0 && tableCols.Any(c => c.Identity)) LastIdentity = Sqlite.LastInsertRowId;
+        var image = SplitRowImage(rr, triggers, tableCols.Count);
         Output(rr, ins.OutputClause, ins.OutputIntoClause);
         _out.Done(CurCmd.Insert, rr.Changes, !NoCount);
+        Fire(triggers, table, image, null, rr.Changes);
     }
 
     /// <summary>A value written into a column: a string literal going into a date column is stored in date form.</summary>
@@ -552,21 +558,29 @@ public sealed class Executor : IDisposable
             };
             sets.Add((col, val));
         }
-        var returning = Returning(u.OutputClause, u.OutputIntoClause, realName, true);
-        string sql;
+        var triggers = real != null ? Triggers(realName, TriggerActionType.Update) : new();
+        var returning = WithRowImage(Returning(u.OutputClause, u.OutputIntoClause, realName, true), triggers);
+        string sql, rowids;
         if (u.FromClause == null && u.TopRowFilter == null)
+        {
             sql = $"{cte}UPDATE {realSql} SET {string.Join(", ", sets.Select(s => Translator.Quote(s.Col) + " = " + s.Val))} {_tr.Render(u.WhereClause)}{returning}";
+            rowids = $"SELECT rowid FROM {realSql} {_tr.Render(u.WhereClause)}";
+        }
         else
         {
             var from = u.FromClause != null ? _tr.Render(u.FromClause) + (inFrom ? "" : ", " + realSql + " AS " + Translator.Quote(qual)) : "FROM " + realSql + " AS " + Translator.Quote(qual);
             var top = u.TopRowFilter != null ? $" LIMIT ({_tr.Render(u.TopRowFilter.Expression)})" : "";
             var inner = $"SELECT {Translator.Quote(qual)}.rowid AS __rid{string.Concat(sets.Select((s, i) => $", {s.Val} AS __v{i}"))} {from} {_tr.Render(u.WhereClause)}{top}";
             sql = $"{cte}UPDATE {realSql} AS __u SET {string.Join(", ", sets.Select((s, i) => $"{Translator.Quote(s.Col)} = __s.__v{i}"))} FROM ({inner}) AS __s WHERE __u.rowid = __s.__rid{returning}";
+            rowids = $"SELECT __rid FROM ({inner})";
         }
+        var before = triggers.Count > 0 ? Run($"{cte}SELECT * FROM {realSql} WHERE rowid IN ({rowids})") : null;
         var rr = Run(sql);
         RowCount = rr.Changes;
+        var image = SplitRowImage(rr, triggers, tableCols.Count);
         Output(rr, u.OutputClause, u.OutputIntoClause);
         _out.Done(CurCmd.Update, rr.Changes, !NoCount);
+        Fire(triggers, realName, image, before, rr.Changes);
     }
 
     void Delete(DeleteSpecification d, string cte)
@@ -574,7 +588,9 @@ public sealed class Executor : IDisposable
         var (targetSql, table) = Target(d.Target);
         var (real, qual, inFrom) = Resolve(d.Target, d.FromClause);
         var realSql = real != null ? _tr.ObjectName(real) : targetSql;
-        var returning = Returning(d.OutputClause, d.OutputIntoClause, real?.BaseIdentifier.Value ?? table, false);
+        var realName = real?.BaseIdentifier.Value ?? table;
+        var triggers = real != null ? Triggers(realName, TriggerActionType.Delete) : new();
+        var returning = WithRowImage(Returning(d.OutputClause, d.OutputIntoClause, realName, false), triggers);
         string sql;
         if (d.FromClause == null && d.TopRowFilter == null)
             sql = $"{cte}DELETE FROM {realSql} {_tr.Render(d.WhereClause)}{returning}";
@@ -586,8 +602,86 @@ public sealed class Executor : IDisposable
         }
         var rr = Run(sql);
         RowCount = rr.Changes;
+        var image = SplitRowImage(rr, triggers, Catalog.Columns(realName).Count);
         Output(rr, d.OutputClause, d.OutputIntoClause);
         _out.Done(CurCmd.Delete, rr.Changes, !NoCount);
+        Fire(triggers, realName, null, image, rr.Changes);
+    }
+
+    // ---------------------------------------------------------------- AFTER triggers
+    // CREATE TRIGGER bodies are kept in _standin_triggers and run here after the statement that fires them, with the
+    // affected rows in temp tables "inserted" and "deleted" (one level: statements of a trigger fire no triggers).
+
+    bool _inTrigger;
+
+    List<TriggerStatementBody> Triggers(TableReference target, TriggerActionType action) =>
+        target is NamedTableReference n ? Triggers(n.SchemaObject.BaseIdentifier.Value, action) : new();
+
+    List<TriggerStatementBody> Triggers(string table, TriggerActionType action)
+    {
+        if (_inTrigger || table.StartsWith('#')) return new();
+        return Run("SELECT definition FROM main._standin_triggers WHERE parent = @p", p => table).Rows
+            .Select(r => Parse((string)r[0]).Batches.SelectMany(b => b.Statements).OfType<TriggerStatementBody>().FirstOrDefault())
+            .Where(t => t != null && t.TriggerType != TriggerType.InsteadOf && t.TriggerActions.Any(a => a.TriggerActionType == action))
+            .ToList();
+    }
+
+    static string WithRowImage(string returning, List<TriggerStatementBody> triggers) =>
+        triggers.Count == 0 ? returning : returning.Length == 0 ? " RETURNING *" : returning + ", *";
+
+    /// <summary>Takes the row image (RETURNING *) off the end of a DML result, leaving the OUTPUT columns.</summary>
+    static RawResult SplitRowImage(RawResult rr, List<TriggerStatementBody> triggers, int columns)
+    {
+        if (triggers.Count == 0) return null;
+        int keep = rr.Names.Length - columns;
+        var image = new RawResult { Names = rr.Names[keep..], DeclTypes = rr.DeclTypes[keep..], Rows = rr.Rows.Select(r => r[keep..]).ToList() };
+        rr.Names = rr.Names[..keep];
+        rr.DeclTypes = rr.DeclTypes[..keep];
+        rr.Rows = rr.Rows.Select(r => r[..keep]).ToList();
+        return image;
+    }
+
+    void Fire(List<TriggerStatementBody> triggers, string table, RawResult inserted, RawResult deleted, long rowCount)
+    {
+        if (triggers.Count == 0 || rowCount == 0) return;
+        var (savedTr, savedVars, savedOut, savedRowCount, savedNoCount) = (_tr, _vars, _out, RowCount, NoCount);
+        _inTrigger = true;
+        try
+        {
+            foreach (var (name, rows) in new[] { ("inserted", inserted), ("deleted", deleted) })
+            {
+                Run($"DROP TABLE IF EXISTS temp.{name}");
+                Run($"CREATE TEMP TABLE {name} AS SELECT * FROM main.{Translator.Quote(table)} WHERE 0");
+                foreach (var row in rows?.Rows ?? new())
+                    Run($"INSERT INTO temp.{name} VALUES ({string.Join(", ", row.Select((_, i) => "@__t" + i))})", p => row[int.Parse(p[4..])]);
+            }
+            foreach (var t in triggers)
+            {
+                _vars = new(StringComparer.OrdinalIgnoreCase);
+                _tr = new Translator(this, t);
+                RowCount = rowCount;
+                _out = new Silent();
+                try { foreach (var st in t.StatementList?.Statements ?? new List<TSqlStatement>()) Exec(st); }
+                catch (Return) { }
+            }
+        }
+        finally
+        {
+            _inTrigger = false;
+            (_tr, _vars, _out, RowCount, NoCount) = (savedTr, savedVars, savedOut, savedRowCount, savedNoCount);
+            Run("DROP TABLE IF EXISTS temp.inserted");
+            Run("DROP TABLE IF EXISTS temp.deleted");
+        }
+    }
+
+    /// <summary>Output of trigger bodies: discarded, except transaction changes, which the client must see.</summary>
+    sealed class Silent : IOutput
+    {
+        public void Result(ResultSet rs) { }
+        public void Done(CurCmd cmd, long count, bool hasCount) { }
+        public void Info(int number, string message) { }
+        public void EnvDatabase(string oldDb, string newDb) { }
+        public void EnvTransaction(byte type, long descriptor) { }
     }
 
     // ---------------------------------------------------------------- EXEC
@@ -911,7 +1005,7 @@ public sealed class Executor : IDisposable
         bool replace = tb is AlterTriggerStatement or CreateOrAlterTriggerStatement;
         if (!replace && Run("SELECT 1 FROM main._standin_triggers WHERE name = @n", p => name).Rows.Count > 0)
             throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
-        // Triggers are kept in the catalogue (sys.triggers, OBJECT_ID) but their bodies do not run on the stand-in.
+        // Kept in the catalogue (sys.triggers, OBJECT_ID, OBJECT_DEFINITION); AFTER triggers run through Fire.
         Run("INSERT OR REPLACE INTO main._standin_triggers (name, parent, definition) VALUES (@n, @p, @d)", p => p switch { "@n" => name, "@p" => parent, _ => _tr.TokenText(tb) });
     }
 

@@ -146,7 +146,7 @@ public sealed class Translator
             case TryConvertCall c: return Convert(c.DataType, c.Parameter, c.Style, true);
             case ParseCall c: return Convert(c.DataType, c.StringValue, null, false);
             case TryParseCall c: return Convert(c.DataType, c.StringValue, null, true);
-            case IIfCall i: return $"(CASE WHEN {Render(i.Predicate)} THEN {Render(i.ThenExpression)} ELSE {Render(i.ElseExpression)} END)";
+            case IIfCall i: return $"(CASE WHEN {Predicate(i.Predicate)} THEN {Render(i.ThenExpression)} ELSE {Render(i.ElseExpression)} END)";
             case AtTimeZoneCall a: return Render(a.DateValue);
             case BinaryExpression b: return Binary(b);
             case GlobalVariableExpression g: return Global(g.Name);
@@ -168,6 +168,9 @@ public sealed class Translator
         }
         return null;
     }
+
+    /// <summary>A search condition on its own (IF, WHILE, IIF): an EXISTS predicate's keyword lies outside its tokens.</summary>
+    public string Predicate(BooleanExpression p) => (p is ExistsPredicate ? "EXISTS " : "") + Render(p);
 
     string Args(IEnumerable<ScalarExpression> args) => string.Join(", ", args.Select(Render));
 
