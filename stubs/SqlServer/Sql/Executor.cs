@@ -775,7 +775,10 @@ public sealed class Executor : IDisposable
     {
         if (TranCount == 0)
         {
-            Sqlite.Exec("BEGIN IMMEDIATE");
+            // SQLite cannot attach a database inside a transaction: the other databases are attached beforehand.
+            // The write lock is taken on the current database only (an empty write), the others lock when written.
+            foreach (var db in Store.Names().Where(n => !n.Equals(Database, StringComparison.OrdinalIgnoreCase)).Take(8)) Sqlite.Alias(db);
+            Sqlite.Exec("BEGIN; DELETE FROM main._standin_triggers WHERE 0");
             _tranDescriptor = Interlocked.Increment(ref _descriptorSeed);
             _out?.EnvTransaction(8, _tranDescriptor);
         }
