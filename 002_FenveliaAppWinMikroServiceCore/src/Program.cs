@@ -94,9 +94,10 @@ public static class Program
             {
             });
 
-            // Licence port: LisansServiceEndpoints is mapped here once it compiles.
+            // Licence port.
             PortaBagla(app, new[] { pc.LisansPort }, ep =>
             {
+                LisansServiceEndpoints.Map(ep);
             });
 
             // MSSQL sync port.

@@ -15,6 +15,9 @@ namespace Fenvelia.App.Win.Mikro
         private readonly MikroUygulamaBilgileri _mikrouygulamabilgileri;
         private readonly FlowLayoutPanel girisler = new FlowLayoutPanel();
 
+        /// <summary>The settings the entries hand to their screens.</summary>
+        public MikroUygulamaBilgileri MikroUygulamaBilgileri => _mikrouygulamabilgileri;
+
         public AnaMenu(MikroUygulamaBilgileri mikrouygulamabilgileri, string hata)
         {
             _mikrouygulamabilgileri = mikrouygulamabilgileri;

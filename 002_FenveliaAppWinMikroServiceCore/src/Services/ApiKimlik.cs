@@ -34,9 +34,9 @@ sealed class ApiKimlik
         var cookieKullanici = FenveliaKimlik.Kullanici(ctx);
         if (!string.IsNullOrEmpty(cookieKullanici))
         {
-            // Cookie user and password are URL-decoded, but the database name is used as read.
-            return (WebUtility.UrlDecode(cookieKullanici),
-                    WebUtility.UrlDecode(FenveliaKimlik.Sifre(ctx)),
+            // FenveliaKimlik gives user and password already unescaped.
+            return (cookieKullanici,
+                    FenveliaKimlik.Sifre(ctx),
                     FenveliaKimlik.Veritabani(ctx));
         }
         return (ctx.Request.Headers["kullanici_adi"].ToString(),
@@ -76,7 +76,7 @@ sealed class ApiKimlik
 
         // The stored password is compared in this encrypted form, so the same key and flag must
         // match whatever wrote _FENVELIA_PARAMETRELER.
-        var prestSifre = GenelUtility.EncryptText("<GENEL_ANAHTAR>", sifre, true);
+        var prestSifre = GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", sifre, true);
 
         bool ok;
         try

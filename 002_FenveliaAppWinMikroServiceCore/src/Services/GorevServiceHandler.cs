@@ -25,7 +25,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services;
 
 /// <summary>
 /// Görev modülü HTTP API isteklerini IGorevRepository'ye bağlayan statik handler'lar.
-/// Kimlik doğrulama: query alanları (FenveliaKimlik) ya da header alanları (kullanici_adi/sifre/veritabani).
+/// Kimlik doğrulama: X-* header'ları (FenveliaKimlik) ya da header alanları (kullanici_adi/sifre/veritabani).
 /// </summary>
 public static class GorevServiceHandler
 {
@@ -1022,7 +1022,7 @@ public static class GorevServiceHandler
 
     private static async Task<IstekBaglami?> YetkilendirAsync(HttpContext ctx)
     {
-        // İki yol: query alanları (FenveliaKimlik) ya da header alanları.
+        // İki yol: X-* header'ları (FenveliaKimlik, kaçışları çözülmüş gelir) ya da header alanları.
         string kullanici_adi;
         string sifre;
         string mikrodbname;
@@ -1030,8 +1030,8 @@ public static class GorevServiceHandler
         var hamKullanici = FenveliaKimlik.Kullanici(ctx);
         if (!string.IsNullOrEmpty(hamKullanici))
         {
-            kullanici_adi = WebUtility.UrlDecode(hamKullanici);
-            sifre = WebUtility.UrlDecode(FenveliaKimlik.Sifre(ctx));
+            kullanici_adi = hamKullanici;
+            sifre = FenveliaKimlik.Sifre(ctx);
             mikrodbname = FenveliaKimlik.Veritabani(ctx);
         }
         else

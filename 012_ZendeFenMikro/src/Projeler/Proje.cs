@@ -13,4 +13,7 @@ public class Proje
     public string pro_musterikodu { get; set; } = "";
     public string pro_sektorkodu { get; set; } = "";
     public string pro_sormerkodu { get; set; } = "";
+    public string pro_special1 { get; set; } = "";
+    public string pro_special2 { get; set; } = "";
+    public string pro_special3 { get; set; } = "";
 }

@@ -29,7 +29,9 @@ namespace ZendeFen.Mikro.Yazdirma
         {
             // Registration runs once per process; a failed registration leaves only the built-in
             // encodings, so a later GetEncoding for a code page can throw.
+#if !NETFRAMEWORK
             try { Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); } catch { }
+#endif
         }
 
         /// <summary>Nokta vuruşlu yazıcı için iş: başlangıç komutları, satırlar (satırlar arası beklemeli), bitiş komutları.</summary>

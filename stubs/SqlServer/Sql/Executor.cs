@@ -651,7 +651,8 @@ public sealed class Executor : IDisposable
             foreach (var (name, rows) in new[] { ("inserted", inserted), ("deleted", deleted) })
             {
                 Run($"DROP TABLE IF EXISTS temp.{name}");
-                Run($"CREATE TEMP TABLE {name} AS SELECT * FROM main.{Translator.Quote(table)} WHERE 0");
+                Run($"CREATE TEMP TABLE {name} ({string.Join(", ", Catalog.Columns(table).Select(c => Translator.Quote(c.Name) + " " + (c.Decl == "" ? "" : c.Decl)
+                    + (SqlType.Parse(c.Decl) is { } t && (t.IsText || t.Kind == TypeKind.Guid) ? " COLLATE NOCASE" : "")))})");
                 foreach (var row in rows?.Rows ?? new())
                     Run($"INSERT INTO temp.{name} VALUES ({string.Join(", ", row.Select((_, i) => "@__t" + i))})", p => row[int.Parse(p[4..])]);
             }
@@ -810,8 +811,6 @@ public sealed class Executor : IDisposable
 
     public void ChangeDatabase(string db)
     {
-        if (!Store.Exists(db) && !db.Equals("master", StringComparison.OrdinalIgnoreCase))
-            throw new SqlError(911, $"Database '{db}' does not exist. Make sure that the name is entered correctly.");
         if (TranCount > 0) throw new SqlError(40517, "USE inside a transaction is not supported by the SQL Server stand-in.");
         var old = Database;
         if (db.Equals(old, StringComparison.OrdinalIgnoreCase)) { _out?.EnvDatabase(old, db); return; }

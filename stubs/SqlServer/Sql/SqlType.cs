@@ -45,6 +45,7 @@ public sealed class SqlType
     public static SqlType Parse(string decl)
     {
         if (string.IsNullOrWhiteSpace(decl)) return null;
+        if (decl == "REAL") return new(TypeKind.Float, 0, "float");   // SQLite's own name for a double column
         string s = decl.Trim().ToLowerInvariant().Replace("[", "").Replace("]", "");
         int p = s.IndexOf('(');
         string name = (p < 0 ? s : s[..p]).Trim();

@@ -67,7 +67,7 @@ public static class HareketsizCariSorgulari
             "IF OBJECT_ID('tempdb..#fenvelia_aktif_cariler') IS NOT NULL DROP TABLE #fenvelia_aktif_cariler; " +
             "SELECT sth_cari_kodu INTO #fenvelia_aktif_cariler" + SorguLehcesi.MssqlCevir(AktifCariKaynagi) +
             "; CREATE CLUSTERED INDEX IX_fenvelia_aktif_cariler ON #fenvelia_aktif_cariler (sth_cari_kodu); " +
-            Mssql(temsilciSuzgeci).Replace(SorguLehcesi.MssqlCevir(AktifCariAltSorgusu), "(SELECT sth_cari_kodu FROM #fenvelia_aktif_cariler)", System.StringComparison.Ordinal) +
+            Mssql(temsilciSuzgeci).Replace(SorguLehcesi.MssqlCevir(AktifCariAltSorgusu), "(SELECT sth_cari_kodu FROM #fenvelia_aktif_cariler)") +
             ";";
     }
 
@@ -136,9 +136,9 @@ public static class HareketsizCariSorgulari
 
         return
             "SET NOCOUNT ON; IF OBJECT_ID('tempdb..#fenvelia_hareket_ozeti') IS NOT NULL DROP TABLE #fenvelia_hareket_ozeti; " +
-            tarihliOzet.Replace(" FROM STOK_HAREKETLERI", " INTO #fenvelia_hareket_ozeti FROM STOK_HAREKETLERI", System.StringComparison.Ordinal) +
+            tarihliOzet.Replace(" FROM STOK_HAREKETLERI", " INTO #fenvelia_hareket_ozeti FROM STOK_HAREKETLERI") +
             "; CREATE CLUSTERED INDEX IX_fenvelia_hareket_ozeti ON #fenvelia_hareket_ozeti (sth_cari_kodu); " +
-            SorguLehcesi.MssqlCevir(KanonikTarihli(temsilciSuzgeci)).Replace("(" + tarihliOzet + ")", HareketOzetiTablosu, System.StringComparison.Ordinal) +
+            SorguLehcesi.MssqlCevir(KanonikTarihli(temsilciSuzgeci)).Replace("(" + tarihliOzet + ")", HareketOzetiTablosu) +
             ";";
     }
 }

@@ -26,7 +26,9 @@ namespace ZendeFen.Mikro.Yazdirma.EscPos
 			{
 				// Makes Windows code pages such as 1252 available to Encoding.GetEncoding. A
 				// failure here is ignored, and text then takes the ASCII fallback path.
+#if !NETFRAMEWORK
 				Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+#endif
 			}
 			catch (System.Exception)
 			{

@@ -1,3 +1,5 @@
+using ZendeFen.Mikro.Evraklar;
+
 namespace ZendeFen.Dorlaria.Evraklar;
 
 /// <summary>

@@ -1,9 +1,10 @@
 using ZendeFen.Core.Listeler;
-using ZendeFen.Dorlaria.Depolar;
-using ZendeFen.Dorlaria.HareketGruplari;
-using ZendeFen.Dorlaria.ParametreTanimlari;
-using ZendeFen.Dorlaria.Projeler;
-using ZendeFen.Dorlaria.SorumlulukMerkezleri;
+using ZendeFen.Mikro.Depolar;
+using ZendeFen.Mikro.Evraklar;
+using ZendeFen.Mikro.HareketGruplari;
+using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Projeler;
+using ZendeFen.Mikro.SorumlulukMerkezleri;
 
 namespace ZendeFen.Dorlaria.Evraklar;
 
@@ -32,7 +33,7 @@ public static class EvrakBaslikSecimAlanlari
         _ => throw new ArgumentOutOfRangeException(nameof(alan), alan, null),
     };
 
-    public static void DepoUygula(Evrak e, EvrakDepoAlani alan, ZendeFen.Dorlaria.Depolar.Depo depo)
+    public static void DepoUygula(Evrak e, EvrakDepoAlani alan, ZendeFen.Mikro.Depolar.Depo depo)
     {
         switch (alan)
         {

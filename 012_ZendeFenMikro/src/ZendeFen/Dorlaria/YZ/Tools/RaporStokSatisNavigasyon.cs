@@ -1,3 +1,6 @@
+using ZendeFen.Mikro.YZ;
+using ZendeFen.Mikro.YZ.Tools;
+
 namespace ZendeFen.Dorlaria.YZ.Tools;
 
 // ---------------------------------------------------------------------------

@@ -1,0 +1,45 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenvelia.App.Win.Mikro.Tests
+{
+    public class AnaMenuTestleri
+    {
+        /// <summary>The screens of the program in the build, as the main form lists them.</summary>
+        private static readonly string[] Ekranlar = { };
+
+        [Fact]
+        public void Program_ayarlari_ve_parametreleri_okuyup_ana_formu_ekranlariyla_acar()
+        {
+            using (var sql = new SqlStandIn())
+            {
+                const string firma = "MikroDB_V16_ANAMENU";
+                const string ekle = "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES (@p0, @p1, '', '', 0, @p2, @p3)";
+                sql.Calistir(firma, ekle, "IxmeTro", "", "BarkodOlusturmaPartiKoduBasi", "PX");
+                sql.Calistir(firma, ekle, "ixmetro", "7", "DepoYonetimiSiparisKarsilamaSmtpPort", "25");
+
+                string klasor = Path.Combine(Path.GetTempPath(), "fenvelia-anamenu-" + System.Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(klasor);
+                File.WriteAllText(Path.Combine(klasor, Program.BaglantiDosyasi),
+                    "<Config><SqlServer>" + sql.Sunucu + "</SqlServer><SqlUserName>sa</SqlUserName><SqlPassword>x</SqlPassword>" +
+                    "<MikroAnaDBName>MikroDB_V16</MikroAnaDBName><MikroFirmaDBName>" + firma + "</MikroFirmaDBName><MikroKullaniciNo>7</MikroKullaniciNo></Config>");
+
+                using (AnaMenu form = Program.AnaFormuKur(klasor))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal("", form.Controls.Find("l_hata", true).Single().Text);
+                    Assert.Equal(Ekranlar, form.Controls.Find("girisler", true).Single().Controls.Cast<Control>().Select(c => c.Text).ToArray());
+                    var mub = form.MikroUygulamaBilgileri;
+                    Assert.Equal(7, mub.mikrokullanici.User_no);
+                    Assert.Equal("PX", mub.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduBasi")._GetString);
+                    Assert.Equal(25, mub.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpPort")._GetInt);
+                    Assert.Equal(16, AppBase.MikroVersiyonu);
+                    form.Close();
+                }
+            }
+        }
+    }
+}
