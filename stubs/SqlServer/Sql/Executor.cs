@@ -869,8 +869,8 @@ public sealed class Executor : IDisposable
         return sb.ToString();
     }
 
-    /// <summary>Declared type as SQLite accepts it: (max) is written (-1).</summary>
-    static string DdlType(string typeText) => typeText.Replace("(max)", "(-1)", StringComparison.OrdinalIgnoreCase);
+    /// <summary>Declared type as SQLite keeps it: (max) is written (-1); real as float(24), since SQLite reports REAL for its own doubles.</summary>
+    static string DdlType(string typeText) => typeText.Equals("real", StringComparison.OrdinalIgnoreCase) ? "float(24)" : typeText.Replace("(max)", "(-1)", StringComparison.OrdinalIgnoreCase);
 
     string IndexName(SchemaObjectName table, string index)
     {
