@@ -29,30 +29,40 @@ public static class CariHesapHareketleriData
     public static double GetCariHesapBakiye(SqlConnection openedconnection, string kod, enum_cha_cari_cins cins,
         string grupNolari, DateTime baslangic, DateTime bitis, bool ozetTablodanOku = false)
     {
+        if (ozetTablodanOku)
+        {
+            using var cmd = openedconnection.CreateCommand();
+            cmd.Parameters.AddWithValue("@kod", kod ?? "");
+            cmd.Parameters.AddWithValue("@cins", (byte)cins);
+            cmd.CommandText = "SELECT ISNULL(SUM(cho_borc - cho_alacak), 0) FROM CARI_HESAP_HAREKETLERI_OZET WITH (NOLOCK) " +
+                              "WHERE cho_kod = @kod AND cho_cari_cins = @cins" + GrupSuzgeci("cho_grupno", grupNolari);
+            return Sayi(cmd.ExecuteScalar());
+        }
+        return Toplam(openedconnection, kod, cins, grupNolari, "cha_tarihi >= @bas AND cha_tarihi <= @bit", baslangic, bitis);
+    }
+
+    /// <summary>Debit minus credit of the movements matching tarihSuzgeci (over @bas and @bit).</summary>
+    private static double Toplam(SqlConnection openedconnection, string kod, enum_cha_cari_cins cins, string grupNolari,
+        string tarihSuzgeci, DateTime baslangic, DateTime bitis)
+    {
         using var cmd = openedconnection.CreateCommand();
         cmd.Parameters.AddWithValue("@kod", kod ?? "");
         cmd.Parameters.AddWithValue("@cins", (byte)cins);
-        if (ozetTablodanOku)
-        {
-            cmd.CommandText = "SELECT ISNULL(SUM(cho_borc - cho_alacak), 0) FROM CARI_HESAP_HAREKETLERI_OZET WITH (NOLOCK) " +
-                              "WHERE cho_kod = @kod AND cho_cari_cins = @cins" + GrupSuzgeci("cho_grupno", grupNolari);
-        }
-        else
-        {
-            cmd.Parameters.AddWithValue("@bas", baslangic);
-            cmd.Parameters.AddWithValue("@bit", bitis);
-            cmd.CommandText =
-                "SELECT ISNULL(SUM(t), 0) FROM (" +
-                "SELECT CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END AS t FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-                "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_grupno", grupNolari) +
-                " UNION ALL " +
-                "SELECT CASE WHEN cha_tip = 0 THEN -" + KarsiMeblag + " ELSE " + KarsiMeblag + " END FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-                "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
-                ") b";
-        }
-        object sonuc = cmd.ExecuteScalar();
-        return sonuc == null || sonuc is DBNull ? 0d : Convert.ToDouble(sonuc, CultureInfo.InvariantCulture);
+        cmd.Parameters.AddWithValue("@bas", baslangic);
+        cmd.Parameters.AddWithValue("@bit", bitis);
+        cmd.CommandText =
+            "SELECT ISNULL(SUM(t), 0) FROM (" +
+            "SELECT CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END AS t FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
+            "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND " + tarihSuzgeci + GrupSuzgeci("cha_grupno", grupNolari) +
+            " UNION ALL " +
+            "SELECT CASE WHEN cha_tip = 0 THEN -" + KarsiMeblag + " ELSE " + KarsiMeblag + " END FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
+            "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND " + tarihSuzgeci + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
+            ") b";
+        return Sayi(cmd.ExecuteScalar());
     }
+
+    private static double Sayi(object deger)
+        => deger == null || deger is DBNull ? 0d : Convert.ToDouble(deger, CultureInfo.InvariantCulture);
 
     /// <summary>
     /// The movements between the two dates in date and document order, each with the running
@@ -63,7 +73,7 @@ public static class CariHesapHareketleriData
         string grupNolari, DateTime baslangic, DateTime bitis)
     {
         var liste = new List<CariHesapEkstre>();
-        double bakiye = GetCariHesapBakiye(openedconnection, kod, cins, grupNolari, new DateTime(1900, 1, 1), baslangic.AddTicks(-1));
+        double bakiye = Toplam(openedconnection, kod, cins, grupNolari, "cha_tarihi < @bas", baslangic, bitis);
         if (bakiye != 0)
             liste.Add(new CariHesapEkstre
             {

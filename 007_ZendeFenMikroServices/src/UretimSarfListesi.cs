@@ -10,7 +10,16 @@ namespace ZendeFen.Mikro.Services
     /// <summary>
     /// ReceteGerekli is not produced by any factory in this service.
     /// </summary>
-    public enum SarfKademesi { PlanSatirlari, ReceteGerekli, Recete, UrunSorulacak }
+    public enum SarfKademesi
+    {
+        PlanSatirlari, ReceteGerekli, Recete, UrunSorulacak,
+        /// <summary>No list was read (no evrak, not a header-sourced evrak, or the read failed).</summary>
+        Belirsiz,
+        /// <summary>The work order's own plan rows (010's name for PlanSatirlari).</summary>
+        IsEmriPlani = PlanSatirlari,
+        /// <summary>The product's recipe (kit) components (010's name for Recete).</summary>
+        KitBilesenleri = Recete,
+    }
     public sealed class UretimSarfListesiService
     {
         private readonly IIsEmriRepository _isEmriRepo;

@@ -10,5 +10,7 @@ public enum enum_cha_ticaret_turu
     IhrackayitliYurtIciTicaret,
     YurtDisiTicaret,
     YurtDisiNitelikliIhracKayitliTicaret,
-    YurtDisiNitelikliYurtIciTicaret
+    YurtDisiNitelikliYurtIciTicaret,
+    CAH_TICARET_TIPI_TOPTAN = ToptanYurtIciTicaret,
+    Perakende = PerakendeYurtIciTicaret
 }

@@ -7,4 +7,6 @@ public enum enum_cha_tip
     Borc,
     Alacak,
     BorcVeAlacak,
+    BORC = Borc,
+    ALACAK = Alacak,
 }

@@ -6,4 +6,6 @@ public enum enum_cha_tpoz
 { 
     Acik,
     Kapali,
+    /// <summary>Cash position: settled at once, so closed.</summary>
+    TPOZ_NAKIT = Kapali,
 }

@@ -8,4 +8,6 @@ public enum enum_cha_vardita_evrak_ti
     VardiyaSatisFaturasi,
     VardiyaTahsilatMakbuzu,
     KrediKartlariDekontu,
+    /// <summary>Sale document outside any shift (the value 0 the other shift fields also keep).</summary>
+    CHA_VARDITA_EVRAK_SATIS = HizmetSatisi,
 }

@@ -18,6 +18,9 @@ public class DovizCinsiTanimlari
 {
     public List<DovizCinsiTanimi> Tanimlar { get; set; } = new List<DovizCinsiTanimi>();
 
+    /// <summary>The same list by position (cha_d_cins / cari_doviz_cinsi index).</summary>
+    public List<DovizCinsiTanimi> _doviz_cinsi_tanimlari => Tanimlar;
+
     public DovizCinsiTanimi GetDovizCinsiTanimi(int dovizCinsi)
     {
         foreach (DovizCinsiTanimi t in Tanimlar)

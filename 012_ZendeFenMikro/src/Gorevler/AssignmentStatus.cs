@@ -12,9 +12,9 @@ public enum AssignmentStatus : byte
     Reddedildi = 5,     // Kabul etmedi
     Duraklatildi = 6,   // Durdu
     Iptal = 7,
+    Devredildi = 8,     // Başkasına devredildi
 
     // Names callers use for the states above (same value).
-    Devredildi = Devralindi,
     Completed = Tamamlandi,
     Tamam = Tamamlandi
 }

@@ -222,8 +222,8 @@ public static class CariDetayConverter
                     Telefon1 = FormatTelefon(adr.adr_tel_ulke_kodu, adr.adr_tel_bolge_kodu, adr.adr_tel_no1),
                     Telefon2 = FormatTelefon(adr.adr_tel_ulke_kodu, adr.adr_tel_bolge_kodu, adr.adr_tel_no2),
                     Fax = FormatTelefon(adr.adr_tel_ulke_kodu, adr.adr_tel_bolge_kodu, adr.adr_tel_faxno),
-                    GpsEnlem = adr.adr_gps_enlem,
-                    GpsBoylam = adr.adr_gps_boylam,
+                    GpsEnlem = (float)adr.adr_gps_enlem,
+                    GpsBoylam = (float)adr.adr_gps_boylam,
                     OzelNot = adr.adr_ozel_not ?? ""
                 });
             }
