@@ -1,13 +1,16 @@
 using ZendeFen.Mikro.Rapor.HareketsizCariler;
 using System;
 using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using ZendeFen.Data.Abstract;
 
 namespace ZendeFen.Mikro.Data.Sql
 {
     /// <summary>
     /// Rapor.HareketsizCariler altbilesenininin SQL Server sorgularini sarmalayan satir modulu.
     /// </summary>
-    public class RaporHareketsizCarilerSqlRepository
+    public class RaporHareketsizCarilerSqlRepository : IRaporHareketsizCarilerRepository
     {
         /// <summary>
         /// Each call gets its own opened connection from the factory and disposes it once the data
@@ -36,6 +39,23 @@ namespace ZendeFen.Mikro.Data.Sql
             {
                 return RaporHareketsizCarilerData.GetHareketsizCarilerTarihli(connection, cariPersonelKodu, baslangic, bitis);
             }
+        }
+
+        /// <summary>
+        /// The interface has no switch for the old query, so it takes the default one (the fast
+        /// query, as when HareketsizCariHizliSorguKapat is not set).
+        /// </summary>
+        public Task<List<RaporHareketsizCariler>> GetHareketsizCarilerAsync(string cariPersonelKodu, CancellationToken ct = default)
+        {
+            ct.ThrowIfCancellationRequested();
+            return Task.FromResult(GetHareketsizCariler(cariPersonelKodu, false));
+        }
+
+        public Task<List<RaporHareketsizCariler>> GetHareketsizCarilerTarihliAsync(
+            string cariPersonelKodu, DateTime baslangic, DateTime bitis, CancellationToken ct = default)
+        {
+            ct.ThrowIfCancellationRequested();
+            return Task.FromResult(GetHareketsizCarilerTarihli(cariPersonelKodu, baslangic, bitis));
         }
     }
 }

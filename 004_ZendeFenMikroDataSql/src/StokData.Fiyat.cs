@@ -58,24 +58,41 @@ namespace ZendeFen.Mikro.Data.Sql
             }
         }
 
+        /// <summary>
+        /// Stoğun birim maliyeti (iskontolar düşülmüş): 1 satınalma şartından, 2 son alış
+        /// fiyatından, 3 stok standart maliyetinden; 0 ya da bulunamazsa 0.
+        /// </summary>
+        public static double GetStokMaliyet(SqlConnection openedconnection, string sto_kod, int hesaplama_sekli)
+        {
+            var istek = new FiyatIstegi { StokKodu = sto_kod ?? "", Tarih = DateTime.Today };
+            FiyatTanimlamasi fiyat = hesaplama_sekli switch
+            {
+                1 => SartFiyati(openedconnection, istek, null, "SATINALMA_SARTLARI", "sas"),
+                2 => HareketFiyati(openedconnection, istek, false, null),
+                3 => StandartMaliyet(openedconnection, istek),
+                _ => null,
+            };
+            return fiyat == null ? 0 : fiyat.FiyatNetMasrafli;
+        }
+
         private static FiyatTanimlamasi KaynaktanFiyat(SqlConnection c, FiyatIstegi istek, enum_Fiyat_Kaynagi kaynak)
         {
             switch (kaynak)
             {
                 case enum_Fiyat_Kaynagi.SatisSarti:
-                    return SartFiyati(c, istek, istek.CariKodu, "SATIS_SARTLARI", "sat");
+                    return SartFiyati(c, istek, istek.CariKodu ?? "", "SATIS_SARTLARI", "sat");
                 case enum_Fiyat_Kaynagi.AnaCariSatisSarti:
                     return string.IsNullOrEmpty(istek.AnaCariKodu) ? null : SartFiyati(c, istek, istek.AnaCariKodu, "SATIS_SARTLARI", "sat");
                 case enum_Fiyat_Kaynagi.AlisSarti:
-                    return SartFiyati(c, istek, istek.CariKodu, "SATINALMA_SARTLARI", "sas");
+                    return SartFiyati(c, istek, istek.CariKodu ?? "", "SATINALMA_SARTLARI", "sas");
                 case enum_Fiyat_Kaynagi.FiyatListesi:
                     return ListeFiyati(c, istek);
                 case enum_Fiyat_Kaynagi.CariyeSonSatisFiyati:
-                    return HareketFiyati(c, istek, true, istek.CariKodu);
+                    return HareketFiyati(c, istek, true, istek.CariKodu ?? "");
                 case enum_Fiyat_Kaynagi.GenelSonSatisFiyati:
                     return HareketFiyati(c, istek, true, null);
                 case enum_Fiyat_Kaynagi.CaridenSonAlisFiyati:
-                    return HareketFiyati(c, istek, false, istek.CariKodu);
+                    return HareketFiyati(c, istek, false, istek.CariKodu ?? "");
                 case enum_Fiyat_Kaynagi.GenelSonAlisFiyati:
                     return HareketFiyati(c, istek, false, null);
                 case enum_Fiyat_Kaynagi.StokStandartMaliyeti:
@@ -94,19 +111,22 @@ namespace ZendeFen.Mikro.Data.Sql
             return k < 0 ? anaBirimFiyati * -k : anaBirimFiyati / k;
         }
 
-        /// <summary>Geçerli satış/alış şartı: tarih aralığında, depo ve ödeme planı uyan en yeni şart.</summary>
+        /// <summary>
+        /// Geçerli satış/alış şartı: tarih aralığında, depo ve ödeme planı uyan en yeni şart; cari
+        /// null ise herhangi bir carinin şartı.
+        /// </summary>
         private static FiyatTanimlamasi SartFiyati(SqlConnection c, FiyatIstegi istek, string cariKodu, string tablo, string on)
         {
-            if (string.IsNullOrEmpty(cariKodu)) return null;
+            if (cariKodu != null && cariKodu.Length == 0) return null;
             using (var cmd = new SqlCommand(
                 "SELECT TOP 1 " + on + "_brut_fiyat, " + on + "_doviz_cinsi FROM " + tablo + " WITH (NOLOCK) " +
-                "WHERE " + on + "_stok_kod = @stok AND " + on + "_cari_kod = @cari AND " + on + "_iptal = 0 " +
+                "WHERE " + on + "_stok_kod = @stok AND " + on + "_iptal = 0 " + (cariKodu == null ? "" : "AND " + on + "_cari_kod = @cari ") +
                 "AND " + on + "_basla_tarih <= @tarih AND " + on + "_bitis_tarih >= @tarih " +
                 "AND (" + on + "_depo_no = 0 OR " + on + "_depo_no = @depo) AND (" + on + "_odeme_plan = 0 OR " + on + "_odeme_plan = @odp) " +
                 "ORDER BY " + on + "_depo_no DESC, " + on + "_odeme_plan DESC, " + on + "_basla_tarih DESC", c))
             {
                 cmd.Parameters.AddWithValue("@stok", istek.StokKodu ?? "");
-                cmd.Parameters.AddWithValue("@cari", cariKodu);
+                if (cariKodu != null) cmd.Parameters.AddWithValue("@cari", cariKodu);
                 cmd.Parameters.AddWithValue("@tarih", istek.Tarih == DateTime.MinValue ? DateTime.Today : istek.Tarih.Date);
                 cmd.Parameters.AddWithValue("@depo", istek.DepoNo);
                 cmd.Parameters.AddWithValue("@odp", istek.OdemePlan);

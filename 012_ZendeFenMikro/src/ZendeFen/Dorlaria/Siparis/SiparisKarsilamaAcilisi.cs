@@ -1,6 +1,8 @@
 using ZendeFen.Dorlaria.Evraklar;
-using ZendeFen.Dorlaria.ParametreTanimlari;
-using ZendeFen.Dorlaria.StokHareket;
+using ZendeFen.Mikro.Evraklar;
+using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Siparis;
+using ZendeFen.Mikro.StokHareket;
 
 namespace ZendeFen.Dorlaria.Siparis;
 

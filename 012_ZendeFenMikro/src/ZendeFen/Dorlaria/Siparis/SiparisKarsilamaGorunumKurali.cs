@@ -1,4 +1,4 @@
-using ZendeFen.Dorlaria.ParametreTanimlari;
+using ZendeFen.Mikro.ParametreTanimlari;
 
 namespace ZendeFen.Dorlaria.Siparis;
 
