@@ -75,7 +75,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 // With eskiDavranis the error is swallowed and the report continues with whatever
                 // rows were read before the failure, possibly none. Otherwise the exception is
                 // rethrown.
-                SenkronTelemetri.Hata("hareketsiz_cariler_okunamadi", ex, tabloAdi: "CARI_HESAPLAR");
+                SenkronTelemetri.Hata("hareketsiz_cariler_okunamadi", ex, detay: "CARI_HESAPLAR");
                 // Referans yolda eski davranis: yutulur, rapor bos listeyle devam eder
                 if (!eskiDavranis) throw;
             }
@@ -121,7 +121,7 @@ namespace ZendeFen.Mikro.Data.Sql
             }
             catch (Exception ex)
             {
-                SenkronTelemetri.Hata("hareketsiz_cariler_tarihli_okunamadi", ex, tabloAdi: "STOK_HAREKETLERI");
+                SenkronTelemetri.Hata("hareketsiz_cariler_tarihli_okunamadi", ex, detay: "STOK_HAREKETLERI");
                 // Unlike the other method, this one always rethrows after logging.
                 throw;
             }

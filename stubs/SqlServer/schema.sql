@@ -877,7 +877,7 @@ CREATE TABLE "STOKLAR" (
   "sto_sat_cari_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "sto_cins" tinyint DEFAULT (0),
   "sto_doviz_cinsi" tinyint DEFAULT (0),
-  "sto_detay_takip" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sto_detay_takip" tinyint DEFAULT (0),
   "sto_birim1_agirlik" float DEFAULT (0),
   "sto_birim2_agirlik" float DEFAULT (0),
   "sto_birim3_agirlik" float DEFAULT (0),
@@ -909,7 +909,27 @@ CREATE TABLE "STOKLAR" (
   "sto_kalkon_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "sto_gtip_no" int DEFAULT (0),
   "sto_varyant_fl" bit DEFAULT (0),
-  "sto_hizmet_fl" bit DEFAULT (0)
+  "sto_hizmet_fl" bit DEFAULT (0),
+  "sto_sezon_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sto_yer_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sto_bedenli_takip" bit DEFAULT (0),
+  "sto_renk_detayli" bit DEFAULT (0),
+  "sto_birim1_en" float DEFAULT (0),
+  "sto_birim1_boy" float DEFAULT (0),
+  "sto_birim1_yukseklik" float DEFAULT (0),
+  "sto_birim1_dara" float DEFAULT (0),
+  "sto_birim2_en" float DEFAULT (0),
+  "sto_birim2_boy" float DEFAULT (0),
+  "sto_birim2_yukseklik" float DEFAULT (0),
+  "sto_birim2_dara" float DEFAULT (0),
+  "sto_birim3_en" float DEFAULT (0),
+  "sto_birim3_boy" float DEFAULT (0),
+  "sto_birim3_yukseklik" float DEFAULT (0),
+  "sto_birim3_dara" float DEFAULT (0),
+  "sto_birim4_en" float DEFAULT (0),
+  "sto_birim4_boy" float DEFAULT (0),
+  "sto_birim4_yukseklik" float DEFAULT (0),
+  "sto_birim4_dara" float DEFAULT (0)
 );
 
 CREATE TABLE "STOK_HAREKETLERI" (
@@ -1036,7 +1056,7 @@ CREATE TABLE "STOK_SATIS_FIYAT_LISTELERI" (
   "sfiyat_birim_pntr" tinyint DEFAULT (0),
   "sfiyat_fiyati" float DEFAULT (0),
   "sfiyat_listesirano" int DEFAULT (0),
-  "sfiyat_stokkod" float DEFAULT (0),
+  "sfiyat_stokkod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "sfiyat_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "sfiyat_DBCno" smallint DEFAULT (0),
   "sfiyat_SpecRECno" int DEFAULT (0),
@@ -1082,7 +1102,7 @@ CREATE TABLE "STOK_SATIS_FIYAT_LISTE_TANIMLARI" (
   "sfl_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "sfl_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "sfl_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
-  "sfl_kdvdahil" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sfl_kdvdahil" bit DEFAULT (0),
   "sfl_doviz" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "sfl_fiyatformul" float DEFAULT (0)
 );
@@ -1105,14 +1125,15 @@ CREATE TABLE "STOK_SERINO_TANIMLARI" (
   "chz_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "chz_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "chz_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "chz_serino" int DEFAULT (0),
+  "chz_serino" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_aktif_pasif" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_garanti_baslangic" datetime,
   "chz_garanti_bitis" datetime,
   "chz_sat_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_al_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "chz_iade_fl" bit DEFAULT (0)
+  "chz_iade_fl" bit DEFAULT (0),
+  "chz_son_depo_no" int DEFAULT (0)
 );
 
 CREATE TABLE "TEKLIF_TANIMLARI" (
@@ -1952,7 +1973,16 @@ CREATE TABLE "STOK_PAKET_TANIMLARI" (
   "pak_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "pak_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "pak_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "pak_miktar" float DEFAULT (0)
+  "pak_miktar" float DEFAULT (0),
+  "pak_RECid_DBCno" smallint DEFAULT (0),
+  "pak_RECid_RECno" int DEFAULT (0),
+  "pak_satirno" int DEFAULT (0),
+  "pak_master_tip" tinyint DEFAULT (0),
+  "pak_detay_tip" tinyint DEFAULT (0),
+  "pak_stokkod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pak_fiyat" float DEFAULT (0),
+  "pak_vergidahilfl" tinyint DEFAULT (0),
+  "pak_ve_veya" tinyint DEFAULT (0)
 );
 
 CREATE TABLE "DOVIZ_KURLARI" (
@@ -1999,7 +2029,8 @@ CREATE TABLE "MULTI_KODLAR" (
   "mk_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "mk_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "mk_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "mk_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE
+  "mk_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "mk_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "DOVIZ_CINSLERI" (

@@ -10,6 +10,8 @@ namespace ZendeFen.Mikro.Evraklar;
 /// kayıt aynı cevabı verir. Aday carili evrak bu girişe uygun değildir.</summary>
 public static class AlinanTeklifGirisiKurali
 {
+    private static bool IsFinite(double d) => !double.IsNaN(d) && !double.IsInfinity(d);
+
     /// <summary>İskonto (6) ve masraf (4) yuvalarının sayısı.</summary>
     public const int YuvaSayisi = 10;
 
@@ -107,17 +109,17 @@ public static class AlinanTeklifGirisiKurali
     public static bool OtvLu(SIPARISLER s)
         => s != null && s.sip_otvtutari != 0;
 
-    public static bool SonluPozitif(double x) => double.IsFinite(x) && x > 0;
+    public static bool SonluPozitif(double x) => IsFinite(x) && x > 0;
 
     public static bool SayilarSonlu(SIPARISLER s) =>
-        s != null && double.IsFinite(s.sip_tutar)
-        && double.IsFinite(s.sip_iskonto_1) && double.IsFinite(s.sip_iskonto_2)
-        && double.IsFinite(s.sip_iskonto_3) && double.IsFinite(s.sip_iskonto_4)
-        && double.IsFinite(s.sip_iskonto_5) && double.IsFinite(s.sip_iskonto_6)
-        && double.IsFinite(s.sip_masraf_1) && double.IsFinite(s.sip_masraf_2)
-        && double.IsFinite(s.sip_masraf_3) && double.IsFinite(s.sip_masraf_4)
-        && double.IsFinite(s.sip_vergi) && double.IsFinite(s.sip_masvergi)
-        && double.IsFinite(s.sip_doviz_kuru) && double.IsFinite(s.sip_alt_doviz_kuru);
+        s != null && IsFinite(s.sip_tutar)
+        && IsFinite(s.sip_iskonto_1) && IsFinite(s.sip_iskonto_2)
+        && IsFinite(s.sip_iskonto_3) && IsFinite(s.sip_iskonto_4)
+        && IsFinite(s.sip_iskonto_5) && IsFinite(s.sip_iskonto_6)
+        && IsFinite(s.sip_masraf_1) && IsFinite(s.sip_masraf_2)
+        && IsFinite(s.sip_masraf_3) && IsFinite(s.sip_masraf_4)
+        && IsFinite(s.sip_vergi) && IsFinite(s.sip_masvergi)
+        && IsFinite(s.sip_doviz_kuru) && IsFinite(s.sip_alt_doviz_kuru);
 
     /// <summary>
     /// Slots 0-5 are discounts 1-6 and slots 6-9 are expenses 1-4. An out-of-range slot reads as

@@ -271,7 +271,13 @@ public partial class Evrak
 
         if (EvrakTipiKimligi.SiparisMi(evraktipi))
         {
-            _siparisler.Add(SiparisSatiri(stok, e, t, kdv, depo));
+            var satir = SiparisSatiri(stok, e, t, kdv, depo);
+            if (e.TeklifGuid != Guid.Empty)
+            {
+                var sonuc = TekliftenBagla(satir, e);
+                if (sonuc != enum_evrak_siparis_ekleme_sonuc.UrunEklendi) return sonuc;
+            }
+            _siparisler.Add(satir);
         }
         else if (evraktipi == enum_GenelEvrakTipleri.DepolarArasiSiparis)
         {

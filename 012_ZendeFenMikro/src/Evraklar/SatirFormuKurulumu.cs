@@ -158,7 +158,7 @@ namespace ZendeFen.Mikro.Evraklar
                 // changed tax pointer changes the shown price.
                 double kdvYuzde   = AppBase._vergitanimlari[stok.ekleme_bilgileri.vergi_pntr].Yuzde;
                 // The stored gross price excludes VAT; e.g. 100 at 20 percent shows as 120.
-                double kdvDahilFiyat = FiyatListeleri.KdvCevirici.HaricindenDahile(item.fiyat_bilgisi.FiyatBrut, kdvYuzde);
+                double kdvDahilFiyat = Stoklar.FiyatListeleri.KdvCevirici.HaricindenDahile(item.fiyat_bilgisi.FiyatBrut, kdvYuzde);
                 fiyat           = kdvDahilFiyat.ToString("N" + stok.KurusHaneSayisi, Kulturler.TR) + " " + AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(item.fiyat_bilgisi.DovizCinsi).Kur_sembol;
                 fiyat          += " (" + AppBase._vergitanimlari[stok.ekleme_bilgileri.vergi_pntr].KisaAdi + " " + MikroLocalizationResource.genel_kdv_dahil + ") " + MikroLocalizationResource.genel_net;
             }

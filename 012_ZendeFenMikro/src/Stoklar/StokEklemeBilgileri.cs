@@ -44,6 +44,10 @@ public class StokEklemeBilgileri
     public bool MasrafMi { get; set; }
     public List<BEDEN_HAREKETLERI> renk_beden_hareketleri { get; set; } = new List<BEDEN_HAREKETLERI>();
     public List<STOK_SERINO_TANIMLARI> serino_tanimlari { get; set; } = new List<STOK_SERINO_TANIMLARI>();
+    /// <summary>Quotation line this entry is called from (<see cref="Evraklar.Evrak.TeklifSatiriniStogaUygula"/>); empty otherwise.</summary>
+    public Guid TeklifGuid { get; set; }
+    /// <summary>Upper limits of discounts 1–6 (percent) the line form allows; 100 until the document sets them.</summary>
+    public double[] MaksimumIskontoYuzdeleri { get; set; } = { 100, 100, 100, 100, 100, 100 };
 
     internal static void Yaz(StokEklemeBilgileri e, BinaryWriter w, int versiyon)
     {

@@ -30,7 +30,7 @@ public static class GuvenliDosyaYolu
         var tam = Path.GetFullPath(Path.Combine(new[] { kokTam }.Concat(parcalar).ToArray()));
         // The trailing separator keeps a sibling folder such as "data2" from matching a root named
         // "data".
-        var onEk = kokTam.EndsWith(Path.DirectorySeparatorChar) ? kokTam : kokTam + Path.DirectorySeparatorChar;
+        var onEk = kokTam.EndsWith(Path.DirectorySeparatorChar.ToString()) ? kokTam : kokTam + Path.DirectorySeparatorChar;
         return tam.StartsWith(onEk, StringComparison.OrdinalIgnoreCase) ? tam : null;
     }
 

@@ -155,4 +155,21 @@ public class MusteriSiparisVeriTestleri
         Assert.Equal("Can Er", await repo.GetTemsilciAdiAsync("T3"));
         Assert.Null(await repo.GetTemsilciAsync("T9"));
     }
+
+    [Fact]
+    public async Task Hareketsiz_cariler_son_bir_yilda_stok_hareketi_olmayan_temsilci_carileridir()
+    {
+        var db = YeniDb();
+        _sql.Calistir(db, "INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_Guid, cari_per_kod, cari_per_adi, cari_per_soyadi) VALUES (@p0, 'T1', 'Ali', 'Kaya')",
+            Guid.NewGuid());
+        _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_temsilci_kodu) VALUES " +
+                          "('C1', 'Aktif', 'T1'), ('C2', 'Durgun', 'T1'), ('C3', 'Başkası', 'T2')");
+        _sql.Calistir(db, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_cari_kodu, sth_tarih) VALUES (@p0, 'C1', @p1)",
+            Guid.NewGuid(), DateTime.Today.AddDays(-10));
+
+        ZendeFen.Data.Abstract.IRaporHareketsizCarilerRepository repo = MikroSqlFactory.CreateHareketsizCariRepository(_sql.Baglanti, db);
+        var satir = Assert.Single(await repo.GetHareketsizCarilerAsync("T1"));
+
+        Assert.Equal(("C2", "T1"), (satir.cari_kodu, satir.cari_plasiyer_kodu));
+    }
 }

@@ -28,7 +28,7 @@ namespace Fenvelia.Tests.ServisHandler;
 /// data/ folder (the service's samples), with the SQL settings pointed at the collection's SQL
 /// stand-in and the E-Mikro address at stubs/EMikro.
 /// </summary>
-public sealed class MikroServisTestSunucusu : IAsyncDisposable
+public sealed class MikroServisTestSunucusu : IDisposable
 {
     private readonly WebApplication _app;
     private readonly StandIn _eMikro = new("EMikro");
@@ -98,10 +98,10 @@ public sealed class MikroServisTestSunucusu : IAsyncDisposable
                 FenveliaKimlik.Veritabani(ctx)));
     }
 
-    public async ValueTask DisposeAsync()
+    public void Dispose()
     {
         Http.Dispose();
-        await _app.DisposeAsync();
+        _app.DisposeAsync().AsTask().GetAwaiter().GetResult();
         _eMikro.Dispose();
     }
 }
