@@ -99,7 +99,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 "tkl_masraf3 AS sip_masraf_3, tkl_masraf4 AS sip_masraf_4, tkl_vergi_pntr AS sip_vergi_pntr, tkl_vergi AS sip_vergi, " +
                 "tkl_doviz_cins AS sip_doviz_cinsi, tkl_doviz_kur AS sip_doviz_kuru, tkl_alt_doviz_kur AS sip_alt_doviz_kuru, tkl_adres_no AS sip_adresno, " +
                 "tkl_Odeme_Plani AS sip_opno, tkl_fiyat_liste_no AS sip_fiyat_liste_no, tkl_Aciklama AS sip_aciklama, tkl_paket_kod AS sip_paket_kod, " +
-                "tkl_ProjeKodu AS sip_projekodu, tkl_cari_sormerk AS sip_cari_sormerk, tkl_stok_sormerk AS sip_stok_sormerk, tkl_kilitli AS sip_kilitli, " +
+                "tkl_ProjeKodu AS sip_projekodu, tkl_cari_sormerk AS sip_cari_sormerk, tkl_stok_sormerk AS sip_stok_sormerk, " +
                 "tkl_create_user AS sip_create_user, tkl_Guid AS sip_teklif_uid," + StokKolonlari + " " +
                 "FROM VERILEN_TEKLIFLER WITH (NOLOCK) LEFT JOIN STOKLAR WITH (NOLOCK) ON sto_kod = tkl_stok_kod " +
                 "WHERE tkl_evrakno_seri = @seri AND tkl_evrakno_sira = @sira ORDER BY tkl_satirno", c))
@@ -188,7 +188,7 @@ namespace ZendeFen.Mikro.Data.Sql
             {
                 evrak.EvrakNoSeri = s.sip_evrakno_seri; evrak.EvrakNoSira = s.sip_evrakno_sira; evrak.EvrakTarihi = s.sip_tarih;
                 evrak.BelgeNo = s.sip_belgeno; evrak.BelgeTarihi = s.sip_belge_tarih; evrak.SevkTeslimTarihi = s.sip_teslim_tarih;
-                evrak.SevkAdresNo = s.sip_adresno; evrak.OdemePlani = s.sip_opno; evrak.SetEvrakKilitli(s.sip_kilitli);
+                evrak.SevkAdresNo = s.sip_adresno; evrak.OdemePlani = s.sip_opno;
                 cariKod = s.sip_musteri_kod; temsilci = s.sip_satici_kod; projeKodu = s.sip_projekodu; srmKodu = s.sip_cari_sormerk;
                 depo = s.sip_depono; firma = s.sip_firmano; sube = s.sip_subeno; dovizCinsi = s.sip_doviz_cinsi; userNo = s.sip_create_user;
                 kur = s.sip_doviz_kuru; altKur = s.sip_alt_doviz_kuru;

@@ -105,6 +105,17 @@ namespace ZendeFen.Mikro.Services
             services.AddSingleton<TanimListeleriService>();
             services.AddSingleton<MultiKodService>();
             services.AddSingleton<CariSifreService>();
+            services.AddSingleton<CariAktarService>();
+            services.AddSingleton<CariDetayService>();
+            services.AddSingleton<EvrakYazdirmaService>();
+            services.AddSingleton<EvrakYazmaService>();
+            services.AddSingleton<FiyatEtiketiService>();
+            services.AddSingleton<GunBaslaBitirYazmaService>();
+            services.AddSingleton<RaporAnaliziService>();
+            services.AddSingleton<StokFotoService>();
+            services.AddSingleton<YazBozService>();
+            services.AddSingleton<YeniCariYazmaService>();
+            services.AddSingleton<ZiyaretYazmaService>();
             return services;
         }
     }

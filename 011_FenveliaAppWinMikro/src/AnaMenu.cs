@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ZendeFen.Mikro;
 
@@ -14,6 +15,9 @@ namespace Fenvelia.App.Win.Mikro
     {
         private readonly MikroUygulamaBilgileri _mikrouygulamabilgileri;
         private readonly FlowLayoutPanel girisler = new FlowLayoutPanel();
+
+        /// <summary>The entries: screen title and the screen made over the shared settings.</summary>
+        public IReadOnlyList<KeyValuePair<string, Func<Form>>> Ekranlar { get; }
 
         /// <summary>The settings the entries hand to their screens.</summary>
         public MikroUygulamaBilgileri MikroUygulamaBilgileri => _mikrouygulamabilgileri;
@@ -43,7 +47,8 @@ namespace Fenvelia.App.Win.Mikro
             Controls.Add(baglanti);
             Controls.Add(hataEtiketi);
 
-            foreach (var giris in Girisler())
+            Ekranlar = Girisler().ToList();
+            foreach (var giris in Ekranlar)
             {
                 var ekran = giris.Value;
                 var b = new Button { Text = giris.Key, Width = 480, Height = 32 };
@@ -56,8 +61,11 @@ namespace Fenvelia.App.Win.Mikro
         private IEnumerable<KeyValuePair<string, Func<Form>>> Girisler()
         {
             var mub = _mikrouygulamabilgileri;
-            yield break;
+            yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
         }
+
+        private static KeyValuePair<string, Func<Form>> Giris(string baslik, Func<Form> ekran)
+            => new KeyValuePair<string, Func<Form>>(baslik, ekran);
 
         private void EkranAc(Func<Form> ekran)
         {

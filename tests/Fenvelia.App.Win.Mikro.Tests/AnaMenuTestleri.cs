@@ -8,7 +8,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     public class AnaMenuTestleri
     {
         /// <summary>The screens of the program in the build, as the main form lists them.</summary>
-        private static readonly string[] Ekranlar = { };
+        private static readonly string[] Ekranlar = { "Barkod oluşturma" };
 
         [Fact]
         public void Program_ayarlari_ve_parametreleri_okuyup_ana_formu_ekranlariyla_acar()
@@ -37,6 +37,13 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     Assert.Equal("PX", mub.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduBasi")._GetString);
                     Assert.Equal(25, mub.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpPort")._GetInt);
                     Assert.Equal(16, AppBase.MikroVersiyonu);
+                    foreach (var giris in form.Ekranlar)
+                        using (Form ekran = giris.Value())
+                        {
+                            ekran.Show();
+                            Application.DoEvents();
+                            Assert.Equal(giris.Key, ekran.Text);
+                        }
                     form.Close();
                 }
             }

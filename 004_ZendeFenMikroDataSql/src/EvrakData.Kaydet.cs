@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Data.SqlClient;
+using ZendeFen.Mikro.CariHesapHareket;
+using ZendeFen.Mikro.Evraklar;
+using ZendeFen.Mikro.MikroAPI;
+using ZendeFen.Mikro.Siparis;
+using ZendeFen.Mikro.StokHareket;
+using ZendeFen.Mikro.Utility;
+
+namespace ZendeFen.Mikro.Data.Sql
+{
+    public static partial class EvrakData
+    {
+        /// <summary>
+        /// Evrakı çağıranın işlemi içinde yazar ve yazılan sıra numarasını döner. Aynı tip, seri ve
+        /// sırada evrak varsa hiçbir şey yazmadan -2, <paramref name="BelgeNoKontrolu"/> açıkken
+        /// belge numarası kullanılmışsa -3 döner. Sıra numarası <paramref name="YeniSiraNoAl"/>
+        /// açıksa ya da evrakta yoksa serinin sıradaki numarasıdır. SQL hataları çağırana geçer;
+        /// geri alma çağıranın işidir.
+        /// </summary>
+        public static int EvrakKaydet(SqlConnection openedconnection, SqlTransaction transaction, string DBName, Evrak evrak,
+            bool YeniSiraNoAl, bool OlmayanPartiLotKartlariniAc, bool BelgeNoKontrolu, MikroApiBilgileri mikro_api_bilgileri)
+        {
+            if ((mikro_api_bilgileri?.MikroApiKullan).GetValueOrDefault())
+                throw new InvalidOperationException("Evraklar Mikro API ile henüz yazılamıyor.");
+            var k = KimlikBul(evrak.evraktipi);
+            if (k.Tablo == EvrakTablosu.Yok || evrak.VerilenTeklifMi)
+                throw new NotSupportedException("Bu evrak tipi yazılamıyor: " + evrak.evraktipi);
+
+            if (BelgeNoKontrolu && BelgeNoVarMi(openedconnection, transaction, evrak.evraktipi, evrak.BelgeNo))
+                return -3;
+
+            if (YeniSiraNoAl || evrak.EvrakNoSira <= 0)
+                evrak.EvrakNoSira = YeniSeriNoBul(openedconnection, transaction, DBName, evrak);
+            else if (EvrakVarMi(openedconnection, transaction, evrak, evrak.evraktipi, evrak.EvrakNoSeri, evrak.EvrakNoSira, evrak.EvrakTarihi, evrak.KaynakDepo))
+                return -2;
+
+            switch (k.Tablo)
+            {
+                case EvrakTablosu.Siparis:
+                    SiparisleriYaz(openedconnection, transaction, DBName, evrak, mikro_api_bilgileri);
+                    break;
+                case EvrakTablosu.StokHareket:
+                    StokHareketleriniYaz(openedconnection, transaction, DBName, evrak, OlmayanPartiLotKartlariniAc);
+                    break;
+                case EvrakTablosu.CariHareket:
+                    CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetTahsilatHareketleri(), k.EvrakTip, 0);
+                    break;
+            }
+
+            YeniEvrakAciklamaKaydet(openedconnection, transaction, DBName, evrak, k.DosyaNo, evrak.EvrakNoSira, k.HareketTip, k.EvrakTip, "");
+            return evrak.EvrakNoSira;
+        }
+
+        private static void SiparisleriYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, MikroApiBilgileri api)
+        {
+            var satirlar = evrak.GetSiparisler();
+            // Lines called from a quote also move the quote's delivered amount (TeklifSiparisBagi),
+            // which is not in the build yet; such a document is refused before anything is written.
+            if (satirlar.Any(x => x.sip_teklif_uid != Guid.Empty))
+                throw new NotSupportedException("Evrak kaydedilemedi: tekliften çağrılan satırlar henüz yazılamıyor. Satırları tekliften çağırmadan girin.");
+
+            var tip = (enum_sip_tip)KimlikBul(evrak.evraktipi).EvrakTip;
+            for (int i = 0; i < satirlar.Count; i++)
+            {
+                var s = satirlar[i];
+                if (s.sip_Guid == Guid.Empty) s.sip_Guid = Guid.NewGuid();
+                s.sip_tip = tip;
+                s.sip_evrakno_seri = evrak.EvrakNoSeri ?? "";
+                s.sip_evrakno_sira = evrak.EvrakNoSira;
+                s.sip_satirno = i;
+                s.sip_tarih = evrak.EvrakTarihi;
+                s.sip_belgeno = evrak.BelgeNo ?? "";
+                s.sip_belge_tarih = evrak.BelgeTarihi;
+                s.sip_create_user = s.sip_lastup_user = evrak.mikrouserno;
+                SatirEkle(c, t, "SIPARISLER", "sip_", s, Ortak("sip_", 21));
+                BedenleriYaz(c, t, evrak, s.renk_beden_hareketleri, s.sip_Guid);
+            }
+        }
+
+        private static void StokHareketleriniYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, bool olmayanPartiLotKartlariniAc)
+        {
+            var satirlar = evrak.GetStokHareketleri();
+            int? faturaTipi = FaturaCariEvrakTipi(evrak.evraktipi);
+            CARI_HESAP_HAREKETLERI fatura = null;
+            if (faturaTipi.HasValue)
+            {
+                fatura = evrak.GetStokCariHesapHareketleri().FirstOrDefault() ?? FaturaCariSatiri(evrak, faturaTipi.Value);
+                if (fatura.cha_Guid == Guid.Empty) fatura.cha_Guid = Guid.NewGuid();
+            }
+
+            for (int i = 0; i < satirlar.Count; i++)
+            {
+                var h = satirlar[i];
+                if (h.sth_Guid == Guid.Empty) h.sth_Guid = Guid.NewGuid();
+                h.sth_evrakno_seri = evrak.EvrakNoSeri ?? "";
+                h.sth_evrakno_sira = evrak.EvrakNoSira;
+                h.sth_satirno = i;
+                h.sth_tarih = evrak.EvrakTarihi;
+                h.sth_belge_no = evrak.BelgeNo ?? "";
+                h.sth_belge_tarih = evrak.BelgeTarihi;
+                h.sth_create_user = h.sth_lastup_user = evrak.mikrouserno;
+                if (fatura != null) h.sth_fat_uid = fatura.cha_Guid;
+                SatirEkle(c, t, "STOK_HAREKETLERI", "sth_", h, Ortak("sth_", 16));
+                BedenleriYaz(c, t, evrak, h.renk_beden_hareketleri, h.sth_Guid);
+
+                if (olmayanPartiLotKartlariniAc && !string.IsNullOrEmpty(h.sth_parti_kodu)
+                    && !PartiLotKartiVarMi(c, t, h.sth_stok_kod, h.sth_parti_kodu, h.sth_lot_no))
+                    SatirEkle(c, t, "PARTILOT", "pl_", new object(), new Dictionary<string, object>
+                    {
+                        ["pl_Guid"] = Guid.NewGuid(), ["pl_fileid"] = 153, ["pl_create_user"] = evrak.mikrouserno, ["pl_lastup_user"] = evrak.mikrouserno,
+                        ["pl_create_date"] = DateTime.Now, ["pl_lastup_date"] = DateTime.Now,
+                        ["pl_stokkodu"] = h.sth_stok_kod, ["pl_partikodu"] = h.sth_parti_kodu, ["pl_lotno"] = h.sth_lot_no,
+                        ["pl_aciklama"] = h.PartiAciklama, ["pl_son_kullanim_tar"] = h.SonKullanmaTarihi, ["pl_uretim_tar"] = h.UretimTarihi,
+                    });
+            }
+
+            // Order fulfilment adds each line's quantity to its order line once, after every line is in.
+            if (evrak.sipariskarsilamami)
+                foreach (var h in satirlar.Where(x => x.sth_sip_uid != Guid.Empty))
+                    using (var cmd = new SqlCommand("UPDATE SIPARISLER SET sip_teslim_miktar=sip_teslim_miktar+@m,sip_lastup_date=getdate(),sip_lastup_user=@u WHERE sip_Guid=@g", c, t))
+                    {
+                        cmd.Parameters.AddWithValue("@m", h.sth_miktar);
+                        cmd.Parameters.AddWithValue("@u", evrak.mikrouserno);
+                        cmd.Parameters.AddWithValue("@g", h.sth_sip_uid);
+                        cmd.ExecuteNonQuery();
+                    }
+
+            if (fatura != null)
+            {
+                var cariSatirlari = new List<CARI_HESAP_HAREKETLERI> { fatura };
+                cariSatirlari.AddRange(evrak.GetHizmetHareketleri());
+                CariSatirlariniYaz(c, t, evrak, cariSatirlari, faturaTipi.Value, 0);
+            }
+        }
+
+        /// <summary>
+        /// Faturanın cari satırı: satırların brüt tutarı, iskonto ve masraf toplamları, vergi
+        /// işaretçisine göre KDV dilimleri ve KDV dahil yekün. Satışta cari borçlanır, alışta
+        /// alacaklanır; iadede yön tersine döner.
+        /// </summary>
+        internal static CARI_HESAP_HAREKETLERI FaturaCariSatiri(Evrak evrak, int chaEvrakTip)
+        {
+            var s = evrak.GetStokHareketleri();
+            bool satis = chaEvrakTip == (int)enum_cha_evrak_tip.SatisFaturasi;
+            bool iade = evrak.normaliade == enum_cha_normal_Iade.Iade;
+            var h = new CARI_HESAP_HAREKETLERI
+            {
+                cha_Guid = Guid.NewGuid(),
+                cha_evrak_tip = (enum_cha_evrak_tip)chaEvrakTip,
+                cha_tip = satis != iade ? enum_cha_tip.Borc : enum_cha_tip.Alacak,
+                cha_cinsi = s.Any(x => x.sth_cins == enum_sth_cins.Perakende) ? enum_cha_cinsi.PerakendeFaturasi : enum_cha_cinsi.ToptanFatura,
+                cha_normal_Iade = evrak.normaliade,
+                cha_ticaret_turu = evrak.TicaretTuru,
+                cha_kod = evrak.CariKodu,
+                cha_kasa_hizmet = enum_cha_kasa_hizmet.Carimiz,
+                cha_satici_kodu = evrak.TemsilciKodu ?? "",
+                cha_d_cins = evrak.DovizCinsi,
+                cha_d_kur = evrak.Kur?.dov_fiyat ?? 1,
+                cha_altd_kur = evrak.alternatifdovizkuru?.dov_fiyat ?? 1,
+                cha_projekodu = evrak.proje?.pro_kodu ?? "",
+                cha_srmrkkodu = evrak.sorumlulukmerkezi?.som_kod ?? "",
+                cha_firmano = evrak.Firma?.fir_sirano ?? 0,
+                cha_subeno = evrak.Sube?.Sube_no ?? 0,
+                cha_aciklama = evrak.Aciklama1 ?? "",
+                cha_miktari = s.Sum(x => x.sth_miktar),
+                cha_aratoplam = s.Sum(x => x.sth_tutar),
+                cha_ft_iskonto1 = s.Sum(x => x.sth_iskonto1), cha_ft_iskonto2 = s.Sum(x => x.sth_iskonto2), cha_ft_iskonto3 = s.Sum(x => x.sth_iskonto3),
+                cha_ft_iskonto4 = s.Sum(x => x.sth_iskonto4), cha_ft_iskonto5 = s.Sum(x => x.sth_iskonto5), cha_ft_iskonto6 = s.Sum(x => x.sth_iskonto6),
+                cha_ft_masraf1 = s.Sum(x => x.sth_masraf1), cha_ft_masraf2 = s.Sum(x => x.sth_masraf2),
+                cha_ft_masraf3 = s.Sum(x => x.sth_masraf3), cha_ft_masraf4 = s.Sum(x => x.sth_masraf4),
+                cha_otvtutari = s.Sum(x => x.sth_otvtutari),
+                cha_meblag = s.Sum(x => x.KdvHaricNetFiyatBirim * x.sth_miktar + x.sth_vergi + x.sth_masraf_vergi + x.sth_otvtutari + x.sth_oivtutari),
+            };
+            foreach (var x in s)
+            {
+                double v = x.sth_vergi + x.sth_masraf_vergi;
+                switch (x.sth_vergi_pntr)
+                {
+                    case 2: h.cha_vergi2 += v; break;
+                    case 3: h.cha_vergi3 += v; break;
+                    case 4: h.cha_vergi4 += v; break;
+                    case 5: h.cha_vergi5 += v; break;
+                    case 6: h.cha_vergi6 += v; break;
+                    case 7: h.cha_vergi7 += v; break;
+                    case 8: h.cha_vergi8 += v; break;
+                    case 9: h.cha_vergi9 += v; break;
+                    case 10: h.cha_vergi10 += v; break;
+                    default: h.cha_vergi1 += v; break;
+                }
+            }
+            evrak.GetStokCariHesapHareketleri().Clear();
+            evrak.GetStokCariHesapHareketleri().Add(h);
+            return h;
+        }
+
+        private static void CariSatirlariniYaz(SqlConnection c, SqlTransaction t, Evrak evrak, List<CARI_HESAP_HAREKETLERI> satirlar, int chaEvrakTip, int ilkSatirNo)
+        {
+            for (int i = 0; i < satirlar.Count; i++)
+            {
+                var h = satirlar[i];
+                if (h.cha_Guid == Guid.Empty) h.cha_Guid = Guid.NewGuid();
+                h.cha_evrak_tip = (enum_cha_evrak_tip)chaEvrakTip;
+                h.cha_evrakno_seri = evrak.EvrakNoSeri ?? "";
+                h.cha_evrakno_sira = evrak.EvrakNoSira;
+                h.cha_satir_no = ilkSatirNo + i;
+                h.cha_tarihi = evrak.EvrakTarihi;
+                h.cha_belge_no = evrak.BelgeNo ?? "";
+                h.cha_belge_tarih = evrak.BelgeTarihi;
+                if (string.IsNullOrEmpty(h.cha_kod)) h.cha_kod = evrak.CariKodu;
+                h.cha_create_user = h.cha_lastup_user = evrak.mikrouserno;
+                SatirEkle(c, t, "CARI_HESAP_HAREKETLERI", "cha_", h, Ortak("cha_", 51));
+            }
+        }
+
+        /// <summary>
+        /// Satırın renk/beden kırılımları (V16+ düzeni): her kırılım kendi Guid'iyle, satıra
+        /// BdnHar_Har_uid ile bağlanır.
+        /// </summary>
+        private static void BedenleriYaz(SqlConnection c, SqlTransaction t, Evrak evrak, List<BedenHareketleri.BEDEN_HAREKETLERI> bedenler, Guid satirGuid)
+        {
+            foreach (var b in bedenler)
+            {
+                if (b.BdnHar_Guid == Guid.Empty) b.BdnHar_Guid = Guid.NewGuid();
+                b.BdnHar_Har_uid = satirGuid;
+                var ek = Ortak("BdnHar_", 113);
+                ek["BdnHar_create_user"] = evrak.mikrouserno;
+                ek["BdnHar_lastup_user"] = evrak.mikrouserno;
+                SatirEkle(c, t, "BEDEN_HAREKETLERI", "BdnHar_", b, ek);
+            }
+        }
+
+        /// <summary>Her satırda aynı olan kayıt kolonları: dosya numarası ve kayıt/güncelleme tarihleri.</summary>
+        private static Dictionary<string, object> Ortak(string onek, int fileId)
+        {
+            var simdi = DateTime.Now;
+            return new Dictionary<string, object>
+            {
+                [onek + "fileid"] = fileId,
+                [onek + "create_date"] = simdi,
+                [onek + "lastup_date"] = simdi,
+            };
+        }
+
+        /// <summary>
+        /// Evrakın on açıklamasını EVRAK_ACIKLAMALARI'na yazar (dosya numarası, hareket tipi ve
+        /// evrak tipiyle anahtarlanır). Açıklamaların hepsi boşsa satır yazılmaz.
+        /// </summary>
+        public static void YeniEvrakAciklamaKaydet(SqlConnection openedconnection, SqlTransaction transaction, string DBName, Evrak evrak,
+            int dosyaNo, int evrakSira, int hareketTip, int evrakTip, string ustKod)
+        {
+            var aciklamalar = new[] { evrak.Aciklama1, evrak.Aciklama2, evrak.Aciklama3, evrak.Aciklama4, evrak.Aciklama5,
+                evrak.Aciklama6, evrak.Aciklama7, evrak.Aciklama8, evrak.Aciklama9, evrak.Aciklama10 };
+            if (aciklamalar.All(string.IsNullOrEmpty))
+                return;
+            var degerler = new Dictionary<string, object>
+            {
+                ["egk_Guid"] = Guid.NewGuid(),
+                ["egk_dosyano"] = dosyaNo,
+                ["egk_hareket_tip"] = hareketTip,
+                ["egk_evr_tip"] = evrakTip,
+                ["egk_evr_seri"] = evrak.EvrakNoSeri ?? "",
+                ["egk_evr_sira"] = evrakSira,
+                ["egk_evr_ustkod"] = ustKod ?? "",
+                ["egk_fileid"] = 66,
+                ["egk_create_user"] = evrak.mikrouserno,
+                ["egk_lastup_user"] = evrak.mikrouserno,
+                ["egk_create_date"] = DateTime.Now,
+                ["egk_lastup_date"] = DateTime.Now,
+            };
+            for (int i = 0; i < 10; i++)
+                degerler["egk_evracik" + (i + 1)] = aciklamalar[i] ?? "";
+            SatirEkle(openedconnection, transaction, "EVRAK_ACIKLAMALARI", "egk_", new object(), degerler);
+        }
+    }
+}

@@ -1,0 +1,277 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Services;
+using Fenvelia.Tests.ServisHandler;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Routing;
+using Xunit;
+using ZendeFen.Core;
+using ZendeFen.Mikro.Data.Api.RestServisleri;
+using ZendeFen.Mikro.Enumler;
+using ZendeFen.Mikro.TablolarV16;
+using ZendeFen.Mikro.Utility;
+
+namespace Fenvelia.Tests.Senkron;
+
+/// <summary>
+/// A web host on a loopback port that maps MikroServiceHandler's download-sync routes with the same
+/// lambdas as MikroServiceEndpoints (which the service does not compile yet).
+/// </summary>
+public sealed class IndirmeTestSunucusu : IAsyncDisposable
+{
+    private readonly WebApplication _app;
+    public HttpClient Http { get; }
+    public string Adres { get; }
+
+    public IndirmeTestSunucusu()
+    {
+        var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
+        builder.WebHost.UseUrls("http://127.0.0.1:" + SqlliServis.BosPort());
+        _app = builder.Build();
+        Map(_app);
+        _app.StartAsync().GetAwaiter().GetResult();
+        Adres = _app.Urls.First().Replace("http://", "");
+        Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
+    }
+
+    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
+    private static void Map(IEndpointRouteBuilder ep)
+    {
+        ep.MapGet("/GetLastTriggerRecNoV3",
+            async ctx => await MikroServiceHandler.GetLastTriggerRecNoV2(
+                ctx, FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Veritabani(ctx)));
+        ep.MapGet("/GetRecordCountV4/{tablo_adi}/{tablo_id_field}/{last_rec_no}",
+            async (HttpContext ctx, string tablo_adi, string tablo_id_field, string last_rec_no) =>
+            {
+                await MikroServiceHandler.GetRecordCountV3(ctx,
+                    FenveliaKimlik.FirmaId(ctx), tablo_adi, tablo_id_field, last_rec_no, FenveliaKimlik.Veritabani(ctx));
+            });
+        ep.MapGet("/V16_GetRecordCountV4/{tablo_adi}",
+            async (HttpContext ctx, string tablo_adi) =>
+            {
+                await MikroServiceHandler.V16_GetRecordCountV3(ctx,
+                    FenveliaKimlik.FirmaId(ctx), tablo_adi, FenveliaKimlik.Veritabani(ctx));
+            });
+        ep.MapPost("/GetYeniKayitlarTopluV2/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.GetYeniKayitlarTopluV2(ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_GetTabloDegisenKayitSayilariV2/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_GetTabloDegisenKayitSayilariV2(
+                    ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_GetTabloYapisiTopluV2/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_GetTabloYapisiTopluV2(ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_GetTabloYapisiTopluV3/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_GetTabloYapisiTopluV3(ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_GetDegisenKayitlarTopluV2/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_GetDegisenKayitlarTopluV2(
+                    ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_GetSilinenKayitlarTopluV3/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_GetSilinenKayitlarTopluV3(
+                    ctx, firmaid, mikrodbname);
+            });
+        ep.MapPost("/V16_Getmye_TextDataV2/{firmaid}/{mikrodbname}",
+            async (HttpContext ctx, string firmaid, string mikrodbname) =>
+            {
+                await MikroServiceHandler.V16_Getmye_TextDataV2(ctx, firmaid, mikrodbname);
+            });
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        Http.Dispose();
+        await _app.DisposeAsync();
+    }
+}
+
+[Collection(SqlStandInCollection.Ad)]
+public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
+{
+    private const string Sifre = "p+ş %1";
+    private static readonly object _ayarKilit = new();
+
+    private readonly SqlStandInFixture _sql;
+    private readonly IndirmeTestSunucusu _sunucu;
+    private readonly string _kullanici = "h16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private readonly string _db = "MikroDB_V16_H16" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static readonly int StoklarId = TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == "STOKLAR").TabloID;
+
+    public IndirmeTestleri(SqlStandInFixture sql, IndirmeTestSunucusu sunucu)
+    {
+        _sql = sql;
+        _sunucu = sunucu;
+        lock (_ayarKilit)
+        {
+            // ConfigHelper reads the SQL server from data/sqlbaglantibilgileri.xml under the program folder.
+            var data = Path.Combine(AppContext.BaseDirectory, "data");
+            Directory.CreateDirectory(data);
+            new SqlBaglantiBilgileri(_sql.Sunucu, "sa", "x").Save(Path.Combine(data, "sqlbaglantibilgileri.xml"));
+        }
+        _sql.Calistir(_db,
+            "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAdi, ParametreDegeri) VALUES ('akilli', @p0, 'Sifre', @p1)",
+            _kullanici, SifreliSifre);
+    }
+
+    private static string SifreliSifre => GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", Sifre, true);
+
+    private async Task<string> Get(string yol)
+    {
+        var istek = new HttpRequestMessage(HttpMethod.Get, yol);
+        istek.Headers.Add("X-FirmaId", "1");
+        istek.Headers.Add("X-KullaniciAdi", Uri.EscapeDataString(_kullanici));
+        istek.Headers.Add("X-Sifre", Uri.EscapeDataString(Sifre));
+        istek.Headers.Add("X-Veritabani", _db);
+        var cevap = await _sunucu.Http.SendAsync(istek);
+        Assert.Equal(HttpStatusCode.OK, cevap.StatusCode);
+        return await cevap.Content.ReadAsStringAsync();
+    }
+
+    /// <summary>Posts user, encrypted password, the entry count and the entries; returns the payload out of its envelope.</summary>
+    private async Task<BinaryReader> Post(string yol, string sifreli, int adet, Action<BinaryWriter> girdiler)
+    {
+        var ms = new MemoryStream();
+        using (var w = new BinaryWriter(ms, System.Text.Encoding.UTF8, true))
+        {
+            w.Write(_kullanici);
+            w.Write(sifreli);
+            w.Write(adet);
+            girdiler(w);
+        }
+        var cevap = await _sunucu.Http.PostAsync($"/{yol}/1/{_db}", new ByteArrayContent(ms.ToArray()));
+        Assert.Equal(HttpStatusCode.OK, cevap.StatusCode);
+        byte[] govde = await cevap.Content.ReadAsByteArrayAsync();
+        // V16 V2 routes: gzip(NRBF(byte[])); V3: as it is; legacy: gzip.
+        byte[] yuk = yol.StartsWith("V16_") && yol.EndsWith("V2") ? NrbfBasitKok.ByteDizisiOku(GenelUtility.FromGzip(govde))
+            : yol.StartsWith("V16_") ? govde : GenelUtility.FromGzip(govde);
+        return new BinaryReader(new MemoryStream(yuk));
+    }
+
+    private Task<BinaryReader> Post(string yol, int adet, Action<BinaryWriter> girdiler) => Post(yol, SifreliSifre, adet, girdiler);
+
+    /// <summary>Reads one table's rows; each value by its column's SQLite type in TabloHelperV16.</summary>
+    private static (long son, List<Dictionary<string, object?>> satirlar) Satirlar(BinaryReader r, string tabloAdi)
+    {
+        var tipler = TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == tabloAdi).Fieldlar.ToDictionary(f => f.Adi, f => f.SqliteType);
+        long son = r.ReadInt64();
+        var adlar = Enumerable.Range(0, r.ReadInt32()).Select(_ => r.ReadString()).ToList();
+        var satirlar = new List<Dictionary<string, object?>>();
+        int n = r.ReadInt32();
+        for (int i = 0; i < n; i++)
+            satirlar.Add(adlar.ToDictionary(a => a, a => !r.ReadBoolean() ? null : tipler[a] switch
+            {
+                enum_SqliteDataType.INTEGER => (object)r.ReadInt64(),
+                enum_SqliteDataType.REAL => r.ReadDouble(),
+                _ => r.ReadString(),
+            }));
+        return (son, satirlar);
+    }
+
+    [Fact]
+    public async Task Tetik_kayitlarindan_sayilar_yeni_ve_degisen_satirlar_silinen_anahtarlar_gelir()
+    {
+        Guid a = Guid.NewGuid(), b = Guid.NewGuid(), silinen = Guid.NewGuid();
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_SpecRECno) VALUES (@p0, 'S1', 'Çay', 1)", a);
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_SpecRECno) VALUES (@p0, 'S2', 'Şeker', 2)", b);
+        // What the table's sync triggers write: a record per inserted/changed row, one per deleted key.
+        _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC (TabloID, KayitGuid) VALUES (@p0, @p1)", StoklarId, a);
+        _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC (TabloID, KayitGuid) VALUES (@p0, @p1)", StoklarId, b);
+        _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC_DEL (TabloID, KayitGuid) VALUES (@p0, @p1)", StoklarId, silinen);
+
+        long son = long.Parse(await Get("/GetLastTriggerRecNoV3"));
+        Assert.Equal("2", await Get("/V16_GetRecordCountV4/STOKLAR"));
+        Assert.Equal("1", await Get("/GetRecordCountV4/STOKLAR/sto_SpecRECno/1"));
+
+        // Changed since the record before the last one: one record, the row of b.
+        var r = await Post("V16_GetTabloDegisenKayitSayilariV2", 1, w => { w.Write("STOKLAR"); w.Write(son - 1); });
+        Assert.True(r.ReadBoolean());
+        Assert.Equal(1, r.ReadInt32());
+
+        r = await Post("V16_GetDegisenKayitlarTopluV2", 1, w => { w.Write("STOKLAR"); w.Write(son - 1); });
+        Assert.True(r.ReadBoolean());
+        var (degisenSon, degisen) = Satirlar(r, "STOKLAR");
+        Assert.Equal(son, degisenSon);
+        var satir = Assert.Single(degisen);
+        Assert.Equal((b.ToString(), "S2", "Şeker"), (((string)satir["sto_Guid"]!).ToLowerInvariant(), satir["sto_kod"], satir["sto_isim"]));
+
+        // New by a numeric id field: the row above id 1.
+        r = await Post("GetYeniKayitlarTopluV2", 1, w => { w.Write("STOKLAR"); w.Write("sto_SpecRECno"); w.Write(1L); });
+        Assert.True(r.ReadBoolean());
+        var (yeniSon, yeni) = Satirlar(r, "STOKLAR");
+        Assert.Equal((2L, "S2"), (yeniSon, Assert.Single(yeni)["sto_kod"]));
+
+        r = await Post("V16_GetSilinenKayitlarTopluV3", 1, w => { w.Write("STOKLAR"); w.Write(0L); });
+        Assert.True(r.ReadBoolean());
+        Assert.True(r.ReadInt64() > 0);
+        Assert.Equal(1, r.ReadInt32());
+        Assert.Equal(silinen.ToString(), r.ReadString().ToLowerInvariant());
+
+        // Notes of a record, "" for a record without one.
+        _sql.Calistir(_db, "INSERT INTO mye_TextData (TableID, Record_uid, Data) VALUES (13, @p0, 'not')", a);
+        r = await Post("V16_Getmye_TextDataV2", 2, w => { w.Write(13); w.Write(a.ToString()); w.Write(13); w.Write(b.ToString()); });
+        Assert.True(r.ReadBoolean());
+        Assert.Equal(("not", ""), (r.ReadString(), r.ReadString()));
+    }
+
+    [Fact]
+    public async Task Listede_olmayan_tablo_gecersiz_alan_ve_yanlis_sifre_reddedilir()
+    {
+        // _FENVELIA_PARAMETRELER holds the users' passwords: not a table the device downloads.
+        var r = await Post("V16_GetDegisenKayitlarTopluV2", 1, w => { w.Write("_FENVELIA_PARAMETRELER"); w.Write(0L); });
+        Assert.False(r.ReadBoolean());
+        Assert.Equal("Hata : Tablo senkronize edilmiyor: _FENVELIA_PARAMETRELER", r.ReadString());
+
+        r = await Post("GetYeniKayitlarTopluV2", 1, w => { w.Write("STOKLAR"); w.Write("sto_kod] > '' OR 1=1 --"); w.Write(0L); });
+        Assert.False(r.ReadBoolean());
+        Assert.StartsWith("Hata : Alan adı geçersiz", r.ReadString());
+
+        Assert.StartsWith("Hata : Tablo senkronize edilmiyor", await Get("/V16_GetRecordCountV4/sys_objects"));
+        Assert.StartsWith("Hata : Alan adı", await Get("/GetRecordCountV4/STOKLAR/sto_kod;/0"));
+
+        r = await Post("V16_GetTabloYapisiTopluV3", GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", "yanlis", true), 1, w => w.Write("STOKLAR"));
+        Assert.False(r.ReadBoolean());
+        Assert.Equal("Hata : Kullanıcı adı veya şifre hatalı.", r.ReadString());
+    }
+
+    [Fact]
+    public async Task Istemci_tablo_yapisini_iki_bicimde_de_okur()
+    {
+        var tablolar = new List<TabloV16> { new("STOKLAR", 0), new("CARI_HESAPLAR", 0) };
+        var servis = new ServerFenveliaRestService();
+
+        foreach (var cevap in new[]
+        {
+            await Task.Run(() => servis.V16_GetTabloYapisiTopluV2(_sunucu.Adres, "1", _db, _kullanici, SifreliSifre, tablolar, TimeSpan.FromSeconds(30))),
+            await Task.Run(() => servis.V16_GetTabloYapisiTopluV3(_sunucu.Adres, "1", _db, _kullanici, SifreliSifre, tablolar, TimeSpan.FromSeconds(30))),
+        })
+        {
+            Assert.False(cevap.HasError, cevap.ErrorMessage);
+            Assert.Equal(2, cevap.ReturnList.Count);
+            Assert.StartsWith("CREATE TABLE IF NOT EXISTS [STOKLAR] ([sto_Guid] TEXT PRIMARY KEY, ", cevap.ReturnList[0]);
+            Assert.Contains("[sto_kod] TEXT", cevap.ReturnList[0]);
+            Assert.Contains("[sto_birim1_katsayi] REAL", cevap.ReturnList[0]);
+            Assert.StartsWith("CREATE TABLE IF NOT EXISTS [CARI_HESAPLAR] ([cari_Guid] TEXT PRIMARY KEY", cevap.ReturnList[1]);
+        }
+    }
+}
