@@ -218,7 +218,7 @@ namespace ZendeFen.Mikro.Data.Sql
 
         private static object Cevir(object v, Type t)
         {
-            if (v == null || v is DBNull)
+            if (v == null || v is DBNull || (v is string bos && bos.Trim() == "" && t != typeof(string)))
                 return t == typeof(string) ? "" : t.IsValueType ? Activator.CreateInstance(t) : null;
             var inv = CultureInfo.InvariantCulture;
             if (t.IsEnum) return Enum.ToObject(t, Convert.ToInt32(v, inv));

@@ -1359,7 +1359,17 @@ CREATE TABLE "CARI_HESAP_ADRESLERI" (
   "adr_tel_bolge_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "adr_tel_no1" int DEFAULT (0),
   "adr_tel_no2" int DEFAULT (0),
-  "adr_temsilci_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+  "adr_temsilci_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "adr_ozel_not" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "adr_gps_enlem" float DEFAULT (0),
+  "adr_gps_boylam" float DEFAULT (0),
+  "adr_ziygunu2_1" bit DEFAULT (0),
+  "adr_ziygunu2_2" bit DEFAULT (0),
+  "adr_ziygunu2_3" bit DEFAULT (0),
+  "adr_ziygunu2_4" bit DEFAULT (0),
+  "adr_ziygunu2_5" bit DEFAULT (0),
+  "adr_ziygunu2_6" bit DEFAULT (0),
+  "adr_ziygunu2_7" bit DEFAULT (0)
 );
 
 CREATE TABLE "CARI_HESAP_HAREKETLERI" (
@@ -2061,4 +2071,30 @@ CREATE TABLE "_FENVELIA_SYNC_DEL" (
   "TriggerRECno" INTEGER PRIMARY KEY AUTOINCREMENT,
   "TabloID" int DEFAULT (0),
   "KayitGuid" uniqueidentifier DEFAULT ('00000000-0000-0000-0000-000000000000') COLLATE NOCASE
+);
+
+CREATE TABLE "CARI_HESAP_HAREKETLERI_OZET" (
+  "cho_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "cho_cari_cins" tinyint DEFAULT (0),
+  "cho_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cho_grupno" tinyint DEFAULT (0),
+  "cho_borc" float DEFAULT (0),
+  "cho_alacak" float DEFAULT (0)
+);
+
+CREATE TABLE "TESLIM_TURLERI" (
+  "tslt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "tslt_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "tslt_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "_FENVELIA_ZIYARETLER" (
+  "zyrt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "zyrt_Temsilci_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Cari_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Cari_Adres_No" int DEFAULT (0),
+  "zyrt_Sor_Mer_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Proje_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Tamamlandi" bit DEFAULT (0),
+  "zyrt_Lastup_Date" datetime
 );

@@ -12,7 +12,7 @@ using ZendeFen.Mikro.StokHareket;
 using ZendeFen.Mikro.Stoklar;
 using ZendeFen.Mikro.Stoklar.FiyatListeleri;
 
-namespace Fenvelia.Tests.Evrak;
+namespace Fenvelia.Tests.Evraklar;
 
 /// <summary>
 /// The document engine (004 EvrakData) against the SQL stand-in: a document built as the entry
