@@ -26,7 +26,7 @@ using ZendeFen.Mikro.Stoklar.StokPaketleri;
 using ZendeFen.Mikro.Stoklar.StokSerino;
 using ZendeFen.Mikro.Tanimlar;
 using ZendeFen.Mikro.Utility;
-using ZendeFen.Mikro.Utility.MikroOkuma;
+using static ZendeFen.Mikro.Utility.MikroOkuma;
 using ZendeFen.Mikro.Varyantlar;
 using ZendeFen.Mikro.Yazdirma;
 

@@ -51,7 +51,7 @@ namespace ZendeFen.Mikro.AppCore
         }
 
         private static CariHesapHareketIstegi Istek(string cariKodu, enum_cha_cari_cins cariCins, string grupNolari,
-            DateTime baslangic, DateTime bitis, bool ozet)
+            DateTime baslangic, DateTime bitis, bool ozetTablodanOku)
         {
             // Null codes and group numbers become empty strings, so the service never receives
             // null. For example, grupNolari null is sent as "".
@@ -62,7 +62,7 @@ namespace ZendeFen.Mikro.AppCore
                 GrupNolari = grupNolari ?? "",
                 BaslangicTarihi = baslangic,
                 BitisTarihi = bitis,
-                OzetTablodanOku = ozet,
+                OzetTablodanOku = ozetTablodanOku,
             };
         }
     }

@@ -2,7 +2,6 @@ using ZendeFen.Mikro.Kurlar;
 using ZendeFen.Mikro.ParametreTanimlari;
 using ZendeFen.Mikro.SorumlulukMerkezleri;
 using System;
-using IxmeTroDataServices = ZendeFen.Mikro.AppCore.Veritabani.IxmeTroServices;
 using ZendeFen.Mikro.Evraklar;
 using System.Threading.Tasks;
 using ZendeFen.Mikro.Depolar;

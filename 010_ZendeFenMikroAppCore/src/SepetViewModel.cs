@@ -9,11 +9,6 @@ using System.Threading.Tasks;
 
 namespace ZendeFen.Mikro.AppCore
 {
-    public interface ISepetYuzeyi
-    {
-        Task UrunuDuzenleAsync(string stokKodu);
-    }
-
     public sealed record PaketAlternatifSecimi(
         string PaketKodu,
         int Miktar,

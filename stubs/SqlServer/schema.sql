@@ -282,7 +282,17 @@ CREATE TABLE "CARI_HESAPLAR" (
   "cari_risk_limiti" float DEFAULT (0),
   "cari_vade_fark_yuz" float DEFAULT (0),
   "cari_TeminatTutari" float DEFAULT (0),
-  "cari_firma_acik_kapal" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+  "cari_firma_acik_kapal" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cari_Ana_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cari_VergiKimlikNo" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cari_banka_hesapno1" nvarchar(30) DEFAULT ('') COLLATE NOCASE,
+  "cari_muh_kod1" nvarchar(40) DEFAULT ('') COLLATE NOCASE,
+  "cari_muh_kod2" nvarchar(40) DEFAULT ('') COLLATE NOCASE,
+  "cari_muhartikeli" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
+  "cari_Portal_Enabled" bit DEFAULT (0),
+  "cari_Portal_PW" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "cari_VarsayilanGirisDepo" int DEFAULT (0),
+  "cari_VarsayilanCikisDepo" int DEFAULT (0)
 );
 
 CREATE TABLE "CARI_PERSONEL_TANIMLARI" (
@@ -2097,4 +2107,10 @@ CREATE TABLE "_FENVELIA_ZIYARETLER" (
   "zyrt_Proje_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "zyrt_Tamamlandi" bit DEFAULT (0),
   "zyrt_Lastup_Date" datetime
+);
+
+CREATE TABLE "KUR_ISIMLERI" (
+  "Kur_no" tinyint DEFAULT (0),
+  "Kur_sembol" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
+  "Kur_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );

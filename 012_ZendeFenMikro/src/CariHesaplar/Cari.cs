@@ -45,6 +45,7 @@ public class Cari
     public string cari_special3 { get; set; } = "";
     public int cari_VarsayilanGirisDepo { get; set; }
     public int cari_VarsayilanCikisDepo { get; set; }
+    public enum_cari_hareket_tipi cari_hareket_tipi { get; set; }
 
     public List<CariAdres> CariAdresleri { get; set; } = new List<CariAdres>();
     public List<CariYetkili> CariYetkilileri { get; set; } = new List<CariYetkili>();

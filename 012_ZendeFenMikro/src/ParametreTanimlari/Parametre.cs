@@ -93,5 +93,20 @@ namespace ZendeFen.Mikro.ParametreTanimlari
         {
             set => ParametreDegeri = value.ToString("R", CultureInfo.InvariantCulture);
         }
+
+        /// <summary>Invariant "yyyy-MM-dd HH:mm:ss" text; default(DateTime) when the text is not a date.</summary>
+        public DateTime _GetDateTime
+        {
+            get
+            {
+                DateTime sonuc;
+                return DateTime.TryParse((ParametreDegeri ?? "").Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out sonuc) ? sonuc : default;
+            }
+        }
+
+        public DateTime _SetDateTime
+        {
+            set => ParametreDegeri = value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -197,4 +197,39 @@ public class MusteriRaporVeriTestleri
         Assert.Equal(2, Assert.Single(acikSiparisli).CariAdres.adr_adres_no);
         Assert.Equal(new[] { "C1|1" }, ziyaretler.Kume());
     }
+
+    [Fact]
+    public void Cari_karti_adresleriyle_bulunur_bakiye_acik_siparis_ve_faturasiz_irsaliye_tutarlari_okunur()
+    {
+        var db = YeniDb();
+        _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_vdaire_no, cari_EMail, cari_banka_hesapno1, cari_temsilci_kodu, " +
+                          "cari_doviz_cinsi, cari_doviz_cinsi1, cari_doviz_cinsi2) VALUES ('C1', 'Alfa', '123', 'a@b.c', 'TR01', 'T1', 0, 1, 255)");
+        _sql.Calistir(db, "INSERT INTO CARI_HESAP_ADRESLERI (adr_Guid, adr_cari_kod, adr_adres_no, adr_il, adr_temsilci_kodu) VALUES " +
+                          "(@p0, 'C1', 2, 'Bursa', 'T2'), (@p1, 'C1', 1, 'İzmir', 'T1')", Guid.NewGuid(), Guid.NewGuid());
+        void Cha(int tip, double meblag, int grup, int sube)
+            => _sql.Calistir(db, "INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_kod, cha_cari_cins, cha_tip, cha_meblag, cha_grupno, cha_subeno) " +
+                                 "VALUES (@p0, 'C1', 0, @p1, @p2, @p3, @p4)", Guid.NewGuid(), tip, meblag, grup, sube);
+        Cha(0, 100, 0, 0);
+        Cha(1, 30, 0, 1);
+        Cha(0, 50, 1, 0);
+        Siparis(db, "S", 1, new DateTime(2024, 1, 1), "C1", "", 4, 40);
+        _sql.Calistir(db, "UPDATE SIPARISLER SET sip_teslim_miktar = 1, sip_iskonto_1 = 0, sip_vergi = 0");
+        Siparis(db, "S", 2, new DateTime(2024, 1, 1), "C1", "", 4, 40, kapali: true);
+        _sql.Calistir(db, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_cari_kodu, sth_tip, sth_evraktip, sth_tutar, sth_har_doviz_kuru, sth_fat_uid) VALUES " +
+                          "(@p0, 'C1', 1, 1, 10, 2, @p2), (@p1, 'C1', 1, 1, 99, 1, @p3)", Guid.NewGuid(), Guid.NewGuid(), Guid.Empty, Guid.NewGuid());
+
+        using var c = _sql.Ac(db);
+        var kart = CariData.GetCariByCariKod(c, "C1");
+        var temsilciAdresleri = CariData.GetCariByVergiTcKimlikNo(c, "123", true, "T2");
+
+        Assert.Equal(("Alfa", 1, 255), (kart.cari_unvan1, kart.cari_doviz_cinsi1, kart.cari_doviz_cinsi2));
+        Assert.Equal(new[] { "İzmir", "Bursa" }, kart.CariAdresleri.Select(a => a.adr_il));
+        Assert.Equal(2, Assert.Single(temsilciAdresleri.CariAdresleri).adr_adres_no);
+        Assert.Equal(new[] { "C1", "C1", "C1", "" }, new[] { CariData.GetCariByEMail(c, "a@b.c").cari_kod, CariData.GetCariByBankaHesapNo(c, "TR01").cari_kod,
+            CariData.GetCariByCariUnvan(c, "Alfa").cari_kod, CariData.GetCariByCariKod(c, "C9").cari_kod });
+        Assert.Equal((70d, 120d, 100d), (CariData.GetBakiye(c, "C1", 0), CariData.GetBakiye(c, "C1", -1), CariData.GetBakiye(c, "C1", 0, -1, 0, false, "")));
+        Assert.Equal(30d, CariData.GetKarsilanmamisSiparisTutari(c, "C1", 0, -1, -1, false, "", false));
+        Assert.Equal(0d, CariData.GetKarsilanmamisSiparisTutari(c, "C1", 0, -1, -1, false, "", true));
+        Assert.Equal(20d, CariData.GetFaturalasmamisIrsaliyeTutari(c, "C1", 0, 1, 255, -1, -1, -1, false, ""));
+    }
 }

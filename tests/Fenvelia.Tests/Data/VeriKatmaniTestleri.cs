@@ -104,6 +104,46 @@ public class CariVeriTestleri
         Assert.Equal("İkinci AŞ", (await repo.GetFirmaAsync(2))!.fir_unvan);
         Assert.Equal(new[] { "1", "2" }, (await repo.GetListeAsync()).Select(f => f.Kodu));
     }
+
+    [Fact]
+    public async Task Cari_listesi_arar_suzer_siralar_sayfalar_ve_bakiyeleri_ekler()
+    {
+        var db = YeniDb();
+        Cari(db, "C1", "Deniz Ltd", temsilci: "T1", efatura: true);
+        Cari(db, "C2", "Ayaz AŞ", unvan2: "Deniz şubesi", temsilci: "T1");
+        Cari(db, "C3", "Deniz Kapalı", temsilci: "T1", iptal: true);
+        Cari(db, "C4", "Deniz Başka", temsilci: "T2");
+        Cari(db, "C5", "Bora", temsilci: "T1");
+        CariHareket(db, "C2", 0, 0, 12);
+
+        var repo = MikroSqlFactory.CreateCariListelemeRepository(_sql.Baglanti, db);
+        var istek = new CariListelemeIstegi
+        {
+            AramaMetni = "Deniz",
+            Secenek = enum_CariListelemeSecenekleri.TemsilciKodunaGore,
+            TemsilciKodu = "T1",
+            Siralama = CariSiralamaSekli.Unvan1Artan,
+            Adet = 1,
+            AgirAlanlar = true,
+        };
+
+        var ilk = await repo.GetListeAsync(istek);
+        istek.Imlec = 1;
+        var ikinci = await repo.GetListeAsync(istek);
+        istek.Imlec = 2;
+        var son = await repo.GetListeAsync(istek);
+
+        Assert.Equal("C2", Assert.Single(ilk.Satirlar).cari_kod);
+        Assert.Equal(12, ilk.Bakiyeler.BakiyeSozlugu()["C2"][0]);
+        var c1 = Assert.Single(ikinci.Satirlar);
+        Assert.Equal(("C1", true, enum_cari_tipi.Satici), (c1.cari_kod, c1.EFaturaCarisiMi, c1.cari_tipi));
+        Assert.Empty(son.Satirlar);
+
+        repo.Unvan2Ile = false;
+        istek.Imlec = 0;
+        istek.Adet = 0;
+        Assert.Equal(new[] { "C1" }, (await repo.GetListeAsync(istek)).Satirlar.Select(s => s.cari_kod));
+    }
 }
 
 [Collection(SqlStandInCollection.Ad)]
@@ -173,5 +213,32 @@ public class StokVeSiparisVeriTestleri
         Assert.True(okunan._GetParametre("CariAramaUnvan2Kapat")._GetBoolean);
         Assert.Equal(2, okunan.ParametreListesi.Count);
         Assert.Empty(baskasi.ParametreListesi);
+    }
+
+    [Fact]
+    public async Task Siparis_evrak_listesi_evrak_basina_toplar_ve_teslim_durumuna_gore_suzer()
+    {
+        var db = YeniDb();
+        _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_unvan2) VALUES ('C1', 'Alfa', 'Gıda')");
+        _sql.Calistir(db,
+            "INSERT INTO SIPARISLER (sip_Guid, sip_evrakno_seri, sip_evrakno_sira, sip_tarih, sip_teslim_tarih, sip_musteri_kod, sip_miktar, sip_teslim_miktar, sip_tip, sip_cins, sip_depono, sip_aciklama) VALUES " +
+            "(@p0, 'A', 1, @p4, @p4, 'C1', 5, 5, 0, 0, 1, 'ilk'), (@p1, 'A', 1, @p4, @p4, 'C1', 3, 1, 0, 0, 1, 'ilk')," +
+            "(@p2, 'A', 2, @p5, @p5, 'C1', 2, 2, 0, 0, 1, ''), (@p3, 'A', 3, @p5, @p5, 'C1', 9, 0, 1, 0, 1, '')",
+            Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), new DateTime(2024, 2, 1), new DateTime(2024, 1, 1));
+        _sql.Calistir(db,
+            "INSERT INTO DEPOLAR_ARASI_SIPARISLER (ssip_Guid, ssip_evrakno_seri, ssip_evrakno_sira, ssip_tarih, ssip_teslim_tarih, ssip_miktar, ssip_teslim_miktar, ssip_cikdepo, ssip_girdepo) VALUES " +
+            "(@p0, 'D', 1, @p2, @p2, 4, 1, 1, 2), (@p1, 'D', 2, @p2, @p2, 4, 1, 3, 2)",
+            Guid.NewGuid(), Guid.NewGuid(), new DateTime(2024, 2, 1));
+
+        var repo = MikroSqlFactory.CreateSiparisEvrakListesiRepository(_sql.Baglanti, db);
+        var hepsi = await repo.GetEvrakListesiAsync(new ZendeFen.Mikro.Siparis.SiparisEvrakListesiIstegi { Tip = 0, Cins = 0, Siralama = 0 }.Normalize());
+        var bekleyen = await repo.GetEvrakListesiAsync(new ZendeFen.Mikro.Siparis.SiparisEvrakListesiIstegi { Tip = 0, Cins = 0, TeslimDurumu = 1 }.Normalize());
+        var nakil = await repo.GetDepolarArasiListesiAsync(new ZendeFen.Mikro.Siparis.DepolarArasiEvrakListesiIstegi { KaynakDepo = 1 }.Normalize());
+
+        Assert.Equal(new[] { 2, 1 }, hepsi.Select(e => e.sip_evrakno_sira));
+        var ilk = hepsi[1];
+        Assert.Equal((8.0, 6.0, "Alfa Gıda", "ilk"), (ilk.sip_miktar, ilk.sip_teslim_miktar, ilk.Cari_unvan, ilk.satir_aciklama));
+        Assert.Equal(1, Assert.Single(bekleyen).sip_evrakno_sira);
+        Assert.Equal(1, Assert.Single(nakil).sip_evrakno_sira);
     }
 }
