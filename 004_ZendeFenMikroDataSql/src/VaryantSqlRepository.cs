@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace ZendeFen.Mikro.Data.Sql
 {
-    public class VaryantSqlRepository : IVaryantRepository
+    public partial class VaryantSqlRepository : IVaryantRepository
     {
         private readonly ISqlConnectionFactory _factory;
 

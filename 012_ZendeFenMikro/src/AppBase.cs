@@ -34,6 +34,9 @@ public static class AppBase
     public static List<VergiTanimi> _vergitanimlari { get; set; } = new List<VergiTanimi>();
     public static List<BarkodOkumaParametreleri> _BarkodOkumaParametreleri { get; set; } = new List<BarkodOkumaParametreleri>();
 
+    /// <summary>Kullanıcıya tanımlı promosyonlar; uygunluk denetimi bayraklarını bunların üzerine yazar.</summary>
+    public static List<ZendeFen.Mikro.Promosyon.PromosyonTanimi> _PromosyonTanimlari { get; set; } = new List<ZendeFen.Mikro.Promosyon.PromosyonTanimi>();
+
     public static IFenveliaPlatformTools FenveliaPlatformTools { get; set; } = new GenelPlatformAraclari();
 
     /// <summary>Cihazın son bilinen konumu; 0/0 = bilinmiyor.</summary>

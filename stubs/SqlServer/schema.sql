@@ -261,7 +261,7 @@ CREATE TABLE "CARI_HESAPLAR" (
   "cari_vdaire_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "cari_vdaire_no" int DEFAULT (0),
   "cari_sicil_no" int DEFAULT (0),
-  "cari_satis_fk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cari_satis_fk" int DEFAULT (0),
   "cari_odemeplan_no" int DEFAULT (0),
   "cari_iskonto_kodu" float DEFAULT (0),
   "cari_satis_isk_kod" nvarchar(4) DEFAULT ('') COLLATE NOCASE,

@@ -14,7 +14,7 @@ namespace ZendeFen.Mikro.Evraklar;
 /// Yazdırma ve rapor için düzleştirilmiş evrak: başlık, satırlar (<see cref="GenelEvrakSatirlari"/>),
 /// cari bakiyeleri ve e-İrsaliye firmaları.
 /// </summary>
-public class GenelEvrak
+public partial class GenelEvrak
 {
     public enum_GenelEvrakTipleri evrak_tipi { get; set; }
     public string evrakno_seri { get; set; } = "";

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+using ZendeFen.Data.Abstract;
+using ZendeFen.Mikro.AppCore;
+using ZendeFen.Mikro.Data.Routing;
+using ZendeFen.Mikro.Data.Sql;
+using ZendeFen.Mikro.Services;
+using ZendeFen.Mikro.Stoklar.DepoMevcudu;
+
+namespace Fenvelia.Tests.AppCore;
+
+/// <summary>
+/// 008/010 have no host in the tree; these tests do the host's part: a container with 008's
+/// routing core, a routed repository whose "api" leg is the 004 SQL repository on the SQL
+/// stand-in, the 007 service and the 010 access class, then one stock-on-hand lookup.
+/// </summary>
+[Collection(SqlStandInCollection.Ad)]
+public class AppCoreOrnekTestleri
+{
+    private readonly SqlStandInFixture _sql;
+    public AppCoreOrnekTestleri(SqlStandInFixture sql) => _sql = sql;
+
+    private sealed class Baglanti : IConnectivityState
+    {
+        public bool IsOnline { get; init; }
+        public bool OfflineModePreferred => false;
+    }
+
+    private sealed class ModSaglayici : IVeriKaynagiModuSaglayici
+    {
+        public VeriKaynagiModu Mod { get; init; }
+        public string ModKaynagi => "cihaz";
+    }
+
+    /// <summary>The device's local copy that has not been synced yet: every read fails.</summary>
+    private sealed class BosYerelKopya : IDepoMevcuduRepository
+    {
+        public Task<DepoMevcuduSonucu> HesaplaAsync(DepoMevcuduIstegi istek, CancellationToken ct = default)
+            => throw new InvalidOperationException("yerel kopya yok");
+    }
+
+    private string StokluDb()
+    {
+        var db = "MikroDB_V16_H17" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var t = new DateTime(2024, 1, 1);
+        foreach (var (tip, miktar, giris, cikis) in new[] { (0, 100d, 1, 0), (1, 30d, 0, 1) })
+            _sql.Calistir(db,
+                "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_evraktip, sth_miktar, sth_tarih, sth_giris_depo_no, sth_cikis_depo_no, sth_cins, sth_normal_iade) " +
+                "VALUES (@p0, 'S1', @p1, 13, @p2, @p3, @p4, @p5, 0, 0)",
+                Guid.NewGuid(), tip, miktar, t, giris, cikis);
+        return db;
+    }
+
+    [Fact]
+    public async Task Host_kurulumu_ile_depo_mevcudu_api_bacagindan_sql_sunucusundan_okunur()
+    {
+        var db = StokluDb();
+        var services = new ServiceCollection();
+        services.AddSingleton<IConnectivityState>(new Baglanti { IsOnline = true });
+        services.AddApiCore(p => p.AlwaysApi.Add(nameof(IDepoMevcuduRepository)));
+        services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Api, MikroSqlFactory.CreateDepoMevcuduRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Sqlite, new BosYerelKopya());
+        services.AddSingleton<IDepoMevcuduRepository>(sp => sp.GetRequiredService<IRepositoryRouter>().Get<IDepoMevcuduRepository>());
+        // AddMikroServices / AddMikroErisim are still out of the build; their two lines for this flow:
+        services.AddSingleton<DepoMevcuduService>();
+        services.AddSingleton<DepoMevcuduErisimi>();
+        using var sp = services.BuildServiceProvider();
+
+        var sonuc = await sp.GetRequiredService<DepoMevcuduErisimi>().HesaplaAsync(new DepoMevcuduIstegi { StokKodu = "S1", DepoNo = 1 });
+
+        Assert.Equal(70, sonuc.DepoMiktari);
+    }
+
+    [Fact]
+    public async Task Yonlendirme_kaynak_secer_otomatikte_duser_kaynak_yoksa_servis_bos_doner()
+    {
+        var db = StokluDb();
+        const string op = "IDepoMevcuduRepository.HesaplaAsync";
+        RepositoryRouter Router(VeriKaynagiModu mod, bool online, Action<DataSourcePolicy>? ayar = null)
+        {
+            var services = new ServiceCollection();
+            services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Api, MikroSqlFactory.CreateDepoMevcuduRepository(_sql.Baglanti, db));
+            services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Sqlite, new BosYerelKopya());
+            var policy = new DataSourcePolicy();
+            ayar?.Invoke(policy);
+            return new RepositoryRouter(services.BuildServiceProvider(), new Baglanti { IsOnline = online }, policy, new ModSaglayici { Mod = mod });
+        }
+        var istek = new DepoMevcuduIstegi { StokKodu = "S1", DepoNo = 1 };
+
+        Assert.Equal(DataSource.Api, Router(VeriKaynagiModu.YalnizCevrimici, true).Karar(op).Kaynak);
+        Assert.Equal(DataSource.Sqlite, Router(VeriKaynagiModu.YalnizCevrimici, true, p => p.AlwaysSqlite.Add(nameof(IDepoMevcuduRepository))).Karar(op).Kaynak);
+        Assert.Equal(DataSource.Sqlite, Router(VeriKaynagiModu.OtomatikCevrimiciOnce, false).Karar(op).Kaynak);
+
+        // Online-first with the API up reads the API; offline-first without a synced copy tries the
+        // local copy first and falls back to the API when it fails.
+        var dusen = await Router(VeriKaynagiModu.OtomatikCevrimdisiOnce, true)
+            .CalistirAsync<IDepoMevcuduRepository, DepoMevcuduSonucu>(r => r.HesaplaAsync(istek), op);
+        Assert.Equal(70, dusen.DepoMiktari);
+
+        // Online-only without a network: no source; the 007 service turns that into null.
+        var kaynakYok = Router(VeriKaynagiModu.YalnizCevrimici, false);
+        Assert.False(kaynakYok.Karar(op).KaynakVar);
+        var servis = new DepoMevcuduService(new YonlendirilenDepoMevcudu(kaynakYok, op));
+        Assert.Null(await servis.HesaplaAsync(istek));
+    }
+
+    /// <summary>What 008's dispatcher for this interface does (its file is still out of the build).</summary>
+    private sealed class YonlendirilenDepoMevcudu : IDepoMevcuduRepository
+    {
+        private readonly IRepositoryRouter _router;
+        private readonly string _op;
+        public YonlendirilenDepoMevcudu(IRepositoryRouter router, string op) => (_router, _op) = (router, op);
+        public Task<DepoMevcuduSonucu> HesaplaAsync(DepoMevcuduIstegi istek, CancellationToken ct = default)
+            => _router.CalistirAsync<IDepoMevcuduRepository, DepoMevcuduSonucu>(r => r.HesaplaAsync(istek, ct), _op);
+    }
+}
