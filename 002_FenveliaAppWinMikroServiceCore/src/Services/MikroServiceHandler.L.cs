@@ -129,14 +129,6 @@ public static partial class MikroServiceHandler
         CariKodu = r.ReadString(), CariBolgeKodu = r.ReadString(), CariGrupKodu = r.ReadString(),
     };
 
-    /// <summary>The checked user's parameters (program 'akilli') over the mobile defaults.</summary>
-    private static Parametreler KullaniciParametreleri(MobilKimlik k)
-    {
-        Parametreler p = ParametrelerDefault.MobilKullanici(k.Kullanici);
-        ParametreData.ParametreOku(k.Baglanti, k.MikroDbName, p, "akilli", k.Kullanici);
-        return p;
-    }
-
     /// <summary>The request body as a BinaryReader (read whole first, as the request stream cannot be read synchronously).</summary>
     private static async Task<BinaryReader> GovdeOkuyucu(HttpContext ctx)
     {

@@ -1,11 +1,13 @@
 namespace ZendeFen.Mikro.Stoklar;
 
 /// <summary>
-/// One row of the stock list that <see cref="StokListeSayfalayici"/> pages. The pager and its
-/// callbacks only hand rows on; no code in the tree reads a field of a row.
+/// One row of the stock list that <see cref="StokListeSayfalayici"/> pages: the stock's code and
+/// name (the service's stock list page sends them to the client).
 /// </summary>
 public class StokListItem
 {
+    public string sto_kod { get; set; } = "";
+    public string sto_isim { get; set; } = "";
 }
 
 /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
+using ZendeFen.Mikro;
 using ZendeFen.Mikro.BedenHareketleri;
 using ZendeFen.Mikro.CariHesapHareket;
 using ZendeFen.Mikro.Depolar;
