@@ -1203,7 +1203,8 @@ CREATE TABLE "URUN_RECETELERI" (
 CREATE TABLE "VARYANT_BAGLANTI_TANIMLARI" (
   "VBag_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "VBag_KirilimKod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "VBag_Tip" tinyint DEFAULT (0)
+  "VBag_Tip" tinyint DEFAULT (0),
+  "VBag_VaryantKod" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "VARYANT_KIRILIM_TANIMLARI" (
@@ -2113,4 +2114,123 @@ CREATE TABLE "KUR_ISIMLERI" (
   "Kur_no" tinyint DEFAULT (0),
   "Kur_sembol" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
   "Kur_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+-- Stock side (issue 10): variant cards, work orders with their plan and production rows, purchase/sales
+-- conditions and the definition lists of TanimListesiSqlRepository; columns from the SQL that reads them.
+CREATE TABLE "VARYANT_TANIMLARI" (
+  "Varyant_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "Varyant_Tip" tinyint DEFAULT (0),
+  "Varyant_Kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "Varyant_Isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "ISEMIRLERI" (
+  "is_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "is_iptal" bit DEFAULT (0),
+  "is_Kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "is_Ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "is_Fason_Fl" bit DEFAULT (0),
+  "is_EmriDurumu" tinyint DEFAULT (0)
+);
+
+CREATE TABLE "URETIM_MALZEME_PLANLAMA" (
+  "upl_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "upl_isemri" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "upl_satirno" int DEFAULT (0),
+  "upl_uretim_tuket" tinyint DEFAULT (0),
+  "upl_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "upl_miktar" float DEFAULT (0),
+  "upl_sarfmiktari" float DEFAULT (0),
+  "upl_depno" int DEFAULT (0),
+  "upl_urstokkod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "upl_uret_miktar" float DEFAULT (0),
+  "upl_fasoncukod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "upl_aciklama" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "upl_parti_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "upl_lotno" int DEFAULT (0)
+);
+
+CREATE TABLE "ISEMRI_URETIM_TAKIPLERI" (
+  "tkt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "tkt_iptal" bit DEFAULT (0),
+  "tkt_IsEmriKodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "tkt_SatirNo" int DEFAULT (0),
+  "tkt_UretimStokKodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "tkt_UretimMiktari" float DEFAULT (0),
+  "tkt_IsmerkeziKodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "SATIS_SARTLARI" (
+  "sat_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "sat_iptal" bit DEFAULT (0),
+  "sat_stok_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sat_cari_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sat_basla_tarih" datetime,
+  "sat_bitis_tarih" datetime,
+  "sat_depo_no" int DEFAULT (0),
+  "sat_odeme_plan" int DEFAULT (0),
+  "sat_brut_fiyat" float DEFAULT (0),
+  "sat_doviz_cinsi" tinyint DEFAULT (0)
+);
+
+CREATE TABLE "SATINALMA_SARTLARI" (
+  "sas_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "sas_iptal" bit DEFAULT (0),
+  "sas_stok_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sas_cari_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sas_basla_tarih" datetime,
+  "sas_bitis_tarih" datetime,
+  "sas_depo_no" int DEFAULT (0),
+  "sas_odeme_plan" int DEFAULT (0),
+  "sas_brut_fiyat" float DEFAULT (0),
+  "sas_doviz_cinsi" tinyint DEFAULT (0)
+);
+
+CREATE TABLE "BARKOD_ETIKET_DIZAYNLARI" (
+  "BED_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "BED_no" int DEFAULT (0),
+  "BED_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "CARI_HESAP_BOLGELERI" (
+  "bol_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "bol_DBCno" smallint DEFAULT (0),
+  "bol_SpecRECno" int DEFAULT (0),
+  "bol_iptal" bit DEFAULT (0),
+  "bol_fileid" smallint DEFAULT (0),
+  "bol_hidden" bit DEFAULT (0),
+  "bol_kilitli" bit DEFAULT (0),
+  "bol_degisti" bit DEFAULT (0),
+  "bol_checksum" int DEFAULT (0),
+  "bol_create_user" smallint DEFAULT (0),
+  "bol_create_date" datetime,
+  "bol_lastup_user" smallint DEFAULT (0),
+  "bol_lastup_date" datetime,
+  "bol_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "bol_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "bol_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "bol_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bol_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "CARI_HESAP_GRUPLARI" (
+  "crg_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "crg_DBCno" smallint DEFAULT (0),
+  "crg_SpecRECno" int DEFAULT (0),
+  "crg_iptal" bit DEFAULT (0),
+  "crg_fileid" smallint DEFAULT (0),
+  "crg_hidden" bit DEFAULT (0),
+  "crg_kilitli" bit DEFAULT (0),
+  "crg_degisti" bit DEFAULT (0),
+  "crg_checksum" int DEFAULT (0),
+  "crg_create_user" smallint DEFAULT (0),
+  "crg_create_date" datetime,
+  "crg_lastup_user" smallint DEFAULT (0),
+  "crg_lastup_date" datetime,
+  "crg_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "crg_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "crg_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "crg_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "crg_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );

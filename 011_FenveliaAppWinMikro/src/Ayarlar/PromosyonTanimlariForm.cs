@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using ZendeFen.Mikro;
-using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.Promosyon;
 
 namespace Fenvelia.App.Win.Mikro.Ayarlar

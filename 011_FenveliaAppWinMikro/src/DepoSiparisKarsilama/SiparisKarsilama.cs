@@ -2,7 +2,6 @@ using IxmeTro.Win.Form.DevEx.F10;
 using IxmeTro.Utility;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro;
-using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.Barkodlar;
 using ZendeFen.Mikro.CariHesaplar.CariAdresleri;
 using ZendeFen.Mikro.CariHesapHareket;

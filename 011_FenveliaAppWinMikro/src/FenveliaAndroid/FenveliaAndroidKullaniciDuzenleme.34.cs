@@ -4,7 +4,6 @@ using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Data.Sql;
 using DevExpress.XtraEditors;
 using System.Drawing;
-using ZendeFen.Mikro.AppCore;
 
 public partial class FenveliaAndroidKullaniciDuzenleme : DevExpress.XtraEditors.XtraForm
 {

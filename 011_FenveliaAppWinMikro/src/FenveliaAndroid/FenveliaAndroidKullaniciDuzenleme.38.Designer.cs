@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using ZendeFen.Core;
 using ZendeFen.Core.Data;
 using ZendeFen.Data.Abstract;
-using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Services;
 using Microsoft.Extensions.DependencyInjection;

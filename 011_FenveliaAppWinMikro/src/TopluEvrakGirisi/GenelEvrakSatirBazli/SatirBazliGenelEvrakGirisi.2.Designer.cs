@@ -2,7 +2,6 @@ using IxmeTro;
 using IxmeTro.Utility;
 using IxmeTro.Win.Form;
 using ZendeFen.Mikro;
-using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesapHareket;
 using ZendeFen.Mikro.Data;

@@ -8,7 +8,6 @@ using ZendeFen.Core;
 using ZendeFen.Mikro;
 using System.Data;
 using System.Windows.Forms;
-using ZendeFen.Mikro.AppCore;
 
 namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
 {

@@ -1,0 +1,95 @@
+// Stand-in for the TT HotSales tax-code web API (the e-taxes track-and-trace service whose base
+// URL is the TTHotSalesBaseUrl parameter). It answers the two calls the service makes:
+//   POST login_api/  {"username","password"}  -> {"code":200,"status":"success","token":"..."}
+//                    (any non-empty user and password; otherwise 401 with a message)
+//   POST code_info/  {"codes":"<code>"} with "Authorization: Bearer <token from login_api/>"
+//                    -> {"status":"success","activated":true,"withdraw_date":null,"barcode",
+//                        "assort_id","unit_id"}; an unknown token gives 401.
+// It keeps no register of codes: the answer is made from the code itself (barcode = its first 14
+// characters, assort_id = "A" + its last 6, unit_id = "U" + its last 4), so it stands in for the
+// call shapes and reachability, not for the authority's data.
+// Start: dotnet run --project stubs/TTHotSales -- --port 1420
+using System.Collections.Concurrent;
+using System.Net;
+using System.Text;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+
+int port = 1420;
+for (int i = 0; i < args.Length; i++)
+{
+    if (args[i] == "--port" && i + 1 < args.Length) port = int.Parse(args[++i]);
+    else
+    {
+        Console.Error.WriteLine("usage: TTHotSales [--port 1420]");
+        return 2;
+    }
+}
+
+var listener = new HttpListener();
+listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+listener.Start();
+Console.WriteLine($"listening on 127.0.0.1:{port}");
+Console.Out.Flush();
+
+var belirtecler = new ConcurrentDictionary<string, bool>(StringComparer.Ordinal);
+while (true)
+{
+    var ctx = listener.GetContext();
+    try
+    {
+        JsonObject? govde;
+        using (var okuyucu = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+        {
+            try { govde = JsonNode.Parse(okuyucu.ReadToEnd()) as JsonObject; }
+            catch (JsonException) { govde = null; }
+        }
+        string yol = ctx.Request.Url!.AbsolutePath.TrimEnd('/');
+        if (ctx.Request.HttpMethod != "POST" || govde == null)
+            Yaz(ctx, 400, new JsonObject { ["status"] = "error", ["message"] = "Bad request" });
+        else if (yol.EndsWith("/login_api", StringComparison.Ordinal))
+        {
+            string kullanici = (string?)govde["username"] ?? "", sifre = (string?)govde["password"] ?? "";
+            if (kullanici == "" || sifre == "")
+                Yaz(ctx, 401, new JsonObject { ["code"] = 401, ["status"] = "error", ["message"] = "Invalid credentials" });
+            else
+            {
+                string belirtec = Guid.NewGuid().ToString("N");
+                belirtecler[belirtec] = true;
+                Yaz(ctx, 200, new JsonObject { ["code"] = 200, ["status"] = "success", ["token"] = belirtec });
+            }
+        }
+        else if (yol.EndsWith("/code_info", StringComparison.Ordinal))
+        {
+            string yetki = ctx.Request.Headers["Authorization"] ?? "";
+            string kod = (string?)govde["codes"] ?? "";
+            if (!yetki.StartsWith("Bearer ", StringComparison.Ordinal) || !belirtecler.ContainsKey(yetki.Substring(7)))
+                Yaz(ctx, 401, new JsonObject { ["status"] = "error", ["message"] = "Unauthorized" });
+            else if (kod.Length < 14)
+                Yaz(ctx, 200, new JsonObject { ["status"] = "error", ["message"] = "Code not found" });
+            else
+                Yaz(ctx, 200, new JsonObject
+                {
+                    ["status"] = "success",
+                    ["code"] = kod,
+                    ["activated"] = true,
+                    ["withdraw_date"] = null,
+                    ["barcode"] = kod.Substring(0, 14),
+                    ["assort_id"] = "A" + kod.Substring(kod.Length - 6),
+                    ["unit_id"] = "U" + kod.Substring(kod.Length - 4),
+                });
+        }
+        else
+            Yaz(ctx, 404, new JsonObject { ["status"] = "error", ["message"] = "Not found" });
+    }
+    catch (HttpListenerException) { }
+}
+
+static void Yaz(HttpListenerContext ctx, int durum, JsonObject govde)
+{
+    byte[] veri = Encoding.UTF8.GetBytes(govde.ToJsonString());
+    ctx.Response.StatusCode = durum;
+    ctx.Response.ContentType = "application/json; charset=utf-8";
+    ctx.Response.OutputStream.Write(veri);
+    ctx.Response.Close();
+}
