@@ -13,6 +13,43 @@ namespace ZendeFen.Mikro.Data.Sql;
 public struct IadeTalepleriData
 {
     /// <summary>
+    /// The customer's return-request documents that still have lines to call, under the same line
+    /// filter as <see cref="GetIadeTalepSatirlari"/>: one row per document with its open line count
+    /// and their total quantity, oldest first.
+    /// </summary>
+    public static List<IadeTalepleriListItem> GetIadeTalepEvrakListesi(SqlBaglantiBilgileri BaglantiBilgileri, string DBName, string CariKodu, bool SadeceOnaylanmislar)
+    {
+        var liste = new List<IadeTalepleriListItem>();
+        string sQuery = "SELECT itlp_evrak_seri, itlp_evrak_sira, MIN(itlp_tarihi), MAX(itlp_belge_no), MAX(itlp_musteri_kodu), MAX(ISNULL(cari_unvan1, '')), COUNT(*), SUM(itlp_miktari) " +
+                        "FROM IADE_TALEPLERI WITH (NOLOCK) LEFT JOIN CARI_HESAPLAR WITH (NOLOCK) ON CARI_HESAPLAR.cari_kod = IADE_TALEPLERI.itlp_musteri_kodu " +
+                        "WHERE itlp_tip=0 AND itlp_cagrilabilir_fl=1 AND itlp_kapat_fl=0 AND itlp_musteri_kodu=@itlp_musteri_kodu ";
+        if (SadeceOnaylanmislar)
+            sQuery += "AND itlp_onaylayan_kulno<>0 ";
+        sQuery += "AND (itlp_miktari>itlp_teslim_miktari) GROUP BY itlp_evrak_seri, itlp_evrak_sira ORDER BY MIN(itlp_tarihi), itlp_evrak_seri, itlp_evrak_sira";
+
+        using var sqlDb = new ZendeFen.Core.Data.Sql.SqlDB();
+        sqlDb.ConnectionOpen(BaglantiBilgileri, DBName);
+        using var sqlcommand = new SqlCommand(sQuery, sqlDb.Connection);
+        sqlcommand.Parameters.AddWithValue("@itlp_musteri_kodu", CariKodu ?? "");
+        using var oReader = sqlcommand.ExecuteReader();
+        while (oReader.Read())
+        {
+            liste.Add(new IadeTalepleriListItem
+            {
+                itlp_evrak_seri = oReader.GetSafeString(0),
+                itlp_evrak_sira = oReader.GetSafeInt32(1),
+                itlp_tarihi = oReader.GetSafeDateTime(2),
+                itlp_belge_no = oReader.GetSafeString(3),
+                itlp_musteri_kodu = oReader.GetSafeString(4),
+                cari_unvan1 = oReader.GetSafeString(5),
+                SatirSayisi = oReader.GetSafeInt32(6),
+                ToplamMiktar = oReader.GetSafeDouble(7),
+            });
+        }
+        return liste;
+    }
+
+    /// <summary>
     /// Chooses the column layout by the ERP version of the named database: above 15 uses the V16
     /// query, 15 and below the V15 query.
     /// </summary>

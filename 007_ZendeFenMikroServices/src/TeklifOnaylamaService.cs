@@ -108,7 +108,7 @@ namespace ZendeFen.Mikro.Services
         /// Oturumdaki cari listeleme seçeneği, aktif grup ve temsilci koduyla dolu bekleyenler isteği.
         /// </summary>
         public static TeklifOnaylamaIstegi OturumIstegi(string arama, int imlec, int adet)
-            => new()
+            => new TeklifOnaylamaIstegi()
             {
                 CariListelemeSecenek = (int)AppBase.CariListelemeSecenek,
                 AktifGrup = AppBase.CariListelemeAktifGrup ?? "",

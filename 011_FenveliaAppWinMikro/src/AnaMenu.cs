@@ -61,6 +61,7 @@ namespace Fenvelia.App.Win.Mikro
         private IEnumerable<KeyValuePair<string, Func<Form>>> Girisler()
         {
             var mub = _mikrouygulamabilgileri;
+            yield return Giris("İrsaliyeleştirme", () => new DepoSiparisKarsilama.SiparisKarsilamaIrsaliyelestirme(mub));
             yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
         }
 

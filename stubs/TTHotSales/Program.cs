@@ -1,10 +1,16 @@
 // Stand-in for the TT HotSales tax-code web API (the e-taxes track-and-trace service whose base
-// URL is the TTHotSalesBaseUrl parameter). It answers the two calls the service makes:
+// URL is the TTHotSalesBaseUrl parameter). It answers the calls the service makes:
 //   POST login_api/  {"username","password"}  -> {"code":200,"status":"success","token":"..."}
 //                    (any non-empty user and password; otherwise 401 with a message)
 //   POST code_info/  {"codes":"<code>"} with "Authorization: Bearer <token from login_api/>"
 //                    -> {"status":"success","activated":true,"withdraw_date":null,"barcode",
 //                        "assort_id","unit_id"}; an unknown token gives 401.
+//   POST departments/  {"fiscal_id":"<tax number>"} with the bearer -> [{"id","name","address"}]:
+//                    two departments made from the tax number ("<fiscal_id>-1", "<fiscal_id>-2");
+//                    an empty fiscal_id gives an empty list
+//   POST make_shipping/ {"doc_ext_id","depart_to_id","partner_fiscal_id","items",...} with the bearer
+//                    -> {"code":200,"doc_id":<n>,"status":"success","doc_ext_id"}; no doc_ext_id or
+//                       depart_to_id gives {"code":400,"status":"<message>"}
 // It keeps no register of codes: the answer is made from the code itself (barcode = its first 14
 // characters, assort_id = "A" + its last 6, unit_id = "U" + its last 4), so it stands in for the
 // call shapes and reachability, not for the authority's data.
@@ -33,6 +39,7 @@ Console.WriteLine($"listening on 127.0.0.1:{port}");
 Console.Out.Flush();
 
 var belirtecler = new ConcurrentDictionary<string, bool>(StringComparer.Ordinal);
+int belgeNo = 0;
 while (true)
 {
     var ctx = listener.GetContext();
@@ -79,13 +86,36 @@ while (true)
                     ["unit_id"] = "U" + kod.Substring(kod.Length - 4),
                 });
         }
+        else if (yol.EndsWith("/departments", StringComparison.Ordinal) || yol.EndsWith("/make_shipping", StringComparison.Ordinal))
+        {
+            string yetki = ctx.Request.Headers["Authorization"] ?? "";
+            if (!yetki.StartsWith("Bearer ", StringComparison.Ordinal) || !belirtecler.ContainsKey(yetki.Substring(7)))
+                Yaz(ctx, 401, new JsonObject { ["status"] = "error", ["message"] = "Unauthorized" });
+            else if (yol.EndsWith("/departments", StringComparison.Ordinal))
+            {
+                string vergiNo = (string?)govde["fiscal_id"] ?? "";
+                var liste = new JsonArray();
+                if (vergiNo != "")
+                    for (int n = 1; n <= 2; n++)
+                        liste.Add(new JsonObject { ["id"] = vergiNo + "-" + n, ["name"] = "Depart " + n, ["address"] = "Address " + n });
+                Yaz(ctx, 200, liste);
+            }
+            else
+            {
+                string disId = (string?)govde["doc_ext_id"] ?? "";
+                if (disId == "" || ((string?)govde["depart_to_id"] ?? "") == "")
+                    Yaz(ctx, 200, new JsonObject { ["code"] = 400, ["status"] = "doc_ext_id and depart_to_id are required", ["doc_ext_id"] = disId });
+                else
+                    Yaz(ctx, 200, new JsonObject { ["code"] = 200, ["doc_id"] = Interlocked.Increment(ref belgeNo), ["status"] = "success", ["doc_ext_id"] = disId });
+            }
+        }
         else
             Yaz(ctx, 404, new JsonObject { ["status"] = "error", ["message"] = "Not found" });
     }
     catch (HttpListenerException) { }
 }
 
-static void Yaz(HttpListenerContext ctx, int durum, JsonObject govde)
+static void Yaz(HttpListenerContext ctx, int durum, JsonNode govde)
 {
     byte[] veri = Encoding.UTF8.GetBytes(govde.ToJsonString());
     ctx.Response.StatusCode = durum;

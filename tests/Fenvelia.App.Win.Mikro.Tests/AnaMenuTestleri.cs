@@ -8,7 +8,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     public class AnaMenuTestleri
     {
         /// <summary>The screens of the program in the build, as the main form lists them.</summary>
-        private static readonly string[] Ekranlar = { "Barkod oluşturma" };
+        private static readonly string[] Ekranlar = { "İrsaliyeleştirme", "Barkod oluşturma" };
 
         [Fact]
         public void Program_ayarlari_ve_parametreleri_okuyup_ana_formu_ekranlariyla_acar()

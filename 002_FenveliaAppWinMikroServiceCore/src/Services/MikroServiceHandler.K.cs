@@ -117,7 +117,7 @@ public static partial class MikroServiceHandler
 
     /// <summary>
     /// Fills the detail of one customer: its card and texts, balance, open orders and waybills,
-    /// the statement of the period (one titled group) and its last debit and credit movements.
+    /// the statement of the period (one titled group) and its latest debit and credit movements.
     /// </summary>
     private static void CariDetayDoldur(SqlConnection conn, CariDetayBilgileri detay, string kod, DateTime bas, DateTime bit)
     {
@@ -135,7 +135,7 @@ public static partial class MikroServiceHandler
         detay.FaturalasmamisIrsaliyeTutari = CariData.GetFaturalasmamisIrsaliyeTutari(conn, cari.cari_kod,
             cari.cari_doviz_cinsi, cari.cari_doviz_cinsi1, cari.cari_doviz_cinsi2, -1, -1, -1, false, "");
 
-        var ekstre = CariHesapHareketleriData.GetCariHesapEkstre(conn, cari.cari_kod, enum_cha_cari_cins.Cari, "", bas, bit.Date.AddDays(1).AddSeconds(-1));
+        var ekstre = CariHesapHareketleriData.GetCariHesapEkstre(conn, cari.cari_kod, enum_cha_cari_cins.Carimiz, "", bas, bit.Date.AddDays(1).AddSeconds(-1));
         detay.CariEkstreItems = new List<CariEkstre>
         {
             new CariEkstre { BaslikMi = true, BaslikMesaji = bas.ToString("dd.MM.yyyy") + " - " + bit.ToString("dd.MM.yyyy") },
@@ -153,12 +153,22 @@ public static partial class MikroServiceHandler
                 Bakiye = s.bakiye,
                 DovizCinsi = cari.cari_doviz_cinsi,
             });
-        var hareketler = ekstre.Where(s => s.cha_evrakno_sira != -1).ToList();
-        CariHesapEkstre? borc = hareketler.LastOrDefault(s => s.meblag > 0), alacak = hareketler.LastOrDefault(s => s.meblag < 0);
-        if (borc != null)
-            (detay.SonBorcHareketiTutari, detay.SonBorcHareketiTarihi, detay.SonBorcHareketiEvrakTipi) = (borc.meblag, borc.cha_tarihi, borc.cha_evrak_tip);
-        if (alacak != null)
-            (detay.SonAlacakHareketiTutari, detay.SonAlacakHareketiTarihi, detay.SonAlacakHareketiEvrakTipi) = (-alacak.meblag, alacak.cha_tarihi, alacak.cha_evrak_tip);
+        (detay.SonBorcHareketiTutari, detay.SonBorcHareketiTarihi, detay.SonBorcHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Borc);
+        (detay.SonAlacakHareketiTutari, detay.SonAlacakHareketiTarihi, detay.SonAlacakHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Alacak);
+    }
+
+    /// <summary>Amount, date and document type of the customer's latest debit (credit) movement; zeros when there is none.</summary>
+    private static (double, DateTime, enum_cha_evrak_tip) SonHareket(SqlConnection conn, string kod, enum_cha_tip tip)
+    {
+        using SqlCommand cmd = conn.CreateCommand();
+        cmd.CommandText = "SELECT TOP 1 cha_meblag, cha_tarihi, cha_evrak_tip FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
+                          "WHERE cha_cari_cins = 0 AND cha_kod = @kod AND cha_tip = @tip " +
+                          "ORDER BY cha_tarihi DESC, cha_evrakno_seri DESC, cha_evrakno_sira DESC, cha_satir_no DESC";
+        cmd.Parameters.AddWithValue("@kod", kod ?? "");
+        cmd.Parameters.AddWithValue("@tip", (byte)tip);
+        using SqlDataReader r = cmd.ExecuteReader();
+        if (!r.Read()) return (0, DateTime.MinValue, default);
+        return (r.GetSafeDouble(0), r.GetSafeDateTime(1), (enum_cha_evrak_tip)Convert.ToInt32(r.GetValue(2) is DBNull ? 0 : r.GetValue(2)));
     }
 
     public static Task SendCariEkstre(HttpContext ctx, string firmaid)

@@ -128,7 +128,6 @@ public sealed class CariRaporSunucusu : IDisposable
                 await MikroServiceHandler.GetStokFoto(ctx, firmaid, filename);
             });
         ep.MapPost("/ai/cari-detay", async ctx => await MikroServiceHandler.CariDetay(ctx));
-        ep.MapPost("/ai/aday-cari-olustur", async ctx => await MikroServiceHandler.AdayCariOlustur(ctx));
         ep.MapPost("/ai/execute-query", async (HttpContext ctx, CancellationToken ct,
                                                ZendeFen.Claude.Shared.QuerySecurityValidator validator) =>
             await MikroServiceHandler.ExecuteQuery(ctx, ct, validator));

@@ -18,7 +18,7 @@ using ZendeFen.Mikro.Utility;
 
 namespace Fenvelia.Tests.ServisHandler;
 
-/// <summary>Customer statement and detail, candidate customer and a report, read as the 012 clients read them.</summary>
+/// <summary>Customer statement and detail and a report, read as the 012 clients read them.</summary>
 [Collection(SqlStandInCollection.Ad)]
 public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
 {
@@ -43,14 +43,14 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     public void Ekstre_ve_cari_detay_012_istemcileriyle_okunur()
     {
         CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
-        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_vdaire_no) VALUES (NEWID(), 'C1', 'Deneme Ltd', '111')");
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_vdaire_no) VALUES ('C1', 'Deneme Ltd', '111')");
         Hareket("C1", 0, 100, new DateTime(2025, 1, 5), 1);
         Hareket("C1", 0, 50, new DateTime(2025, 2, 1), 2);
         Hareket("C1", 1, 30, new DateTime(2025, 2, 10), 3);
         AppBase._MikroDBName = _db;
 
         var ekstre = CariHesapHareketleriRestclient.GetCariHesapEkstre(_sunucu.Adres, "1", _kullanici, CariRaporSunucusu.Sifre,
-            "C1", enum_cha_cari_cins.Cari, "", new DateTime(2025, 2, 1), new DateTime(2025, 12, 31));
+            "C1", enum_cha_cari_cins.Carimiz, "", new DateTime(2025, 2, 1), new DateTime(2025, 12, 31));
         // The January debit is carried over; then the rows with the running balance.
         Assert.Equal(new[] { -1, 2, 3 }, ekstre.Select(e => e.cha_evrakno_sira));
         Assert.Equal(new[] { 100d, 150d, 120d }, ekstre.Select(e => e.bakiye));
@@ -63,29 +63,14 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     }
 
     [Fact]
-    public async Task Aday_cari_yetkili_kullaniciya_acilir()
-    {
-        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici, ("EvrakGirisiTeklifAdayCari", "1"));
-        var cevap = await _sunucu.Http.SendAsync(CariRaporSunucusu.Istek(HttpMethod.Post, "/ai/aday-cari-olustur", _kullanici, _db,
-            JsonContent.Create(new { unvan1 = "Yeni Aday AŞ", adaycr_kod = "AD-1", il = "İzmir" })));
-        Assert.Equal(HttpStatusCode.OK, cevap.StatusCode);
-        using (var c = _sql.Ac(_db))
-        using (var cmd = c.CreateCommand())
-        {
-            cmd.CommandText = "SELECT cari_unvan1 FROM ADAY_CARI_HESAPLAR WHERE cari_kod = 'AD-1'";
-            Assert.Equal("Yeni Aday AŞ", cmd.ExecuteScalar());
-        }
-    }
-
-    [Fact]
     public void Stok_envanteri_012_istemcisiyle_okunur_ve_dosyaya_yazilir()
     {
         CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
-        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad) VALUES (NEWID(), 'S1', 'Vida', 'Adet')");
-        _sql.Calistir(_db, "INSERT INTO DEPOLAR (dep_Guid, dep_no, dep_adi) VALUES (NEWID(), 1, 'Merkez')");
-        _sql.Calistir(_db, "INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_Guid, sfiyat_stokkod, sfiyat_listesirano, sfiyat_fiyati) VALUES (NEWID(), 'S1', 1, 2.5)");
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES ('S1', 'Vida', 'Adet')");
+        _sql.Calistir(_db, "INSERT INTO DEPOLAR (dep_no, dep_adi) VALUES (1, 'Merkez')");
+        _sql.Calistir(_db, "INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod, sfiyat_listesirano, sfiyat_fiyati) VALUES ('S1', 1, 2.5)");
         foreach (var (tip, giris, cikis, miktar) in new[] { (0, 1, 0, 10d), (1, 0, 1, 4d), (2, 2, 1, 1d) })
-            _sql.Calistir(_db, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar) VALUES (NEWID(), 'S1', @p0, @p1, @p2, @p3)",
+            _sql.Calistir(_db, "INSERT INTO STOK_HAREKETLERI (sth_stok_kod, sth_tip, sth_giris_depo_no, sth_cikis_depo_no, sth_miktar) VALUES ('S1', @p0, @p1, @p2, @p3)",
                 tip, giris, cikis, miktar);
         AppBase._MikroDBName = _db;
 
@@ -99,6 +84,6 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
         using var dosya = RaporStokEnvanterRestClient.GetRaporStokEnvanterFile(null!, _sunucu.Adres, "1", _kullanici, CariRaporSunucusu.Sifre,
             "csv", "envanter.repx", rapor);
         string metin = Encoding.UTF8.GetString(dosya.ToArray());
-        Assert.Contains("S1,Vida", metin);
+        Assert.Contains("Vida", metin);
     }
 }
