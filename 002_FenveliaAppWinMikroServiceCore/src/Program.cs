@@ -88,10 +88,11 @@ public static class Program
                 app.UseWhen(c => SenkronSikistirmaAyarlari.SikistirilirMi(c, yalnizUzak), b => b.UseResponseCompression());
             }
 
-            // Main port (and its HTTPS twin): MikroServiceEndpoints, TeknikTesisEndpoints and
-            // TeknikTesisAdminEndpoints are mapped here once they compile.
+            // Main port (and its HTTPS twin): MikroServiceEndpoints is mapped here once it compiles.
             PortaBagla(app, new[] { pc.MainPort, pc.HttpsPort }, ep =>
             {
+                TeknikTesisEndpoints.Map(ep);
+                TeknikTesisAdminEndpoints.Map(ep);
             });
 
             // Licence port.

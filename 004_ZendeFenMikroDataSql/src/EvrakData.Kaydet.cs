@@ -17,14 +17,25 @@ namespace ZendeFen.Mikro.Data.Sql
         /// Evrakı çağıranın işlemi içinde yazar ve yazılan sıra numarasını döner. Aynı tip, seri ve
         /// sırada evrak varsa hiçbir şey yazmadan -2, <paramref name="BelgeNoKontrolu"/> açıkken
         /// belge numarası kullanılmışsa -3 döner. Sıra numarası <paramref name="YeniSiraNoAl"/>
-        /// açıksa ya da evrakta yoksa serinin sıradaki numarasıdır. SQL hataları çağırana geçer;
-        /// geri alma çağıranın işidir.
+        /// açıksa ya da evrakta yoksa serinin sıradaki numarasıdır. Konsinye evrakları
+        /// <see cref="KonsinyeHareketleriData.EvrakYaz"/> yazar. SQL hataları ve kalıcı retler
+        /// (<see cref="EvrakKayitHatasiKarari.KaliciRetIstisnasi"/>) çağırana geçer; geri alma
+        /// çağıranın işidir.
         /// </summary>
         public static int EvrakKaydet(SqlConnection openedconnection, SqlTransaction transaction, string DBName, Evrak evrak,
             bool YeniSiraNoAl, bool OlmayanPartiLotKartlariniAc, bool BelgeNoKontrolu, MikroApiBilgileri mikro_api_bilgileri)
         {
             if ((mikro_api_bilgileri?.MikroApiKullan).GetValueOrDefault())
                 throw new InvalidOperationException("Evraklar Mikro API ile henüz yazılamıyor.");
+            if (KonsinyeEvrakKimligi.TryGet(evrak.evraktipi, out _))
+            {
+                if (BelgeNoKontrolu && BelgeNoVarMi(openedconnection, transaction, evrak.evraktipi, evrak.BelgeNo))
+                    return -3;
+                if (YeniSiraNoAl || evrak.EvrakNoSira <= 0)
+                    evrak.EvrakNoSira = YeniSeriNoBul(openedconnection, transaction, DBName, evrak);
+                return KonsinyeHareketleriData.EvrakYaz(openedconnection, transaction, DBName, evrak, evrak.EvrakNoSira,
+                    OlmayanPartiLotKartlariniAc, mikro_api_bilgileri);
+            }
             var k = KimlikBul(evrak.evraktipi);
             if (k.Tablo == EvrakTablosu.Yok || evrak.VerilenTeklifMi)
                 throw new NotSupportedException("Bu evrak tipi yazılamıyor: " + evrak.evraktipi);
@@ -57,10 +68,11 @@ namespace ZendeFen.Mikro.Data.Sql
         private static void SiparisleriYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, MikroApiBilgileri api)
         {
             var satirlar = evrak.GetSiparisler();
-            // Lines called from a quote also move the quote's delivered amount (TeklifSiparisBagi),
-            // which is not in the build yet; such a document is refused before anything is written.
-            if (satirlar.Any(x => x.sip_teklif_uid != Guid.Empty))
-                throw new NotSupportedException("Evrak kaydedilemedi: tekliften çağrılan satırlar henüz yazılamıyor. Satırları tekliften çağırmadan girin.");
+            // Lines called from a quote are checked (version, API, type, permission, link column)
+            // before anything is written; after the lines, the quotes' delivered amounts move.
+            TeklifSiparisBagi.YazimYolunuDenetle(evrak, MikroUtility.GetMikroVersiyon(c.Database), api);
+            if (TeklifSiparisBagi.BagliSatirVar(satirlar))
+                TeklifSiparisBagi.KolonuDenetle(evrak, TabloKolonlari(c, t, "SIPARISLER"));
 
             var tip = (enum_sip_tip)KimlikBul(evrak.evraktipi).EvrakTip;
             for (int i = 0; i < satirlar.Count; i++)
@@ -76,8 +88,9 @@ namespace ZendeFen.Mikro.Data.Sql
                 s.sip_belge_tarih = evrak.BelgeTarihi;
                 s.sip_create_user = s.sip_lastup_user = evrak.mikrouserno;
                 SatirEkle(c, t, "SIPARISLER", "sip_", s, Ortak("sip_", 21));
-                BedenleriYaz(c, t, evrak, s.renk_beden_hareketleri, s.sip_Guid);
+                BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.sip_Guid, s.sip_tutar, s.sip_miktar, s.sip_fiyat_liste_no);
             }
+            TeklifSiparisBagi.TeslimleriYaz(c, t, satirlar);
         }
 
         private static void StokHareketleriniYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, bool olmayanPartiLotKartlariniAc)
@@ -104,7 +117,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 h.sth_create_user = h.sth_lastup_user = evrak.mikrouserno;
                 if (fatura != null) h.sth_fat_uid = fatura.cha_Guid;
                 SatirEkle(c, t, "STOK_HAREKETLERI", "sth_", h, Ortak("sth_", 16));
-                BedenleriYaz(c, t, evrak, h.renk_beden_hareketleri, h.sth_Guid);
+                BedenleriYaz(c, t, DBName, evrak, h.renk_beden_hareketleri, h.sth_Guid, h.sth_tutar, h.sth_miktar, h.sth_fiyat_liste_no);
 
                 if (olmayanPartiLotKartlariniAc && !string.IsNullOrEmpty(h.sth_parti_kodu)
                     && !PartiLotKartiVarMi(c, t, h.sth_stok_kod, h.sth_parti_kodu, h.sth_lot_no))
@@ -216,20 +229,14 @@ namespace ZendeFen.Mikro.Data.Sql
         }
 
         /// <summary>
-        /// Satırın renk/beden kırılımları (V16+ düzeni): her kırılım kendi Guid'iyle, satıra
-        /// BdnHar_Har_uid ile bağlanır.
+        /// Satırın renk/beden kırılımları (V16+ düzeni, <see cref="RenkBedenHareketleriData"/>):
+        /// her kırılım satıra BdnHar_Har_uid ile bağlanır; varyantlı kırılım satırın tutarından payını alır.
         /// </summary>
-        private static void BedenleriYaz(SqlConnection c, SqlTransaction t, Evrak evrak, List<BedenHareketleri.BEDEN_HAREKETLERI> bedenler, Guid satirGuid)
+        private static void BedenleriYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, List<BedenHareketleri.BEDEN_HAREKETLERI> bedenler,
+            Guid satirGuid, double satirTutar, double satirMiktar, int satirFiyatListeNo)
         {
             foreach (var b in bedenler)
-            {
-                if (b.BdnHar_Guid == Guid.Empty) b.BdnHar_Guid = Guid.NewGuid();
-                b.BdnHar_Har_uid = satirGuid;
-                var ek = Ortak("BdnHar_", 113);
-                ek["BdnHar_create_user"] = evrak.mikrouserno;
-                ek["BdnHar_lastup_user"] = evrak.mikrouserno;
-                SatirEkle(c, t, "BEDEN_HAREKETLERI", "BdnHar_", b, ek);
-            }
+                RenkBedenHareketleriData.RenkBedenHareketiKaydet(c, t, DBName, evrak, b, satirGuid, satirTutar, satirMiktar, satirFiyatListeNo);
         }
 
         /// <summary>Her satırda aynı olan kayıt kolonları: dosya numarası ve kayıt/güncelleme tarihleri.</summary>

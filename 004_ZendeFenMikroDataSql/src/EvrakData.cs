@@ -36,11 +36,14 @@ namespace ZendeFen.Mikro.Data.Sql
         /// gerçek bir cins (0..9) sip_cins'i, ST_IRSALIYE / ALINIRSALIYE yalnız satış / alış
         /// irsaliyesine bağlanmış satırları seçer. <paramref name="sthCins"/> ST_ACIKLAMA ise yalnız
         /// açıklamalı stok hareketleri okunur. <paramref name="teklif"/> verilen teklifi
-        /// (VERILEN_TEKLIFLER) sipariş satırları olarak okur.
+        /// (VERILEN_TEKLIFLER) sipariş satırları olarak okur. Konsinye evraklarını
+        /// <see cref="KonsinyeHareketleriData.EvrakOku"/> okur.
         /// </summary>
         public static Evrak GetEvrak(Parametreler kullaniciParametreleri, SqlConnection openedconnection, string seri, int sira,
             enum_GenelEvrakTipleri tip, int alternatifDovizCinsi, enum_sip_cins sipCins, enum_sth_cins sthCins, bool teklif = false)
         {
+            if (!teklif && KonsinyeEvrakKimligi.TryGet(tip, out _))
+                return KonsinyeHareketleriData.EvrakOku(kullaniciParametreleri, openedconnection, tip, seri ?? "", sira, alternatifDovizCinsi);
             var evrak = new Evrak(kullaniciParametreleri, tip, yenikayit: false);
             evrak.SetSiparisKarsilamaMi(false);
             var k = KimlikBul(tip);
@@ -289,6 +292,8 @@ namespace ZendeFen.Mikro.Data.Sql
             string sql;
             if (teklif)
                 sql = "SELECT MAX(tkl_evrakno_sira) FROM VERILEN_TEKLIFLER" + Kilit(t) + " WHERE tkl_evrakno_seri = @seri";
+            else if (KonsinyeEvrakKimligi.TryGet(tip, out _))
+                sql = KonsinyeHareketleriData.SonSiraSorgusu(tip, seri ?? "");
             else
             {
                 var k = KimlikBul(tip);
@@ -320,6 +325,9 @@ namespace ZendeFen.Mikro.Data.Sql
         {
             if (string.IsNullOrWhiteSpace(belgeNo))
                 return false;
+            if (KonsinyeEvrakKimligi.TryGet(tip, out _))
+                using (var kcmd = new SqlCommand(KonsinyeHareketleriData.BelgeNoSorgusu(tip, belgeNo), c, t))
+                    return !(kcmd.ExecuteScalar() is null or DBNull);
             var k = KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
             using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + " WITH (NOLOCK) WHERE " + n.EvrakTip + " = @tip AND " + n.BelgeNo + " = @belge", c, t))
@@ -330,10 +338,13 @@ namespace ZendeFen.Mikro.Data.Sql
             }
         }
 
-        /// <summary>Bu tip, seri ve sırada satırı olan bir evrak var mı.</summary>
+        /// <summary>Bu tip, seri ve sırada satırı olan bir evrak var mı (konsinye evrakında KONSINYE_HAREKETLERI'nde).</summary>
         public static bool EvrakVarMi(SqlConnection openedconnection, SqlTransaction transaction, Evrak evrak, enum_GenelEvrakTipleri tip,
             string seri, int sira, DateTime tarih, Depo depo)
         {
+            if (KonsinyeEvrakKimligi.TryGet(tip, out _))
+                using (var kcmd = new SqlCommand(KonsinyeHareketleriData.VarlikSorgusu(tip, seri ?? "", sira), openedconnection, transaction))
+                    return !(kcmd.ExecuteScalar() is null or DBNull);
             var k = KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
             using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + Kilit(transaction) + " WHERE " + n.EvrakTip + " = @tip AND " + n.Seri + " = @seri AND " + n.Sira + " = @sira",

@@ -61,7 +61,9 @@ public sealed class FiyatEtiketiFormKaynagi : IFiyatEtiketiFormKaynagi
     {
         try
         {
+#if !NETFRAMEWORK
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+#endif
         }
         catch (Exception)
         {

@@ -1143,7 +1143,8 @@ CREATE TABLE "STOK_SERINO_TANIMLARI" (
   "chz_sat_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_al_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_iade_fl" bit DEFAULT (0),
-  "chz_son_depo_no" int DEFAULT (0)
+  "chz_son_depo_no" int DEFAULT (0),
+  "chz_cihaz_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "TEKLIF_TANIMLARI" (
@@ -2233,4 +2234,52 @@ CREATE TABLE "CARI_HESAP_GRUPLARI" (
   "crg_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "crg_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "crg_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+-- Technical facility (device maintenance; the service's /Teknik and /TeknikAdmin routes): device groups (cg_),
+-- the devices' problem groups (agr_) and problems (arz_), maintenance acceptance (bkmkb_) and the stocks a
+-- finished job consumed (bkms_). A device is a serial-number card (STOK_SERINO_TANIMLARI, chz_cihaz_grup_kodu).
+CREATE TABLE "CIHAZ_GRUPLARI" (
+  "cg_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "cg_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "cg_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "ARIZA_GRUPLARI" (
+  "agr_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "agr_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "agr_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "agr_cihaz_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "ARIZALAR" (
+  "arz_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "arz_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "arz_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "arz_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "BAKIM_KABUL" (
+  "bkmkb_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "bkmkb_tarih" datetime,
+  "bkmkb_serino" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_ariza_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_ariza_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_aciklama" nvarchar(255) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_talep_eden" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_inceleyecek_ekip_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkmkb_ekip_atama_tarihi" datetime,
+  "bkmkb_bitti" bit DEFAULT (0),
+  "bkmkb_bitis_tarihi" datetime,
+  "bkmkb_yapilan_islem" nvarchar(255) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "BAKIM_SARF" (
+  "bkms_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "bkms_bakim_RECno" int DEFAULT (0),
+  "bkms_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "bkms_miktar" float DEFAULT (0),
+  "bkms_tarih" datetime
 );

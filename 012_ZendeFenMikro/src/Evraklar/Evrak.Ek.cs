@@ -26,6 +26,11 @@ public partial class Evrak
     public void SetDegistirSpecialAlan2(string deger) => DegistirSpecialAlan2 = deger ?? "";
     public void SetDegistirSpecialAlan3(string deger) => DegistirSpecialAlan3 = deger ?? "";
 
+    /// <summary>Kayıtta satırların special1..3 alanına yazılacak değer (boşsa "").</summary>
+    public string GetDegistirSpecial1() => DegistirSpecialAlan1;
+    public string GetDegistirSpecial2() => DegistirSpecialAlan2;
+    public string GetDegistirSpecial3() => DegistirSpecialAlan3;
+
     public void EFaturaBayraginiAyarla(bool eFaturaCarisi) => EFaturaCarisi = eFaturaCarisi;
 
     /// <summary>Raporda gösterilecek sipariş cinsi (konsinye sipariş ya da normal sipariş).</summary>
