@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using Microsoft.Data.SqlClient;
+using ZendeFen.Core;
 using ZendeFen.Core.Data.Sql;
+using ZendeFen.Mikro.CariHesapHareket;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesaplar.CariAdresleri;
+using ZendeFen.Mikro.CariHesaplar.CariTeminatBilgileri;
+using ZendeFen.Mikro.Enumler;
 
 namespace ZendeFen.Mikro.Data.Sql;
 
@@ -159,13 +163,164 @@ public static class CariData
         return Ondalik(cmd.ExecuteScalar());
     }
 
+    /// <summary>
+    /// The customer's guarantees in force (CARI_HESAP_TEMINATLARI, not cancelled) in the given
+    /// currency, one total per guarantee type; firm (negative: all) and, with
+    /// sorumlulukMerkeziDetayli, responsibility centre narrow them.
+    /// </summary>
+    public static CariTeminatlari GetTeminatTutari(SqlConnection openedconnection, string cari_kod, int firmaNo,
+        bool sorumlulukMerkeziDetayli, string sorumlulukMerkeziKodu, int dovizCinsi)
+    {
+        var teminatlar = new CariTeminatlari();
+        using var cmd = openedconnection.CreateCommand();
+        cmd.CommandText = "SELECT ct_tipi, ISNULL(SUM(ct_tutari), 0) FROM CARI_HESAP_TEMINATLARI WITH (NOLOCK) " +
+                          "WHERE ct_carikodu = @kod AND ISNULL(ct_iptal, 0) = 0 AND ct_doviz_cinsi = @doviz" +
+                          Suzgec(cmd.Parameters, "", -1, "ct_firmano", firmaNo, "", -1,
+                                 sorumlulukMerkeziDetayli ? "ct_srmmrk" : null, sorumlulukMerkeziKodu) +
+                          " GROUP BY ct_tipi ORDER BY ct_tipi";
+        cmd.Parameters.AddWithValue("@kod", cari_kod ?? "");
+        cmd.Parameters.AddWithValue("@doviz", dovizCinsi);
+        using var r = cmd.ExecuteReader();
+        while (r.Read())
+            teminatlar._teminatlar.Add(new CariTeminat { teminat_tipi = (enum_cari_teminat_tipleri)Sayi(r.GetValue(0)), Tutar = Ondalik(r.GetValue(1)) });
+        return teminatlar;
+    }
+
+    /// <summary>
+    /// Unpaid part of the cheques (ODEME_EMIRLERI, cheque kind 0) the customer handed in, signed
+    /// by the customer itself (Kendisi) or by its customer (Musterisi): those still held, in
+    /// collection, given as guarantee, partly paid, unpaid or at enforcement, and an endorsed one
+    /// until cirolanmisCekRiskSuresi days after its due date. grupNo 0..2 takes the cheques in the
+    /// customer's currency of that group (negative: every currency).
+    /// </summary>
+    public static double GetOdenmemisCekTutari(SqlConnection openedconnection, Cari cari, int cirolanmisCekRiskSuresi, enum_sck_imza imza,
+        int grupNo, int firmaNo, int subeNo, bool sorumlulukMerkeziDetayli, string sorumlulukMerkeziKodu)
+    {
+        cari ??= new Cari();
+        using var cmd = openedconnection.CreateCommand();
+        string sql =
+            "SELECT ISNULL(SUM(sck_tutar - ISNULL(sck_odenen, 0)), 0) FROM ODEME_EMIRLERI WITH (NOLOCK) " +
+            "WHERE sck_tip = 0 AND sck_sahip_cari_cins = 0 AND sck_sahip_cari_kodu = @kod AND ISNULL(sck_iptal, 0) = 0 " +
+            "AND (sck_sonpoz IN (" + (int)enum_cha_sntck_poz.Portfoyde + ", " + (int)enum_cha_sntck_poz.Tahsilde + ", " +
+            (int)enum_cha_sntck_poz.Teminatta + ", " + (int)enum_cha_sntck_poz.KismenOdendi + ", " +
+            (int)enum_cha_sntck_poz.OdenmediPortfoyde + ", " + (int)enum_cha_sntck_poz.Icrada + ") " +
+            "OR (sck_sonpoz = " + (int)enum_cha_sntck_poz.Ciro + " AND sck_vade >= @ciroSiniri))";
+        cmd.Parameters.AddWithValue("@kod", cari.cari_kod ?? "");
+        cmd.Parameters.AddWithValue("@ciroSiniri", DateTime.Today.AddDays(-Math.Max(0, cirolanmisCekRiskSuresi)));
+        if (imza != enum_sck_imza.Tumu)
+        {
+            sql += " AND sck_imza = @imza";
+            cmd.Parameters.AddWithValue("@imza", (int)imza);
+        }
+        if (grupNo >= 0)
+        {
+            sql += " AND sck_doviz = @doviz";
+            cmd.Parameters.AddWithValue("@doviz", grupNo == 0 ? cari.cari_doviz_cinsi : grupNo == 1 ? cari.cari_doviz_cinsi1 : cari.cari_doviz_cinsi2);
+        }
+        cmd.CommandText = sql + Suzgec(cmd.Parameters, "", -1, "sck_firmano", firmaNo, "sck_subeno", subeNo,
+                                       sorumlulukMerkeziDetayli ? "sck_srmmrk" : null, sorumlulukMerkeziKodu);
+        return Ondalik(cmd.ExecuteScalar());
+    }
+
+    /// <summary>
+    /// The collections still to be made: the customer's balance is laid on its debit movements
+    /// from the newest backwards, each taking what is left of the balance up to its own amount;
+    /// a balance the movements do not cover is a carried-over row (sequence -1). Rows come oldest
+    /// first with the running open total; due dates follow cha_vade (a yyyyMMdd date, days, or a
+    /// payment plan of ODEME_PLANLARI). No balance, no rows. With bakiyeyiOku the balance is read
+    /// here with the same group, firm, branch and centre instead of taking cariBakiye.
+    /// </summary>
+    public static CustomObservableCollection<CariYapilacakTahsilatlar> GetYapilacakTahsilatlar(SqlConnection openedconnection, string cari_kod,
+        double cariBakiye, int grupNo, int firmaNo, int subeNo, bool sorumlulukMerkeziDetayli, string sorumlulukMerkeziKodu,
+        bool projeDetayli, string projeKodu, bool bakiyeyiOku)
+    {
+        var liste = new CustomObservableCollection<CariYapilacakTahsilatlar>();
+        double kalan = bakiyeyiOku
+            ? GetBakiye(openedconnection, cari_kod, grupNo, firmaNo, subeNo, sorumlulukMerkeziDetayli, sorumlulukMerkeziKodu)
+            : cariBakiye;
+        if (kalan <= 0) return liste;
+
+        OdemePlaniVadeleri planlar = OdemePlanlari(openedconnection);
+        var acik = new List<CariYapilacakTahsilatlar>();
+        using (var cmd = openedconnection.CreateCommand())
+        {
+            cmd.CommandText =
+                "SELECT cha_tarihi, cha_vade, cha_tip, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira, cha_meblag, cha_d_cins, cha_d_kur " +
+                "FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) WHERE cha_cari_cins = 0 AND cha_kod = @kod AND cha_tip = 0 AND ISNULL(cha_iptal, 0) = 0" +
+                Suzgec(cmd.Parameters, "cha_grupno", grupNo, "cha_firmano", firmaNo, "cha_subeno", subeNo,
+                       sorumlulukMerkeziDetayli ? "cha_srmrkkodu" : null, sorumlulukMerkeziKodu) +
+                (projeDetayli ? " AND cha_projekodu = @proje" : "") +
+                " ORDER BY cha_tarihi DESC, cha_evrakno_seri DESC, cha_evrakno_sira DESC, cha_satir_no DESC";
+            cmd.Parameters.AddWithValue("@kod", cari_kod ?? "");
+            if (projeDetayli) cmd.Parameters.AddWithValue("@proje", projeKodu ?? "");
+            using var r = cmd.ExecuteReader();
+            while (kalan > 0 && r.Read())
+            {
+                double meblag = Ondalik(r.GetValue(6));
+                if (meblag <= 0) continue;
+                DateTime tarih = r.GetSafeDateTime(0);
+                int vade = Sayi(r.GetValue(1));
+                double pay = Math.Min(meblag, kalan);
+                kalan -= pay;
+                acik.Add(new CariYapilacakTahsilatlar
+                {
+                    Tarih = tarih,
+                    cha_vade = vade,
+                    VadeTarihi = VadeCozucu.Coz(tarih, vade, planlar),
+                    ChaTip = (enum_cha_tip)Sayi(r.GetValue(2)),
+                    EvrakTipi = (enum_cha_evrak_tip)Sayi(r.GetValue(3)),
+                    EvrakNoSeri = r.GetSafeString(4),
+                    EvrakNoSira = Sayi(r.GetValue(5)),
+                    Meblag = pay,
+                    DovizCinsi = Sayi(r.GetValue(7)),
+                    cha_d_kur = Ondalik(r.GetValue(8)) > 0 ? Ondalik(r.GetValue(8)) : 1,
+                });
+            }
+        }
+
+        if (kalan > 0)
+        {
+            DateTime devirTarihi = acik.Count > 0 ? acik[acik.Count - 1].Tarih : DateTime.Today;
+            acik.Add(new CariYapilacakTahsilatlar
+            {
+                Tarih = devirTarihi,
+                VadeTarihi = devirTarihi,
+                ChaTip = enum_cha_tip.Borc,
+                EvrakNoSira = -1,
+                Meblag = kalan,
+                DovizCinsi = acik.Count > 0 ? acik[0].DovizCinsi : 0,
+            });
+        }
+
+        double toplam = 0;
+        for (int i = acik.Count - 1; i >= 0; i--)
+        {
+            toplam += acik[i].Meblag;
+            acik[i].Bakiye = toplam;
+            liste.Add(acik[i]);
+        }
+        return liste;
+    }
+
+    /// <summary>Payment plan number → its subtotal text (odp_aratop), for the due days of VadeCozucu.</summary>
+    private static OdemePlaniVadeleri OdemePlanlari(SqlConnection openedconnection)
+    {
+        var planlar = new List<KeyValuePair<int, string>>();
+        using var cmd = openedconnection.CreateCommand();
+        cmd.CommandText = "SELECT odp_no, odp_aratop FROM ODEME_PLANLARI WITH (NOLOCK)";
+        using var r = cmd.ExecuteReader();
+        while (r.Read())
+            planlar.Add(new KeyValuePair<int, string>(Sayi(r.GetValue(0)), r.GetSafeString(1)));
+        return new OdemePlaniVadeleri(planlar);
+    }
+
     private static string Suzgec(SqlParameterCollection p, string grupKolonu, int grupNo, string firmaKolonu, int firmaNo,
         string subeKolonu, int subeNo, string? srmKolonu, string srmKodu)
     {
         string s = "";
-        if (grupNo >= 0) { s += " AND " + grupKolonu + " = @grup"; p.AddWithValue("@grup", grupNo); }
+        if (grupNo >= 0 && grupKolonu != "") { s += " AND " + grupKolonu + " = @grup"; p.AddWithValue("@grup", grupNo); }
         if (firmaNo >= 0) { s += " AND " + firmaKolonu + " = @firma"; p.AddWithValue("@firma", firmaNo); }
-        if (subeNo >= 0) { s += " AND " + subeKolonu + " = @sube"; p.AddWithValue("@sube", subeNo); }
+        if (subeNo >= 0 && subeKolonu != "") { s += " AND " + subeKolonu + " = @sube"; p.AddWithValue("@sube", subeNo); }
         if (srmKolonu != null) { s += " AND " + srmKolonu + " = @srm"; p.AddWithValue("@srm", srmKodu ?? ""); }
         return s;
     }

@@ -6,6 +6,7 @@ using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.MikroAPI;
 using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Utility;
 
 namespace ZendeFen.Mikro.Data.Sql;
 
@@ -40,12 +41,21 @@ public class EvrakYazmaSqlRepository : IEvrakYazmaRepository
     /// <summary>
     /// Writes the record's document on the caller's transaction (the caller commits). On success
     /// the returned record carries the document as written: its number and the state Aktarildi.
-    /// A number already used answers Basarili = false with the reason.
+    /// A number already used, or a permanent rejection (e.g. a quote that can no longer be
+    /// delivered), answers Basarili = false with the reason; the caller rolls back.
     /// </summary>
     public EvrakYazmaSonucu Kaydet(SqlConnection conn, SqlTransaction trx, OfflineEvrakV2 kayit)
     {
         var evrak = Evrak.ReadFromByteArray(_kullaniciParametreleri, kayit?.Evrak ?? new byte[0]);
-        int sira = EvrakData.EvrakKaydet(conn, trx, _mikroDbName, evrak, false, false, false, new MikroApiBilgileri());
+        int sira;
+        try
+        {
+            sira = EvrakData.EvrakKaydet(conn, trx, _mikroDbName, evrak, false, false, false, new MikroApiBilgileri());
+        }
+        catch (EvrakKayitHatasiKarari.KaliciRetIstisnasi ret)
+        {
+            return new EvrakYazmaSonucu { Basarili = false, Hata = ret.Message, Kayit = kayit };
+        }
         if (sira < 0)
             return new EvrakYazmaSonucu
             {

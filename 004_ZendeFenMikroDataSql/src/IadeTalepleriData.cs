@@ -168,15 +168,16 @@ public struct IadeTalepleriData
                 itlp.sto_birim3_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 55);
                 itlp.sto_birim4_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 56);
 
-                // Colour and size movements are looked up per line with the same open connection
-                // while the reader is still open, keyed by the line's RECid pair.
-                itlp.renk_beden_hareketleri = StokData.V15_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi,
-                    itlp.itlp_RECid_DBCno, itlp.itlp_RECid_RECno);
                 _itemsringList.Add(itlp);
             }
             // Cleanup runs only on success; on an exception the reader, command and connection are
             // left to the catch path without being closed here.
             oReader.Close();
+            // Colour and size movements are looked up per line on the same connection once the
+            // reader is closed (one active result set per connection), keyed by the line's RECid pair.
+            foreach (IADE_TALEPLERI itlp in _itemsringList)
+                itlp.renk_beden_hareketleri = StokData.V15_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi,
+                    itlp.itlp_RECid_DBCno, itlp.itlp_RECid_RECno);
             oReader.Dispose();
             oReader = null;
             sqlcommand.Dispose();
@@ -321,15 +322,17 @@ public struct IadeTalepleriData
                 itlp.sto_birim2_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 84);
                 itlp.sto_birim3_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 85);
                 itlp.sto_birim4_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 86);
-                // The movement query version is taken again from the connected database name:
-                // above 16 uses the V17 form, otherwise V16, both keyed by the line Guid.
-                itlp.renk_beden_hareketleri = MikroUtility.GetMikroVersiyon(SqlDB.Connection.Database) > 16 ?
-                        StokData.V17_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid) :
-                        StokData.V16_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid);
                 _itemsringList.Add(itlp);
             }
             // As in V15, cleanup happens only when no exception occurs.
             oReader.Close();
+            // As in V15, the movements are read once the reader is closed. The movement query
+            // version is taken again from the connected database name: above 16 uses the V17
+            // form, otherwise V16, both keyed by the line Guid.
+            foreach (IADE_TALEPLERI itlp in _itemsringList)
+                itlp.renk_beden_hareketleri = MikroUtility.GetMikroVersiyon(SqlDB.Connection.Database) > 16 ?
+                        StokData.V17_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid) :
+                        StokData.V16_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid);
             oReader.Dispose();
             oReader = null;
             sqlcommand.Dispose();

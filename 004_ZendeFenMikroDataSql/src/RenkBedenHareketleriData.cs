@@ -42,6 +42,8 @@ namespace ZendeFen.Mikro.Data.Sql
 			switch (evrak.evraktipi)
 			{
 				case enum_GenelEvrakTipleri.SIPARIS:
+				case enum_GenelEvrakTipleri.AlinanSiparis:
+				case enum_GenelEvrakTipleri.VerilenSiparis:
 					// An order marked as a given offer gets 13 instead of 9.
 					if (!evrak.VerilenTeklifMi)
 					{
@@ -55,6 +57,7 @@ namespace ZendeFen.Mikro.Data.Sql
 				case enum_GenelEvrakTipleri.ALINAN_SIPARIS:
 					tipi = 1;
 					break;
+				case enum_GenelEvrakTipleri.ProformaSiparis:
 				case enum_GenelEvrakTipleri.ALINANSIPARIS_KAPAT:
 					tipi = 10;
 					break;
@@ -76,6 +79,12 @@ namespace ZendeFen.Mikro.Data.Sql
 				case enum_GenelEvrakTipleri.FATURA_SATIS_TOP_KAPAT:
 				case enum_GenelEvrakTipleri.FATURA_TOPLU_KAPAT:
 				case enum_GenelEvrakTipleri.ACIK_FATURA:
+				case enum_GenelEvrakTipleri.KonsinyeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyedenIadeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeAlisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeIadeCikisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimCikisiDepoFisi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimGirisiDepoFisi:
 					tipi = 4;
 					break;
 				default:
@@ -144,6 +153,8 @@ namespace ZendeFen.Mikro.Data.Sql
 			switch (evrak.evraktipi)
 			{
 				case enum_GenelEvrakTipleri.SIPARIS:
+				case enum_GenelEvrakTipleri.AlinanSiparis:
+				case enum_GenelEvrakTipleri.VerilenSiparis:
 					if (!evrak.VerilenTeklifMi)
 					{
 						tipi = 9;
@@ -156,6 +167,7 @@ namespace ZendeFen.Mikro.Data.Sql
 				case enum_GenelEvrakTipleri.ALINAN_SIPARIS:
 					tipi = 1;
 					break;
+				case enum_GenelEvrakTipleri.ProformaSiparis:
 				case enum_GenelEvrakTipleri.ALINANSIPARIS_KAPAT:
 					tipi = 10;
 					break;
@@ -177,6 +189,12 @@ namespace ZendeFen.Mikro.Data.Sql
 				case enum_GenelEvrakTipleri.FATURA_SATIS_TOP_KAPAT:
 				case enum_GenelEvrakTipleri.FATURA_TOPLU_KAPAT:
 				case enum_GenelEvrakTipleri.ACIK_FATURA:
+				case enum_GenelEvrakTipleri.KonsinyeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyedenIadeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeAlisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeIadeCikisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimCikisiDepoFisi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimGirisiDepoFisi:
 					tipi = 4;
 					break;
 				default:
@@ -256,9 +274,12 @@ namespace ZendeFen.Mikro.Data.Sql
 			switch (evrak.evraktipi)
 			{
 				case enum_GenelEvrakTipleri.SIPARIS:
+				case enum_GenelEvrakTipleri.AlinanSiparis:
+				case enum_GenelEvrakTipleri.VerilenSiparis:
 					tipi = !evrak.VerilenTeklifMi ? 9 : 13;
 					break;
 				case enum_GenelEvrakTipleri.ALINAN_SIPARIS: tipi = 1; break;
+				case enum_GenelEvrakTipleri.ProformaSiparis:
 				case enum_GenelEvrakTipleri.ALINANSIPARIS_KAPAT: tipi = 10; break;
 				case enum_GenelEvrakTipleri.VERILEN_TEKLIF: tipi = 9; break;
 				case enum_GenelEvrakTipleri.IRSALIYE: tipi = 5; break;
@@ -269,6 +290,12 @@ namespace ZendeFen.Mikro.Data.Sql
 				case enum_GenelEvrakTipleri.FATURA_SATIS_TOP_KAPAT:
 				case enum_GenelEvrakTipleri.FATURA_TOPLU_KAPAT:
 				case enum_GenelEvrakTipleri.ACIK_FATURA:
+				case enum_GenelEvrakTipleri.KonsinyeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyedenIadeIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeAlisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeIadeCikisIrsaliyesi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimCikisiDepoFisi:
+				case enum_GenelEvrakTipleri.KonsinyeSayimGirisiDepoFisi:
 					tipi = 4;
 					break;
 				default: tipi = 11; break;

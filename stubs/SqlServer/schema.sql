@@ -708,7 +708,37 @@ CREATE TABLE "PARTILOT" (
   "pl_Yukseklik" float DEFAULT (0),
   "pl_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "pl_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "pl_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE
+  "pl_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg1" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama1" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod1" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg2" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama2" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod2" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg3" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama3" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod3" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg4" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama4" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod4" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg5" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama5" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod5" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg6" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama6" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod6" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg7" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama7" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod7" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg8" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama8" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod8" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg9" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama9" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod9" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "pl_olckalkdeg_deg10" float DEFAULT (0),
+  "pl_olckalkdeg_aciklama10" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "pl_kod10" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "SIPARISLER" (
@@ -1144,7 +1174,34 @@ CREATE TABLE "STOK_SERINO_TANIMLARI" (
   "chz_al_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "chz_iade_fl" bit DEFAULT (0),
   "chz_son_depo_no" int DEFAULT (0),
-  "chz_cihaz_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+  "chz_cihaz_grup_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "chz_al_evr_seri" nvarchar(20) DEFAULT ('') COLLATE NOCASE,
+  "chz_al_evr_sira" int DEFAULT (0),
+  "chz_al_tarih" datetime,
+  "chz_al_fiati_ana" float DEFAULT (0),
+  "chz_al_fiati_alt" float DEFAULT (0),
+  "chz_al_fiati_orj" float DEFAULT (0),
+  "chz_st_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "chz_st_evr_seri" nvarchar(20) DEFAULT ('') COLLATE NOCASE,
+  "chz_st_evr_sira" int DEFAULT (0),
+  "chz_st_tarih" datetime,
+  "chz_st_fiati_ana" float DEFAULT (0),
+  "chz_st_fiati_alt" float DEFAULT (0),
+  "chz_st_fiati_orj" float DEFAULT (0),
+  "chz_brut_fiati" float DEFAULT (0),
+  "chz_GrnBasTarihi" datetime
+);
+
+-- Device (serial number) movements of document lines (V16 layout: linked to the line by ChHar_master_uid).
+CREATE TABLE "CIHAZ_HAREKETLERI" (
+  "ChHar_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "ChHar_create_user" smallint DEFAULT (0),
+  "ChHar_create_date" datetime,
+  "ChHar_lastup_user" smallint DEFAULT (0),
+  "ChHar_lastup_date" datetime,
+  "ChHar_master_uid" uniqueidentifier DEFAULT ('00000000-0000-0000-0000-000000000000') COLLATE NOCASE,
+  "ChHar_serino" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ChHar_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "TEKLIF_TANIMLARI" (

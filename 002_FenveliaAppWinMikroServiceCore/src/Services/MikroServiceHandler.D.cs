@@ -462,7 +462,7 @@ public static partial class MikroServiceHandler
         foreach (var f in alanlar) w.Write(f.Adi);
         w.Write(satirlar.Count);
         foreach (var satir in satirlar)
-            for (int i = 0; i < alanlar.Count; i++) try { DegerYaz(w, alanlar[i], satir[i]); } catch (FormatException) { throw new FormatException("DBG " + i + " " + alanlar[i].Adi + "=" + satir[i] + " " + string.Join(",", alanlar.Select(a => a.Adi))); }
+            for (int i = 0; i < alanlar.Count; i++) DegerYaz(w, alanlar[i], satir[i]);
     }
 
     private static void DegerYaz(BinaryWriter w, FieldV16 alan, object deger)

@@ -20,7 +20,7 @@ public class IadeTalepTestleri : IClassFixture<SiparisIadePaletSunucusu>
     {
         _sql = sql;
         _sunucu = sunucu;
-        CariRaporSunucusu.SqlAyari(sql);
+        SiparisIadePaletSunucusu.SqlAyari(sql);
     }
 
     [Fact]

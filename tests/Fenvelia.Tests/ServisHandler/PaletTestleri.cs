@@ -20,7 +20,7 @@ public class PaletTestleri : IClassFixture<SiparisIadePaletSunucusu>
     {
         _sql = sql;
         _sunucu = sunucu;
-        CariRaporSunucusu.SqlAyari(sql);
+        SiparisIadePaletSunucusu.SqlAyari(sql);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using Fenvelia.App.Win.MikroService.Core.Services;
@@ -6,6 +7,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using ZendeFen.Core;
 using ZendeFen.Mikro.Utility;
 
 namespace Fenvelia.Tests.ServisHandler;
@@ -14,7 +16,7 @@ namespace Fenvelia.Tests.ServisHandler;
 /// A loopback web host that maps the order approval (E), inter-warehouse order and goods in
 /// transit (F), return request (I) and seal pallet (J) routes with the lambdas of
 /// MikroServiceEndpoints (which the service does not compile yet). It runs in the test process, so
-/// the handlers read the test output's data/ folder (SQL settings: <see cref="CariRaporSunucusu.SqlAyari"/>).
+/// the handlers read the test output's data/ folder (SQL settings: <see cref="SqlAyari"/>).
 /// </summary>
 public sealed class SiparisIadePaletSunucusu : IDisposable
 {
@@ -33,6 +35,14 @@ public sealed class SiparisIadePaletSunucusu : IDisposable
         _app.StartAsync().GetAwaiter().GetResult();
         Adres = _app.Urls.First().Replace("http://", "");
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
+    }
+
+    /// <summary>Points data/sqlbaglantibilgileri.xml of the test output at the SQL stand-in.</summary>
+    public static void SqlAyari(SqlStandInFixture sql)
+    {
+        var data = Path.Combine(AppContext.BaseDirectory, "data");
+        Directory.CreateDirectory(data);
+        new SqlBaglantiBilgileri(sql.Sunucu, "sa", "x").Save(Path.Combine(data, "sqlbaglantibilgileri.xml"));
     }
 
     /// <summary>A mobile user with the password <see cref="Sifre"/> and the given parameters (program 'akilli').</summary>

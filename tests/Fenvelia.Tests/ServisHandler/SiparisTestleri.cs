@@ -25,7 +25,7 @@ public class SiparisTestleri : IClassFixture<SiparisIadePaletSunucusu>
     {
         _sql = sql;
         _sunucu = sunucu;
-        CariRaporSunucusu.SqlAyari(sql);
+        SiparisIadePaletSunucusu.SqlAyari(sql);
     }
 
     /// <summary>One line of a normal sales order (sip_tip 0, sip_cins 0) of the customer.</summary>

@@ -54,11 +54,11 @@ public class TeknikTesisTestleri : IClassFixture<SqlliServis>
 
     private Task<JsonElement> Post(string yol, object govde) => Json(_http.PostAsJsonAsync(yol, govde));
 
-    private int TalepKaydet() =>
-        Post($"/Teknik/SaveBakimTalebi/{Kimlik}", new
+    private async Task<int> TalepKaydet() =>
+        (await Post($"/Teknik/SaveBakimTalebi/{Kimlik}", new
         {
             bkmkb_serino = Seri, bkmkb_ariza_grup_kodu = "AG" + _ek, bkmkb_ariza_kodu = "AR" + _ek, bkmkb_aciklama = "Soğutmuyor",
-        }).Result.GetProperty("bkmkb_RECno").GetInt32();
+        })).GetProperty("bkmkb_RECno").GetInt32();
 
     [Fact]
     public async Task Kullanici_cihazini_bulur_bakim_talebi_kaydeder_durumunda_gorur()
@@ -74,7 +74,7 @@ public class TeknikTesisTestleri : IClassFixture<SqlliServis>
         Assert.Equal("AR" + _ek, Assert.Single((await Get($"/Teknik/GetCihazSorunuList/{Kimlik}/{Seri}/{agr.GetProperty("agr_kodu").GetString()}"))
             .EnumerateArray()).GetProperty("arz_kodu").GetString());
 
-        int no = TalepKaydet();
+        int no = await TalepKaydet();
         // The customer sees the device's request by tax number, without a password.
         var durum = Assert.Single((await Get($"/Teknik/GetCihazDurumu/1/{VergiNo}")).EnumerateArray());
         Assert.Equal(no, durum.GetProperty("bkmkb_RECno").GetInt32());
@@ -85,7 +85,7 @@ public class TeknikTesisTestleri : IClassFixture<SqlliServis>
     public async Task Yonetici_ekip_atar_isi_sarfla_bitirir_raporlarda_gorur()
     {
         Assert.True((await Get($"/TeknikAdmin/Login/{Kimlik}")).GetBoolean());
-        int no = TalepKaydet();
+        int no = await TalepKaydet();
         bool Icinde(JsonElement liste) => liste.EnumerateArray().Any(s => s.GetProperty("bkmkb_RECno").GetInt32() == no);
 
         Assert.True(Icinde(await Get($"/TeknikAdmin/GetEkipAtanacaklar/{Kimlik}")));

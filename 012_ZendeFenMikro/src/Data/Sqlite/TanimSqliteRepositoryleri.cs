@@ -339,7 +339,7 @@ internal static class SorumlulukMerkeziSorgulari
         var liste = ara == null
             ? Satirlar(c, "SELECT som_kod, som_isim FROM SORUMLULUK_MERKEZLERI WHERE IFNULL(som_iptal, 0) = 0 ORDER BY som_kod", YerelTablo.Liste)
             : Satirlar(c, "SELECT som_kod, som_isim FROM SORUMLULUK_MERKEZLERI WHERE IFNULL(som_iptal, 0) = 0 AND (som_kod LIKE @ara OR som_isim LIKE @ara) ORDER BY som_kod",
-                Liste, "@ara", ara);
+                YerelTablo.Liste, "@ara", ara);
         return TanimOnbellekCozucu.Kaydet(TanimOnbellekCozucu.Anahtar("sorumluluk_merkezi_liste", aramaMetni), liste, l => l.Count == 0);
     }
 }
