@@ -671,7 +671,8 @@ CREATE TABLE "ODEME_PLANLARI" (
   "odp_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "odp_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
   "odp_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "odp_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+  "odp_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "odp_aratop" nvarchar(127) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "PARTILOT" (
@@ -2339,4 +2340,69 @@ CREATE TABLE "BAKIM_SARF" (
   "bkms_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "bkms_miktar" float DEFAULT (0),
   "bkms_tarih" datetime
+);
+
+-- customer guarantees (risk: defined credit) and cheques/notes (risk: unpaid cheques), CariData
+CREATE TABLE "CARI_HESAP_TEMINATLARI" (
+  "ct_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "ct_DBCno" smallint DEFAULT (0),
+  "ct_SpecRECno" int DEFAULT (0),
+  "ct_iptal" bit DEFAULT (0),
+  "ct_fileid" smallint DEFAULT (0),
+  "ct_hidden" bit DEFAULT (0),
+  "ct_kilitli" bit DEFAULT (0),
+  "ct_degisti" bit DEFAULT (0),
+  "ct_checksum" int DEFAULT (0),
+  "ct_create_user" smallint DEFAULT (0),
+  "ct_create_date" datetime,
+  "ct_lastup_user" smallint DEFAULT (0),
+  "ct_lastup_date" datetime,
+  "ct_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ct_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ct_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ct_firmano" int DEFAULT (0),
+  "ct_carikodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ct_tipi" tinyint DEFAULT (0),
+  "ct_tutari" float DEFAULT (0),
+  "ct_doviz_cinsi" tinyint DEFAULT (0),
+  "ct_srmmrk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ct_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "ODEME_EMIRLERI" (
+  "sck_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "sck_DBCno" smallint DEFAULT (0),
+  "sck_SpecRECno" int DEFAULT (0),
+  "sck_iptal" bit DEFAULT (0),
+  "sck_fileid" smallint DEFAULT (0),
+  "sck_hidden" bit DEFAULT (0),
+  "sck_kilitli" bit DEFAULT (0),
+  "sck_degisti" bit DEFAULT (0),
+  "sck_checksum" int DEFAULT (0),
+  "sck_create_user" smallint DEFAULT (0),
+  "sck_create_date" datetime,
+  "sck_lastup_user" smallint DEFAULT (0),
+  "sck_lastup_date" datetime,
+  "sck_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "sck_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "sck_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "sck_firmano" int DEFAULT (0),
+  "sck_subeno" int DEFAULT (0),
+  "sck_tip" tinyint DEFAULT (0),
+  "sck_refno" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sck_no" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sck_borclu" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "sck_vade" datetime,
+  "sck_tutar" float DEFAULT (0),
+  "sck_odenen" float DEFAULT (0),
+  "sck_doviz" tinyint DEFAULT (0),
+  "sck_doviz_kur" float DEFAULT (0),
+  "sck_imza" tinyint DEFAULT (0),
+  "sck_sonpoz" tinyint DEFAULT (0),
+  "sck_sahip_cari_cins" tinyint DEFAULT (0),
+  "sck_sahip_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sck_nerede_cari_cins" tinyint DEFAULT (0),
+  "sck_nerede_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sck_srmmrk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sck_projekodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );

@@ -64,10 +64,7 @@ public class AppCoreOrnekTestleri
         services.AddApiCore(p => p.AlwaysApi.Add(nameof(IDepoMevcuduRepository)));
         services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Api, MikroSqlFactory.CreateDepoMevcuduRepository(_sql.Baglanti, db));
         services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Sqlite, new BosYerelKopya());
-        services.AddSingleton<IDepoMevcuduRepository>(sp => sp.GetRequiredService<IRepositoryRouter>().Get<IDepoMevcuduRepository>());
-        // AddMikroServices / AddMikroErisim are still out of the build; their two lines for this flow:
-        services.AddSingleton<DepoMevcuduService>();
-        services.AddSingleton<DepoMevcuduErisimi>();
+        services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
         using var sp = services.BuildServiceProvider();
 
         var sonuc = await sp.GetRequiredService<DepoMevcuduErisimi>().HesaplaAsync(new DepoMevcuduIstegi { StokKodu = "S1", DepoNo = 1 });
@@ -104,17 +101,35 @@ public class AppCoreOrnekTestleri
         // Online-only without a network: no source; the 007 service turns that into null.
         var kaynakYok = Router(VeriKaynagiModu.YalnizCevrimici, false);
         Assert.False(kaynakYok.Karar(op).KaynakVar);
-        var servis = new DepoMevcuduService(new YonlendirilenDepoMevcudu(kaynakYok, op));
-        Assert.Null(await servis.HesaplaAsync(istek));
+        var kaynakYokServisleri = new ServiceCollection();
+        kaynakYokServisleri.AddSingleton<IRepositoryRouter>(kaynakYok);
+        kaynakYokServisleri.AddRoutingDispatchers().AddMikroServices();
+        using var sp = kaynakYokServisleri.BuildServiceProvider();
+        Assert.Null(await sp.GetRequiredService<DepoMevcuduService>().HesaplaAsync(istek));
     }
 
-    /// <summary>What 008's dispatcher for this interface does (its file is still out of the build).</summary>
-    private sealed class YonlendirilenDepoMevcudu : IDepoMevcuduRepository
+    /// <summary>
+    /// 008's dispatcher for the interface sends each call to the leg the policy names: the SQL
+    /// stand-in's stock through the api leg, the unsynced local copy's failure through the sqlite leg.
+    /// </summary>
+    [Fact]
+    public async Task Dagitici_cagriyi_politikanin_sectigi_bacaga_gonderir()
     {
-        private readonly IRepositoryRouter _router;
-        private readonly string _op;
-        public YonlendirilenDepoMevcudu(IRepositoryRouter router, string op) => (_router, _op) = (router, op);
-        public Task<DepoMevcuduSonucu> HesaplaAsync(DepoMevcuduIstegi istek, CancellationToken ct = default)
-            => _router.CalistirAsync<IDepoMevcuduRepository, DepoMevcuduSonucu>(r => r.HesaplaAsync(istek, ct), _op);
+        var db = StokluDb();
+        IDepoMevcuduRepository Dagitici(string arayuzIcin)
+        {
+            var services = new ServiceCollection();
+            services.AddSingleton<IConnectivityState>(new Baglanti { IsOnline = true });
+            services.AddApiCore(p => (arayuzIcin == RoutingKeys.Api ? p.AlwaysApi : p.AlwaysSqlite).Add(nameof(IDepoMevcuduRepository)));
+            services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Api, MikroSqlFactory.CreateDepoMevcuduRepository(_sql.Baglanti, db));
+            services.AddKeyedSingleton<IDepoMevcuduRepository>(RoutingKeys.Sqlite, new BosYerelKopya());
+            services.AddRoutingDispatchers();
+            return services.BuildServiceProvider().GetRequiredService<IDepoMevcuduRepository>();
+        }
+        var istek = new DepoMevcuduIstegi { StokKodu = "S1", DepoNo = 1 };
+
+        Assert.Equal(70, (await Dagitici(RoutingKeys.Api).HesaplaAsync(istek)).DepoMiktari);
+        var hata = await Assert.ThrowsAsync<InvalidOperationException>(() => Dagitici(RoutingKeys.Sqlite).HesaplaAsync(istek));
+        Assert.Equal("yerel kopya yok", hata.Message);
     }
 }
