@@ -561,7 +561,7 @@ public class SiparisKarsilama : XtraForm
         {
             int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0];
             // The user parameter is passed as DeleteSatir's second argument.
-            KarsilamaEvrak.DeleteSatir(num, ZendeFen.Mikro.AppBase.KullaniciParametreleri._GetParametre("PaketIleEklenenUrunSilinincePaketiSil")._GetBoolean);
+            KarsilamaEvrak.DeleteSatir(num, AppBase.KullaniciParametreleri._GetParametre("PaketIleEklenenUrunSilinincePaketiSil")._GetBoolean);
             ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
             ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RefreshData();
         }

@@ -285,11 +285,11 @@ public partial class Evrak
 
     public void SetDBCno(int dbcNo) => DBCno = dbcNo;
 
-    public void SetYeniKayit(bool yeni) => yenikayit = yeni;
+    public void SetYeniKayit(bool degerAta) => yenikayit = degerAta;
 
-    public void SetSiparisKarsilamaMi(bool karsilama) => sipariskarsilamami = karsilama;
+    public void SetSiparisKarsilamaMi(bool degerAta) => sipariskarsilamami = degerAta;
 
-    public void SetEvrakKilitli(bool kilitli) => EvrakKilitli = kilitli;
+    public void SetEvrakKilitli(bool degerAta) => EvrakKilitli = degerAta;
 
     public void SetEtiketTipi(int tip) => EtiketTipi = tip;
 
