@@ -128,15 +128,30 @@ namespace ZendeFen.Mikro.Data.Sql
             // created above. Orders, quotes and quality forms read order lines. Invoices, waybills
             // and e-documents read stock and service movements. Purchase requests read
             // return-request lines. Cash receipts read collection movements, and KANUNIKAYIT reads
-            // inter-warehouse order lines.
+            // inter-warehouse order lines. The document types the app prints
+            // (EvrakPaylasimi.DesteklenenTip) join the group of their lines.
             switch (evrak.evraktipi)
             {
                 case enum_GenelEvrakTipleri.TEKLIF:
                     ge.satirlar = ConvertSiparisSatirlar(openedconnection,evrak);
                     break;
+                case enum_GenelEvrakTipleri.AlinanSiparis:
+                case enum_GenelEvrakTipleri.VerilenSiparis:
+                case enum_GenelEvrakTipleri.ProformaSiparis:
                 case enum_GenelEvrakTipleri.SIPARIS:
                     ge.satirlar = ConvertSiparisSatirlar(openedconnection, evrak);
                     break;
+                case enum_GenelEvrakTipleri.SatisFaturasi:
+                case enum_GenelEvrakTipleri.AlisFaturasi:
+                case enum_GenelEvrakTipleri.SatisIrsaliyesi:
+                case enum_GenelEvrakTipleri.AlisIrsaliyesi:
+                case enum_GenelEvrakTipleri.DepolarArasiSevk:
+                case enum_GenelEvrakTipleri.DepolarArasiNakliyeFisi:
+                case enum_GenelEvrakTipleri.SarfCikisiDepoFisi:
+                case enum_GenelEvrakTipleri.KonsinyeIrsaliyesi:
+                case enum_GenelEvrakTipleri.KonsinyedenIadeIrsaliyesi:
+                case enum_GenelEvrakTipleri.KonsinyeAlisIrsaliyesi:
+                case enum_GenelEvrakTipleri.KonsinyeIadeCikisIrsaliyesi:
                 case enum_GenelEvrakTipleri.FATURA:
                     ge.satirlar = ConvertFaturaSatirlar(openedconnection, evrak);
                     break;
@@ -149,6 +164,8 @@ namespace ZendeFen.Mikro.Data.Sql
                 case enum_GenelEvrakTipleri.VERILENPROFORMA:
                     ge.satirlar = ConvertFaturaSatirlar(openedconnection, evrak);
                     break;
+                case enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi:
+                case enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi:
                 case enum_GenelEvrakTipleri.SATINALMATALEP:
                     ge.satirlar = ConvertAlisIadeTalepFisiSatirlar(openedconnection,evrak);
                     break;
@@ -165,6 +182,8 @@ namespace ZendeFen.Mikro.Data.Sql
                 case enum_GenelEvrakTipleri.E_ARSIVFATURA:
                     ge.satirlar = ConvertFaturaSatirlar(openedconnection, evrak);
                     break;
+                case enum_GenelEvrakTipleri.Tahsilat:
+                case enum_GenelEvrakTipleri.Tediye:
                 case enum_GenelEvrakTipleri.KASATAHSILATMAKBZ:
                     ge.satirlar = ConvertTahsilatSatirlar(openedconnection, evrak);
                     break;
@@ -185,6 +204,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 case enum_GenelEvrakTipleri.KASA:
                     ge.satirlar = ConvertFaturaSatirlar(openedconnection, evrak);
                     break;
+                case enum_GenelEvrakTipleri.DepolarArasiSiparis:
                 case enum_GenelEvrakTipleri.KANUNIKAYIT:
                     ge.satirlar = ConvertDepolarArasiSiparisSatirlar(openedconnection, evrak);
                     break;
