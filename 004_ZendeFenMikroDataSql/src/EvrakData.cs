@@ -225,6 +225,7 @@ namespace ZendeFen.Mikro.Data.Sql
             if (ch != null) evrak.TicaretTuru = ch.cha_ticaret_turu;
             var cari = string.IsNullOrEmpty(cariKod) ? new Cari() : KartOku<Cari>(c, null, "CARI_HESAPLAR", "cari_kod", cariKod);
             if (cari.cari_kod == "") cari.cari_kod = cariKod ?? "";
+            else cari.CariAdresleri = CariData.GetCariByCariKod(c, cari.cari_kod).CariAdresleri;
             evrak.SetCari(cari);
             evrak.TemsilciKodu = temsilci;
             evrak.DovizCinsi = dovizCinsi;

@@ -20,7 +20,7 @@ namespace ZendeFen.Mikro.Data.Sql
             db.ConnectionOpen(baglantibilgileri, DBName);
             using (SqlCommand komut = db.Connection.CreateCommand())
             {
-                komut.CommandText = "SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME=@TabloAdi ORDER BY ORDINAL_POSITION";
+                komut.CommandText = "SELECT c.name FROM sys.columns AS c WHERE c.object_id = OBJECT_ID(@TabloAdi) ORDER BY c.column_id";
                 komut.Parameters.AddWithValue("@TabloAdi", TabloAdi);
                 using (SqlDataReader reader = komut.ExecuteReader())
                 {

@@ -474,7 +474,7 @@ public sealed class EvrakKaydetmeAkisi
             AppBase.KullaniciParametreleri,
             AppBase._doviz_cinsi_tanimlari,
             AppBase._ana_doviz_cinsi,
-            () => IxmeTroDataServices.CariHesap.GetYapilacakTahsilatlarAsync(_evrak.cari.cari_kod, _evrak.Parametreler.CariBakiye));
+            () => IxmeTroDataServices.CariHesap.GetYapilacakTahsilatlarAsync(_evrak.cari.cari_kod, _evrak.Parametreler.CariBakiye, -1, -1, -1, false, "", false, ""));
         if (!RiskDenetimi.Uygun)
         {
             HataMesaji = RiskDenetimi.HataMesaji;

@@ -172,7 +172,7 @@ public sealed class EvrakKayitZinciriHostu
 
     public Func<Evrak, Task<Core.CustomObservableCollection<CariYapilacakTahsilatlar>>> YapilacakTahsilatlariOku
     { get; init; } = evrak => IxmeTroDataServices.CariHesap.GetYapilacakTahsilatlarAsync(
-        evrak.cari.cari_kod, evrak.Parametreler.CariBakiye);
+        evrak.cari.cari_kod, evrak.Parametreler.CariBakiye, -1, -1, -1, false, "", false, "");
 
     // cari bayrağından hal komisyonu yüzdesi
     public Func<string, Task<double?>> HalKomisyonuOku

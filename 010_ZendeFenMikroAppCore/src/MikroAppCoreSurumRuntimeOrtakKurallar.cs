@@ -14,7 +14,7 @@ public static class MinimumSatisFiyatiOkuyucu
             p._GetParametre("StokSatisMinimumFiyatFiyatListesiNo")._GetInt);
         if (liste == null) return null;
         // A card passed in by the caller skips the lookup.
-        kart ??= await IxmeTroDataServices.Stok.GetirAsync(stokKodu);
+        kart ??= await IxmeTroDataServices.Stok.GetirAsync(stokKodu, evrak.GetToptanPerakende());
         if (kart == null) return null;
         return await IxmeTroDataServices.Fiyat.FiyatListesindenBulAsync(
             kart, vergiPntr, liste.sfl_sirano, liste.sfl_kdvdahil, birimPntr,

@@ -1856,19 +1856,19 @@ namespace ZendeFen.Mikro.AppCore
                     // The value 255 marks an unused currency slot.
                     if (evrak.cari.cari_doviz_cinsi != 255)
                     {
-                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(0, evrak.cari.cari_doviz_cinsi, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi));
+                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(0, evrak.cari.cari_doviz_cinsi, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi, 0, 0, false, ""));
                         // A trailing header row is removed before the next currency group is
                         // appended.
                         if (cari_ekstre[cari_ekstre.Count - 1].BaslikMi) { cari_ekstre.RemoveAt(cari_ekstre.Count - 1); }
                     }
                     if (evrak.cari.cari_doviz_cinsi1 != 255)
                     {
-                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(1, evrak.cari.cari_doviz_cinsi1, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi1).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi));
+                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(1, evrak.cari.cari_doviz_cinsi1, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi1).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi, 0, 0, false, ""));
                         if (cari_ekstre[cari_ekstre.Count - 1].BaslikMi) { cari_ekstre.RemoveAt(cari_ekstre.Count - 1); }
                     }
                     if (evrak.cari.cari_doviz_cinsi2 != 255)
                     {
-                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(2, evrak.cari.cari_doviz_cinsi2, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi2).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi));
+                        cari_ekstre.AddRange(await veri.CariEkstreGrupOlusturAsync(2, evrak.cari.cari_doviz_cinsi2, AppBase._doviz_cinsi_tanimlari.GetDovizCinsiTanimi(evrak.cari.cari_doviz_cinsi2).Kur_sembol, evrak.cari, baslangic_tarihi, bitis_tarihi, 0, 0, false, ""));
                         if (cari_ekstre[cari_ekstre.Count - 1].BaslikMi) { cari_ekstre.RemoveAt(cari_ekstre.Count - 1); }
                     }
                     foreach (CariEkstre ce in cari_ekstre)
@@ -1882,12 +1882,12 @@ namespace ZendeFen.Mikro.AppCore
                                     {
                                         // Customer returns reduce progress; they are read as sales
                                         // return invoices.
-                                        promosyon.HedefGerceklesenMiktar = promosyon.HedefGerceklesenMiktar - await HedefGerceklesenMiktarBulAsync(await veri.GetEvrakAsync(ce.cha_evrakno_seri, ce.cha_evrakno_sira, enum_GenelEvrakTipleri.SatisIadeFaturasi, AlternatifDovizCinsi), promosyon, veri);
+                                        promosyon.HedefGerceklesenMiktar = promosyon.HedefGerceklesenMiktar - await HedefGerceklesenMiktarBulAsync(await veri.GetEvrakAsync(ce.cha_evrakno_seri, ce.cha_evrakno_sira, enum_GenelEvrakTipleri.SatisIadeFaturasi, AlternatifDovizCinsi, enum_sip_cins.NormalSiparis, enum_sth_cins.Toptan), promosyon, veri);
                                         break;
                                     }
                                 case enum_cha_evrak_tip.SatisFaturasi:
                                     {
-                                        promosyon.HedefGerceklesenMiktar = promosyon.HedefGerceklesenMiktar + await HedefGerceklesenMiktarBulAsync(await veri.GetEvrakAsync(ce.cha_evrakno_seri, ce.cha_evrakno_sira, enum_GenelEvrakTipleri.SatisFaturasi, AlternatifDovizCinsi), promosyon, veri);
+                                        promosyon.HedefGerceklesenMiktar = promosyon.HedefGerceklesenMiktar + await HedefGerceklesenMiktarBulAsync(await veri.GetEvrakAsync(ce.cha_evrakno_seri, ce.cha_evrakno_sira, enum_GenelEvrakTipleri.SatisFaturasi, AlternatifDovizCinsi, enum_sip_cins.NormalSiparis, enum_sth_cins.Toptan), promosyon, veri);
                                         break;
                                     }
                             }

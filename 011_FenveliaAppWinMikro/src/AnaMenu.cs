@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ZendeFen.Mikro;
+using ZendeFen.Mikro.Evraklar;
 
 namespace Fenvelia.App.Win.Mikro
 {
@@ -61,7 +62,10 @@ namespace Fenvelia.App.Win.Mikro
         private IEnumerable<KeyValuePair<string, Func<Form>>> Girisler()
         {
             var mub = _mikrouygulamabilgileri;
+            yield return Giris("Sipariş Karşılama", () => new DepoSiparisKarsilama.SiparisKarsilama(mub, enum_GenelEvrakTipleri.SatisIrsaliyesi));
             yield return Giris("İrsaliyeleştirme", () => new DepoSiparisKarsilama.SiparisKarsilamaIrsaliyelestirme(mub));
+            yield return Giris("Ziyaret Raporu - Giriş", () => new FenveliaAndroid.ZiyaretRaporuGiris(mub));
+            yield return Giris("Sql Senkronizasyon ayarları", () => new Senkronizasyon.MSSqlSenkronizasyonAyarlariForm(mub));
             yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
         }
 

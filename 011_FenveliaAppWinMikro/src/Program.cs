@@ -49,8 +49,9 @@ namespace Fenvelia.App.Win.Mikro
         }
 
         /// <summary>
-        /// Connection and database names from the settings file; then, from the firm database, the
-        /// general ("IxmeTro") and the user's ("ixmetro") parameters and the tax definitions held in them.
+        /// Connection and database names from the settings file; then the currency names of the main
+        /// database and, from the firm database, the general ("IxmeTro") and the user's ("ixmetro")
+        /// parameters and the tax definitions held in them.
         /// </summary>
         public static void UygulamaBilgileriniKur(MikroUygulamaBilgileri mub, string ayarDosyasi)
         {
@@ -62,6 +63,9 @@ namespace Fenvelia.App.Win.Mikro
             mub.mikrokullanici = new MikroKullanici { User_no = userNo };
             AppBase._MikroDBName = mub.MikroFirmaDBName;
             AppBase.MikroVersiyonu = MikroUtility.GetMikroVersiyon(mub.MikroAnaDBName);
+
+            mub.doviz_cinsi_tanimlari = DovizCinsiTanimlariData.GetDovizCinsiTanimlari(mub.baglantibilgileri, mub.MikroAnaDBName);
+            AppBase._doviz_cinsi_tanimlari = mub.doviz_cinsi_tanimlari;
 
             Parametreler genel = ParametrelerDefault.IxmeTro();
             Parametreler kullanici = ParametrelerDefault.IxmeTroKullanici(userNo.ToString());

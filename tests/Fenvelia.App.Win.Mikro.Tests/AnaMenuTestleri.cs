@@ -8,7 +8,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     public class AnaMenuTestleri
     {
         /// <summary>The screens of the program in the build, as the main form lists them.</summary>
-        private static readonly string[] Ekranlar = { "İrsaliyeleştirme", "Barkod oluşturma" };
+        private static readonly string[] Ekranlar = { "Sipariş Karşılama", "İrsaliyeleştirme", "Ziyaret Raporu - Giriş", "Sql Senkronizasyon ayarları", "Barkod oluşturma" };
 
         [Fact]
         public void Program_ayarlari_ve_parametreleri_okuyup_ana_formu_ekranlariyla_acar()
@@ -19,6 +19,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 const string ekle = "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES (@p0, @p1, '', '', 0, @p2, @p3)";
                 sql.Calistir(firma, ekle, "IxmeTro", "", "BarkodOlusturmaPartiKoduBasi", "PX");
                 sql.Calistir(firma, ekle, "ixmetro", "7", "DepoYonetimiSiparisKarsilamaSmtpPort", "25");
+                sql.Calistir("MikroDB_V16", "INSERT INTO KUR_ISIMLERI (Kur_no, Kur_sembol, Kur_adi) VALUES (1, 'USD', 'Amerikan Doları')");
 
                 string klasor = Path.Combine(Path.GetTempPath(), "fenvelia-anamenu-" + System.Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(klasor);
@@ -37,6 +38,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     Assert.Equal("PX", mub.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduBasi")._GetString);
                     Assert.Equal(25, mub.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpPort")._GetInt);
                     Assert.Equal(16, AppBase.MikroVersiyonu);
+                    Assert.Equal("USD", mub.doviz_cinsi_tanimlari.GetDovizCinsiTanimi(1).Kur_sembol);
                     foreach (var giris in form.Ekranlar)
                         using (Form ekran = giris.Value())
                         {

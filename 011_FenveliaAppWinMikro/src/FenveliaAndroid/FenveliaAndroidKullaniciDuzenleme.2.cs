@@ -16,7 +16,6 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
         private XtraTabControl tc_parametrevehaklar;
         private ListBoxControl lb_kullanicilar;
 
-        private Parametreler _kullaniciparametreleri;
 
         private void FenveliaAndroidKullaniciParametreleri_Load(object? sender, EventArgs e)
         {

@@ -6,9 +6,7 @@ using ZendeFen.Core.Utility;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
-using static Fenvelia.App.Win.Mikro.FenveliaAndroid.FenveliaAndroidAnaMenu;
 using ZendeFen.Core;
-using static Fenvelia.Web.DLL.Class.FenveliaAndroidAkademi;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 {

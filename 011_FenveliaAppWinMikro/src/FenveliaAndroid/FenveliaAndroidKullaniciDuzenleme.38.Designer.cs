@@ -21,8 +21,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static Fenvelia.App.Win.Mikro.Sync.FenveliaRestApiProcess;
-using static IxmeTro.Lib.Mobil.Mobil;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid;
 

@@ -77,7 +77,6 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 
         private bool _alinanTeklifGirisKutulariKuruldu;
         private bool _miktarOnayKutusuKuruldu;
-        private bool DegisiklikVar;
 
         private void MiktarOnayKutusuKur()
         {

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Diagnostics.Metrics;
 using DevExpress.XtraEditors.Repository;
 
 namespace Fenvelia.App.Win.Mikro.FenveliaAndroid

@@ -27,11 +27,6 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
     private ComboBox _escposFontNo;
     private ComboBox _escposGorselKomutu;
     private ComboBox _escposYaziciDili;
-    /// <summary>
-    /// Only user-input handlers on this page set this flag. Nothing in this method clears it.
-    /// </summary>
-    private bool DegisiklikVar;
-    private XtraTabControl tc_parametrevehaklar;
     private SpinEdit YazdirmaTextEncoder;
 
     /// <summary>ESC/POS sekmesi — okunan değerler bayrak açılmadan atanır, değişince

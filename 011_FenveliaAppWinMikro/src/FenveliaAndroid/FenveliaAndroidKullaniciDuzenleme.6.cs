@@ -23,10 +23,7 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 {
     public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
     {
-        private MikroUygulamaBilgileri _mikrouygulamabilgileri;
-
         // ===================== ESC/POS Logolar =====================
-        private XtraTabPage _escposTabPage;
         private ComboBox _escposLogoGenislik;
 
         private void EscPosLogoGrubuKur()

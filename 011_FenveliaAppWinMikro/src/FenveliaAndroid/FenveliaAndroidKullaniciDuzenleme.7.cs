@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using ZendeFen.Mikro;
 using Newtonsoft.Json;
 using System.Windows.Forms;
-using static Fenvelia.App.Win.Mikro.FenveliaAndroid.SecuritySys;
 using System.ComponentModel.Design;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;

@@ -358,8 +358,9 @@ public partial class Evrak
             {
                 var siparisSatirlari = _siparisler.Where(s => s.sip_stok_kod == stok.sto_kod).ToList();
                 if (siparisSatirlari.Count == 0) return enum_evrak_siparis_ekleme_sonuc.UrunSiparisteYok;
-                double kalan = siparisSatirlari.Sum(s => s.KalanMiktar) * (1 + Parametreler.SiparisFazlaKarsilamaYuzdesi / 100);
+                // Sepettekiler sipariş satırlarının teslim miktarında da durur (bkz. Karsila).
                 double sepette = GetSepetStokMiktari(stok.sto_kod);
+                double kalan = (siparisSatirlari.Sum(s => s.KalanMiktar) + sepette) * (1 + Parametreler.SiparisFazlaKarsilamaYuzdesi / 100);
                 if (sepette + e.Miktar > kalan + 1e-9) return enum_evrak_siparis_ekleme_sonuc.UrunMiktariSiparisMiktarindanFazla;
                 bagli = new STOK_HAREKETLERI { sth_sip_uid = siparisSatirlari.First(s => s.KalanMiktar > 0 || s == siparisSatirlari.Last()).sip_Guid };
             }
@@ -371,6 +372,7 @@ public partial class Evrak
                     && Math.Abs(h.KdvHaricBrutFiyatBirim - (e.BirimFiyat?.FiyatBrut ?? 0)) < 1e-9);
                 if (ayni != null)
                 {
+                    if (sipariskarsilamami) Karsila(ayni.sth_sip_uid, e.Miktar);
                     MiktarOlcekle(ayni, ayni.sth_miktar + e.Miktar);
                     ayni.renk_beden_hareketleri.AddRange(Kopya(e.renk_beden_hareketleri));
                     ayni.stok_serinolari.AddRange(Kopya(e.serino_tanimlari));
@@ -379,7 +381,11 @@ public partial class Evrak
             }
 
             var h = StokHareketiSatiri(stok, e, t, kdv, depo);
-            if (bagli != null) h.sth_sip_uid = bagli.sth_sip_uid;
+            if (bagli != null)
+            {
+                h.sth_sip_uid = bagli.sth_sip_uid;
+                Karsila(h.sth_sip_uid, h.sth_miktar);
+            }
             AddStokHareketi(h);
         }
         return enum_evrak_siparis_ekleme_sonuc.UrunEklendi;
@@ -590,9 +596,19 @@ public partial class Evrak
     {
         if (stok == null) return 0;
         if (!sipariskarsilamami) return stok.ekleme_bilgileri?.Miktar ?? 0;
-        double kalan = _siparisler.Where(s => s.sip_stok_kod == stok.sto_kod).Sum(s => s.KalanMiktar)
-                       - _stokHareketleri.Where(h => h.sth_stok_kod == stok.sto_kod).Sum(h => h.sth_miktar);
+        double kalan = _siparisler.Where(s => s.sip_stok_kod == stok.sto_kod).Sum(s => s.KalanMiktar);
         return kalan > 0 ? kalan : 0;
+    }
+
+    /// <summary>
+    /// Sipariş karşılamada sepete giren miktar bağlı sipariş satırının teslim miktarına eklenir
+    /// (çıkan miktar düşülür); sipariş satırları böylece karşılanan ve kalan miktarı gösterir.
+    /// </summary>
+    private void Karsila(Guid sipUid, double miktar)
+    {
+        if (sipUid == Guid.Empty) return;
+        var s = _siparisler.FirstOrDefault(x => x.sip_Guid == sipUid);
+        if (s != null) s.sip_teslim_miktar += miktar;
     }
 
     /// <summary>
@@ -609,9 +625,11 @@ public partial class Evrak
             case STOK_HAREKETLERI h:
                 if (sipariskarsilamami && h.sth_sip_uid != Guid.Empty)
                 {
-                    double kalan = _siparisler.Where(s => s.sip_Guid == h.sth_sip_uid).Sum(s => s.KalanMiktar) * (1 + Parametreler.SiparisFazlaKarsilamaYuzdesi / 100);
                     double digerleri = _stokHareketleri.Where(x => x != h && x.sth_sip_uid == h.sth_sip_uid).Sum(x => x.sth_miktar);
+                    double kalan = (_siparisler.Where(s => s.sip_Guid == h.sth_sip_uid).Sum(s => s.KalanMiktar) + digerleri + h.sth_miktar)
+                                   * (1 + Parametreler.SiparisFazlaKarsilamaYuzdesi / 100);
                     if (digerleri + miktar > kalan + 1e-9) return enum_evrak_satir_miktar_duzenleme_sonuc.MiktarUygunDegil;
+                    Karsila(h.sth_sip_uid, miktar - h.sth_miktar);
                 }
                 MiktarOlcekle(h, miktar);
                 break;
@@ -672,6 +690,7 @@ public partial class Evrak
         if (satir < 0 || satir >= l.Count) return;
         object silinen = l[satir];
         l.RemoveAt(satir);
+        if (sipariskarsilamami && silinen is STOK_HAREKETLERI k) Karsila(k.sth_sip_uid, -k.sth_miktar);
         if (paketiSil && silinen is SIPARISLER s && !string.IsNullOrEmpty(s.sip_paket_kod))
             _siparisler.RemoveAll(x => x.sip_paket_kod == s.sip_paket_kod);
         if (karsilamayiGeriAl && silinen is STOK_HAREKETLERI h && h.sth_sip_uid != Guid.Empty

@@ -36,4 +36,15 @@ public partial class SIPARISLER
 
     /// <summary>Kalan miktarın KDV hariç net tutarı.</summary>
     public double GosterKalanTutar => KalanMiktar * KdvHaricNetFiyatBirim;
+
+    /// <summary>Satırın kendi biriminde sipariş, teslim ve kalan miktarları ile birim adı (sipariş karşılama ekranlarının kolonları).</summary>
+    public double GosterMiktar => BirimCevirisi.AnaBirimden(sip_miktar, Katsayi(sip_birim_pntr));
+
+    public double GosterTeslimMiktar => BirimCevirisi.AnaBirimden(sip_teslim_miktar, Katsayi(sip_birim_pntr));
+
+    public double GosterKalanMiktar => KalanMiktarFarkliBirim(sip_birim_pntr);
+
+    public string GosterBirimAdi => BirimCevirisi.Ad(sip_birim_pntr, sto_birim1_ad, sto_birim2_ad, sto_birim3_ad, sto_birim4_ad);
+
+    private double Katsayi(int birim) => BirimCevirisi.Katsayi(birim, sto_birim1_katsayi, sto_birim2_katsayi, sto_birim3_katsayi, sto_birim4_katsayi);
 }

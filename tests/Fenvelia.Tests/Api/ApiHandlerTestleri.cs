@@ -63,6 +63,25 @@ public sealed class ApiTestSunucusu : IDisposable
         ep.MapGet("/api/GetSiparisSatirlari", async ctx => await ApiSiparisSatirHandler.GetSiparisSatirlari(ctx));
         ep.MapPost("/api/FiyatEtiketiYazdir", async ctx => await ApiFiyatEtiketiYazdirmaHandler.FiyatEtiketiYazdir(ctx));
         ep.MapPost("/api/TTKodBilgisi", async ctx => await ApiTTHotSalesHandler.KodBilgisi(ctx));
+        ep.MapPost("/ai/aday-cari-olustur", async ctx => await MikroServiceHandler.AdayCariOlustur(ctx));
+        ep.MapGet("/api/GetRiskBilgileri", async ctx => await ApiCariHandler.GetRiskBilgileri(ctx));
+        ep.MapGet("/api/GetYapilacakTahsilatlar", async ctx => await ApiCariHandler.GetYapilacakTahsilatlar(ctx));
+        ep.MapGet("/api/GetBarkodBilgisi", async ctx => await ApiBarkodHandler.GetBarkodBilgisi(ctx));
+        ep.MapGet("/api/GetStokBarkodlari", async ctx => await ApiBarkodHandler.GetStokBarkodlari(ctx));
+        ep.MapGet("/api/GetTeklifOnayListesi", async ctx => await ApiTeklifOnaylamaHandler.GetOnayListesi(ctx));
+        ep.MapPost("/api/TeklifOnayla", async ctx => await ApiTeklifOnaylamaHandler.Onayla(ctx));
+        ep.MapPost("/api/TeklifReddet", async ctx => await ApiTeklifOnaylamaHandler.Reddet(ctx));
+        ep.MapGet("/api/GetTeklifRaporu", async ctx => await ApiTeklifRaporuHandler.GetListe(ctx));
+        ep.MapGet("/api/GetAlinanTeklifRaporu", async ctx => await ApiAlinanTeklifRaporuHandler.GetListe(ctx));
+        ep.MapGet("/api/GetAlinanTeklifOnayListesi", async ctx => await ApiAlinanTeklifOnaylamaHandler.GetOnayListesi(ctx));
+        ep.MapPost("/api/AlinanTeklifOnayla", async ctx => await ApiAlinanTeklifOnaylamaHandler.Onayla(ctx));
+        ep.MapGet("/api/GetCagrilabilirTeklifler", async ctx => await ApiTeklifCagirmaHandler.GetTeklifler(ctx));
+        ep.MapGet("/api/GetCagrilabilirTeklifSatirlari", async ctx => await ApiTeklifCagirmaHandler.GetSatirlar(ctx));
+        ep.MapGet("/api/GetCagrilabilirAlinanTeklifler", async ctx => await ApiAlinanTeklifCagirmaHandler.GetTeklifler(ctx));
+        ep.MapGet("/api/GetCagrilabilirAlinanTeklifSatirlari", async ctx => await ApiAlinanTeklifCagirmaHandler.GetSatirlar(ctx));
+        ep.MapPost("/api/TeklifKalaniKapat", async ctx => await ApiTeklifKalaniKapatHandler.KalaniKapat(ctx));
+        ep.MapGet("/api/GetAdayCariKodOnerisi", async ctx => await ApiAdayCariHandler.GetKodOnerisi(ctx));
+        ep.MapPost("/api/AdayCariAc", async ctx => await ApiAdayCariHandler.Ac(ctx));
     }
 
     public void Dispose()
@@ -78,7 +97,7 @@ public sealed class ApiTestSunucusu : IDisposable
 /// way ApiKimlik checks it.
 /// </summary>
 [Collection(SqlStandInCollection.Ad)]
-public class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
+public partial class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
 {
     private const string Sifre = "api +1%";
     private static readonly object _ayarKilit = new();

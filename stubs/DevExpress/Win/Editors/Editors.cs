@@ -492,9 +492,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>List box; without a data source SelectedValue is the selected item itself.</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public new event EventHandler SelectedValueChanged;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public new object SelectedValue
         {

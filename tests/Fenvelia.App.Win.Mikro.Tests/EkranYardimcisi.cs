@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Data.SqlClient;
+using Xunit;
+using ZendeFen.Mikro;
+
+// WinForms under Mono: the screens of all test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Fenvelia.App.Win.Mikro.Tests
+{
+    /// <summary>
+    /// What the screen tests share: the program's settings over a firm database of the SQL stand-in,
+    /// the controls and menu entries of a screen by name, a key press, and the modal windows a screen
+    /// opens while an action runs (message boxes are read and closed, other dialogs are answered).
+    /// </summary>
+    internal static class EkranYardimcisi
+    {
+        /// <summary>The settings the program builds at start (Program.UygulamaBilgileriniKur) for firm database <paramref name="firma"/>.</summary>
+        public static MikroUygulamaBilgileri Bilgiler(SqlStandIn sql, string firma, int kullaniciNo = 1)
+        {
+            string klasor = Path.Combine(Path.GetTempPath(), "fenvelia-ekran-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            string dosya = Path.Combine(klasor, Program.BaglantiDosyasi);
+            File.WriteAllText(dosya,
+                "<Config><SqlServer>" + sql.Sunucu + "</SqlServer><SqlUserName>sa</SqlUserName><SqlPassword>x</SqlPassword>" +
+                "<MikroAnaDBName>MikroDB_V16</MikroAnaDBName><MikroFirmaDBName>" + firma + "</MikroFirmaDBName><MikroKullaniciNo>" + kullaniciNo + "</MikroKullaniciNo></Config>");
+            var mub = new MikroUygulamaBilgileri();
+            Program.UygulamaBilgileriniKur(mub, dosya);
+            return mub;
+        }
+
+        /// <summary>One value read with @p0, @p1 … bound to the values.</summary>
+        public static object Deger(SqlStandIn sql, string db, string sorgu, params object[] degerler)
+        {
+            using (var c = new SqlConnection($"Server={sql.Sunucu};Database={db};User Id=sa;Password=x;Encrypt=false"))
+            {
+                c.Open();
+                using (var cmd = c.CreateCommand())
+                {
+                    cmd.CommandText = sorgu;
+                    for (int i = 0; i < degerler.Length; i++) cmd.Parameters.AddWithValue("@p" + i, degerler[i] ?? DBNull.Value);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
+
+        public static T Kontrol<T>(Control ekran, string ad) where T : Control
+            => (T)ekran.Controls.Find(ad, true).Single();
+
+        public static ToolStripMenuItem Menu(Form ekran, string ad)
+            => Ogeler(ekran.MainMenuStrip.Items).Single(m => m.Name == ad);
+
+        private static IEnumerable<ToolStripMenuItem> Ogeler(ToolStripItemCollection ogeler)
+        {
+            foreach (var m in ogeler.OfType<ToolStripMenuItem>())
+            {
+                yield return m;
+                foreach (var alt in Ogeler(m.DropDownItems)) yield return alt;
+            }
+        }
+
+        /// <summary>The user presses <paramref name="tus"/> in the control.</summary>
+        public static void TusaBas(Control c, Keys tus)
+            => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(tus) });
+    }
+
+    /// <summary>
+    /// Runs an action of a screen and handles the modal windows it opens: a message box's text is kept
+    /// in <see cref="Mesajlar"/> and the box is closed; any other window is handed to the answerer,
+    /// which fills it and closes it. Windows are looked for on the screen's own thread, inside the
+    /// modal loop, by a WinForms timer.
+    /// </summary>
+    internal sealed class Diyaloglar
+    {
+        public List<string> Mesajlar { get; } = new List<string>();
+        public List<Type> AcilanPencereler { get; } = new List<Type>();
+
+        public void Calistir(Action eylem, Action<Form> cevapla = null)
+        {
+            var islenen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Modal || !f.Visible || !islenen.Add(f)) continue;
+                        var metin = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (metin != null)
+                        {
+                            Mesajlar.Add((string)metin.GetValue(f));
+                            f.Close();
+                            continue;
+                        }
+                        AcilanPencereler.Add(f.GetType());
+                        if (cevapla != null) cevapla(f);
+                        else f.Close();
+                    }
+                };
+                t.Start();
+                eylem();
+                Application.DoEvents();
+            }
+        }
+    }
+}
