@@ -67,6 +67,9 @@ namespace Fenvelia.App.Win.Mikro
             yield return Giris("Ziyaret Raporu - Giriş", () => new FenveliaAndroid.ZiyaretRaporuGiris(mub));
             yield return Giris("Sql Senkronizasyon ayarları", () => new Senkronizasyon.MSSqlSenkronizasyonAyarlariForm(mub));
             yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
+            yield return Giris("Promosyon tanımları", () => new Ayarlar.PromosyonTanimlariForm(mub));
+            yield return Giris("Tahsilat TXT/CSV aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.TxtCsvImportAktarimParametreleriDuzenle(mub));
+            yield return Giris("Tahsilat SQL aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.SqlImportAktarimParametreleriDuzenle(mub));
         }
 
         private static KeyValuePair<string, Func<Form>> Giris(string baslik, Func<Form> ekran)

@@ -29,7 +29,8 @@ namespace ZendeFen.Core.Listeler
 
         public enum enum_SiralamaSekli
         {
-            KodaGoreArtan, KodaGoreAzalan, IsmeGoreArtan, IsmeGoreAzalan, SiralamaYapma
+            KodaGoreArtan, KodaGoreAzalan, IsmeGoreArtan, IsmeGoreAzalan, SiralamaYapma,
+            SiralamaYok = SiralamaYapma
         }
         private enum_SiralamaSekli _SiralamaSekli = enum_SiralamaSekli.KodaGoreArtan;
 

@@ -6,7 +6,7 @@ namespace ZendeFen.Mikro.Utility;
 /// Domain tiplerinin (ör. cari listesi satırı) ihtiyaç anında okuduğu cari bayrakları;
 /// somut sağlayıcıyı host bağlar (<see cref="MikroOkuma.Port"/>).
 /// </summary>
-public interface IMikroOkumaPortu
+public partial interface IMikroOkumaPortu
 {
     bool GetEFaturaCarisiMi(string cariKodu);
     bool GetKilitliMi(string cariKodu);

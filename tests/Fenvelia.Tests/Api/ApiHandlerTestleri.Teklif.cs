@@ -90,7 +90,14 @@ public partial class ApiHandlerTestleri
         Assert.StartsWith("Bu kod kullanımda", kodVar.Metin);
 
         // The AI client's route takes the next free code when none is given.
-        var ai = await Gonder("/ai/aday-cari-olustur", new { unvan1 = "Ucuncu Bufe", cep_tel = "5559990000" });
+        var aiIstek = new HttpRequestMessage(HttpMethod.Post, "/ai/aday-cari-olustur")
+        {
+            Content = new StringContent(JsonSerializer.Serialize(new { unvan1 = "Ucuncu Bufe", cep_tel = "5559990000" }), Encoding.UTF8, "application/json"),
+        };
+        aiIstek.Headers.Add("X-KullaniciAdi", Uri.EscapeDataString(_kullanici));
+        aiIstek.Headers.Add("X-Sifre", Uri.EscapeDataString(Sifre));
+        aiIstek.Headers.Add("X-Veritabani", _db);
+        var ai = JsonDocument.Parse(await (await _http.SendAsync(aiIstek)).Content.ReadAsStringAsync()).RootElement;
         Assert.Equal("ADAY.009", ai.GetProperty("kart").GetProperty("Kod").GetString());
         Assert.Equal(2, _sql.Calistir(_db, "UPDATE ADAY_CARI_HESAPLAR SET adaycr_aciklama = 'x' WHERE adaycr_kod IN ('ADAY.008', 'ADAY.009')"));
     }

@@ -14,6 +14,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
 {
     using ZendeFen.Mikro;
     using ZendeFen.Mikro.ParametreTanimlari;
+    using ParametreTanimlari = ZendeFen.Mikro.ParametreTanimlari;
 
     public partial class TxtCsvImportAktarimParametreleriDuzenle : DevExpress.XtraEditors.XtraForm
     {

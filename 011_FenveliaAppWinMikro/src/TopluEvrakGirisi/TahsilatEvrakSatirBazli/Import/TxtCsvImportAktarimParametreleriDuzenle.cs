@@ -241,7 +241,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
             // leaves the list empty.
             this.lb_kullanicilar.Items.Clear();
 
-            string[] mevcutparametreler = TxtCsvImportAktarimParametreleri.GetParametreAdlari(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
+            string[] mevcutparametreler = TxtCsvImportAktarimParametreleri.GetParametreAdlari(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName).ToArray();
 
             foreach (string parametreadi in mevcutparametreler)
             {
