@@ -44,14 +44,14 @@ namespace ZendeFen.Mikro.Data.Sql
             }
         }
 
-        /// <summary>Kendi bağlantısını açıp kapatan biçim (masaüstü ekranları).</summary>
+        /// <summary>Kendi bağlantısını açıp kapatan biçim (masaüstü ekranları); kart yoksa sto_kod'u boş kart.</summary>
         public static Stok GetStok(SqlBaglantiBilgileri baglantibilgileri, string dbName, string sto_kod,
             enum_toptan_perakende toptan_perakende = enum_toptan_perakende.Toptan)
         {
             using (var db = new SqlDB())
             {
                 db.ConnectionOpen(baglantibilgileri, dbName);
-                return GetStok(db.Connection, sto_kod, toptan_perakende);
+                return GetStok(db.Connection, sto_kod, toptan_perakende) ?? new Stok();
             }
         }
 

@@ -2484,7 +2484,7 @@ public sealed class BarkodAkisi
                             var Ekle = new GenelListe();
                             Ekle.Kodu = item.pak_satirno.ToString();
 
-                            Stok strok = await IxmeTroDataServices.Stok.GetirVeyaBosAsync(item.pak_stokkod);
+                            Stok strok = await IxmeTroDataServices.Stok.GetirVeyaBosAsync(item.pak_stokkod, _evrak.GetToptanPerakende());
 
                             Ekle.Ismi = "(" + item.pak_stokkod + ") " + strok.sto_isim;
 

@@ -70,6 +70,7 @@ namespace Fenvelia.App.Win.Mikro
             yield return Giris("Promosyon tanımları", () => new Ayarlar.PromosyonTanimlariForm(mub));
             yield return Giris("Tahsilat TXT/CSV aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.TxtCsvImportAktarimParametreleriDuzenle(mub));
             yield return Giris("Tahsilat SQL aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.SqlImportAktarimParametreleriDuzenle(mub));
+            yield return Giris("Mobil rapor - stok satış tanımları", () => new FenveliaAndroid.MobilRaporStokSatisDuzenleme(mub));
         }
 
         private static KeyValuePair<string, Func<Form>> Giris(string baslik, Func<Form> ekran)

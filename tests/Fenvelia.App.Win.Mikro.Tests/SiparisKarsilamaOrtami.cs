@@ -13,10 +13,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Mikro;
-using Xunit;
-
-// The screens are WinForms forms driven from the test thread: tests of this assembly run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Fenvelia.App.Win.Mikro.Tests
 {
@@ -36,7 +32,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
         private readonly System.Windows.Forms.Timer _zamanlayici = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> _yanitlananlar = new HashSet<Form>();
 
-        public MikroUygulamaBilgileri Mub { get; } = new MikroUygulamaBilgileri();
+        public MikroUygulamaBilgileri Mub { get; }
         public PostaAlici Posta { get; } = new PostaAlici();
 
         /// <summary>Every message box shown, as "caption: text".</summary>
@@ -77,11 +73,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaSmtpAddress", Posta.Adres);
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaSmtpPort", Posta.Port.ToString());
 
-            string ayar = Path.Combine(Path.GetTempPath(), "fenvelia-sipkars-" + Guid.NewGuid().ToString("N") + ".xml");
-            File.WriteAllText(ayar, "<Config><SqlServer>" + _sql.Sunucu + "</SqlServer><SqlUserName>sa</SqlUserName><SqlPassword>x</SqlPassword>" +
-                "<MikroAnaDBName>MikroDB_V16</MikroAnaDBName><MikroFirmaDBName>" + Firma + "</MikroFirmaDBName><MikroKullaniciNo>7</MikroKullaniciNo></Config>");
-            Program.UygulamaBilgileriniKur(Mub, ayar);
-            File.Delete(ayar);
+            Mub = EkranYardimcisi.Bilgiler(_sql, Firma, 7);
 
             _zamanlayici.Tick += (s, e) => Yanitla();
             _zamanlayici.Start();
@@ -110,6 +102,19 @@ namespace Fenvelia.App.Win.Mikro.Tests
             }
         }
 
+        /// <summary>
+        /// Shows the screen as the program shows it from its own folder. The screens read their templates from the
+        /// folder of Application.ExecutablePath, which under the test host is the host's; here it is the test's output
+        /// folder, where the program's data folder and sounds are copied.
+        /// </summary>
+        public static T Ac<T>(T ekran) where T : Form
+        {
+            typeof(T).GetField("appPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ekran, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
+            ekran.Show();
+            Bekle();
+            return ekran;
+        }
+
         public static void Bekle()
         {
             for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -132,18 +137,15 @@ namespace Fenvelia.App.Win.Mikro.Tests
         {
             Control editor = Bul(ekran, ad);
             editor.Text = metin;
-            Control kutu = editor.Controls.Cast<Control>().Single();
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kutu, new object[] { new KeyEventArgs(Keys.Enter) });
+            EkranYardimcisi.TusaBas(editor.Controls.Cast<Control>().Single(), Keys.Enter);
             Bekle();
         }
 
-        /// <summary>Picks order S-5 with the given number of boxes of A and saves the picking to the staging table.</summary>
+        /// <summary>Picks order S-5 with boxes of A, one scan each, prints and saves the picking to the staging table.</summary>
         public void KarsilaVeSakla(int koli)
         {
-            using (var ekran = new DepoSiparisKarsilama.SiparisKarsilama(Mub, ZendeFen.Mikro.Evraklar.enum_GenelEvrakTipleri.Satis_Irsaliyesi))
+            using (var ekran = Ac(new DepoSiparisKarsilama.SiparisKarsilama(Mub, ZendeFen.Mikro.Evraklar.enum_GenelEvrakTipleri.Satis_Irsaliyesi)))
             {
-                ekran.Show();
-                Bekle();
                 Bul(ekran, "textEdit_SiparisSeri").Text = "S";
                 Gir(ekran, "textEdit_SiparisSira", "5");
                 for (int i = 0; i < koli; i++) Gir(ekran, "textEdit_barkod", "KOLI-A");

@@ -17,10 +17,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
         public void Siparis_barkodla_karsilanir_miktar_sifreyle_duzeltilir_ve_ara_tabloya_saklanir()
         {
             using (var o = new SiparisKarsilamaOrtami())
-            using (var ekran = new SiparisKarsilama(o.Mub, enum_GenelEvrakTipleri.Satis_Irsaliyesi))
+            using (var ekran = Ac(new SiparisKarsilama(o.Mub, enum_GenelEvrakTipleri.Satis_Irsaliyesi)))
             {
-                ekran.Show();
-                Bekle();
                 Bul(ekran, "textEdit_SiparisSeri").Text = "S";
                 Gir(ekran, "textEdit_SiparisSira", "5");
                 Assert.Equal(("C1", "Ada Gıda Ltd.", "Atatürk Cd. Gül Sk. 34000 Kadıköy İstanbul"),
@@ -40,7 +38,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 // Two boxes with a wrong password are refused; with the user's password the line becomes 24 pieces.
                 o.MiktarGirisi = ("2", "0000");
                 Tikla(ekran, "simpleButton_MiktarDuzenle");
-                Assert.Equal("HATA: Şifre Hatalı.", o.Mesajlar.Last());
+                Assert.Equal("HATA: Şifre Hatalı.", o.Mesajlar.Single());
                 Assert.Equal(12.0, satir.sth_miktar);
                 o.MiktarGirisi = ("2", Sifre);
                 Tikla(ekran, "simpleButton_MiktarDuzenle");
@@ -50,7 +48,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.False(Bul(ekran, "simpleButton_Sakla").Enabled);
                 Tikla(ekran, "simpleButton_Yazdir");
                 Tikla(ekran, "simpleButton_Sakla");
-                Assert.Equal("KAYIT: Evrak Kayıt Edildi.", o.Mesajlar.Last());
+                Assert.Equal(new[] { "HATA: Şifre Hatalı.", "KAYIT: Evrak Kayıt Edildi." }, o.Mesajlar);
                 var ara = o.Oku("SELECT RECno, SiparisSeriNo, SiparisSiraNo, MikroyaAktarildi, EvrakIcerik FROM _SIPARIS_KARSILAMA_ARA_TABLO").Single();
                 Assert.Equal(("S", 5, false), ((string)ara["SiparisSeriNo"], (int)ara["SiparisSiraNo"], (bool)ara["MikroyaAktarildi"]));
                 var saklanan = Evrak.ReadFromByteArray(new ZendeFen.Mikro.ParametreTanimlari.Parametreler(), (byte[])ara["EvrakIcerik"]);
@@ -71,18 +69,16 @@ namespace Fenvelia.App.Win.Mikro.Tests
         {
             using (var o = new SiparisKarsilamaOrtami())
             {
-                o.KarsilaVeSakla(koli: 2);
+                o.KarsilaVeSakla(koli: 1);
                 Assert.Equal("KAYIT: Evrak Kayıt Edildi.", o.Mesajlar.Single());
-                using (var ekran = new SiparisKarsilamaIrsaliyelestirme(o.Mub))
+                using (var ekran = Ac(new SiparisKarsilamaIrsaliyelestirme(o.Mub)))
                 {
-                    ekran.Show();
-                    Bekle();
                     Bul(ekran, "textEdit_SiparisSeri").Text = "S";
                     Gir(ekran, "textEdit_SiparisSira", "5");
                     Assert.Equal(("C1", "IRS", "2"), (Metin(ekran, "label_cari_kod"), Metin(ekran, "textEdit_IrsaliyeSeri"), Metin(ekran, "textEdit_IrsaliyeSira")));
-                    Assert.Equal(new[] { 0.0, 2.0 }, Enumerable.Range(0, 2).Select(i => ((SIPARISLER)Gorunum(ekran, "gridControl_Siparisler").GetRow(i)).GosterKalanMiktar));
+                    Assert.Equal(new[] { 12.0, 2.0 }, Enumerable.Range(0, 2).Select(i => ((SIPARISLER)Gorunum(ekran, "gridControl_Siparisler").GetRow(i)).GosterKalanMiktar));
 
-                    // Yes to printing what is still open (B): the print goes through the template and nothing reaches a printer.
+                    // Yes to printing what is still open: the print goes through the template and nothing reaches a printer.
                     Tikla(ekran, "simpleButton_Irsaliyelestir");
                     Assert.Equal(new[] { "KAYIT BAŞARILI: Evrak Kayıt Edildi!", "ONAY: Karşılanmayan ürünlerin çıktısını almak istiyor musunuz?" }, o.Mesajlar.Skip(1));
                     Assert.Equal("", Metin(ekran, "textEdit_SiparisSeri"));
@@ -90,9 +86,9 @@ namespace Fenvelia.App.Win.Mikro.Tests
 
                 var hareket = o.Oku("SELECT sth_tip, sth_stok_kod, sth_miktar, sth_cari_kodu, sth_cikis_depo_no, sth_sip_uid FROM STOK_HAREKETLERI " +
                                     "WHERE sth_evraktip = 1 AND sth_evrakno_seri = 'IRS' AND sth_evrakno_sira = 2").Single();
-                Assert.Equal((1, "A", 24.0, "C1", 1, o.SiparisA), (Convert.ToInt32(hareket["sth_tip"]), (string)hareket["sth_stok_kod"], (double)hareket["sth_miktar"],
+                Assert.Equal((1, "A", 12.0, "C1", 1, o.SiparisA), (Convert.ToInt32(hareket["sth_tip"]), (string)hareket["sth_stok_kod"], (double)hareket["sth_miktar"],
                     (string)hareket["sth_cari_kodu"], Convert.ToInt32(hareket["sth_cikis_depo_no"]), (Guid)hareket["sth_sip_uid"]));
-                Assert.Equal(new[] { 24.0, 0.0 }, o.Oku("SELECT sip_teslim_miktar FROM SIPARISLER ORDER BY sip_satirno").Select(r => (double)r["sip_teslim_miktar"]));
+                Assert.Equal(new[] { 12.0, 0.0 }, o.Oku("SELECT sip_teslim_miktar FROM SIPARISLER ORDER BY sip_satirno").Select(r => (double)r["sip_teslim_miktar"]));
                 var ara = o.Oku("SELECT MikroyaAktarildi, MikroSeriNo, MikroSiraNo FROM _SIPARIS_KARSILAMA_ARA_TABLO").Single();
                 Assert.Equal((true, "IRS", 2), ((bool)ara["MikroyaAktarildi"], (string)ara["MikroSeriNo"], (int)ara["MikroSiraNo"]));
             }

@@ -48,13 +48,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
         {
             components = new System.ComponentModel.Container();
             menuStrip1 = new MenuStrip();
-            dosyaToolStripMenuItem = new ToolStripMenuItem("Dosya");
-            degisiklikleriKaydetToolStripMenuItem = new ToolStripMenuItem("Değişiklikleri kaydet");
-            sablonEkleToolStripMenuItem = new ToolStripMenuItem("Şablon ekle");
-            sablonSilToolStripMenuItem = new ToolStripMenuItem("Şablon sil");
+            dosyaToolStripMenuItem = new ToolStripMenuItem("Dosya") { Name = "dosyaToolStripMenuItem" };
+            degisiklikleriKaydetToolStripMenuItem = new ToolStripMenuItem("Değişiklikleri kaydet") { Name = "degisiklikleriKaydetToolStripMenuItem" };
+            sablonEkleToolStripMenuItem = new ToolStripMenuItem("Şablon ekle") { Name = "sablonEkleToolStripMenuItem" };
+            sablonSilToolStripMenuItem = new ToolStripMenuItem("Şablon sil") { Name = "sablonSilToolStripMenuItem" };
             toolStripSeparator1 = new ToolStripSeparator();
-            dosyayaYazToolStripMenuItem = new ToolStripMenuItem("Dosyaya yaz");
-            dosyadanOkuToolStripMenuItem = new ToolStripMenuItem("Dosyadan oku");
+            dosyayaYazToolStripMenuItem = new ToolStripMenuItem("Dosyaya yaz") { Name = "dosyayaYazToolStripMenuItem" };
+            dosyadanOkuToolStripMenuItem = new ToolStripMenuItem("Dosyadan oku") { Name = "dosyadanOkuToolStripMenuItem" };
             dosyaToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { degisiklikleriKaydetToolStripMenuItem, sablonEkleToolStripMenuItem, sablonSilToolStripMenuItem, toolStripSeparator1, dosyayaYazToolStripMenuItem, dosyadanOkuToolStripMenuItem });
             menuStrip1.Items.Add(dosyaToolStripMenuItem);
 

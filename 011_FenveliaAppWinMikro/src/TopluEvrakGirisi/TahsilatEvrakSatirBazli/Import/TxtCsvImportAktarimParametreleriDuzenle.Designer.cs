@@ -54,13 +54,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
         {
             components = new System.ComponentModel.Container();
             menuStrip1 = new MenuStrip();
-            dosyaToolStripMenuItem = new ToolStripMenuItem("Dosya");
-            degisiklikleriKaydetToolStripMenuItem = new ToolStripMenuItem("Değişiklikleri kaydet");
-            sablonEkleToolStripMenuItem = new ToolStripMenuItem("Şablon ekle");
-            şablonSilToolStripMenuItem = new ToolStripMenuItem("Şablon sil");
+            dosyaToolStripMenuItem = new ToolStripMenuItem("Dosya") { Name = "dosyaToolStripMenuItem" };
+            degisiklikleriKaydetToolStripMenuItem = new ToolStripMenuItem("Değişiklikleri kaydet") { Name = "degisiklikleriKaydetToolStripMenuItem" };
+            sablonEkleToolStripMenuItem = new ToolStripMenuItem("Şablon ekle") { Name = "sablonEkleToolStripMenuItem" };
+            şablonSilToolStripMenuItem = new ToolStripMenuItem("Şablon sil") { Name = "şablonSilToolStripMenuItem" };
             toolStripSeparator1 = new ToolStripSeparator();
-            dosyayaYazToolStripMenuItem = new ToolStripMenuItem("Dosyaya yaz");
-            dosyadanOkuToolStripMenuItem = new ToolStripMenuItem("Dosyadan oku");
+            dosyayaYazToolStripMenuItem = new ToolStripMenuItem("Dosyaya yaz") { Name = "dosyayaYazToolStripMenuItem" };
+            dosyadanOkuToolStripMenuItem = new ToolStripMenuItem("Dosyadan oku") { Name = "dosyadanOkuToolStripMenuItem" };
             dosyaToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { degisiklikleriKaydetToolStripMenuItem, sablonEkleToolStripMenuItem, şablonSilToolStripMenuItem, toolStripSeparator1, dosyayaYazToolStripMenuItem, dosyadanOkuToolStripMenuItem });
             menuStrip1.Items.Add(dosyaToolStripMenuItem);
 
