@@ -65,6 +65,7 @@ namespace Fenvelia.App.Win.Mikro
             yield return Giris("Sipariş Karşılama", () => new DepoSiparisKarsilama.SiparisKarsilama(mub, enum_GenelEvrakTipleri.SatisIrsaliyesi));
             yield return Giris("İrsaliyeleştirme", () => new DepoSiparisKarsilama.SiparisKarsilamaIrsaliyelestirme(mub));
             yield return Giris("Ziyaret Raporu - Giriş", () => new FenveliaAndroid.ZiyaretRaporuGiris(mub));
+            yield return Giris("Fenvelia Mobil Kullanıcı Düzenle", () => new FenveliaAndroid.FenveliaAndroidKullaniciDuzenleme(mub));
             yield return Giris("Sql Senkronizasyon ayarları", () => new Senkronizasyon.MSSqlSenkronizasyonAyarlariForm(mub));
             yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
             yield return Giris("Promosyon tanımları", () => new Ayarlar.PromosyonTanimlariForm(mub));

@@ -33,7 +33,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
         private readonly HashSet<Form> _yanitlananlar = new HashSet<Form>();
 
         public MikroUygulamaBilgileri Mub { get; }
-        public PostaAlici Posta { get; } = new PostaAlici();
+        public PostaAlici Posta { get; }
 
         /// <summary>Every message box shown, as "caption: text".</summary>
         public List<string> Mesajlar { get; } = new List<string>();
@@ -45,6 +45,23 @@ namespace Fenvelia.App.Win.Mikro.Tests
         public (string Miktar, string Sifre) MiktarGirisi { get; set; }
 
         public SiparisKarsilamaOrtami()
+        {
+            try
+            {
+                Posta = new PostaAlici();
+                Doldur();
+                Mub = EkranYardimcisi.Bilgiler(_sql, Firma, 7);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+            _zamanlayici.Tick += (s, e) => Yanitla();
+            _zamanlayici.Start();
+        }
+
+        private void Doldur()
         {
             const string cari = "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_unvan2) VALUES (@p0, @p1, @p2)";
             _sql.Calistir(Firma, cari, "C1", "Ada Gıda", "Ltd.");
@@ -72,11 +89,6 @@ namespace Fenvelia.App.Win.Mikro.Tests
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaFromPassWord", "x");
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaSmtpAddress", Posta.Adres);
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaSmtpPort", Posta.Port.ToString());
-
-            Mub = EkranYardimcisi.Bilgiler(_sql, Firma, 7);
-
-            _zamanlayici.Tick += (s, e) => Yanitla();
-            _zamanlayici.Start();
         }
 
         /// <summary>Answers the open dialogs: message boxes are noted and closed, the quantity dialog gets <see cref="MiktarGirisi"/>.</summary>
@@ -176,7 +188,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
         public void Dispose()
         {
             _zamanlayici.Dispose();
-            Posta.Dispose();
+            Posta?.Dispose();
             _sql.Dispose();
         }
     }
