@@ -2429,3 +2429,31 @@ CREATE TABLE "ODEME_EMIRLERI" (
   "sck_srmmrk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "sck_projekodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
 );
+
+-- Expense cards (MasrafData, the desktop lookup lists), the firm list and the users of the main database
+-- (VeritabaniData.GetMikroVeritabanlari: firm database = "{main database}_{DB_kod}"; MikroKullaniciData).
+CREATE TABLE "MASRAF_HESAPLARI" (
+  "msr_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "msr_iptal" bit DEFAULT (0),
+  "msr_hidden" bit DEFAULT (0),
+  "msr_create_user" smallint DEFAULT (0),
+  "msr_create_date" datetime,
+  "msr_lastup_user" smallint DEFAULT (0),
+  "msr_lastup_date" datetime,
+  "msr_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "msr_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "msr_vergi_pntr" tinyint DEFAULT (0)
+);
+
+CREATE TABLE "VERI_TABANLARI" (
+  "DB_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "DB_isim" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "DB_yerli_doviz_cins" tinyint DEFAULT (0),
+  "DB_alternatif_doviz" tinyint DEFAULT (1)
+);
+
+CREATE TABLE "KULLANICILAR" (
+  "User_no" smallint DEFAULT (0),
+  "User_name" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "User_LongName" nvarchar(127) DEFAULT ('') COLLATE NOCASE
+);

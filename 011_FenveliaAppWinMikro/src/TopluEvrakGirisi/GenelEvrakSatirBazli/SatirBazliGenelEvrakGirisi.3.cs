@@ -250,7 +250,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             label_islem_adi.Text = "İşlem tamam";
         }
 
-        private void backgroundWorker_Aktarim_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorker_Aktarim_DoWork(object sender, DoWorkEventArgs args)
         {
             // When licensed, the limit is effectively unbounded. Without a module licence, only
             // one document may be transferred.

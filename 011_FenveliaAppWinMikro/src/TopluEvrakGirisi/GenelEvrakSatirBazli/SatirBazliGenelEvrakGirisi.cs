@@ -11,6 +11,85 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
 {
     public partial class SatirBazliGenelEvrakGirisi : XtraForm
     {
+        public SatirBazliGenelEvrakGirisi(ZendeFen.Mikro.MikroUygulamaBilgileri mikrouygulamabilgileri, string tag, string baslik)
+        {
+            InitializeComponent();
+
+            _satirlar = new IxmeTro.GenelEvrakSatirBaslik();
+            _satirlar._satirlar.AddingNew += _satirlar_AddingNew;
+
+            _mikrouygulamabilgileri = mikrouygulamabilgileri;
+            _lookuptablolar = ZendeFen.Mikro.Data.Sql.GenelData.GetLookupTablolar(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
+            _tag = tag;
+            this.Text = baslik;
+
+            if (!System.IO.Directory.Exists("data")) System.IO.Directory.CreateDirectory("data");
+            if (!System.IO.Directory.Exists("data\\views")) System.IO.Directory.CreateDirectory("data\\views");
+
+            Db = new ZendeFen.Core.Data.Sql.SqlDB();
+            Db.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
+        }
+
+        /// <summary>
+        /// A row added in the grid gets the next KayitID (one more than the highest in the list)
+        /// and the default series "AA".
+        /// </summary>
+        private void _satirlar_AddingNew(object sender, AddingNewEventArgs e)
+        {
+            var list = (BindingList<IxmeTro.GenelEvrakSatir>)sender;
+            var yeni = new IxmeTro.GenelEvrakSatir();
+            int KayitIDToAdd = 0;
+            foreach (IxmeTro.GenelEvrakSatir satir in list)
+            {
+                if (satir.KayitID >= KayitIDToAdd)
+                {
+                    KayitIDToAdd = satir.KayitID + 1;
+                }
+            }
+            yeni.KayitID = KayitIDToAdd;
+            yeni.evraknoseri = "AA";
+            e.NewObject = yeni;
+        }
+
+        private void EvrakDuzenleme_Load(object sender, EventArgs e)
+        {
+            advBandedGridView_master.Appearance.SelectedRow.BackColor = Color.FromArgb(50, 0, 0, 0);
+
+            // The designer layout is kept before a saved file is applied, for "varsayılana geri dön".
+            evraklar_defaultlayoutStream = new System.IO.MemoryStream();
+            advBandedGridView_master.SaveLayoutToStream(evraklar_defaultlayoutStream);
+            if (System.IO.File.Exists("data\\views\\" + _tag + ".lgm"))
+            {
+                advBandedGridView_master.RestoreLayoutFromXml("data\\views\\" + _tag + ".lgm");
+            }
+
+            RepositoryItemAyarla();
+            bindData();
+        }
+
+        private void bindData()
+        {
+            gridControl_evraklar.DataSource = _satirlar._satirlar;
+        }
+
+        private void TopluGenelEvrakGirisi_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                if (MessageBox.Show("Çıkmak istediğinize emin misiniz?", "Onaylama", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
+        }
+
+        private void SatirBazliGenelEvrakGirisi_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The connection opened in the constructor is kept for the form's lifetime.
+            Db.ConnectionClose();
+        }
+
         /// <summary>
         /// Builds the bank lookup editor and a Bankalar submenu for saving or deleting its layout
         /// file. Each call adds another submenu under aramaTablolariToolStripMenuItem.

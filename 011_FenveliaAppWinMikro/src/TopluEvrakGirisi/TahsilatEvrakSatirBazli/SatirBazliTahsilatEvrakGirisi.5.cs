@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Veri;
 using IxmeTro.Win.Form;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro.Data.Sql;
@@ -21,7 +20,6 @@ using DevExpress.XtraEditors.Mask;
 
 namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 {
-    [Guid("8497A9D8-C87A-4568-96CB-95E9EDC3EA79")]
     public partial class SatirBazliTahsilatEvrakGirisi : DevExpress.XtraEditors.XtraForm
     {
         #region Alanlar

@@ -21,12 +21,8 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
     {
         private TahsilatEvrakSatirBaslik _satirlar;
 
-        public MikroUygulamaBilgileri _mikrouygulamabilgileri;
-
-        private List<TahsilatEvrakKriter> _uygulanacak_kriterler;
         private DataSet _lookuptablolar;
         private string _tag;
-        private SqlDB Db;
 
 
             DevExpress.XtraGrid.Views.Grid.GridView _tempview;
