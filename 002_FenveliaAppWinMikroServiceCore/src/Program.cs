@@ -5,6 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using Fenvelia.App.Win.MikroService.Core.Configuration;
 using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Helpers;
+using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.ResponseCompression;
@@ -67,6 +68,7 @@ public static class Program
 
             builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
             builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+            builder.Services.AddGorevServisleri();
 
             var config = builder.Configuration;
             bool gzipAcik = config.GetValue<bool>(SenkronSikistirmaAyarlari.AcikAnahtari);
@@ -88,9 +90,10 @@ public static class Program
                 app.UseWhen(c => SenkronSikistirmaAyarlari.SikistirilirMi(c, yalnizUzak), b => b.UseResponseCompression());
             }
 
-            // Main port (and its HTTPS twin): MikroServiceEndpoints is mapped here once it compiles.
+            // Main port (and its HTTPS twin).
             PortaBagla(app, new[] { pc.MainPort, pc.HttpsPort }, ep =>
             {
+                MikroServiceEndpoints.Map(ep);
                 TeknikTesisEndpoints.Map(ep);
                 TeknikTesisAdminEndpoints.Map(ep);
             });

@@ -20,7 +20,9 @@ public class YaziciAyarlari
         _sablonadi = SablonAdi ?? "";
         genelayarlar = new Parametreler();
         genelayarlar.ParametreListesi.Add(new Parametre(Program, _sablonadi, "GenelAyarlar", "", 1, "SablonAdi", _sablonadi));
-        genelayarlar.ParametreListesi.Add(new Parametre(Program, _sablonadi, "GenelAyarlar", "", 2, "StokGruplandirmaSecenegi", "0"));
+        // Lines are printed as they are unless the template chooses a grouping.
+        genelayarlar.ParametreListesi.Add(new Parametre(Program, _sablonadi, "GenelAyarlar", "", 2, "StokGruplandirmaSecenegi",
+            ((int)Enumler.enum_satir_gruplandirma_secenekleri.TUM_SATIRLAR).ToString()));
     }
 
     /// <summary>Adı verilen basılacak alanı listenin sonuna ekler.</summary>

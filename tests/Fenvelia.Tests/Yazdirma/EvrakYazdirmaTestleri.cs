@@ -51,7 +51,7 @@ public class EvrakYazdirmaTestleri
             Parametre(db, "YaziciAyarlari", "FIS", "GenelAyarlar", "", ad, deger);
         foreach (var (isim, bolge, satir, kolon, genislik) in new[]
                  {
-                     ("cari.cari_unvan1", 0, 1, 1, 20), ("hesap_kodu", 1, 1, 1, 6), ("miktar", 1, 1, 8, 8), ("yekun", 2, 1, 20, 10),
+                     ("cari.cari_unvan1", 0, 1, 1, 20), ("hesap_kodu", 1, 1, 1, 6), ("miktar", 1, 1, 8, 8), ("yekun", 2, 2, 20, 10),
                  })
         {
             Parametre(db, "YaziciAyarlari", "FIS", "Alan", isim, "Isim", isim);
@@ -158,7 +158,8 @@ public class EvrakYazdirmaTestleri
         _sql.Calistir(db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = '0' WHERE ParametreAdi = 'EFaturaCarilerineFaturaKesilemez'");
         Parametre(db, "akilli", Kullanici, "", "", "YazdirmaSatisFaturasiEFaturaSablonAdi", "FIS; EFIS");
         h = await Hazirla(db);
-        Assert.Equal(("sablon_secilmeli", new[] { "FIS", "EFIS" }), (h.Cevap.Hata, h.Cevap.Sablonlar.ToArray()));
+        Assert.Equal("sablon_secilmeli", h.Cevap.Hata);
+        Assert.Equal(new[] { "FIS", "EFIS" }, h.Cevap.Sablonlar);
         h = await Hazirla(db, "fis");
         Assert.Equal(("sablon_gecersiz", "fis"), (h.Cevap.Hata, h.Cevap.Ayrinti));
         h = await Hazirla(db, "FIS");

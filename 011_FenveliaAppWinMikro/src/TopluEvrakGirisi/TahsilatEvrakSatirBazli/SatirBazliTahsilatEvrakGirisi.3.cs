@@ -199,7 +199,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                     TahsilatSatiri.Sck_TCMB_il_kodu = a.satir_Sck_TCMB_il_kodu;
                                     TahsilatSatiri.Sck_TCMB_Sube_kodu = a.satir_Sck_TCMB_Sube_kodu;
                                     TahsilatSatiri.sck_vdaire_no = a.satir_sck_vdaire_no;
-                                    TahsilatSatiri.sorumlulukmerkezi = a.satir_sorumlulukmerkezi;
+                                    TahsilatSatiri.sorumlulukmerkezi = a.satir_sorumlulukmerkezi.som_kod;
                                     TahsilatSatiri.tutar = a.satir_tutar;
                                     TahsilatSatiri.vadesi = a.satir_vadesi;
 
@@ -231,7 +231,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                     OdemeSatiri.Sck_TCMB_il_kodu = a.satir_Sck_TCMB_il_kodu;
                                     OdemeSatiri.Sck_TCMB_Sube_kodu = a.satir_Sck_TCMB_Sube_kodu;
                                     OdemeSatiri.sck_vdaire_no = a.satir_sck_vdaire_no;
-                                    OdemeSatiri.sorumlulukmerkezi = a.satir_sorumlulukmerkezi;
+                                    OdemeSatiri.sorumlulukmerkezi = a.satir_sorumlulukmerkezi.som_kod;
                                     OdemeSatiri.tutar = a.satir_tutar;
                                     OdemeSatiri.vadesi = a.satir_vadesi;
 
