@@ -1614,11 +1614,6 @@ CREATE TABLE "FIRMALAR" (
   "fir_mail" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
 
-CREATE TABLE "KULLANICILAR" (
-  "User_no" int DEFAULT (0),
-  "User_name" nvarchar(25) DEFAULT ('') COLLATE NOCASE
-);
-
 CREATE TABLE "STOK_ALT_GRUPLARI" (
   "sta_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "sta_DBCno" smallint DEFAULT (0),

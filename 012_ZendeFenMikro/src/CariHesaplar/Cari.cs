@@ -46,6 +46,14 @@ public class Cari
     public int cari_VarsayilanGirisDepo { get; set; }
     public int cari_VarsayilanCikisDepo { get; set; }
     public enum_cari_hareket_tipi cari_hareket_tipi { get; set; }
+    public double cari_vade_fark_yuz { get; set; }
+    public double cari_vade_fark_yuz1 { get; set; }
+    public double cari_vade_fark_yuz2 { get; set; }
+    public int cari_tipi { get; set; }
+    public int cari_odeme_gunu { get; set; }
+    public int cari_KurHesapSekli { get; set; }
+    public int cari_odeme_cinsi { get; set; }
+    public int cari_fatura_adres_no { get; set; }
 
     public List<CariAdres> CariAdresleri { get; set; } = new List<CariAdres>();
     public List<CariYetkili> CariYetkilileri { get; set; } = new List<CariYetkili>();

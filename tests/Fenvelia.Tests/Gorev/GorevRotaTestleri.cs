@@ -17,12 +17,11 @@ namespace Fenvelia.Tests.Gorev;
 /// <summary>
 /// The /Gorev routes' handlers called the way the route lambdas call them (one HttpContext with the
 /// service's DI registrations, the client's X-* identity headers and a JSON body), against the SQL
-/// stand-in. The routes are mapped by MikroServiceEndpoints, which the service does not compile yet,
-/// so the handlers are called directly. The task tables live in the main database the firm database
+/// stand-in; the service's own /Gorev routes on its main port are called over HTTP in one test. The task tables live in the main database the firm database
 /// name resolves to (MikroDB_V12); every test works with its own users.
 /// </summary>
 [Collection(SqlStandInCollection.Ad)]
-public class GorevRotaTestleri
+public class GorevRotaTestleri : IClassFixture<Fenvelia.Tests.ServisHandler.SqlliServis>
 {
     private const string FirmaDb = "MikroDB_V12_H11GOREV";
     private const string Sifre = "p+ş %1";
@@ -30,11 +29,13 @@ public class GorevRotaTestleri
 
     private readonly SqlStandInFixture _sql;
     private readonly ServiceProvider _servisler;
+    private readonly Fenvelia.Tests.ServisHandler.SqlliServis? _servis;
     private readonly string _ali, _veli, _ayse;
 
-    public GorevRotaTestleri(SqlStandInFixture sql)
+    public GorevRotaTestleri(SqlStandInFixture sql, Fenvelia.Tests.ServisHandler.SqlliServis servis)
     {
         _sql = sql;
+        _servis = servis.Baslat(sql.Sunucu);
         lock (_ayarKilit)
         {
             // ConfigHelper reads the SQL server from data/sqlbaglantibilgileri.xml under the program folder.
@@ -219,11 +220,32 @@ public class GorevRotaTestleri
         Assert.Contains("bulunamadı", await Hata(GorevServiceHandler.GorevMediaDownload, _ali, new GorevIdIstegi { Id = medya.Id }));
     }
 
-    [Fact]
-    public async Task Yanlis_sifreyle_istek_reddedilir()
+    /// <summary>POSTs a JSON body to a /Gorev route of the running service with the client's X-* identity headers.</summary>
+    private async Task<GorevYanit<T>> Http<T>(string yol, string kullanici, object govde, string sifre = Sifre)
     {
-        Assert.Equal("Kullanıcı adı veya şifre hatalı.",
-            await Hata(GorevServiceHandler.GorevList, _ali, new GorevListeIstegi(), sifre: "p+ş %2"));
+        using var http = new System.Net.Http.HttpClient();
+        var istek = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, $"http://127.0.0.1:{_servis!.AnaPort}{yol}")
+        {
+            Content = new System.Net.Http.StringContent(JsonSerializer.Serialize(govde), Encoding.UTF8, "application/json"),
+        };
+        istek.Headers.Add("X-FirmaId", "1");
+        istek.Headers.Add("X-KullaniciAdi", Uri.EscapeDataString(kullanici));
+        istek.Headers.Add("X-Sifre", Uri.EscapeDataString(sifre));
+        istek.Headers.Add("X-Veritabani", FirmaDb);
+        var cevap = await http.SendAsync(istek);
+        return JsonSerializer.Deserialize<GorevYanit<T>>(await cevap.Content.ReadAsStringAsync())!;
+    }
+
+    [Fact]
+    public async Task Calisan_serviste_rota_gorevi_acar_ve_yanlis_sifreyi_reddeder()
+    {
+        var id = (await Http<Guid>("/Gorev/Create", _ali, new JobItem { Title = "Depo sayımı", CreatedByPersonelKodu = _ali })).Veri;
+        var gorev = await Http<JobItem>("/Gorev/Get", _ali, new GorevIdIstegi { Id = id });
+        Assert.True(gorev.Basarili);
+        Assert.Equal((id, "Depo sayımı"), (gorev.Veri!.Id, gorev.Veri.Title));
+
+        var hatali = await Http<object>("/Gorev/List", _ali, new GorevListeIstegi(), sifre: "p+ş %2");
+        Assert.Equal((false, "Kullanıcı adı veya şifre hatalı."), (hatali.Basarili, hatali.Hata));
         Assert.Equal("Kullanıcı adı veya şifre hatalı.",
             await Hata(GorevServiceHandler.GorevCreate, "yok" + _ali, new JobItem { Title = "x" }));
     }
