@@ -1540,7 +1540,8 @@ CREATE TABLE "CARI_HESAP_HAREKETLERI" (
   "cha_otvtutari" float DEFAULT (0),
   "cha_kapattigi_evrak_uid" uniqueidentifier DEFAULT ('00000000-0000-0000-0000-000000000000') COLLATE NOCASE,
   "cha_fis_tarih" datetime,
-  "cha_e_islem_turu" tinyint DEFAULT (0)
+  "cha_e_islem_turu" tinyint DEFAULT (0),
+  "cha_uuid" nvarchar(40) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "DEPOLAR_ARASI_SIPARISLER" (

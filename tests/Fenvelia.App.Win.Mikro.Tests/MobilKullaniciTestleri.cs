@@ -116,8 +116,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.Equal("S-9", Kontrol<TextEdit>(ekran, "StokKodu").Text);
 
                 liste.SelectedItem = "ayse";
-                var evet = new Diyaloglar();
-                evet.Calistir(() => Menu(ekran, "kullanıcıSilToolStripMenuItem").PerformClick(), f => ((IButtonControl)f.AcceptButton).PerformClick());
+                EvetleCalistir(() => Menu(ekran, "kullanıcıSilToolStripMenuItem").PerformClick());
                 Assert.Equal(new[] { "fatma" }, liste.Items.Cast<string>());
                 ekran.Close();
             }
@@ -135,12 +134,28 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 ((IButtonControl)ts.AcceptButton).PerformClick();
             });
 
-        /// <summary>Answers a file dialog: the file name is typed and the dialog's accept button pressed.</summary>
+        /// <summary>Runs an action whose question box is answered Yes.</summary>
+        private static void EvetleCalistir(Action eylem)
+        {
+            using (var t = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        var evet = f.Modal ? f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes) : null;
+                        if (evet != null) evet.PerformClick();
+                    }
+                };
+                t.Start();
+                eylem();
+            }
+        }
+
+        /// <summary>Answers a file dialog: the file name is typed into its name box and its accept button pressed.</summary>
         private static void DosyaSec(Form f, string dosya)
         {
-            var ad = f.Controls.Find("fileNameComboBox", true).Cast<Control>().FirstOrDefault()
-                ?? f.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<ComboBox>()).First();
-            ad.Text = dosya;
+            f.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = dosya;
             ((IButtonControl)f.AcceptButton).PerformClick();
         }
     }

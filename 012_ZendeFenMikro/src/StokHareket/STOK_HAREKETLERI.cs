@@ -273,6 +273,7 @@ public partial class STOK_HAREKETLERI
         w.Write(x.sth_fat_uid.ToByteArray());
         w.Write(x.sth_create_date.Ticks);
         w.Write(x.sth_lastup_date.Ticks);
+        w.Write(x.sth_subesip_uid.ToByteArray());
     }
 
     public static STOK_HAREKETLERI ReadFromBinaryReader(BinaryReader r)
@@ -405,6 +406,7 @@ public partial class STOK_HAREKETLERI
         x.sth_fat_uid = new Guid(r.ReadBytes(16));
         x.sth_create_date = new DateTime(r.ReadInt64());
         x.sth_lastup_date = new DateTime(r.ReadInt64());
+        x.sth_subesip_uid = new Guid(r.ReadBytes(16));
         return x;
     }
 
