@@ -58,6 +58,7 @@ namespace ZendeFen.Mikro.Data.Sql
                     break;
                 case EvrakTablosu.CariHareket:
                     CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetTahsilatHareketleri(), k.EvrakTip, 0);
+                    CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetGenelCariHesapHareketleri(), k.EvrakTip, evrak.GetTahsilatHareketleri().Count);
                     break;
             }
 

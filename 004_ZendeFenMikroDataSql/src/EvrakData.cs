@@ -59,8 +59,13 @@ namespace ZendeFen.Mikro.Data.Sql
             else if (k.Tablo == EvrakTablosu.StokHareket)
                 StokSatirlariniOku(openedconnection, evrak, k, seri, sira, sthCins);
             else if (k.Tablo == EvrakTablosu.CariHareket)
+                // Collection/payment receipts keep their rows in the collection list (AddTahsilat),
+                // other account vouchers in the general list.
                 foreach (var c in CariSatirlariniOku(openedconnection, null, k.EvrakTip, seri, sira))
-                    evrak.AddGenelCariHesapHareketleri(c);
+                    if (tip == enum_GenelEvrakTipleri.Tahsilat || tip == enum_GenelEvrakTipleri.Tediye)
+                        evrak.GetTahsilatHareketleri().Add(c);
+                    else
+                        evrak.AddGenelCariHesapHareketleri(c);
 
             BaslikDoldur(openedconnection, evrak, alternatifDovizCinsi);
             return evrak;

@@ -53,7 +53,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Kontrol<TextEdit>(ekran, "CariKodu").Text = "C-01";
                 Kontrol<TextEdit>(ekran, "Sifre").Text = "gizli";
                 Kontrol<SpinEdit>(ekran, "AlinanSiparisKaynakDepoNo").Value = 4;
-                Kontrol<ComboBox>(ekran, "MikroUserNo").SelectedValue = 3;
+                var mikroKullanici = Kontrol<ComboBox>(ekran, "MikroUserNo");
+                mikroKullanici.SelectedIndex = mikroKullanici.FindStringExact("AHMET");
                 d.Calistir(() => Menu(ekran, "degisiklikleriKaydetToolStripMenuItem").PerformClick());
                 ekran.Close();
             }
@@ -143,8 +144,10 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        var evet = f.Modal ? f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes) : null;
+                        if (!f.Modal) continue;
+                        var evet = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes");
                         if (evet != null) evet.PerformClick();
+                        else f.Close();
                     }
                 };
                 t.Start();
