@@ -51,7 +51,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.Empty(d.Mesajlar);
                 Assert.Equal("İşlem tamam", durum.Text);
                 Assert.All(satirlar, s => Assert.False(s.Aktar));
-                ekran.Close();
+                d.Calistir(() => ekran.Close());
             }
             Assert.Equal(2L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_evrakno_seri = 'AA' AND cha_evrakno_sira = 7", "120.01")));
             Assert.Equal(350.5, Convert.ToDouble(Deger(_sql, firma, "SELECT SUM(cha_meblag) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_tip = 1", "120.01")), 3);
