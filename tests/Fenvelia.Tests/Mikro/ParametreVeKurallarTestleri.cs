@@ -233,4 +233,22 @@ public class ParametreVeKurallarTestleri
         Assert.Equal(new byte[] { 0x80, 0x40, 0x80, 0x00 }, g.Veri);
         Assert.Throws<ArgumentException>(() => EscPosRasterGorsel.BinVerisinden(paket.Take(paket.Length - 1).ToArray()));
     }
+
+    [Fact]
+    public void Recete_patlatma_yalniz_sarf_satirlarini_uretilecek_miktara_olcekler()
+    {
+        var recete = new[]
+        {
+            new ZendeFen.Mikro.Receteler.ReceteSatiri { rec_anakod = "MAMUL", rec_satirno = 1, rec_tuketim_kod = "HAM1", rec_tuketim_miktar = 2, rec_anamiktar = 10, rec_depono = 3 },
+            new ZendeFen.Mikro.Receteler.ReceteSatiri { rec_anakod = "MAMUL", rec_satirno = 2, rec_tuketim_kod = "YAN", rec_tuketim_miktar = 1, rec_anamiktar = 10, rec_uretim_tuketim = 1 },
+            new ZendeFen.Mikro.Receteler.ReceteSatiri { rec_anakod = "MAMUL", rec_satirno = 3, rec_tuketim_kod = "HAM2", rec_tuketim_miktar = 4, rec_anamiktar = 0 },
+        };
+
+        var plan = ZendeFen.Mikro.Receteler.RecetePatlatma.Patlat(recete, 25, "IE-1");
+
+        Assert.Equal(new[] { ("HAM1", 1, 5.0, 3), ("HAM2", 3, 100.0, 0) },
+            plan.Select(p => (p.upl_kodu, p.upl_satirno, p.upl_miktar, p.upl_depno)).ToArray());
+        Assert.All(plan, p => Assert.Equal(("IE-1", "MAMUL", 25.0), (p.upl_isemri, p.upl_urstokkod, p.upl_uret_miktar)));
+        Assert.Empty(ZendeFen.Mikro.Receteler.RecetePatlatma.Patlat(recete, 0));
+    }
 }
