@@ -72,6 +72,7 @@ namespace Fenvelia.App.Win.Mikro
             yield return Giris("Satır Bazlı Tahsilat Evrak Girişi", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.SatirBazliTahsilatEvrakGirisi(mub, "satirbazlitahsilatevrakgirisi", "Satır Bazlı Tahsilat Evrak Girişi"));
             yield return Giris("Tahsilat TXT/CSV aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.TxtCsvImportAktarimParametreleriDuzenle(mub));
             yield return Giris("Tahsilat SQL aktarım şablonları", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import.SqlImportAktarimParametreleriDuzenle(mub));
+            yield return Giris("Satır Bazlı Genel Evrak Girişi", () => new TopluEvrakGirisi.GenelEvrakSatirBazli.SatirBazliGenelEvrakGirisi(mub, "satirbazligenelevrakgirisi", "Satır Bazlı Genel Evrak Girişi"));
             yield return Giris("Mobil rapor - stok satış tanımları", () => new FenveliaAndroid.MobilRaporStokSatisDuzenleme(mub));
         }
 

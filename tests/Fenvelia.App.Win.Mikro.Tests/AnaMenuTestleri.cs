@@ -9,7 +9,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     {
         /// <summary>The screens of the program in the build, as the main form lists them.</summary>
         private static readonly string[] Ekranlar = { "Sipariş Karşılama", "İrsaliyeleştirme", "Ziyaret Raporu - Giriş", "Fenvelia Mobil Kullanıcı Düzenle", "Sql Senkronizasyon ayarları", "Barkod oluşturma",
-            "Promosyon tanımları", "Satır Bazlı Tahsilat Evrak Girişi", "Tahsilat TXT/CSV aktarım şablonları", "Tahsilat SQL aktarım şablonları", "Mobil rapor - stok satış tanımları" };
+            "Promosyon tanımları", "Satır Bazlı Tahsilat Evrak Girişi", "Tahsilat TXT/CSV aktarım şablonları", "Tahsilat SQL aktarım şablonları", "Satır Bazlı Genel Evrak Girişi", "Mobil rapor - stok satış tanımları" };
 
         [Fact]
         public void Program_ayarlari_ve_parametreleri_okuyup_ana_formu_ekranlariyla_acar()
