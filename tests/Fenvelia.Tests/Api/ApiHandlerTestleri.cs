@@ -8,11 +8,12 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Fenvelia.Tests.ServisHandler;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
 using ZendeFen.Mikro.Talrefen;
@@ -21,8 +22,8 @@ using ZendeFen.Mikro.Utility;
 namespace Fenvelia.Tests.Api;
 
 /// <summary>
-/// A web host on a loopback port that maps the /api/* routes under test with the same lambdas as
-/// MikroServiceEndpoints (which the service does not compile yet). It runs in the test process, so
+/// A web host on a loopback port that maps the service's route table (MikroServiceEndpoints), for
+/// the /api/* routes under test. It runs in the test process, so
 /// ApiKimlik reads the SQL settings from the test output's data/ folder, pointed at the SQL stand-in.
 /// </summary>
 public sealed class ApiTestSunucusu : IDisposable
@@ -34,54 +35,13 @@ public sealed class ApiTestSunucusu : IDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the handlers under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapGet("/api/GetByKod", async ctx => await ApiCariHandler.GetByKod(ctx));
-        ep.MapGet("/api/GetBakiye", async ctx => await ApiCariHandler.GetBakiye(ctx));
-        ep.MapGet("/api/GetCariListesi", async ctx => await ApiCariListelemeHandler.GetCariListesi(ctx));
-        ep.MapGet("/api/GetCariBayraklari", async ctx => await ApiCariBayrakHandler.GetCariBayraklari(ctx));
-        ep.MapGet("/api/GetCariHesapBakiye", async ctx => await ApiCariHesapHareketHandler.GetCariHesapBakiye(ctx));
-        ep.MapGet("/api/GetCariHesapEkstre", async ctx => await ApiCariHesapHareketHandler.GetCariHesapEkstre(ctx));
-        ep.MapGet("/api/GetStok", async ctx => await ApiStokHandler.GetStok(ctx));
-        ep.MapGet("/api/GetStoklarToplu", async ctx => await ApiStokTopluHandler.GetStoklarToplu(ctx));
-        ep.MapGet("/api/GetStokListesi", async ctx => await ApiStokListelemeHandler.GetStokListesi(ctx));
-        ep.MapGet("/api/GetFiyatListesi", async ctx => await ApiFiyatListesiHandler.GetFiyatListesi(ctx));
-        ep.MapGet("/api/GetFiyatListeleri", async ctx => await ApiFiyatListesiHandler.GetFiyatListeleri(ctx));
-        ep.MapGet("/api/GetDepoMevcudu", async ctx => await ApiDepoMevcuduHandler.GetDepoMevcudu(ctx));
-        ep.MapGet("/api/GetRenkBedenDepoDurumu", async ctx => await ApiRenkBedenDepoDurumHandler.GetRenkBedenDepoDurumu(ctx));
-        ep.MapGet("/api/GetMultiKod", async ctx => await ApiMultiKodHandler.GetMultiKod(ctx));
-        ep.MapGet("/api/GetStokPartiKodlari", async ctx => await ApiPartiLotHandler.GetStokPartiKodlari(ctx));
-        ep.MapGet("/api/GetStokLotNolari", async ctx => await ApiPartiLotHandler.GetStokLotNolari(ctx));
-        ep.MapGet("/api/GetSiparisEvrakListesi", async ctx => await ApiSiparisEvrakListesiHandler.GetSiparisEvrakListesi(ctx));
-        ep.MapGet("/api/GetSiparisSatirlari", async ctx => await ApiSiparisSatirHandler.GetSiparisSatirlari(ctx));
-        ep.MapPost("/api/FiyatEtiketiYazdir", async ctx => await ApiFiyatEtiketiYazdirmaHandler.FiyatEtiketiYazdir(ctx));
-        ep.MapPost("/api/TTKodBilgisi", async ctx => await ApiTTHotSalesHandler.KodBilgisi(ctx));
-        ep.MapPost("/ai/aday-cari-olustur", async ctx => await MikroServiceHandler.AdayCariOlustur(ctx));
-        ep.MapGet("/api/GetRiskBilgileri", async ctx => await ApiCariHandler.GetRiskBilgileri(ctx));
-        ep.MapGet("/api/GetYapilacakTahsilatlar", async ctx => await ApiCariHandler.GetYapilacakTahsilatlar(ctx));
-        ep.MapGet("/api/GetBarkodBilgisi", async ctx => await ApiBarkodHandler.GetBarkodBilgisi(ctx));
-        ep.MapGet("/api/GetStokBarkodlari", async ctx => await ApiBarkodHandler.GetStokBarkodlari(ctx));
-        ep.MapGet("/api/GetTeklifOnayListesi", async ctx => await ApiTeklifOnaylamaHandler.GetOnayListesi(ctx));
-        ep.MapPost("/api/TeklifOnayla", async ctx => await ApiTeklifOnaylamaHandler.Onayla(ctx));
-        ep.MapPost("/api/TeklifReddet", async ctx => await ApiTeklifOnaylamaHandler.Reddet(ctx));
-        ep.MapGet("/api/GetTeklifRaporu", async ctx => await ApiTeklifRaporuHandler.GetListe(ctx));
-        ep.MapGet("/api/GetAlinanTeklifRaporu", async ctx => await ApiAlinanTeklifRaporuHandler.GetListe(ctx));
-        ep.MapGet("/api/GetAlinanTeklifOnayListesi", async ctx => await ApiAlinanTeklifOnaylamaHandler.GetOnayListesi(ctx));
-        ep.MapPost("/api/AlinanTeklifOnayla", async ctx => await ApiAlinanTeklifOnaylamaHandler.Onayla(ctx));
-        ep.MapGet("/api/GetCagrilabilirTeklifler", async ctx => await ApiTeklifCagirmaHandler.GetTeklifler(ctx));
-        ep.MapGet("/api/GetCagrilabilirTeklifSatirlari", async ctx => await ApiTeklifCagirmaHandler.GetSatirlar(ctx));
-        ep.MapGet("/api/GetCagrilabilirAlinanTeklifler", async ctx => await ApiAlinanTeklifCagirmaHandler.GetTeklifler(ctx));
-        ep.MapGet("/api/GetCagrilabilirAlinanTeklifSatirlari", async ctx => await ApiAlinanTeklifCagirmaHandler.GetSatirlar(ctx));
-        ep.MapPost("/api/TeklifKalaniKapat", async ctx => await ApiTeklifKalaniKapatHandler.KalaniKapat(ctx));
-        ep.MapGet("/api/GetAdayCariKodOnerisi", async ctx => await ApiAdayCariHandler.GetKodOnerisi(ctx));
-        ep.MapPost("/api/AdayCariAc", async ctx => await ApiAdayCariHandler.Ac(ctx));
     }
 
     public void Dispose()

@@ -5,11 +5,12 @@ using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
 using ZendeFen.Mikro.CariHesapHareket;
@@ -20,7 +21,7 @@ namespace Fenvelia.Tests.Evraklar;
 
 /// <summary>
 /// A web host on a loopback port mapping MikroServiceHandler's document report, list and link
-/// routes (groups G and H) with the same lambdas as MikroServiceEndpoints.
+/// routes (groups G and H) through MikroServiceEndpoints.
 /// </summary>
 public sealed class EvrakRaporTestSunucusu : IDisposable
 {
@@ -31,35 +32,13 @@ public sealed class EvrakRaporTestSunucusu : IDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + ServisHandler.SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapGet("/GetGenelEvrakRaporV3/{firmaid}/{kullanici_adi}/{sifre}/{format}/{dosyaismi}/{evraktipi}/{evrakseri}/{evraksira}/{mikrodbname}/{teklifmi}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string format, string dosyaismi, string evraktipi, string evrakseri,
-                   string evraksira, string mikrodbname, string teklifmi) =>
-            {
-                await MikroServiceHandler.GetGenelEvrakRaporV3(
-                    ctx, firmaid, kullanici_adi, sifre, format, dosyaismi,
-                    evraktipi, evrakseri, evraksira, mikrodbname, teklifmi);
-            });
-        ep.MapPost("/GetGenelEvrakList", async ctx => await MikroServiceHandler.GetGenelEvrakList(ctx));
-        ep.MapPost("/GetFaturaStokHareketleri", async ctx => await MikroServiceHandler.GetFaturaStokHareketleri(ctx));
-        ep.MapPost("/EvrakBagla/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.EvrakBagla(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/LokasyonEkle/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.LokasyonEkle(ctx, firmaid, mikrodbname);
-            });
     }
 
     public void Dispose()

@@ -4,11 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
 using ZendeFen.Mikro.Enumler;
@@ -19,7 +20,7 @@ namespace Fenvelia.Tests.Evraklar;
 
 /// <summary>
 /// A web host on a loopback port mapping MikroServiceHandler's document routes (groups G and H)
-/// with the same lambdas as MikroServiceEndpoints, which the service does not compile yet.
+/// through MikroServiceEndpoints.
 /// </summary>
 public sealed class EvrakServisTestSunucusu : IDisposable
 {
@@ -30,26 +31,13 @@ public sealed class EvrakServisTestSunucusu : IDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + ServisHandler.SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapPost("/SaveOfflineEvrakV3/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.SaveOfflineEvrakV3(ctx, firmaid, mikrodbname);
-            });
-        ep.MapGet("/GetEvrakV2/{firmaid}/{kullanici_adi}/{sifre}/{evraktipi}/{evrakseri}/{evraksira}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string evraktipi, string evrakseri, string evraksira, string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetEvrakV2(
-                    ctx, firmaid, kullanici_adi, sifre, evraktipi, evrakseri, evraksira, mikrodbname);
-            });
     }
 
     public void Dispose()

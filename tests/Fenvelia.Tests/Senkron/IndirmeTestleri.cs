@@ -5,12 +5,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Fenvelia.Tests.ServisHandler;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
@@ -21,8 +22,8 @@ using ZendeFen.Mikro.Utility;
 namespace Fenvelia.Tests.Senkron;
 
 /// <summary>
-/// A web host on a loopback port that maps MikroServiceHandler's download-sync routes with the same
-/// lambdas as MikroServiceEndpoints (which the service does not compile yet).
+/// A web host on a loopback port that maps MikroServiceHandler's download-sync routes
+/// through MikroServiceEndpoints.
 /// </summary>
 public sealed class IndirmeTestSunucusu : IAsyncDisposable
 {
@@ -34,69 +35,14 @@ public sealed class IndirmeTestSunucusu : IAsyncDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Adres = _app.Urls.First().Replace("http://", "");
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapGet("/GetLastTriggerRecNoV3",
-            async ctx => await MikroServiceHandler.GetLastTriggerRecNoV2(
-                ctx, FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Veritabani(ctx)));
-        ep.MapGet("/GetRecordCountV4/{tablo_adi}/{tablo_id_field}/{last_rec_no}",
-            async (HttpContext ctx, string tablo_adi, string tablo_id_field, string last_rec_no) =>
-            {
-                await MikroServiceHandler.GetRecordCountV3(ctx,
-                    FenveliaKimlik.FirmaId(ctx), tablo_adi, tablo_id_field, last_rec_no, FenveliaKimlik.Veritabani(ctx));
-            });
-        ep.MapGet("/V16_GetRecordCountV4/{tablo_adi}",
-            async (HttpContext ctx, string tablo_adi) =>
-            {
-                await MikroServiceHandler.V16_GetRecordCountV3(ctx,
-                    FenveliaKimlik.FirmaId(ctx), tablo_adi, FenveliaKimlik.Veritabani(ctx));
-            });
-        ep.MapPost("/GetYeniKayitlarTopluV2/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetYeniKayitlarTopluV2(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_GetTabloDegisenKayitSayilariV2/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_GetTabloDegisenKayitSayilariV2(
-                    ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_GetTabloYapisiTopluV2/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_GetTabloYapisiTopluV2(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_GetTabloYapisiTopluV3/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_GetTabloYapisiTopluV3(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_GetDegisenKayitlarTopluV2/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_GetDegisenKayitlarTopluV2(
-                    ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_GetSilinenKayitlarTopluV3/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_GetSilinenKayitlarTopluV3(
-                    ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/V16_Getmye_TextDataV2/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.V16_Getmye_TextDataV2(ctx, firmaid, mikrodbname);
-            });
     }
 
     public async ValueTask DisposeAsync()

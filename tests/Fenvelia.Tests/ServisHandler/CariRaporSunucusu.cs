@@ -4,11 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using ZendeFen.Claude.Shared;
@@ -20,8 +20,8 @@ namespace Fenvelia.Tests.ServisHandler;
 
 /// <summary>
 /// A loopback web host that maps the customer (K), report (L), file (M), AI (O) and admin
-/// (/yonetim) routes with the lambdas of MikroServiceEndpoints (which the service does not compile
-/// yet). It runs in the test process, so the handlers read the test output's data/ folder, with
+/// (/yonetim) routes through MikroServiceEndpoints. It runs in the test process, so the handlers
+/// read the test output's data/ folder, with
 /// the SQL settings pointed at the SQL stand-in. The tenant table list and the signed-query public
 /// key come from in-memory settings; the key pair is made here.
 /// </summary>
@@ -46,8 +46,9 @@ public sealed class CariRaporSunucusu : IDisposable
         });
         builder.Services.AddSingleton<QuerySecurityValidator>();
         builder.Services.AddSingleton<ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Adres = _app.Urls.First().Replace("http://", "");
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
@@ -84,67 +85,6 @@ public sealed class CariRaporSunucusu : IDisposable
         istek.Headers.Add("X-Sifre", Uri.EscapeDataString(Sifre));
         istek.Headers.Add("X-Veritabani", db);
         return istek;
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapPost("/GetCariHesapEkstre/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetCariHesapEkstre(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname);
-            });
-        ep.MapPost("/GetCariDetayBilgileri/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetCariDetayBilgileri(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname);
-            });
-        ep.MapPost("/GetRaporStokEnvanterV2/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetRaporStokEnvanterV2(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname);
-            });
-        ep.MapPost("/GetRaporFileStokEnvanterV2/{firmaid}/{kullanici_adi}/{sifre}/{format}/{dosyaismi}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string format, string dosyaismi, string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetRaporFileStokEnvanterV2(
-                    ctx, firmaid, kullanici_adi, sifre, format, dosyaismi, mikrodbname);
-            });
-        ep.MapGet("/GetStokFotoListV3/{firmaid}",
-            async (HttpContext ctx, string firmaid) =>
-            {
-                await MikroServiceHandler.GetStokFotoListV3(ctx, firmaid);
-            });
-        ep.MapGet("/GetStokFoto/{firmaid}/{filename}",
-            async (HttpContext ctx, string firmaid, string filename) =>
-            {
-                await MikroServiceHandler.GetStokFoto(ctx, firmaid, filename);
-            });
-        ep.MapPost("/ai/cari-detay", async ctx => await MikroServiceHandler.CariDetay(ctx));
-        ep.MapPost("/ai/execute-query", async (HttpContext ctx, CancellationToken ct,
-                                               ZendeFen.Claude.Shared.QuerySecurityValidator validator) =>
-            await MikroServiceHandler.ExecuteQuery(ctx, ct, validator));
-        ep.MapPost("/api/ImzaliSorgu", async (HttpContext ctx, CancellationToken ct,
-                                               ZendeFen.Claude.Shared.QuerySecurityValidator validator,
-                                               ZendeFen.Claude.Shared.ImzaliSorguAyarlari imzaliSorguAyarlari) =>
-            await MikroServiceHandler.ImzaliSorguCalistir(ctx, ct, validator, imzaliSorguAyarlari));
-        ep.MapGet("/yonetim/param-oku/{firmaid}/{mikrodbname}/{kullanici}",
-            async ctx => await YonetimServiceHandler.ParamOku(ctx));
-        ep.MapPost("/yonetim/param-yaz",
-            async ctx => await YonetimServiceHandler.ParamYaz(ctx));
-        ep.MapPost("/yonetim/dosya-liste",
-            async ctx => await YonetimServiceHandler.DosyaListe(ctx));
-        ep.MapPost("/yonetim/dosya-indir",
-            async ctx => await YonetimServiceHandler.DosyaIndir(ctx));
-        ep.MapPost("/yonetim/dosya-yukle",
-            async ctx => await YonetimServiceHandler.DosyaYukle(ctx));
     }
 
     public void Dispose()

@@ -7,12 +7,13 @@ using System.Net;
 using System.Net.Http;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
 using ZendeFen.Mikro;
@@ -23,7 +24,7 @@ namespace Fenvelia.Tests.ServisHandler;
 
 /// <summary>
 /// A web host on a loopback port that maps MikroServiceHandler's service-info, health and login
-/// routes with the same lambdas as MikroServiceEndpoints (which the service does not compile yet).
+/// routes through MikroServiceEndpoints.
 /// It runs in the test process, so the handlers read the settings shipped in the test output's
 /// data/ folder (the service's samples), with the SQL settings pointed at the collection's SQL
 /// stand-in and the E-Mikro address at stubs/EMikro.
@@ -43,59 +44,13 @@ public sealed class MikroServisTestSunucusu : IDisposable
             [MikroServiceHandler.EMikroAdresAnahtari] = _eMikro.Adres,
             [MikroServiceHandler.EMikroTestAdresAnahtari] = _eMikro.Adres,
         });
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapGet("/IsAlive", async ctx => await MikroServiceHandler.IsAlive(ctx));
-        ep.MapGet("/GetVersion", async ctx => await MikroServiceHandler.GetVersion(ctx));
-        ep.MapGet("/GetCapabilities", async ctx => await MikroServiceHandler.GetCapabilities(ctx));
-        ep.MapGet("/GetErrorLog", async ctx => await MikroServiceHandler.GetErrorLog(ctx));
-        ep.MapGet("/GetFirmalar", async ctx => await MikroServiceHandler.GetFirmalar(ctx));
-        ep.MapGet("/CheckSqlConnection", async ctx => await MikroServiceHandler.CheckSqlConnection(ctx));
-        ep.MapGet("/CheckEMikroSession/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname) =>
-            {
-                await MikroServiceHandler.CheckEMikroSession(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname);
-            });
-        ep.MapGet("/CheckSqlRead/{firmaid}",
-            async (HttpContext ctx, string firmaid) =>
-            {
-                await MikroServiceHandler.CheckSqlRead(ctx, firmaid);
-            });
-        ep.MapGet("/CheckSqlWrite/{firmaid}",
-            async (HttpContext ctx, string firmaid) =>
-            {
-                await MikroServiceHandler.CheckSqlWrite(ctx, firmaid);
-            });
-        ep.MapGet("/GetMikroDBName/{firmaid}",
-            async (HttpContext ctx, string firmaid) =>
-            {
-                await MikroServiceHandler.GetMikroDBName(ctx, firmaid);
-            });
-        ep.MapGet("/KullaniciKontroluV2/{firmaid}/{kullanici_adi}/{sifre}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre) =>
-            {
-                await MikroServiceHandler.KullaniciKontroluV2(ctx, firmaid, kullanici_adi, sifre);
-            });
-        ep.MapGet("/SaveLog/{firmaid}/{kullanici_adi}/{sifre}/{etkinlik_adi}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string etkinlik_adi) =>
-            {
-                await MikroServiceHandler.SaveLog(
-                    ctx, firmaid, kullanici_adi, sifre, etkinlik_adi);
-            });
-        ep.MapGet("/KullaniciKontroluV4",
-            async ctx => await MikroServiceHandler.KullaniciKontroluV3(ctx,
-                FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Kullanici(ctx), FenveliaKimlik.Sifre(ctx),
-                FenveliaKimlik.Veritabani(ctx)));
     }
 
     public void Dispose()

@@ -4,18 +4,19 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Fenvelia.Tests.ServisHandler;
 
 /// <summary>
-/// A loopback web host that maps the payment routes (N) with the lambdas of MikroServiceEndpoints
-/// (which the service does not compile yet), beside the bank gateway (stubs/PashaBank) and TT
+/// A loopback web host that maps the payment routes (N) through MikroServiceEndpoints,
+/// beside the bank gateway (stubs/PashaBank) and TT
 /// HotSales (stubs/TTHotSales) stand-ins. It runs in the test process, so the handlers read the test
 /// output's data/ folder: the sample firm 1 (MikroDB_V16_DEMO), whose database the /pay_status
 /// callback searches, and the SQL settings of <see cref="CariRaporSunucusu.SqlAyari"/>.
@@ -31,52 +32,13 @@ public sealed class OdemeSunucusu : IDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapPost("/PashaBankOdemeIste/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.PashaBankOdemeIste(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/PashaBankOdemeIsteV2/{firmaid}/{mikrodbname}/{tthotsales}/{departtoid}/{esasmeblagbankakodu}",
-            async (HttpContext ctx, string firmaid, string mikrodbname, string tthotsales,
-                   string departtoid, string esasmeblagbankakodu) =>
-            {
-                await MikroServiceHandler.PashaBankOdemeIsteV2(ctx, firmaid, mikrodbname,
-                    tthotsales, departtoid, esasmeblagbankakodu);
-            });
-        ep.MapPost("/TTHotSalesGetDepartList/{firmaid}/{mikrodbname}/{vergidairesi}",
-            async (HttpContext ctx, string firmaid, string mikrodbname,
-                   string vergidairesi) =>
-            {
-                await MikroServiceHandler.TTHotSalesGetDepartList(
-                    ctx, firmaid, mikrodbname, vergidairesi);
-            });
-        ep.MapPost("/PashaBankOdemeSorgula/{firmaid}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string mikrodbname) =>
-            {
-                await MikroServiceHandler.PashaBankOdemeSorgula(ctx, firmaid, mikrodbname);
-            });
-        ep.MapPost("/PashaBankOdemeSorgulaV2/{firmaid}/{mikrodbname}/{tthotsales}",
-            async (HttpContext ctx, string firmaid, string mikrodbname, string tthotsales) =>
-            {
-                await MikroServiceHandler.PashaBankOdemeSorgulaV2(
-                    ctx, firmaid, mikrodbname, tthotsales);
-            });
-        ep.MapGet("/PashaBankOdemeOnayla/{mikrodbname}/{tin}/{orderId}",
-            async (HttpContext ctx, string mikrodbname, string tin, string orderId) =>
-            {
-                await MikroServiceHandler.PashaBankOdemeOnayla(
-                    ctx, mikrodbname, tin, orderId);
-            });
-        ep.MapPost("/pay_status", async ctx => await MikroServiceHandler.pay_status(ctx));
     }
 
     public void Dispose()

@@ -2,11 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using ZendeFen.Core;
 using ZendeFen.Mikro.Utility;
 
@@ -14,8 +15,8 @@ namespace Fenvelia.Tests.ServisHandler;
 
 /// <summary>
 /// A loopback web host that maps the order approval (E), inter-warehouse order and goods in
-/// transit (F), return request (I) and seal pallet (J) routes with the lambdas of
-/// MikroServiceEndpoints (which the service does not compile yet). It runs in the test process, so
+/// transit (F), return request (I) and seal pallet (J) routes through
+/// MikroServiceEndpoints. It runs in the test process, so
 /// the handlers read the test output's data/ folder (SQL settings: <see cref="SqlAyari"/>).
 /// </summary>
 public sealed class SiparisIadePaletSunucusu : IDisposable
@@ -30,8 +31,11 @@ public sealed class SiparisIadePaletSunucusu : IDisposable
     {
         var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
         builder.WebHost.UseUrls("http://127.0.0.1:" + SqlliServis.BosPort());
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.QuerySecurityValidator>();
+        builder.Services.AddSingleton<ZendeFen.Claude.Shared.ImzaliSorguAyarlari>();
+        builder.Services.AddGorevServisleri();
         _app = builder.Build();
-        Map(_app);
+        MikroServiceEndpoints.Map(_app);
         _app.StartAsync().GetAwaiter().GetResult();
         Adres = _app.Urls.First().Replace("http://", "");
         Http = new HttpClient { BaseAddress = new Uri(_app.Urls.First()) };
@@ -62,80 +66,6 @@ public sealed class SiparisIadePaletSunucusu : IDisposable
         istek.Headers.Add("X-Sifre", Uri.EscapeDataString(Sifre));
         istek.Headers.Add("X-Veritabani", db);
         return istek;
-    }
-
-    /// <summary>The route lines of MikroServiceEndpoints for the methods under test, as they stand there.</summary>
-    private static void Map(IEndpointRouteBuilder ep)
-    {
-        ep.MapGet("/GetEvdebexPaletler/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}/{acilismuhuru}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname, string acilismuhuru) =>
-            {
-                await MikroServiceHandler.GetEvdebexPaletler(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname, acilismuhuru);
-            });
-        ep.MapGet("/GetAlisIadeTalepEvrakList/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}/{carikodu}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname, string carikodu) =>
-            {
-                await MikroServiceHandler.GetAlisIadeTalepEvrakList(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname, carikodu);
-            });
-        ep.MapGet("/GetAlisIadeTalepSatirlari/{firmaid}/{kullanici_adi}/{sifre}/{mikrodbname}/{evrak_seri}/{evrak_sira}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string mikrodbname, string evrak_seri, string evrak_sira) =>
-            {
-                await MikroServiceHandler.GetAlisIadeTalepSatirlari(
-                    ctx, firmaid, kullanici_adi, sifre, mikrodbname, evrak_seri, evrak_sira);
-            });
-        ep.MapGet("/GetSiparisOnaylamaOnaylaV4/{firmaid}/{kullanici_adi}/{sifre}/{evrak_seri}/{evrak_sira}/{mikrodbname}/{proforma}/{siparistipi}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string evrak_seri, string evrak_sira, string mikrodbname, string proforma, string siparistipi) =>
-            {
-                await MikroServiceHandler.GetSiparisOnaylamaOnaylaV4(
-                    ctx, firmaid, kullanici_adi, sifre, evrak_seri, evrak_sira, mikrodbname, proforma, siparistipi);
-            });
-        ep.MapGet("/GetDepolarArasiSiparisEvrakV3/{firmaid}/{kullanici_adi}/{sifre}/{evrak_seri}/{evrak_sira}/{mikrodbname}",
-            async (HttpContext ctx, string firmaid, string kullanici_adi, string sifre,
-                   string evrak_seri, string evrak_sira, string mikrodbname) =>
-            {
-                await MikroServiceHandler.GetDepolarArasiSiparisEvrakV3(
-                    ctx, firmaid, kullanici_adi, sifre, evrak_seri, evrak_sira, mikrodbname);
-            });
-        ep.MapGet("/GetDepolarArasiSiparisEvrakListV5/{kaynak_depo_no}/{hedef_depo_no}/{siralama}",
-            async (HttpContext ctx, string kaynak_depo_no, string hedef_depo_no,
-                   string siralama) =>
-            {
-                await MikroServiceHandler.GetDepolarArasiSiparisEvrakListV4(ctx,
-                    FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Kullanici(ctx), FenveliaKimlik.Sifre(ctx),
-                    kaynak_depo_no, hedef_depo_no, siralama, FenveliaKimlik.Veritabani(ctx));
-            });
-        ep.MapGet("/GetNakliyedekiUrunlerV5/{nakliye_depo_no}/{hedef_depo_no}",
-            async (HttpContext ctx, string nakliye_depo_no, string hedef_depo_no) =>
-            {
-                await MikroServiceHandler.GetNakliyedekiUrunlerV4(ctx,
-                    FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Kullanici(ctx), FenveliaKimlik.Sifre(ctx),
-                    nakliye_depo_no, hedef_depo_no, FenveliaKimlik.Veritabani(ctx));
-            });
-        ep.MapGet("/GetSiparisOnaylamaListItemsV6/{CariListelemeSecenek}/{CariListelemeAktifGrup}/{TemsilciKodu}/{proforma}/{siparistipi}/{imlec}/{adet}",
-            async (HttpContext ctx, string CariListelemeSecenek, string CariListelemeAktifGrup,
-                   string TemsilciKodu, string proforma, string siparistipi,
-                   string imlec, string adet) =>
-            {
-                await MikroServiceHandler.GetSiparisOnaylamaListItemsV5(ctx,
-                    FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Kullanici(ctx), FenveliaKimlik.Sifre(ctx),
-                    CariListelemeSecenek, CariListelemeAktifGrup, TemsilciKodu,
-                    FenveliaKimlik.Veritabani(ctx), proforma, siparistipi, imlec, adet);
-            });
-        ep.MapGet("/GetSiparisOnaylamaReddetV5/{evrak_seri}/{evrak_sira}/{kapama_kodu}/{proforma}/{siparistipi}",
-            async (HttpContext ctx, string evrak_seri, string evrak_sira, string kapama_kodu,
-                   string proforma, string siparistipi) =>
-            {
-                await MikroServiceHandler.GetSiparisOnaylamaReddetV4(ctx,
-                    FenveliaKimlik.FirmaId(ctx), FenveliaKimlik.Kullanici(ctx), FenveliaKimlik.Sifre(ctx),
-                    evrak_seri, evrak_sira, kapama_kodu, FenveliaKimlik.Veritabani(ctx),
-                    proforma, siparistipi);
-            });
     }
 
     public void Dispose()
