@@ -1,10 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Microsoft.Data.SqlClient;
 using Xunit;
@@ -34,7 +32,7 @@ public sealed class SqlStandInFixture : IDisposable
             return;
         }
 
-        int port = BosPort();
+        int port = ServisHandler.SqlliServis.BosPort();
         _veriKlasoru = Path.Combine(Path.GetTempPath(), "fenvelia-sql-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(_veriKlasoru);
         var bilgi = new ProcessStartInfo("dotnet")
@@ -43,7 +41,7 @@ public sealed class SqlStandInFixture : IDisposable
             RedirectStandardOutput = true,
             RedirectStandardError = true,
         };
-        bilgi.ArgumentList.Add(StandInDll());
+        bilgi.ArgumentList.Add(ServisHandler.StandIn.Dll("SqlServer", "SqlServerStandIn"));
         bilgi.ArgumentList.Add("--port");
         bilgi.ArgumentList.Add(port.ToString());
         bilgi.ArgumentList.Add("--data");
@@ -94,17 +92,6 @@ public sealed class SqlStandInFixture : IDisposable
         }
     }
 
-    private static string KaynakYolu([CallerFilePath] string yol = "") => yol;
-
-    private static int BosPort()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
     private void Bekle(int port)
     {
         var son = DateTime.UtcNow.AddSeconds(60);
@@ -123,34 +110,6 @@ public sealed class SqlStandInFixture : IDisposable
             }
         }
         throw new TimeoutException("SQL stand-in did not listen on port " + port + ".");
-    }
-
-    /// <summary>
-    /// The newest SqlServerStandIn.dll built under the repository (bin/ or artifacts/); when
-    /// there is none, the stand-in is built into a temporary folder.
-    /// </summary>
-    private static string StandInDll()
-    {
-        // The test output may lie outside the repository (--artifacts-path), so the search starts
-        // from this source file's folder.
-        var kok = new DirectoryInfo(Path.GetDirectoryName(KaynakYolu())!);
-        while (kok != null && !File.Exists(Path.Combine(kok.FullName, "Fenvelia.sln"))) kok = kok.Parent;
-        if (kok == null) throw new InvalidOperationException("Fenvelia.sln not found above " + KaynakYolu());
-        var proje = Path.Combine(kok.FullName, "stubs", "SqlServer");
-        var aday = new[] { Path.Combine(proje, "bin"), Path.Combine(kok.FullName, "artifacts") }
-            .Where(Directory.Exists)
-            .SelectMany(d => Directory.EnumerateFiles(d, "SqlServerStandIn.dll", SearchOption.AllDirectories))
-            .Select(f => new FileInfo(f))
-            .Where(f => File.Exists(Path.Combine(f.DirectoryName!, "SqlServerStandIn.runtimeconfig.json")))
-            .OrderByDescending(f => f.LastWriteTimeUtc)
-            .FirstOrDefault();
-        if (aday != null) return aday.FullName;
-
-        var cikti = Path.Combine(Path.GetTempPath(), "fenvelia-sql-standin-" + Guid.NewGuid().ToString("N"));
-        var derle = Process.Start(new ProcessStartInfo("dotnet", $"build \"{proje}\" -nologo -v:q -o \"{cikti}\"") { UseShellExecute = false })!;
-        derle.WaitForExit();
-        if (derle.ExitCode != 0) throw new InvalidOperationException("SQL stand-in build failed.");
-        return Path.Combine(cikti, "SqlServerStandIn.dll");
     }
 }
 

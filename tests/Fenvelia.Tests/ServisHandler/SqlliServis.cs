@@ -57,17 +57,24 @@ public sealed class StandIn : IDisposable
 
     private static string KaynakYolu([CallerFilePath] string yol = "") => yol;
 
-    private static string Dll(string proje)
+    /// <summary>
+    /// The newest build of stubs/&lt;proje&gt; (assembly <paramref name="dll"/>, default the folder's
+    /// name) under the repository's bin/ or artifacts/; when there is none, it is built into a
+    /// temporary folder. The search starts from this source file, as the test output may lie
+    /// outside the repository (--artifacts-path).
+    /// </summary>
+    internal static string Dll(string proje, string? dll = null)
     {
+        dll ??= proje;
         var kok = new DirectoryInfo(Path.GetDirectoryName(KaynakYolu())!);
         while (kok != null && !File.Exists(Path.Combine(kok.FullName, "Fenvelia.sln"))) kok = kok.Parent;
         if (kok == null) throw new InvalidOperationException("Fenvelia.sln not found above " + KaynakYolu());
         var klasor = Path.Combine(kok.FullName, "stubs", proje);
         var aday = new[] { Path.Combine(klasor, "bin"), Path.Combine(kok.FullName, "artifacts") }
             .Where(Directory.Exists)
-            .SelectMany(d => Directory.EnumerateFiles(d, proje + ".dll", SearchOption.AllDirectories))
+            .SelectMany(d => Directory.EnumerateFiles(d, dll + ".dll", SearchOption.AllDirectories))
             .Select(f => new FileInfo(f))
-            .Where(f => File.Exists(Path.Combine(f.DirectoryName!, proje + ".runtimeconfig.json")))
+            .Where(f => File.Exists(Path.Combine(f.DirectoryName!, dll + ".runtimeconfig.json")))
             .OrderByDescending(f => f.LastWriteTimeUtc)
             .FirstOrDefault();
         if (aday != null) return aday.FullName;
@@ -76,7 +83,7 @@ public sealed class StandIn : IDisposable
         var derle = Process.Start(new ProcessStartInfo("dotnet", $"build \"{klasor}\" -nologo -v:q -o \"{cikti}\"") { UseShellExecute = false })!;
         derle.WaitForExit();
         if (derle.ExitCode != 0) throw new InvalidOperationException(proje + " stand-in build failed.");
-        return Path.Combine(cikti, proje + ".dll");
+        return Path.Combine(cikti, dll + ".dll");
     }
 }
 
