@@ -74,32 +74,10 @@ sealed class ApiKimlik
             return null;
         }
 
-        // The stored password is compared in this encrypted form, so the same key and flag must
-        // match whatever wrote _FENVELIA_PARAMETRELER.
-        var prestSifre = GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", sifre, true);
-
         bool ok;
         try
         {
-            SqlDB sqlDb = new SqlDB();
-            sqlDb.ConnectionOpen(baglanti, mikroDbName);
-            using (var cmd = sqlDb.Connection.CreateCommand())
-            {
-                cmd.CommandText =
-                    "SELECT COUNT(*) FROM _FENVELIA_PARAMETRELER " +
-                    "WHERE ParametreProgram='akilli' AND ParametreUser=@u " +
-                    "AND ParametreAdi='Sifre' AND ParametreDegeri=@s";
-                cmd.Parameters.AddWithValue("@u", kullaniciAdi);
-                // Both values are sent as parameters, so user input is never concatenated into the
-                // SQL text.
-                cmd.Parameters.AddWithValue("@s", prestSifre);
-                var sonuc = await cmd.ExecuteScalarAsync();
-                // Any non-zero count is accepted, so duplicate password rows for a user still
-                // authenticate.
-                ok = Convert.ToInt32(sonuc) != 0;
-            }
-            // If the query throws, this close is skipped and the catch below returns 500.
-            sqlDb.ConnectionClose();
+            ok = await SifreDogruMu(baglanti, mikroDbName, kullaniciAdi, sifre);
         }
         catch (Exception ex)
         {
@@ -118,5 +96,38 @@ sealed class ApiKimlik
 
         // Connection details are resolved once per request and reused by the handler's repository.
         return new ApiKimlik { KullaniciAdi = kullaniciAdi, MikroDbName = mikroDbName, Baglanti = baglanti };
+    }
+
+    /// <summary>
+    /// Whether <paramref name="sifre"/> is the user's stored password (_FENVELIA_PARAMETRELER:
+    /// ParametreProgram='akilli', ParametreAdi='Sifre') in the firm database. A failing query throws.
+    /// </summary>
+    internal static async Task<bool> SifreDogruMu(SqlBaglantiBilgileri baglanti, string mikroDbName, string kullaniciAdi, string sifre)
+    {
+        // The stored password is compared in this encrypted form, so the same key and flag must
+        // match whatever wrote _FENVELIA_PARAMETRELER.
+        var prestSifre = GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", sifre, true);
+
+        bool ok;
+        SqlDB sqlDb = new SqlDB();
+        sqlDb.ConnectionOpen(baglanti, mikroDbName);
+        using (var cmd = sqlDb.Connection.CreateCommand())
+        {
+            cmd.CommandText =
+                "SELECT COUNT(*) FROM _FENVELIA_PARAMETRELER " +
+                "WHERE ParametreProgram='akilli' AND ParametreUser=@u " +
+                "AND ParametreAdi='Sifre' AND ParametreDegeri=@s";
+            cmd.Parameters.AddWithValue("@u", kullaniciAdi);
+            // Both values are sent as parameters, so user input is never concatenated into the
+            // SQL text.
+            cmd.Parameters.AddWithValue("@s", prestSifre);
+            var sonuc = await cmd.ExecuteScalarAsync();
+            // Any non-zero count is accepted, so duplicate password rows for a user still
+            // authenticate.
+            ok = Convert.ToInt32(sonuc) != 0;
+        }
+        // If the query throws, this close is skipped and the caller's catch answers.
+        sqlDb.ConnectionClose();
+        return ok;
     }
 }

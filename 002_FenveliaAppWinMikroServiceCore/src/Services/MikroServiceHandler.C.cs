@@ -19,8 +19,9 @@ namespace Fenvelia.App.Win.MikroService.Core.Services;
 public static partial class MikroServiceHandler
 {
     /// <summary>
-    /// The stored password (_FENVELIA_PARAMETRELER: ParametreProgram='akilli', ParametreAdi='Sifre')
-    /// is this key's encryption of the password; the same key as ApiKimlik's.
+    /// The key the stored password (_FENVELIA_PARAMETRELER: ParametreProgram='akilli',
+    /// ParametreAdi='Sifre') and the encrypted password of the sync requests are encrypted with:
+    /// ApiKimlik's.
     /// </summary>
     private const string SifreAnahtari = "ENCRYPTION_KEY_PLACEHOLDER";
 
@@ -96,16 +97,7 @@ public static partial class MikroServiceHandler
         bool ok;
         try
         {
-            using var sqlDb = new SqlDB();
-            sqlDb.ConnectionOpen(baglanti, mikrodbname);
-            using var cmd = sqlDb.Connection.CreateCommand();
-            cmd.CommandText =
-                "SELECT COUNT(*) FROM _FENVELIA_PARAMETRELER " +
-                "WHERE ParametreProgram='akilli' AND ParametreUser=@u " +
-                "AND ParametreAdi='Sifre' AND ParametreDegeri=@s";
-            cmd.Parameters.AddWithValue("@u", kullanici);
-            cmd.Parameters.AddWithValue("@s", GenelUtility.EncryptText(SifreAnahtari, sifre, true));
-            ok = Convert.ToInt32(await cmd.ExecuteScalarAsync()) != 0;
+            ok = await ApiKimlik.SifreDogruMu(baglanti, mikrodbname, kullanici, sifre);
         }
         catch (Exception ex)
         {
