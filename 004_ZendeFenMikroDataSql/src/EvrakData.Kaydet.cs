@@ -4,6 +4,7 @@ using System.Linq;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Mikro.CariHesapHareket;
 using ZendeFen.Mikro.Evraklar;
+using ZendeFen.Mikro.IadeTalepleri;
 using ZendeFen.Mikro.MikroAPI;
 using ZendeFen.Mikro.Siparis;
 using ZendeFen.Mikro.StokHareket;
@@ -60,9 +61,14 @@ namespace ZendeFen.Mikro.Data.Sql
                     CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetTahsilatHareketleri(), k.EvrakTip, 0);
                     CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetGenelCariHesapHareketleri(), k.EvrakTip, evrak.GetTahsilatHareketleri().Count);
                     break;
+                default:
+                    DigerSatirlariYaz(openedconnection, transaction, DBName, evrak, k);
+                    break;
             }
 
-            YeniEvrakAciklamaKaydet(openedconnection, transaction, DBName, evrak, k.DosyaNo, evrak.EvrakNoSira, k.HareketTip, k.EvrakTip, "");
+            // Descriptions are keyed by the table's file number; a table whose number is not known writes none.
+            if (k.DosyaNo != 0)
+                YeniEvrakAciklamaKaydet(openedconnection, transaction, DBName, evrak, k.DosyaNo, evrak.EvrakNoSira, k.HareketTip, k.EvrakTip, "");
             return evrak.EvrakNoSira;
         }
 
@@ -147,6 +153,101 @@ namespace ZendeFen.Mikro.Data.Sql
                 var cariSatirlari = new List<CARI_HESAP_HAREKETLERI> { fatura };
                 cariSatirlari.AddRange(evrak.GetHizmetHareketleri());
                 CariSatirlariniYaz(c, t, evrak, cariSatirlari, faturaTipi.Value, 0);
+            }
+        }
+
+        /// <summary>
+        /// İade talebi, satınalma talebi, depolar arası sipariş, sayım, etiket basımı ve mühür paleti
+        /// satırları kendi tablolarına: evrakın seri, sıra, tarih, belge bilgisi ve kullanıcısı her
+        /// satıra yazılır. Dosya numarası bilinmeyen tabloda satırın kendi fileid'si kalır.
+        /// </summary>
+        private static void DigerSatirlariYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, Kimlik k)
+        {
+            string seri = evrak.EvrakNoSeri ?? "", belge = evrak.BelgeNo ?? "";
+            int sira = evrak.EvrakNoSira, user = evrak.mikrouserno;
+            Dictionary<string, object> Ek(string onek)
+            {
+                var ek = Ortak(onek, k.DosyaNo);
+                if (k.DosyaNo == 0) ek.Remove(onek + "fileid");
+                return ek;
+            }
+
+            switch (k.Tablo)
+            {
+                case EvrakTablosu.IadeTalep:
+                    var iade = evrak.GetIadeTalepleriHareketleri();
+                    for (int i = 0; i < iade.Count; i++)
+                    {
+                        var s = iade[i];
+                        if (s.itlp_Guid == Guid.Empty) s.itlp_Guid = Guid.NewGuid();
+                        s.itlp_tip = k.EvrakTip;
+                        s.itlp_evrak_seri = seri; s.itlp_evrak_sira = sira; s.itlp_satir_no = i;
+                        s.itlp_tarihi = evrak.EvrakTarihi; s.itlp_belge_no = belge; s.itlp_belge_tarihi = evrak.BelgeTarihi;
+                        s.itlp_create_user = s.itlp_lastup_user = user;
+                        SatirEkle(c, t, "IADE_TALEPLERI", "itlp_", s, Ek("itlp_"));
+                        BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.itlp_Guid, s.itlp_tutar, s.itlp_miktari, s.itlp_fiyat_listeno);
+                    }
+                    break;
+                case EvrakTablosu.SatinalmaTalep:
+                    var talep = evrak.GetSatinalmaTalepleriHareketleri();
+                    for (int i = 0; i < talep.Count; i++)
+                    {
+                        var s = talep[i];
+                        if (s.stl_Guid == Guid.Empty) s.stl_Guid = Guid.NewGuid();
+                        s.stl_evrak_seri = seri; s.stl_evrak_sira = sira; s.stl_satir_no = i;
+                        s.stl_tarihi = evrak.EvrakTarihi; s.stl_belge_no = belge; s.stl_belge_tarihi = evrak.BelgeTarihi;
+                        s.stl_create_user = s.stl_lastup_user = user;
+                        SatirEkle(c, t, "SATINALMA_TALEPLERI", "stl_", s, Ek("stl_"));
+                        BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.stl_Guid, 0, s.stl_miktari, 0);
+                    }
+                    break;
+                case EvrakTablosu.DepolarArasiSiparis:
+                    var ssip = evrak.GetDepolarArasiSiparisHareketleri();
+                    for (int i = 0; i < ssip.Count; i++)
+                    {
+                        var s = ssip[i];
+                        if (s.ssip_Guid == Guid.Empty) s.ssip_Guid = Guid.NewGuid();
+                        s.ssip_evrakno_seri = seri; s.ssip_evrakno_sira = sira; s.ssip_satirno = i; s.ssip_tarih = evrak.EvrakTarihi;
+                        var ek = Ek("ssip_");
+                        ek["ssip_belgeno"] = belge; ek["ssip_belge_tarih"] = evrak.BelgeTarihi;
+                        ek["ssip_create_user"] = ek["ssip_lastup_user"] = user;
+                        SatirEkle(c, t, "DEPOLAR_ARASI_SIPARISLER", "ssip_", s, ek);
+                        BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.ssip_Guid, s.ssip_tutar, s.ssip_miktar, 0);
+                    }
+                    break;
+                case EvrakTablosu.Sayim:
+                    var sayim = evrak.GetSayimSonuclariHareketleri();
+                    for (int i = 0; i < sayim.Count; i++)
+                    {
+                        var s = sayim[i];
+                        if (s.sym_Guid == Guid.Empty) s.sym_Guid = Guid.NewGuid();
+                        s.sym_evrakno = sira; s.sym_satirno = i; s.sym_tarihi = evrak.EvrakTarihi;
+                        SatirEkle(c, t, "SAYIM_SONUCLARI", "sym_", s, Ek("sym_"));
+                    }
+                    break;
+                case EvrakTablosu.EtiketBas:
+                    var etiket = evrak.GetEtiketBasHareketleri();
+                    for (int i = 0; i < etiket.Count; i++)
+                    {
+                        var s = etiket[i];
+                        if (s.Etkb_Guid == Guid.Empty) s.Etkb_Guid = Guid.NewGuid();
+                        s.Etkb_evrakno_seri = seri; s.Etkb_evrakno_sira = sira; s.Etkb_satirno = i;
+                        s.Etkb_evrak_tarihi = evrak.EvrakTarihi; s.Etkb_belge_no = belge; s.Etkb_belge_tarih = evrak.BelgeTarihi;
+                        s.Etkb_create_user = s.Etkb_lastup_user = user;
+                        SatirEkle(c, t, "ETIKET_BAS", "Etkb_", s, Ek("Etkb_"));
+                    }
+                    break;
+                case EvrakTablosu.MuhurPalet:
+                    var palet = evrak.GetMuhurPaletHareketleri();
+                    for (int i = 0; i < palet.Count; i++)
+                    {
+                        SatirEkle(c, t, "MUHUR_PALETLERI", "", palet[i], new Dictionary<string, object>
+                        {
+                            ["Guid"] = Guid.NewGuid(), ["EvrakNoSeri"] = seri, ["EvrakNoSira"] = sira, ["SatirNo"] = i,
+                            ["EvrakTarihi"] = evrak.EvrakTarihi, ["BelgeNo"] = belge,
+                        });
+                    }
+                    break;
             }
         }
 

@@ -20,28 +20,30 @@ namespace ZendeFen.Mikro.Data.Sql
     public static partial class EvrakData
     {
         /// <summary>Evrak tipinin satırlarının yazıldığı tablo.</summary>
-        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket }
+        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket, IadeTalep, SatinalmaTalep, DepolarArasiSiparis, Sayim, EtiketBas, MuhurPalet }
 
         /// <summary>Evrak tipinin tablo ve anahtar kimliği.</summary>
         internal sealed class Kimlik
         {
             public EvrakTablosu Tablo;
-            /// <summary>Sipariş: sip_tip; stok: sth_evraktip; cari: cha_evrak_tip.</summary>
+            /// <summary>Sipariş: sip_tip; stok: sth_evraktip; cari: cha_evrak_tip; iade talebi: itlp_tip; tip kolonu olmayan tablolarda 0.</summary>
             public int EvrakTip;
             /// <summary>Açıklama satırının hareket tipi (egk_hareket_tip).</summary>
             public int HareketTip;
-            /// <summary>Açıklama satırının dosya numarası (egk_dosyano).</summary>
+            /// <summary>Açıklama satırının dosya numarası (egk_dosyano) ve satırların fileid'si; bilinmiyorsa 0.</summary>
             public int DosyaNo;
         }
 
         internal const int SiparisDosyaNo = 21;
         internal const int StokHareketDosyaNo = 16;
         internal const int CariHareketDosyaNo = 51;
+        internal const int EtiketBasDosyaNo = 155;
 
         /// <summary>
         /// Evrak tipinin kimliği; okunamayan/yazılamayan tiplerde Tablo = Yok. Sipariş tiplerinde
         /// alınan (satış) siparişler sip_tip 0, verilen (alış) siparişler 1; stok tiplerinde
-        /// sth_evraktip, finans tiplerinde cha_evrak_tip.
+        /// sth_evraktip, finans tiplerinde cha_evrak_tip. İade talebi, satınalma talebi, depolar arası
+        /// sipariş, sayım, etiket basımı ve mühür evrakları satırlarının kendi tablosuna yazılır.
         /// </summary>
         internal static Kimlik KimlikBul(enum_GenelEvrakTipleri tip)
         {
@@ -95,6 +97,23 @@ namespace ZendeFen.Mikro.Data.Sql
                     return Cari(enum_cha_evrak_tip_tahsilat);
                 case enum_GenelEvrakTipleri.Tediye:
                     return Cari((int)CariHesapHareket.enum_cha_evrak_tip.TediyeMakbuzu);
+
+                // Return requests: itlp_tip 0 for the purchase request (sale's return), 1 for the sales request, as Evrak.AddUrun sets it.
+                case enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi:
+                    return new Kimlik { Tablo = EvrakTablosu.IadeTalep, EvrakTip = 0 };
+                case enum_GenelEvrakTipleri.SatisIadeTalepFisiAlisinIadesi:
+                    return new Kimlik { Tablo = EvrakTablosu.IadeTalep, EvrakTip = 1 };
+                case enum_GenelEvrakTipleri.SatinAlmaTalep:
+                    return new Kimlik { Tablo = EvrakTablosu.SatinalmaTalep };
+                case enum_GenelEvrakTipleri.DepolarArasiSiparis:
+                    return new Kimlik { Tablo = EvrakTablosu.DepolarArasiSiparis };
+                case enum_GenelEvrakTipleri.SayimSonuclariGirisFisi:
+                    return new Kimlik { Tablo = EvrakTablosu.Sayim };
+                case enum_GenelEvrakTipleri.StokEtiketBasimi:
+                    return new Kimlik { Tablo = EvrakTablosu.EtiketBas, DosyaNo = EtiketBasDosyaNo };
+                case enum_GenelEvrakTipleri.MuhurIleMalKabulu:
+                case enum_GenelEvrakTipleri.EvdebexPromosyonMuhur:
+                    return new Kimlik { Tablo = EvrakTablosu.MuhurPalet };
                 default:
                     return new Kimlik { Tablo = EvrakTablosu.Yok };
             }
@@ -106,7 +125,7 @@ namespace ZendeFen.Mikro.Data.Sql
 
         private const int enum_cha_evrak_tip_tahsilat = (int)CariHesapHareket.enum_cha_evrak_tip.TahsilatMakbuzu;
 
-        /// <summary>Tablonun (evrak anahtar kolonlarının) adları.</summary>
+        /// <summary>Tablonun (evrak anahtar kolonlarının) adları; tabloda olmayan anahtar null (sayımda seri, tip ve belge no).</summary>
         internal static (string Tablo, string Seri, string Sira, string EvrakTip, string BelgeNo, string Satir) Kolonlar(EvrakTablosu t)
         {
             switch (t)
@@ -114,6 +133,12 @@ namespace ZendeFen.Mikro.Data.Sql
                 case EvrakTablosu.Siparis: return ("SIPARISLER", "sip_evrakno_seri", "sip_evrakno_sira", "sip_tip", "sip_belgeno", "sip_satirno");
                 case EvrakTablosu.StokHareket: return ("STOK_HAREKETLERI", "sth_evrakno_seri", "sth_evrakno_sira", "sth_evraktip", "sth_belge_no", "sth_satirno");
                 case EvrakTablosu.CariHareket: return ("CARI_HESAP_HAREKETLERI", "cha_evrakno_seri", "cha_evrakno_sira", "cha_evrak_tip", "cha_belge_no", "cha_satir_no");
+                case EvrakTablosu.IadeTalep: return ("IADE_TALEPLERI", "itlp_evrak_seri", "itlp_evrak_sira", "itlp_tip", "itlp_belge_no", "itlp_satir_no");
+                case EvrakTablosu.SatinalmaTalep: return ("SATINALMA_TALEPLERI", "stl_evrak_seri", "stl_evrak_sira", null, "stl_belge_no", "stl_satir_no");
+                case EvrakTablosu.DepolarArasiSiparis: return ("DEPOLAR_ARASI_SIPARISLER", "ssip_evrakno_seri", "ssip_evrakno_sira", null, "ssip_belgeno", "ssip_satirno");
+                case EvrakTablosu.Sayim: return ("SAYIM_SONUCLARI", null, "sym_evrakno", null, null, "sym_satirno");
+                case EvrakTablosu.EtiketBas: return ("ETIKET_BAS", "Etkb_evrakno_seri", "Etkb_evrakno_sira", null, "Etkb_belge_no", "Etkb_satirno");
+                case EvrakTablosu.MuhurPalet: return ("MUHUR_PALETLERI", "EvrakNoSeri", "EvrakNoSira", null, "BelgeNo", "SatirNo");
                 default: throw new NotSupportedException("Evrak tipinin tablosu yok.");
             }
         }

@@ -24,6 +24,8 @@ namespace ZendeFen.Mikro.Data.Sql
     /// Sipariş satırları SIPARISLER'e, stok hareketleri STOK_HAREKETLERI'ne, cari satırları
     /// (faturanın cari satırı, tahsilat/tediye, hizmet satırları) CARI_HESAP_HAREKETLERI'ne,
     /// renk/beden kırılımları BEDEN_HAREKETLERI'ne, evrak açıklamaları EVRAK_ACIKLAMALARI'na gider.
+    /// İade ve satınalma talepleri, depolar arası sipariş, sayım, etiket basımı ve mühür paleti
+    /// satırları kendi tablolarına yazılır.
     /// Bir evrakın bütün yazımı çağıranın tek işlemi (transaction) içinde yapılır.
     /// </summary>
     public static partial class EvrakData
@@ -304,7 +306,7 @@ namespace ZendeFen.Mikro.Data.Sql
             {
                 var k = KimlikBul(tip);
                 var n = Kolonlar(k.Tablo);
-                sql = "SELECT MAX(" + n.Sira + ") FROM " + n.Tablo + Kilit(t) + " WHERE " + n.EvrakTip + " = @tip AND " + n.Seri + " = @seri";
+                sql = "SELECT MAX(" + n.Sira + ") FROM " + n.Tablo + Kilit(t) + " WHERE " + Kosul(n.EvrakTip, "@tip") + " AND " + Kosul(n.Seri, "@seri");
             }
             using (var cmd = new SqlCommand(sql, c, t))
             {
@@ -319,11 +321,14 @@ namespace ZendeFen.Mikro.Data.Sql
         // do not take the same number.
         private static string Kilit(SqlTransaction t) => t == null ? " WITH (NOLOCK)" : " WITH (UPDLOCK, HOLDLOCK)";
 
+        /// <summary>Anahtar kolonu parametreye eşit; tabloda o anahtar yoksa (null) koşul yok.</summary>
+        private static string Kosul(string kolon, string parametre) => kolon == null ? "1 = 1" : kolon + " = " + parametre;
+
         /// <summary>Evrakın serisi için sıradaki numara (en büyük + 1).</summary>
         public static int YeniSeriNoBul(SqlConnection openedconnection, SqlTransaction transaction, string DBName, Evrak evrak)
             => SonEvrakSiraNoBul(openedconnection, transaction, evrak.evraktipi, evrak.EvrakNoSeri, false) + 1;
 
-        /// <summary>Bu belge numarasıyla aynı tipte evrak var mı; boş belge numarası hiç aranmaz.</summary>
+        /// <summary>Bu belge numarasıyla aynı tipte evrak var mı; boş belge numarası ve belge numarası kolonu olmayan tablo (sayım) hiç aranmaz.</summary>
         public static bool BelgeNoVarMi(SqlConnection openedconnection, enum_GenelEvrakTipleri tip, string belgeNo)
             => BelgeNoVarMi(openedconnection, null, tip, belgeNo);
 
@@ -336,7 +341,9 @@ namespace ZendeFen.Mikro.Data.Sql
                     return !(kcmd.ExecuteScalar() is null or DBNull);
             var k = KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
-            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + " WITH (NOLOCK) WHERE " + n.EvrakTip + " = @tip AND " + n.BelgeNo + " = @belge", c, t))
+            if (n.BelgeNo == null)
+                return false;
+            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + " WITH (NOLOCK) WHERE " + Kosul(n.EvrakTip, "@tip") + " AND " + n.BelgeNo + " = @belge", c, t))
             {
                 cmd.Parameters.AddWithValue("@tip", k.EvrakTip);
                 cmd.Parameters.AddWithValue("@belge", belgeNo);
@@ -353,7 +360,7 @@ namespace ZendeFen.Mikro.Data.Sql
                     return !(kcmd.ExecuteScalar() is null or DBNull);
             var k = KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
-            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + Kilit(transaction) + " WHERE " + n.EvrakTip + " = @tip AND " + n.Seri + " = @seri AND " + n.Sira + " = @sira",
+            using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + Kilit(transaction) + " WHERE " + Kosul(n.EvrakTip, "@tip") + " AND " + Kosul(n.Seri, "@seri") + " AND " + n.Sira + " = @sira",
                 openedconnection, transaction))
             {
                 cmd.Parameters.AddWithValue("@tip", k.EvrakTip);

@@ -2453,3 +2453,113 @@ CREATE TABLE "KULLANICILAR" (
   "User_name" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "User_LongName" nvarchar(127) DEFAULT ('') COLLATE NOCASE
 );
+
+-- Document lines that are neither orders, stock nor account movements (EvrakData.DigerSatirlariYaz): purchase
+-- requests (stl_), count results (sym_) and label printing (Etkb_), with the columns their row types in 012 name.
+CREATE TABLE "SATINALMA_TALEPLERI" (
+  "stl_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "stl_RECid_DBCno" smallint DEFAULT (0),
+  "stl_RECid_RECno" int DEFAULT (0),
+  "stl_SpecRECno" int DEFAULT (0),
+  "stl_iptal" bit DEFAULT (0),
+  "stl_hidden" bit DEFAULT (0),
+  "stl_kilitli" bit DEFAULT (0),
+  "stl_degisti" bit DEFAULT (0),
+  "stl_checksum" int DEFAULT (0),
+  "stl_create_user" smallint DEFAULT (0),
+  "stl_create_date" datetime,
+  "stl_lastup_user" smallint DEFAULT (0),
+  "stl_lastup_date" datetime,
+  "stl_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "stl_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "stl_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "stl_firmano" int DEFAULT (0),
+  "stl_subeno" int DEFAULT (0),
+  "stl_tarihi" datetime,
+  "stl_teslim_tarihi" datetime,
+  "stl_evrak_seri" nvarchar(20) DEFAULT ('') COLLATE NOCASE,
+  "stl_evrak_sira" int DEFAULT (0),
+  "stl_satir_no" int DEFAULT (0),
+  "stl_belge_no" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "stl_belge_tarihi" datetime,
+  "stl_Sor_Merk" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "stl_Stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "stl_miktari" float DEFAULT (0),
+  "stl_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "stl_aciklama2" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "stl_depo_no" int DEFAULT (0),
+  "stl_kapat_fl" bit DEFAULT (0),
+  "stl_kapatmanedenkod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "stl_projekodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "stl_parti_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "stl_lot_no" int DEFAULT (0)
+);
+
+CREATE TABLE "SAYIM_SONUCLARI" (
+  "sym_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "sym_tarihi" datetime,
+  "sym_depono" int DEFAULT (0),
+  "sym_evrakno" int DEFAULT (0),
+  "sym_satirno" int DEFAULT (0),
+  "sym_Stokkodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sym_miktar1" float DEFAULT (0),
+  "sym_birim_pntr" tinyint DEFAULT (0),
+  "sym_renkno" int DEFAULT (0),
+  "sym_bedenno" int DEFAULT (0),
+  "sym_serino" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sym_parti_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "sym_lot_no" int DEFAULT (0)
+);
+
+CREATE TABLE "ETIKET_BAS" (
+  "Etkb_RECno" INTEGER PRIMARY KEY AUTOINCREMENT,
+  "Etkb_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE UNIQUE,
+  "Etkb_RECid_DBCno" smallint DEFAULT (0),
+  "Etkb_RECid_RECno" int DEFAULT (0),
+  "Etkb_SpecRECno" int DEFAULT (0),
+  "Etkb_iptal" bit DEFAULT (0),
+  "Etkb_fileid" smallint DEFAULT (0),
+  "Etkb_hidden" bit DEFAULT (0),
+  "Etkb_kilitli" bit DEFAULT (0),
+  "Etkb_degisti" bit DEFAULT (0),
+  "Etkb_checksum" int DEFAULT (0),
+  "Etkb_create_user" smallint DEFAULT (0),
+  "Etkb_create_date" datetime,
+  "Etkb_lastup_user" smallint DEFAULT (0),
+  "Etkb_lastup_date" datetime,
+  "Etkb_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_evrakno_seri" nvarchar(20) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_evrakno_sira" int DEFAULT (0),
+  "Etkb_evrak_tarihi" datetime,
+  "Etkb_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_satirno" int DEFAULT (0),
+  "Etkb_belge_no" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_belge_tarih" datetime,
+  "Etkb_EtiketTip" tinyint DEFAULT (0),
+  "Etkb_BasimTipi" tinyint DEFAULT (0),
+  "Etkb_BasimAdet" int DEFAULT (0),
+  "Etkb_DepoNo" int DEFAULT (0),
+  "Etkb_StokKodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_RenkNo" int DEFAULT (0),
+  "Etkb_BedenNo" int DEFAULT (0),
+  "Etkb_Barkodu" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "Etkb_BasilacakMiktar" int DEFAULT (0)
+);
+
+-- The pallets of a seal goods receipt. Not a host ERP table: MuhurKodu, PaletKodu, IrsaliyedeVar and Okutuldu are the
+-- row type's fields; the document key columns (Guid, EvrakNoSeri, EvrakNoSira, SatirNo, EvrakTarihi, BelgeNo) are
+-- guesses named after the document's own fields.
+CREATE TABLE "MUHUR_PALETLERI" (
+  "Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "EvrakNoSeri" nvarchar(20) DEFAULT ('') COLLATE NOCASE,
+  "EvrakNoSira" int DEFAULT (0),
+  "SatirNo" int DEFAULT (0),
+  "EvrakTarihi" datetime,
+  "BelgeNo" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "MuhurKodu" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "PaletKodu" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "IrsaliyedeVar" bit DEFAULT (0),
+  "Okutuldu" bit DEFAULT (0)
+);

@@ -12,7 +12,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZendeFen.Core;
-using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Utility;
 
@@ -86,22 +85,12 @@ public class EvrakServisTestleri : IClassFixture<EvrakServisTestSunucusu>
         var db = YeniDb();
         var evrak = EvrakMotoruTestleri.IkiSatirliEvrak(enum_GenelEvrakTipleri.SatisIrsaliyesi, "O");
         evrak.OfflineGuid = Guid.NewGuid();
-        var ms = new MemoryStream();
-        using (var w = new BinaryWriter(ms, System.Text.Encoding.UTF8, true))
-        {
-            var bayt = ZendeFen.Mikro.Evraklar.Evrak.WriteToByteArray(evrak);
-            w.Write(Kullanici); w.Write(Sifre);
-            w.Write(5); w.Write((int)enum_AndroidAktarimTipi.Evrak); w.Write((int)enum_EvrakAktarimDurumu.Aktarilacak); w.Write(true);
-            w.Write(bayt.Length); w.Write(bayt);
-        }
 
         foreach (var _ in new[] { 1, 2 })
         {
-            var cevap = await _http.PostAsync("/SaveOfflineEvrakV3/1/" + db, new ByteArrayContent(ms.ToArray()));
-            var r = Cevap(await cevap.Content.ReadAsByteArrayAsync());
-            bool basarili = r.ReadBoolean();
-            Assert.True(basarili, r.ReadString());
-            Assert.Equal(1, r.ReadInt32());
+            var (basarili, hata, sira) = await ServisHandler.SiparisIadePaletSunucusu.OfflineKaydet(_http, db, Kullanici, Sifre, evrak);
+            Assert.True(basarili, hata);
+            Assert.Equal(1, sira);
         }
 
         using var c = _sql.Ac(db);

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
 using Microsoft.AspNetCore.Builder;
@@ -9,13 +10,15 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using ZendeFen.Core;
+using ZendeFen.Mikro.Enumler;
+using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Utility;
 
 namespace Fenvelia.Tests.ServisHandler;
 
 /// <summary>
 /// A loopback web host that maps the order approval (E), inter-warehouse order and goods in
-/// transit (F), return request (I) and seal pallet (J) routes through
+/// transit (F), offline document save (H), return request (I) and seal pallet (J) routes through
 /// MikroServiceEndpoints. It runs in the test process, so
 /// the handlers read the test output's data/ folder (SQL settings: <see cref="SqlAyari"/>).
 /// </summary>
@@ -66,6 +69,28 @@ public sealed class SiparisIadePaletSunucusu : IDisposable
         istek.Headers.Add("X-Sifre", Uri.EscapeDataString(Sifre));
         istek.Headers.Add("X-Veritabani", db);
         return istek;
+    }
+
+    /// <summary>
+    /// Sends the document to SaveOfflineEvrakV3 as the device sends an offline record (user, password,
+    /// the record's fields and the document bytes); answers success, error text and the written number.
+    /// </summary>
+    public static async Task<(bool Basarili, string Hata, int Sira)> OfflineKaydet(HttpClient http, string db, string kullanici, string sifre, Evrak evrak)
+    {
+        var ms = new MemoryStream();
+        using (var w = new BinaryWriter(ms, System.Text.Encoding.UTF8, true))
+        {
+            var bayt = Evrak.WriteToByteArray(evrak);
+            w.Write(kullanici); w.Write(sifre);
+            w.Write(5); w.Write((int)enum_AndroidAktarimTipi.Evrak); w.Write((int)enum_EvrakAktarimDurumu.Aktarilacak); w.Write(true);
+            w.Write(bayt.Length); w.Write(bayt);
+        }
+        var govde = await (await http.PostAsync("/SaveOfflineEvrakV3/1/" + db, new ByteArrayContent(ms.ToArray()))).Content.ReadAsByteArrayAsync();
+        // A refusal comes unzipped (ResponseHelper.WriteBinaryError), a result gzip-compressed.
+        var r = new BinaryReader(new MemoryStream(govde.Length > 1 && govde[0] == 0x1f && govde[1] == 0x8b ? GenelUtility.FromGzip(govde) : govde));
+        bool basarili = r.ReadBoolean();
+        string hata = r.ReadString();
+        return (basarili, hata, basarili ? r.ReadInt32() : 0);
     }
 
     public void Dispose()

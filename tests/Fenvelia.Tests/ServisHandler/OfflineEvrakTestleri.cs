@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Xunit;
+using ZendeFen.Mikro;
+using ZendeFen.Mikro.Data.Api.RestServisleri;
+using ZendeFen.Mikro.Depolar;
+using ZendeFen.Mikro.Evraklar;
+using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.StokHareket;
+using ZendeFen.Mikro.Utility;
+using Fenvelia.Tests.Evraklar;
+
+namespace Fenvelia.Tests.ServisHandler;
+
+/// <summary>
+/// Offline save (H) of the documents whose rows are neither orders, stock nor account movements, read
+/// back through the routes that read their tables (F, I).
+/// </summary>
+[Collection(SqlStandInCollection.Ad)]
+public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
+{
+    private readonly SqlStandInFixture _sql;
+    private readonly SiparisIadePaletSunucusu _sunucu;
+    private readonly string _db = "MikroDB_V16_H24OFF" + Guid.NewGuid().ToString("N").Substring(0, 6);
+    private readonly string _kullanici = "h24_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+    public OfflineEvrakTestleri(SqlStandInFixture sql, SiparisIadePaletSunucusu sunucu)
+    {
+        _sql = sql;
+        _sunucu = sunucu;
+        SiparisIadePaletSunucusu.SqlAyari(sql);
+    }
+
+    /// <summary>A seal document with two pallets: one of the waybill scanned, one scanned that the waybill lacks.</summary>
+    private static Evrak PaletEvragi(enum_GenelEvrakTipleri tip, string seri)
+    {
+        var e = new Evrak(EvrakMotoruTestleri.Parametreler(), tip) { EvrakNoSeri = seri, EvrakTarihi = new DateTime(2024, 5, 2), BelgeNo = "B-" + seri };
+        e.SetKaynakDepo(new Depo(1));
+        e.SetMikroUserNo(7);
+        e.MuhurAcilis = "M-1";
+        e.AddMuhurPaletHareketi(new MUHUR_PALETLERI { MuhurKodu = "M-1", PaletKodu = "P1", IrsaliyedeVar = true });
+        e.AddMuhurPalet("P1");
+        e.AddMuhurPalet("P9");
+        return e;
+    }
+
+    private int Say(string sql, params object[] degerler)
+    {
+        using var c = _sql.Ac(_db);
+        using var cmd = c.CreateCommand();
+        cmd.CommandText = sql;
+        for (int i = 0; i < degerler.Length; i++)
+            cmd.Parameters.AddWithValue("@p" + i, degerler[i]);
+        return Convert.ToInt32(cmd.ExecuteScalar());
+    }
+
+    [Fact]
+    public async Task Talep_sayim_etiket_ve_muhur_evraklari_yazilir_okunur_ve_ikinci_gonderim_yazmaz()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Vida'), ('S2', 'Somun')");
+        AppBase._MikroDBName = _db;
+
+        foreach (var (tip, tablo, seriKolonu) in new (enum_GenelEvrakTipleri, string, string?)[]
+                 {
+                     (enum_GenelEvrakTipleri.AlisIadeTalepFisi, "IADE_TALEPLERI", "itlp_evrak_seri"),
+                     (enum_GenelEvrakTipleri.SatisIadeTalepFisi, "IADE_TALEPLERI", "itlp_evrak_seri"),
+                     (enum_GenelEvrakTipleri.SatinAlmaTalep, "SATINALMA_TALEPLERI", "stl_evrak_seri"),
+                     (enum_GenelEvrakTipleri.DepolarArasiSiparis, "DEPOLAR_ARASI_SIPARISLER", "ssip_evrakno_seri"),
+                     (enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, "SAYIM_SONUCLARI", null), // no series: numbered by sym_evrakno alone
+                     (enum_GenelEvrakTipleri.StokEtiketBasimi, "ETIKET_BAS", "Etkb_evrakno_seri"),
+                     (enum_GenelEvrakTipleri.MuhurIleMalKabulu, "MUHUR_PALETLERI", "EvrakNoSeri"),
+                     (enum_GenelEvrakTipleri.EvdebexPromosyonMuhur, "MUHUR_PALETLERI", "EvrakNoSeri"),
+                 })
+        {
+            string seri = "T" + (int)tip;
+            var evrak = tablo == "MUHUR_PALETLERI" ? PaletEvragi(tip, seri) : EvrakMotoruTestleri.IkiSatirliEvrak(tip, seri);
+            // Group I lists callable lines only.
+            foreach (var s in evrak.GetIadeTalepleriHareketleri()) s.itlp_cagrilabilir_fl = true;
+            evrak.OfflineGuid = Guid.NewGuid();
+
+            // The second send of the same offline document answers the number written the first time and writes nothing.
+            foreach (var _ in new[] { 1, 2 })
+            {
+                var (basarili, hata, sira) = await SiparisIadePaletSunucusu.OfflineKaydet(_sunucu.Http, _db, _kullanici, SiparisIadePaletSunucusu.Sifre, evrak);
+                Assert.True(basarili, tip + ": " + hata);
+                Assert.Equal(1, sira);
+            }
+            Assert.Equal(2, seriKolonu == null
+                ? Say("SELECT COUNT(*) FROM SAYIM_SONUCLARI WHERE sym_evrakno = 1")
+                : Say($"SELECT COUNT(*) FROM {tablo} WHERE {seriKolonu} = @p0", seri));
+        }
+
+        // The sales return request keeps its own type: the purchase one alone is listed for calling.
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM IADE_TALEPLERI WHERE itlp_evrak_seri = 'T36' AND itlp_tip = 1 AND itlp_satir_no = 1"));
+        var iade = await Task.Run(() => IadeTalepleriRestclient.GetIadeTalepSatirlari(_sunucu.Adres, "1", _kullanici, SiparisIadePaletSunucusu.Sifre, "T35", 1));
+        Assert.Equal(new[] { ("S1", 3d, "Vida"), ("S2", 2d, "Somun") }, iade.Select(s => (s!.itlp_stok_kodu, s.itlp_miktari, s.sto_isim)));
+
+        var cevap = await _sunucu.Http.GetByteArrayAsync(
+            $"/GetDepolarArasiSiparisEvrakV3/1/{_kullanici}/{Uri.EscapeDataString(SiparisIadePaletSunucusu.Sifre)}/T9/1/{_db}");
+        var r = new BinaryReader(new MemoryStream(GenelUtility.FromGzip(cevap)));
+        Assert.True(r.ReadBoolean());
+        var ssip = Evrak.ReadFromByteArray(new Parametreler(), r.ReadBytes(r.ReadInt32()));
+        Assert.Equal(new[] { ("S1", 3d), ("S2", 2d) }, ssip.GetDepolarArasiSiparisHareketleri().Select(s => (s.ssip_stok_kod, s.ssip_miktar)));
+        Assert.Equal(("T9", 1, 1), (ssip.EvrakNoSeri, ssip.EvrakNoSira, ssip.KaynakDepo.dep_no));
+
+        // Group J gives the waybill's pallets of a seal (STOK_HAREKETLERI), not these scans; they are read from their table.
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM MUHUR_PALETLERI WHERE EvrakNoSeri = 'T38' AND MuhurKodu = 'M-1' AND PaletKodu = 'P9' AND IrsaliyedeVar = 0 AND Okutuldu = 1"));
+    }
+}
