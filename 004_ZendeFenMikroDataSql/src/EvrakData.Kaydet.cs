@@ -148,11 +148,52 @@ namespace ZendeFen.Mikro.Data.Sql
                         cmd.ExecuteNonQuery();
                     }
 
+            if (evrak.iadetalepfaturalastirmami)
+                IadeTalepTeslimleriniYaz(c, t, evrak, satirlar);
+
             if (fatura != null)
             {
                 var cariSatirlari = new List<CARI_HESAP_HAREKETLERI> { fatura };
                 cariSatirlari.AddRange(evrak.GetHizmetHareketleri());
                 CariSatirlariniYaz(c, t, evrak, cariSatirlari, faturaTipi.Value, 0);
+            }
+        }
+
+        /// <summary>
+        /// İade talebinden kesilen fatura, satırlarının miktarını talebin (itlp_tip 0) aynı stok, parti
+        /// ve lotlu satırlarının teslim miktarına ekler: satır sırasıyla her talep satırı açık
+        /// miktarı kadar alır, artan son satıra yazılır.
+        /// </summary>
+        private static void IadeTalepTeslimleriniYaz(SqlConnection c, SqlTransaction t, Evrak evrak, List<STOK_HAREKETLERI> satirlar)
+        {
+            var faturalanan = satirlar.GroupBy(h => (h.sth_stok_kod, h.sth_parti_kodu, h.sth_lot_no)).ToDictionary(g => g.Key, g => g.Sum(h => h.sth_miktar));
+            var talep = new List<IADE_TALEPLERI>();
+            using (var cmd = new SqlCommand("SELECT * FROM IADE_TALEPLERI WITH (UPDLOCK) WHERE itlp_tip = 0 AND itlp_evrak_seri = @seri AND itlp_evrak_sira = @sira ORDER BY itlp_satir_no", c, t))
+            {
+                cmd.Parameters.AddWithValue("@seri", evrak.iadetalepfaturalastirmaevrakseri ?? "");
+                cmd.Parameters.AddWithValue("@sira", evrak.iadetalepfaturalastirmaevraksira);
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                        talep.Add(SatirOku<IADE_TALEPLERI>(r));
+            }
+            foreach (var g in talep.GroupBy(x => (x.itlp_stok_kodu, x.itlp_parti_kodu, x.itlp_lot_no)))
+            {
+                if (!faturalanan.TryGetValue(g.Key, out double kalan))
+                    continue;
+                var liste = g.ToList();
+                for (int i = 0; i < liste.Count && kalan > 0; i++)
+                {
+                    double pay = i == liste.Count - 1 ? kalan : Math.Min(kalan, Math.Max(0, liste[i].itlp_miktari - liste[i].itlp_teslim_miktari));
+                    if (pay <= 0) continue;
+                    kalan -= pay;
+                    using (var cmd = new SqlCommand("UPDATE IADE_TALEPLERI SET itlp_teslim_miktari=itlp_teslim_miktari+@m,itlp_lastup_date=getdate(),itlp_lastup_user=@u WHERE itlp_Guid=@g", c, t))
+                    {
+                        cmd.Parameters.AddWithValue("@m", pay);
+                        cmd.Parameters.AddWithValue("@u", evrak.mikrouserno);
+                        cmd.Parameters.AddWithValue("@g", liste[i].itlp_Guid);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
             }
         }
 

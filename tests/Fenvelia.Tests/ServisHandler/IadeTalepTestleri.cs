@@ -50,4 +50,31 @@ public class IadeTalepTestleri : IClassFixture<SiparisIadePaletSunucusu>
         // A wrong password is refused with an error status; the client then gives an empty list.
         Assert.Empty(await Task.Run(() => IadeTalepleriRestclient.GetIadeTalepleriListItem(_sunucu.Adres, "1", _kullanici, "yanlis", "C1")));
     }
+
+    [Fact]
+    public async Task Iade_talebinden_kesilen_fatura_talep_satirlarinin_teslim_miktarini_artirir()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Vida'), ('S2', 'Somun')");
+        foreach (var (satir, stok, miktar) in new[] { (0, "S1", 2d), (1, "S1", 4d), (2, "S2", 2d) })
+            _sql.Calistir(_db,
+                "INSERT INTO IADE_TALEPLERI (itlp_Guid, itlp_evrak_seri, itlp_evrak_sira, itlp_satir_no, itlp_stok_kodu, itlp_miktari, itlp_musteri_kodu, " +
+                "itlp_tip, itlp_cagrilabilir_fl, itlp_kapat_fl) VALUES (@p0, 'IT', 1, @p1, @p2, @p3, 'C1', 0, 1, 0)",
+                Guid.NewGuid(), satir, stok, miktar);
+        AppBase._MikroDBName = _db;
+
+        // The invoice of the request (3 × S1, 2 × S2), as IadeTalepFaturasi marks it, saved through the offline route.
+        var fatura = Fenvelia.Tests.Evraklar.EvrakMotoruTestleri.IkiSatirliEvrak(ZendeFen.Mikro.Evraklar.enum_GenelEvrakTipleri.AlisFaturasi, "F");
+        fatura.iadetalepfaturalastirmami = true;
+        fatura.iadetalepfaturalastirmaevrakseri = "IT";
+        fatura.iadetalepfaturalastirmaevraksira = 1;
+        fatura.OfflineGuid = Guid.NewGuid();
+        var (basarili, hata, _) = await SiparisIadePaletSunucusu.OfflineKaydet(_sunucu.Http, _db, _kullanici, SiparisIadePaletSunucusu.Sifre, fatura);
+        Assert.True(basarili, hata);
+
+        // S1's 3 fill the first S1 line (2) and 1 of the second; S2 is delivered in full. Only the open line is left to call.
+        var satirlar = await Task.Run(() => IadeTalepleriRestclient.GetIadeTalepSatirlari(_sunucu.Adres, "1", _kullanici, SiparisIadePaletSunucusu.Sifre, "IT", 1));
+        var acik = Assert.Single(satirlar)!;
+        Assert.Equal((1, "S1", 4d, 1d), (acik.itlp_satir_no, acik.itlp_stok_kodu, acik.itlp_miktari, acik.itlp_teslim_miktari));
+    }
 }
