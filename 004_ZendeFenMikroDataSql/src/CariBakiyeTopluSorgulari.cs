@@ -7,8 +7,8 @@ namespace ZendeFen.Mikro.Data.Sql;
 public static class CariBakiyeTopluSorgulari
 {
     /// <summary>
-    /// Rows (cari kodu, grup no 0..2, bakiye): debit minus credit per currency group. The summary
-    /// table holds the same totals already added up.
+    /// Rows (cari kodu, grup no 0..2, bakiye): debit minus credit per currency group, cancelled
+    /// movements left out. The summary table holds the same totals already added up.
     /// </summary>
     public static string Bakiyeler(bool ozetTablodanOku, string inListesi)
     {
@@ -19,7 +19,7 @@ public static class CariBakiyeTopluSorgulari
                    "GROUP BY cho_kod, cho_grupno";
         return "SELECT cha_kod, cha_grupno, SUM(CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END) " +
                "FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-               "WHERE cha_cari_cins = 0 AND cha_kod IN (" + inListesi + ") " +
+               "WHERE cha_cari_cins = 0 AND cha_kod IN (" + inListesi + ") AND ISNULL(cha_iptal, 0) = 0 " +
                "GROUP BY cha_kod, cha_grupno";
     }
 

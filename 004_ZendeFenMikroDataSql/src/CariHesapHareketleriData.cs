@@ -11,7 +11,8 @@ namespace ZendeFen.Mikro.Data.Sql;
 /// Balance and statement of one account of any kind (customer, bank, cash, service …) from the
 /// account movements. An account takes part in a movement either as its own side (cha_kod with
 /// cha_cari_cins) or as the counter account (cha_kasa_hizkod with cha_kasa_hizmet); on the counter
-/// side debit and credit swap and the amount is taken in the counter currency.
+/// side debit and credit swap and the amount is taken in the counter currency. Cancelled movements
+/// are left out.
 /// </summary>
 public static class CariHesapHareketleriData
 {
@@ -53,10 +54,10 @@ public static class CariHesapHareketleriData
         cmd.CommandText =
             "SELECT ISNULL(SUM(t), 0) FROM (" +
             "SELECT CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END AS t FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-            "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND " + tarihSuzgeci + GrupSuzgeci("cha_grupno", grupNolari) +
+            "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND ISNULL(cha_iptal, 0) = 0 AND " + tarihSuzgeci + GrupSuzgeci("cha_grupno", grupNolari) +
             " UNION ALL " +
             "SELECT CASE WHEN cha_tip = 0 THEN -" + KarsiMeblag + " ELSE " + KarsiMeblag + " END FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-            "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND " + tarihSuzgeci + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
+            "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND ISNULL(cha_iptal, 0) = 0 AND " + tarihSuzgeci + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
             ") b";
         return Sayi(cmd.ExecuteScalar());
     }
@@ -97,10 +98,10 @@ public static class CariHesapHareketleriData
         cmd.CommandText =
             "SELECT * FROM (" +
             "SELECT " + kolonlar + ", CASE WHEN cha_tip = 0 THEN cha_meblag ELSE -cha_meblag END AS tutar FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-            "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_grupno", grupNolari) +
+            "WHERE cha_cari_cins = @cins AND cha_kod = @kod AND ISNULL(cha_iptal, 0) = 0 AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_grupno", grupNolari) +
             " UNION ALL " +
             "SELECT " + kolonlar + ", CASE WHEN cha_tip = 0 THEN -" + KarsiMeblag + " ELSE " + KarsiMeblag + " END FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-            "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
+            "WHERE cha_kasa_hizmet = @cins AND cha_kasa_hizkod = @kod AND ISNULL(cha_iptal, 0) = 0 AND cha_tarihi >= @bas AND cha_tarihi <= @bit" + GrupSuzgeci("cha_karsidgrupno", grupNolari) +
             ") h ORDER BY cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_satir_no";
         using var r = cmd.ExecuteReader();
         while (r.Read())

@@ -34,10 +34,34 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
         CariRaporSunucusu.SqlAyari(sql);
     }
 
-    private void Hareket(string kod, int tip, double meblag, DateTime tarih, int sira)
+    private void Hareket(string kod, int tip, double meblag, DateTime tarih, int sira, int vade = 0, bool iptal = false, int evrakTip = 63)
         => _sql.Calistir(_db,
-            "INSERT INTO CARI_HESAP_HAREKETLERI (cha_cari_cins, cha_kod, cha_tip, cha_meblag, cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_evrak_tip, cha_vade) " +
-            "VALUES (0, @p0, @p1, @p2, @p3, 'A', @p4, 63, 0)", kod, tip, meblag, tarih, sira);
+            "INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_cari_cins, cha_kod, cha_tip, cha_meblag, cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_evrak_tip, cha_vade, cha_iptal) " +
+            "VALUES (@p0, 0, @p1, @p2, @p3, @p4, 'A', @p5, @p6, @p7, @p8)", Guid.NewGuid(), kod, tip, meblag, tarih, sira, evrakTip, vade, iptal);
+
+    private static readonly int Yil = DateTime.Today.Year;
+
+    /// <summary>
+    /// Customer C1 (payment plan 3: 30 days) with last year's invoice A-1 of 800 on plan 3, a
+    /// collection of 500, this year's invoice A-3 of 1150.50 due 15 days after (cha_vade -15) and
+    /// a cancelled invoice A-4 of 999: its true balance is 1450.50.
+    /// </summary>
+    private void CariVeHareketleri()
+    {
+        _sql.Calistir(_db, "INSERT INTO ODEME_PLANLARI (odp_no, odp_adi, odp_aratop) VALUES (3, '30-60 gün', '30-60')");
+        Hareket("C1", 0, 800, new DateTime(Yil - 1, 3, 10), 1, vade: 3);
+        Hareket("C1", 1, 500, new DateTime(Yil - 1, 11, 20), 2, evrakTip: 1);
+        Hareket("C1", 0, 1150.50, new DateTime(Yil, 1, 2), 3, vade: -15);
+        Hareket("C1", 0, 999, new DateTime(Yil, 1, 3), 4, iptal: true);
+    }
+
+    private async Task<JsonElement> Json(string yol)
+    {
+        var cevap = await _sunucu.Http.SendAsync(CariRaporSunucusu.Istek(HttpMethod.Get, yol, _kullanici, _db));
+        var metin = await cevap.Content.ReadAsStringAsync();
+        Assert.True(cevap.IsSuccessStatusCode, yol + " → " + metin);
+        return JsonDocument.Parse(metin).RootElement;
+    }
 
     [Fact]
     public void Ekstre_ve_cari_detay_012_istemcileriyle_okunur()
@@ -60,6 +84,25 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
         Assert.Equal("Deneme Ltd", detay.CariUnvan);
         Assert.Equal(120d, detay.Bakiye);
         Assert.Equal(30d, detay.SonAlacakHareketiTutari);
+    }
+
+    [Fact]
+    public async Task Iptal_edilen_hareket_hicbir_bakiye_ve_ekstrede_sayilmaz()
+    {
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Deneme Ltd')");
+        CariVeHareketleri();
+        string aralik = $"baslangic={Yil - 1}-01-01&bitis={Yil}-12-31";
+
+        Assert.Equal(1450.5, (await Json("/api/GetBakiye?cariKod=C1")).GetDouble());
+        Assert.Equal(1450.5, (await Json("/api/GetCariHesapBakiye?cariKodu=C1&cariCins=0")).GetDouble());
+        Assert.Equal(1450.5, (await Json("/api/GetCariBakiyeleriToplu?kodlar=C1")).GetProperty("Bakiyeler")[0].GetProperty("Bakiye").GetDouble());
+        Assert.Equal(1450.5, (await Json("/api/GetCariListesi?arama=C1&agir=1")).GetProperty("Bakiyeler").GetProperty("Bakiyeler")[0].GetProperty("Bakiye").GetDouble());
+        var ekstre = (await Json("/api/GetCariHesapEkstre?cariKodu=C1&cariCins=0&" + aralik)).EnumerateArray().ToList();
+        Assert.Equal(new[] { 1, 2, 3 }, ekstre.Select(e => e.GetProperty("cha_evrakno_sira").GetInt32()));
+        Assert.Equal(1450.5, ekstre[^1].GetProperty("bakiye").GetDouble());
+        var cariEkstre = (await Json("/api/GetCariEkstre?cariKodu=C1&gruplar=0:0:TL&" + aralik)).EnumerateArray().ToList();
+        Assert.Equal(1450.5, cariEkstre[^1].GetProperty("Bakiye").GetDouble());
     }
 
     [Fact]
