@@ -303,7 +303,7 @@ public static class CariData
     }
 
     /// <summary>Payment plan number → its subtotal text (odp_aratop), for the due days of VadeCozucu.</summary>
-    private static OdemePlaniVadeleri OdemePlanlari(SqlConnection openedconnection)
+    internal static OdemePlaniVadeleri OdemePlanlari(SqlConnection openedconnection)
     {
         var planlar = new List<KeyValuePair<int, string>>();
         using var cmd = openedconnection.CreateCommand();

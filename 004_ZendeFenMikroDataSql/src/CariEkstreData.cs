@@ -4,6 +4,7 @@ using System.Globalization;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro.CariHesapHareket;
+using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesaplar.CariEkstresi;
 
 namespace ZendeFen.Mikro.Data.Sql;
@@ -67,6 +68,7 @@ public static class CariEkstreData
             cmd.Parameters.AddWithValue("@bit", istek.BitisTarihi);
         }
         cmd.CommandText = sql + " ORDER BY cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_satir_no";
+        OdemePlaniVadeleri planlar = CariData.OdemePlanlari(openedconnection);
         using var r = cmd.ExecuteReader();
         while (r.Read())
         {
@@ -77,7 +79,7 @@ public static class CariEkstreData
             liste.Add(new CariEkstre
             {
                 cha_tarihi = tarih,
-                VadeTarihi = CariHesapHareketleriData.Vade(tarih, Sayi(r.GetValue(1))),
+                VadeTarihi = VadeCozucu.Coz(tarih, Sayi(r.GetValue(1)), planlar),
                 cha_evrakno_seri = r.GetSafeString(2),
                 cha_evrakno_sira = r.GetSafeInt32(3),
                 cha_tip = tip,

@@ -4,6 +4,7 @@ using System.Globalization;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro.CariHesapHareket;
+using ZendeFen.Mikro.CariHesaplar;
 
 namespace ZendeFen.Mikro.Data.Sql;
 
@@ -12,13 +13,10 @@ namespace ZendeFen.Mikro.Data.Sql;
 /// account movements. An account takes part in a movement either as its own side (cha_kod with
 /// cha_cari_cins) or as the counter account (cha_kasa_hizkod with cha_kasa_hizmet); on the counter
 /// side debit and credit swap and the amount is taken in the counter currency. Cancelled movements
-/// are left out.
+/// are left out; due dates follow VadeCozucu.
 /// </summary>
 public static class CariHesapHareketleriData
 {
-    /// <summary>A cha_vade above this is a yyyyMMdd date; at or below it, days after the movement date.</summary>
-    private const int VadeTarihSiniri = 19000000;
-
     private const string KarsiMeblag =
         "(CASE WHEN cha_d_kur > 0 AND cha_karsid_kur > 0 THEN cha_meblag * cha_d_kur / cha_karsid_kur ELSE cha_meblag END)";
 
@@ -87,6 +85,7 @@ public static class CariHesapHareketleriData
                 bakiye = bakiye,
             });
 
+        OdemePlaniVadeleri planlar = CariData.OdemePlanlari(openedconnection);
         const string kolonlar = "cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, cha_belge_no, cha_evrak_tip, cha_cinsi, cha_trefno, cha_vade, " +
                                 "cha_aciklama, cha_grupno, cha_cari_cins, cha_kod, cha_karsidgrupno, cha_kasa_hizmet, cha_kasa_hizkod, cha_srmrkkodu, " +
                                 "cha_karsisrmrkkodu, cha_projekodu, cha_ciro_cari_kodu, cha_satir_no";
@@ -118,7 +117,7 @@ public static class CariHesapHareketleriData
                 cha_evrak_tip = (enum_cha_evrak_tip)Convert.ToInt32(r.GetValue(4) is DBNull ? 0 : r.GetValue(4), CultureInfo.InvariantCulture),
                 cha_cinsi = (enum_cha_cinsi)Convert.ToInt32(r.GetValue(5) is DBNull ? 0 : r.GetValue(5), CultureInfo.InvariantCulture),
                 cha_trefno = r.GetSafeString(6),
-                cha_vade = Vade(tarih, Convert.ToInt32(r.GetValue(7) is DBNull ? 0 : r.GetValue(7), CultureInfo.InvariantCulture)),
+                cha_vade = VadeCozucu.Coz(tarih, Convert.ToInt32(r.GetValue(7) is DBNull ? 0 : r.GetValue(7), CultureInfo.InvariantCulture), planlar),
                 cha_aciklama = r.GetSafeString(8),
                 cha_grupno = Convert.ToInt32(r.GetValue(9) is DBNull ? 0 : r.GetValue(9), CultureInfo.InvariantCulture),
                 cha_cari_cins = (enum_cha_cari_cins)Convert.ToInt32(r.GetValue(10) is DBNull ? 0 : r.GetValue(10), CultureInfo.InvariantCulture),
@@ -135,15 +134,6 @@ public static class CariHesapHareketleriData
             });
         }
         return liste;
-    }
-
-    /// <summary>Due date from cha_vade: a yyyyMMdd date, or a number of days after the movement date.</summary>
-    public static DateTime Vade(DateTime tarih, int chaVade)
-    {
-        if (chaVade > VadeTarihSiniri
-            && DateTime.TryParseExact(chaVade.ToString(CultureInfo.InvariantCulture), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime v))
-            return v;
-        return tarih.AddDays(chaVade > 0 && chaVade <= VadeTarihSiniri ? chaVade : 0);
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
+using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Rapor.Genel;
 using ZendeFen.Mikro.Rapor.StokEnvanter;
 using ZendeFen.Mikro.Rapor.StokSatis;
@@ -327,6 +328,7 @@ public class RaporAnaliziSqlRepository : IRaporAnaliziRepository
             "WHERE " + where + " ORDER BY h.cha_kod, h.cha_tarihi, h.cha_evrakno_seri, h.cha_evrakno_sira, h.cha_satir_no";
 
         var hareketler = new List<(RaporYapilacakTahsilatlarSonucHam.Satir satir, bool borc)>();
+        OdemePlaniVadeleri planlar = CariData.OdemePlanlari(conn);
         using (SqlDataReader r = cmd.ExecuteReader())
             while (r.Read())
             {
@@ -344,7 +346,7 @@ public class RaporAnaliziSqlRepository : IRaporAnaliziRepository
                     evrak_seri = r.GetSafeString(8),
                     evrak_sira = Tamsayi(r.GetValue(9)),
                     evrak_tarihi = tarih,
-                    vade_tarihi = CariHesapHareketleriData.Vade(tarih, Tamsayi(r.GetValue(11))),
+                    vade_tarihi = VadeCozucu.Coz(tarih, Tamsayi(r.GetValue(11)), planlar),
                     doviz_cinsi = Tamsayi(r.GetValue(12)),
                     tutar = r.GetSafeDouble(14),
                 }, Tamsayi(r.GetValue(13)) == 0));

@@ -85,7 +85,7 @@ public class MusteriRaporVeriTestleri
         void Hareket(int tip, double meblag, DateTime tarih, int sira, int grup = 0, int firma = 0)
             => _sql.Calistir(db,
                 "INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_kod, cha_cari_cins, cha_tip, cha_meblag, cha_tarihi, cha_evrakno_seri, cha_evrakno_sira, " +
-                "cha_grupno, cha_firmano, cha_evrak_tip, cha_d_cins, cha_vade) VALUES (@p0, 'C1', 0, @p1, @p2, @p3, 'E', @p4, @p5, @p6, 63, @p5, 15)",
+                "cha_grupno, cha_firmano, cha_evrak_tip, cha_d_cins, cha_vade) VALUES (@p0, 'C1', 0, @p1, @p2, @p3, 'E', @p4, @p5, @p6, 63, @p5, -15)",
                 Guid.NewGuid(), tip, meblag, tarih, sira, grup, firma);
         Hareket(0, 100, new DateTime(2024, 1, 10), 1);
         Hareket(0, 50, new DateTime(2024, 2, 3), 2);

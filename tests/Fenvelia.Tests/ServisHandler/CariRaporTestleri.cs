@@ -106,6 +106,20 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     }
 
     [Fact]
+    public async Task Ekstre_vadeleri_odeme_planina_ve_eksi_gun_sayisina_gore_cozulur()
+    {
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
+        CariVeHareketleri();
+        string aralik = $"baslangic={Yil - 1}-01-01&bitis={Yil}-12-31";
+        string[] beklenen = { $"{Yil - 1}-04-09", $"{Yil - 1}-11-20", $"{Yil}-01-17" };
+
+        var ekstre = await Json("/api/GetCariHesapEkstre?cariKodu=C1&cariCins=0&" + aralik);
+        Assert.Equal(beklenen, ekstre.EnumerateArray().Select(e => e.GetProperty("cha_vade").GetString()![..10]));
+        var cariEkstre = await Json("/api/GetCariEkstre?cariKodu=C1&gruplar=0:0:TL&" + aralik);
+        Assert.Equal(beklenen, cariEkstre.EnumerateArray().Skip(1).Select(e => e.GetProperty("VadeTarihi").GetString()![..10]));
+    }
+
+    [Fact]
     public void Stok_envanteri_012_istemcisiyle_okunur_ve_dosyaya_yazilir()
     {
         CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
