@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
@@ -13,6 +14,9 @@ using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesaplar.CariEkstresi;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Entegrasyon;
+using ZendeFen.Mikro.Enumler;
+using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Siparis;
 
 namespace Fenvelia.App.Win.MikroService.Core.Services;
 
@@ -104,7 +108,7 @@ public static partial class MikroServiceHandler
             using var sqlDb = new SqlDB();
             sqlDb.ConnectionOpen(kimlik.Baglanti, kimlik.MikroDbName);
             string kod = string.IsNullOrEmpty(detay.cari?.cari_kod) ? detay.CariKodu : detay.cari.cari_kod;
-            CariDetayDoldur(sqlDb.Connection, detay, kod, new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today);
+            CariDetayDoldur(kimlik, sqlDb.Connection, detay, kod, new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today);
         }
         catch (Exception ex)
         {
@@ -117,9 +121,12 @@ public static partial class MikroServiceHandler
 
     /// <summary>
     /// Fills the detail of one customer: its card and texts, balance, open orders and waybills,
-    /// the statement of the period (one titled group) and its latest debit and credit movements.
+    /// the statement of the period (one titled group) and its latest debit and credit movements;
+    /// and, each where the user's HakGormeCari* right is on, this and last year's turnover, the
+    /// collections still to be made and their amount-weighted due date (adat), the cheque, credit
+    /// and guarantee figures of /api/GetRiskBilgileri, earlier orders and the note board.
     /// </summary>
-    private static void CariDetayDoldur(SqlConnection conn, CariDetayBilgileri detay, string kod, DateTime bas, DateTime bit)
+    private static void CariDetayDoldur(MobilKimlik kimlik, SqlConnection conn, CariDetayBilgileri detay, string kod, DateTime bas, DateTime bit)
     {
         Cari cari = CariData.GetCariByCariKod(conn, kod) ?? throw new InvalidDataException("Cari bulunamadı: " + kod);
         if (string.IsNullOrEmpty(cari.cari_kod)) throw new InvalidDataException("Cari bulunamadı: " + kod);
@@ -155,6 +162,60 @@ public static partial class MikroServiceHandler
             });
         (detay.SonBorcHareketiTutari, detay.SonBorcHareketiTarihi, detay.SonBorcHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Borc);
         (detay.SonAlacakHareketiTutari, detay.SonAlacakHareketiTarihi, detay.SonAlacakHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Alacak);
+
+        Parametreler p = KullaniciParametreleri(kimlik);
+        bool Hak(string ad) => p._GetParametre(ad)._GetBoolean;
+        detay.IskontoKodu = cari.cari_satis_isk_kod ?? "";
+        detay.TemsilciAdi = CariPersonelData.AdSoyad(CariPersonelData.GetCariPersonel(conn, cari.cari_temsilci_kodu));
+        detay.OdemePlaniText = MikroSqlFactory.CreateTanimListesiRepository(kimlik.Baglanti, kimlik.MikroDbName)
+            .GetAdAsync(enum_TanimTuru.OdemePlani, cari.cari_odemeplan_no.ToString(CultureInfo.InvariantCulture)).GetAwaiter().GetResult();
+        detay.FiyatListesiText = FiyatListesiData.GetFiyatListesi(conn, cari.cari_satis_fk)?.sfl_aciklama ?? "";
+        if (Hak("HakGormeCariYazBozTahtasi")) detay.YazBozTahtasi = YazBozTahtasi(conn, cari.cari_kod);
+        if (Hak("HakGormeCariBuYilCirosu")) detay.BuYilCirosu = Ciro(conn, cari.cari_kod, DateTime.Today.Year);
+        if (Hak("HakGormeCariGecenYilCirosu")) detay.GecenYilCirosu = Ciro(conn, cari.cari_kod, DateTime.Today.Year - 1);
+        if (Hak("HakGormeCariOncekiSiparisler"))
+            detay.OncekiSiparisler = SiparislerData.GetSiparisSatirlari(conn, new SiparisSatirIstegi { CariKodu = cari.cari_kod, SiparisTipi = enum_sip_tip.Satis });
+
+        var tahsilatlar = CariData.GetYapilacakTahsilatlar(conn, cari.cari_kod, detay.Bakiye, -1, -1, -1, false, "", false, "", false).ToList();
+        if (Hak("HakGormeCariYapilacakTahsilatlar")) detay.YapilacakTahsilatlarItemSource = tahsilatlar;
+        double acik = tahsilatlar.Sum(t => t.Meblag);
+        if (Hak("HakGormeCariAdatVadesi") && acik > 0)
+            detay.AdataVadesi = DateTime.MinValue.AddDays(Math.Round(tahsilatlar.Sum(t => t.Meblag * (t.VadeTarihi.Date - DateTime.MinValue).TotalDays) / acik));
+
+        CariRiskBilgileri risk = MikroSqlFactory.CreateCariHesapRepository(kimlik.Baglanti, kimlik.MikroDbName).GetRiskBilgileriAsync(cari.cari_kod,
+            cari.cari_doviz_cinsi, cari.cari_doviz_cinsi1, cari.cari_doviz_cinsi2, p._GetParametre("CariCirolanmisCekinRiskSuresi")._GetInt,
+            0, -1, -1, -1, false, "").GetAwaiter().GetResult();
+        CariRiskOzetiSonucu ozet = CariRiskOzeti.Hesapla(p, risk, detay.Bakiye, true);
+        if (Hak("HakGormeCariCekRiski"))
+            (detay.OdenmemisCekTutariKendisi, detay.OdenmemisCekTutariMusterisi) = (risk.CekRiskiKendisi, risk.CekRiskiMusterisi);
+        if (Hak("HakGormeCariTanimliKredisi")) detay.CariTeminatlari = risk.Teminatlar;
+        // The risk total is what the remaining credit takes off the guarantees.
+        if (Hak("HakGormeCariKalanKredisi"))
+            (detay.KalanKrediTutari, detay.RiskTutariToplam) = (ozet.KalanKredi, ozet.TanimliKredi - ozet.KalanKredi);
+    }
+
+    /// <summary>The customer's note board: the mye_TextData row of its card (table number and Guid); "" when there is none.</summary>
+    private static string YazBozTahtasi(SqlConnection conn, string kod)
+    {
+        using SqlCommand cmd = conn.CreateCommand();
+        cmd.CommandText = "SELECT TOP 1 t.Data FROM mye_TextData t WITH (NOLOCK) INNER JOIN CARI_HESAPLAR c WITH (NOLOCK) " +
+                          "ON t.TableID = c.cari_fileid AND t.Record_uid = c.cari_Guid WHERE c.cari_kod = @kod";
+        cmd.Parameters.AddWithValue("@kod", kod ?? "");
+        return cmd.ExecuteScalar() as string ?? "";
+    }
+
+    /// <summary>Turnover of the year: the customer's sales invoices, not cancelled, in the local currency.</summary>
+    private static double Ciro(SqlConnection conn, string kod, int yil)
+    {
+        using SqlCommand cmd = conn.CreateCommand();
+        cmd.CommandText = "SELECT ISNULL(SUM(cha_meblag * (CASE WHEN ISNULL(cha_d_kur, 0) > 0 THEN cha_d_kur ELSE 1 END)), 0) " +
+                          "FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) WHERE cha_cari_cins = 0 AND cha_kod = @kod AND cha_evrak_tip = @tip " +
+                          "AND ISNULL(cha_iptal, 0) = 0 AND cha_tarihi >= @bas AND cha_tarihi < @bit";
+        cmd.Parameters.AddWithValue("@kod", kod ?? "");
+        cmd.Parameters.AddWithValue("@tip", (byte)enum_cha_evrak_tip.SatisFaturasi);
+        cmd.Parameters.AddWithValue("@bas", new DateTime(yil, 1, 1));
+        cmd.Parameters.AddWithValue("@bit", new DateTime(yil + 1, 1, 1));
+        return Convert.ToDouble(cmd.ExecuteScalar(), CultureInfo.InvariantCulture);
     }
 
     /// <summary>Amount, date and document type of the customer's latest debit (credit) movement; zeros when there is none.</summary>
@@ -162,7 +223,7 @@ public static partial class MikroServiceHandler
     {
         using SqlCommand cmd = conn.CreateCommand();
         cmd.CommandText = "SELECT TOP 1 cha_meblag, cha_tarihi, cha_evrak_tip FROM CARI_HESAP_HAREKETLERI WITH (NOLOCK) " +
-                          "WHERE cha_cari_cins = 0 AND cha_kod = @kod AND cha_tip = @tip " +
+                          "WHERE cha_cari_cins = 0 AND cha_kod = @kod AND cha_tip = @tip AND ISNULL(cha_iptal, 0) = 0 " +
                           "ORDER BY cha_tarihi DESC, cha_evrakno_seri DESC, cha_evrakno_sira DESC, cha_satir_no DESC";
         cmd.Parameters.AddWithValue("@kod", kod ?? "");
         cmd.Parameters.AddWithValue("@tip", (byte)tip);

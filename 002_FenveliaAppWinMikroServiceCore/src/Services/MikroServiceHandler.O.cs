@@ -89,7 +89,7 @@ public static partial class MikroServiceHandler
             using (var sqlDb = new SqlDB())
             {
                 sqlDb.ConnectionOpen(k.Baglanti, k.MikroDbName);
-                CariDetayDoldur(sqlDb.Connection, detay, istek.cari_kodu.Trim(), bas, bit);
+                CariDetayDoldur(k, sqlDb.Connection, detay, istek.cari_kodu.Trim(), bas, bit);
             }
             await ResponseHelper.WriteTextMessage(ctx, JsonSerializer.Serialize(CariDetayConverter.ToResponse(detay)));
         }

@@ -87,6 +87,49 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     }
 
     [Fact]
+    public void Cari_detayi_kullanicinin_haklariyla_ciro_adat_cek_kredi_teminat_siparis_tahsilat_ve_notu_doldurur()
+    {
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici,
+            ("HakGormeCariBuYilCirosu", "1"), ("HakGormeCariGecenYilCirosu", "1"), ("HakGormeCariAdatVadesi", "1"), ("HakGormeCariCekRiski", "1"),
+            ("HakGormeCariTanimliKredisi", "1"), ("HakGormeCariKalanKredisi", "1"), ("HakGormeCariOncekiSiparisler", "1"),
+            ("HakGormeCariYapilacakTahsilatlar", "1"), ("HakGormeCariYazBozTahtasi", "1"), ("risk_hesabi_bakiye_yuzdesi", "100"),
+            ("risk_hesabi_irsaliye_yuzdesi", "100"), ("risk_hesabi_siparis_yuzdesi", "50"), ("risk_hesabi_kendi_ceki_yuzdesi", "100"),
+            ("risk_hesabi_musteri_ceki_yuzdesi", "100"), ("KalanKrediHesabiCekRiskiDahil", "1"));
+        var guid = Guid.NewGuid();
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_fileid, cari_kod, cari_unvan1, cari_satis_isk_kod, cari_temsilci_kodu, cari_odemeplan_no, cari_satis_fk) " +
+            "VALUES (@p0, 31, 'C1', 'Deneme Ltd', 'ISK5', 'T1', 3, 2)", guid);
+        _sql.Calistir(_db, "INSERT INTO mye_TextData (TableID, Record_uid, Data) VALUES (31, @p0, 'Pazartesi ara')", guid);
+        _sql.Calistir(_db, "INSERT INTO CARI_PERSONEL_TANIMLARI (cari_per_kod, cari_per_adi, cari_per_soyadi) VALUES ('T1', 'Ayşe', 'Kaya')");
+        _sql.Calistir(_db, "INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano, sfl_aciklama) VALUES (2, 'Bayi')");
+        CariVeHareketleri();
+        // Unpaid cheques: 300 of its own, 250 of its customer; guarantee 5000; open order 6 × 20; waybill 80.
+        _sql.Calistir(_db, "INSERT INTO ODEME_EMIRLERI (sck_Guid, sck_tip, sck_sahip_cari_cins, sck_sahip_cari_kodu, sck_sonpoz, sck_imza, sck_tutar, sck_odenen) " +
+            "VALUES (@p0, 0, 0, 'C1', 0, 0, 400, 100), (@p1, 0, 0, 'C1', 2, 1, 250, 0)", Guid.NewGuid(), Guid.NewGuid());
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAP_TEMINATLARI (ct_Guid, ct_carikodu, ct_tipi, ct_tutari) VALUES (@p0, 'C1', 1, 5000)", Guid.NewGuid());
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim) VALUES (@p0, 'S1', 'Vida')", Guid.NewGuid());
+        _sql.Calistir(_db, "INSERT INTO SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_tutar, sip_tarih) " +
+            "VALUES (@p0, 0, 0, 'C1', 'S1', 10, 4, 200, @p1)", Guid.NewGuid(), new DateTime(Yil - 1, 6, 1));
+        _sql.Calistir(_db, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_cari_kodu, sth_tip, sth_evraktip, sth_tutar) VALUES (@p0, 'S1', 'C1', 1, 1, 80)", Guid.NewGuid());
+        AppBase._MikroDBName = _db;
+
+        var d = CariRestclient.GetCariDetaylari(_sunucu.Adres, "1", _kullanici, CariRaporSunucusu.Sifre,
+            new CariDetayBilgileri { cari = new Cari { cari_kod = "C1" } });
+        Assert.Equal(("ISK5", "Ayşe Kaya", "30-60 gün", "Bayi", "Pazartesi ara"), (d.IskontoKodu, d.TemsilciAdi, d.OdemePlaniText, d.FiyatListesiText, d.YazBozTahtasi));
+        Assert.Equal((1450.5, 1150.5, 800d, 1150.5), (d.Bakiye, d.BuYilCirosu, d.GecenYilCirosu, d.SonBorcHareketiTutari));
+        // Open: 300 of A-1 due on its plan's 30 days, 1150.50 of A-3 due 15 days after; weighted
+        // by amount the 283 days between them put the adat 224 days after the first.
+        Assert.Equal(new[] { ("A", 1, 300d, new DateTime(Yil - 1, 4, 9)), ("A", 3, 1150.5, new DateTime(Yil, 1, 17)) },
+            d.YapilacakTahsilatlarItemSource.Select(t => (t.EvrakNoSeri, t.EvrakNoSira, t.Meblag, t.VadeTarihi)));
+        Assert.Equal(new DateTime(Yil - 1, 11, 19), d.AdataVadesi);
+        Assert.Equal((300d, 250d), (d.OdenmemisCekTutariKendisi, d.OdenmemisCekTutariMusterisi));
+        Assert.Equal(5000, Assert.Single(d.CariTeminatlari._teminatlar).Tutar);
+        // Risk: balance 1450.50 + waybill 80 + half the order 60 + cheques 550; left of 5000: 2859.50.
+        Assert.Equal((2140.5, 2859.5), (d.RiskTutariToplam, d.KalanKrediTutari));
+        var siparis = Assert.Single(d.OncekiSiparisler);
+        Assert.Equal(("S1", 10d, 4d), (siparis.sip_stok_kod, siparis.sip_miktar, siparis.sip_teslim_miktar));
+    }
+
+    [Fact]
     public async Task Iptal_edilen_hareket_hicbir_bakiye_ve_ekstrede_sayilmaz()
     {
         CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
