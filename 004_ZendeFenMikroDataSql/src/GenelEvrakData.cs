@@ -209,9 +209,9 @@ namespace ZendeFen.Mikro.Data.Sql
                     ge.satirlar = ConvertDepolarArasiSiparisSatirlar(openedconnection, evrak);
                     break;
             }
-            // TUM_SATIRLAR keeps every line as it is. Any other option collapses the lines into
-            // one row per category code, summing amounts and counting the merged lines in
-            // GruplanmisSatirSayisi.
+            // TUM_SATIRLAR (StokKodu, the default) keeps every line as it is. Any other option
+            // collapses the lines into one row per category code, summing amounts and counting the
+            // merged lines in GruplanmisSatirSayisi.
             if(gruplandirma_secenekleri != enum_satir_gruplandirma_secenekleri.TUM_SATIRLAR)
             {
                 List<GenelEvrakSatirlari> ts = new List<GenelEvrakSatirlari>();

@@ -13,9 +13,10 @@ public enum enum_satir_gruplandirma_secenekleri
     Model,
     Uretici,
     Reyon,
-    TUM_SATIRLAR,
 
-    // Names callers use for the options above (same value).
+    // Names callers use for the options above (same value). StokKodu, the default, keeps every
+    // stock line as it is.
+    TUM_SATIRLAR = StokKodu,
     ANA_GRUBA_GORE = AnaGrup,
     ALT_GRUBA_GORE = AltGrup,
     SEKTORE_GORE = Sektor,

@@ -166,6 +166,8 @@ public class EvrakYazdirmaTestleri : IClassFixture<SqlliServis>
         {
             var db = YeniDb(Port(yazici), ("YazdirmaEscPosKullan", "1"), ("YazdirmaBaslangicHexKomutlari", "1B 47"),
                 ("YazdirmaSayfaBasinaGonder", "1"), ("YazdirmaTextEncoder", "857"));
+            // The template's stored grouping 0 (StokKodu, the default) prints each stock line.
+            Parametre(db, "YaziciAyarlari", "FIS", "GenelAyarlar", "", "StokGruplandirmaSecenegi", "0");
             var (cevap, bayt) = await Bas(yazici, db, escPosKapali: true);
             Assert.Equal("NoktaVuruslu", cevap.GetProperty("Kip").GetString());
             Assert.Equal(new byte[] { 0x1B, 0x40, 0x1B, 0x47, (byte)'\n' }, bayt.Take(5));
