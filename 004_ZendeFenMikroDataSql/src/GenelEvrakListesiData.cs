@@ -75,8 +75,8 @@ namespace ZendeFen.Mikro.Data.Sql
             }
 
             // Stock movements are read once per document, so with a warehouse filter the cost
-            // grows with the number of listed documents. The search text is passed but not used by
-            // the filter.
+            // grows with the number of listed documents. The search text is applied by the query
+            // (GenelEvrakListesiSorgulari.Kur), not here.
             return Suz(
                 ham,
                 istek.DepoNo,

@@ -8,7 +8,8 @@ namespace ZendeFen.Mikro.Data.Sql;
 /// General document list from customer movements. Columns: 0 key (cha_Guid, or cha_RECid_RECno
 /// up to V15), 1 cha_tarihi, 2 seri, 3 sira, 4 cha_kod, 5 cari_unvan1, 6 cari_unvan2,
 /// 7 cha_belge_no. Parameters: @cha_evrak_tip, @cari_kodu (only with a customer code) and those
-/// of <see cref="ParametreleriEkle"/>.
+/// of <see cref="ParametreleriEkle"/>. A search (Arama) keeps the documents whose KontrolAlani
+/// column (of the movement or the customer card) contains it.
 /// </summary>
 public static class GenelEvrakListesiSorgulari
 {
@@ -22,18 +23,20 @@ public static class GenelEvrakListesiSorgulari
         if ((istek.CariKodu ?? "") != "") s.Append(" AND cha.cha_kod = @cari_kodu");
         if (istek.FirmaNo >= 0) s.Append(" AND cha.cha_firmano = @firmano");
         if (istek.SubeNo >= 0) s.Append(" AND cha.cha_subeno = @subeno");
+        if (istek.AramaGuvenli() != "" && istek.KontrolAlaniGuvenli() != "") s.Append(" AND ").Append(istek.KontrolAlaniGuvenli()).Append(" LIKE @arama");
         s.Append(" ORDER BY cha.cha_tarihi DESC, cha.cha_evrakno_seri, cha.cha_evrakno_sira");
         if (istek.Adet > 0) s.Append(" OFFSET @imlec ROWS FETCH NEXT @adet ROWS ONLY");
         return s.ToString();
     }
 
     /// <summary>
-    /// Binds the firm, branch and paging values of <see cref="Kur"/>.
+    /// Binds the firm, branch, search and paging values of <see cref="Kur"/>.
     /// </summary>
     public static void ParametreleriEkle(SqlParameterCollection p, GenelEvrakListesiIstegi istek)
     {
         p.AddWithValue("@firmano", istek.FirmaNo);
         p.AddWithValue("@subeno", istek.SubeNo);
+        p.AddWithValue("@arama", "%" + istek.AramaGuvenli() + "%");
         p.AddWithValue("@imlec", istek.Imlec < 0 ? 0 : istek.Imlec);
         p.AddWithValue("@adet", istek.Adet < 0 ? 0 : istek.Adet);
     }

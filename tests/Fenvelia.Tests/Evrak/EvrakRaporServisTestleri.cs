@@ -124,6 +124,17 @@ public class EvrakRaporServisTestleri : IClassFixture<EvrakRaporTestSunucusu>
         var fatura = Assert.Single(liste);
         Assert.Equal(("F", 1, "Müşteri"), (fatura.GetProperty("cha_evrakno_seri").GetString(), fatura.GetProperty("cha_evrakno_sira").GetInt32(),
             fatura.GetProperty("cari_unvan1").GetString()));
+
+        // A search keeps the invoices whose control column (here the document number) holds it.
+        _sql.Calistir(db, "INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_cari_cins, cha_kod, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira, cha_belge_no, cha_tarihi) " +
+            "VALUES (@p0, 0, 'C1', 63, 'G', 1, '34ABC12', @p1)", Guid.NewGuid(), new DateTime(2024, 5, 3));
+        var arama = new GenelEvrakListesiIstegi { EvrakTip = 63, Arama = "34abc", KontrolAlani = "cha_belge_no" }.SorguDizesi();
+        cevap = await _http.SendAsync(BaslikliIstek("/GetGenelEvrakList", db, new StringContent(arama)));
+        Assert.Equal("G", Assert.Single(JsonSerializer.Deserialize<JsonElement[]>(await cevap.Content.ReadAsStringAsync())!).GetProperty("cha_evrakno_seri").GetString());
+        var api = BaslikliIstek("/api/GetGenelEvrakListesi?" + arama, db, null!);
+        api.Method = HttpMethod.Get;
+        cevap = await _http.SendAsync(api);
+        Assert.Equal("G", Assert.Single(JsonSerializer.Deserialize<JsonElement[]>(await cevap.Content.ReadAsStringAsync())!).GetProperty("cha_evrakno_seri").GetString());
     }
 
     [Fact]
