@@ -1885,6 +1885,9 @@ namespace ZendeFen.Mikro.ParametreTanimlari
                     new Parametre("akilli", User, "", "", 1870, "stok_pozisyon_bayrak_tasfiyede", ""),
                     new Parametre("akilli", User, "", "", 1871, "stok_pozisyon_bayrak_tasfiyede_dikkate_al", "0"),
                     new Parametre("akilli", User, "", "", 1872, "stok_pozisyon_bayrak_uygulanacak_cari_kodlari", ""),
+                    new Parametre("akilli", User, "", "", 1873, "AlisFiyatKaynaklari", "0"),
+                    new Parametre("akilli", User, "", "", 1874, "DigerFiyatKaynaklari", "0"),
+                    new Parametre("akilli", User, "", "", 1875, "SatisFiyatKaynaklari", "0"),
                 }
             };
         }

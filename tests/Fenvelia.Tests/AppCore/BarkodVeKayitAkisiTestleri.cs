@@ -130,6 +130,49 @@ public class BarkodVeKayitAkisiTestleri
         }
     }
 
+    /// <summary>
+    /// With the mobile user's default parameters (price sources "0") a known barcode goes into the
+    /// basket.
+    /// </summary>
+    [Fact]
+    public async Task Varsayilan_parametrelerle_bilinen_barkod_sepete_eklenir()
+    {
+        var db = "MikroDB_V16_H25" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        _sql.Calistir(db, "INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu, bar_birimpntr) VALUES ('8690000000017', 'S1', 1)");
+        _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES ('S1', 'Çay', 'AD')");
+        var services = new ServiceCollection();
+        services.AddSingleton<IConnectivityState>(new Baglanti());
+        services.AddApiCore(p => p.AlwaysApi.UnionWith(new[] { nameof(IBarkodRepository), nameof(IStokRepository), nameof(IFiyatRepository) }));
+        services.AddKeyedSingleton<IBarkodRepository>(RoutingKeys.Api, MikroSqlFactory.CreateBarkodRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IStokRepository>(RoutingKeys.Api, MikroSqlFactory.CreateStokRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IFiyatRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatRepository(_sql.Baglanti, db));
+        services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
+        using var sp = services.BuildServiceProvider();
+
+        var eskiParametreler = AppBase.KullaniciParametreleri;
+        try
+        {
+            IxmeTroDataServices.Servisler = sp;
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici("u");
+            var evrak = new Evrak(AppBase.KullaniciParametreleri, enum_GenelEvrakTipleri.SatisIrsaliyesi);
+            evrak.SetCari(new Cari { cari_kod = "C1" });
+            Evrak? yedek = null;
+            var etkilesim = new KayitliEtkilesim();
+            var akis = new BarkodAkisi(new EvrakKapsami(() => evrak, e => evrak = e!, () => yedek, e => yedek = e),
+                etkilesim, DispatchProxy.Create<ISepetPopuplari, Cagrilmaz>(), new SessizBarkodYuzeyi(), new SessizSepetYuzeyi(), null!);
+
+            await akis.OkuAsync("8690000000017");
+            await akis.SonEkleme;
+
+            Assert.Equal("S1", Assert.Single(evrak.GetStokHareketleri()).sth_stok_kod);
+            Assert.Empty(etkilesim.Mesajlar);
+        }
+        finally
+        {
+            AppBase.KullaniciParametreleri = eskiParametreler;
+        }
+    }
+
     // ---------------------------------------------------------------- document save chain
 
     [Fact]
