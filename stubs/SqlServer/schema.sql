@@ -2563,3 +2563,65 @@ CREATE TABLE "MUHUR_PALETLERI" (
   "IrsaliyedeVar" bit DEFAULT (0),
   "Okutuldu" bit DEFAULT (0)
 );
+
+-- Tables the mobile device's copy is synced from (TabloHelperV16; issue 25) that the tables above lack. No SQL in
+-- the tree reads them on the server; the columns are those the device-side code names (CariYetkili, Ziyaret, the
+-- multi-code and local-bank readers). PROFORMA_SIPARISLER and STOK_CARI_ISKONTO_TANIMLARI: no code names a column
+-- other than the key. URUN_RECETELERI gets the Guid key the sync needs.
+CREATE TABLE "CARI_HESAP_YETKILILERI" (
+  "mye_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "mye_iptal" bit DEFAULT (0),
+  "mye_cari_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mye_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "mye_soyisim" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "mye_unvan" tinyint DEFAULT (0),
+  "mye_cep_telno" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mye_is_telno" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mye_dahili_telno" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mye_email_adres" nvarchar(127) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "MULTIKOD_TANIMLARI" (
+  "mk_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "mk_iptal" bit DEFAULT (0),
+  "mk_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mk_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "mk_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "PROFORMA_SIPARISLER" (
+  "pro_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "pro_iptal" bit DEFAULT (0)
+);
+
+CREATE TABLE "STOK_CARI_ISKONTO_TANIMLARI" (
+  "isk_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "isk_iptal" bit DEFAULT (0)
+);
+
+CREATE TABLE "YEREL_BANKA_KODLARI" (
+  "ybk_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "ybk_iptal" bit DEFAULT (0),
+  "ybk_banka_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ybk_banka_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
+  "ybk_il_kodu" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
+  "ybk_sube_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ybk_sube_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "_ZIYARET_HAREKETLERI" (
+  "zyrt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "zyrt_Create_Date" datetime,
+  "zyrt_Lastup_Date" datetime,
+  "zyrt_Tarihi" datetime,
+  "zyrt_Baslama_Saati" datetime,
+  "zyrt_Temsilci_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Bolge_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Cari_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Cari_Adres_No" int DEFAULT (0),
+  "zyrt_Sor_Mer_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Proje_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "zyrt_Tamamlandi" bit DEFAULT (0)
+);
+
+ALTER TABLE "URUN_RECETELERI" ADD COLUMN "rec_Guid" uniqueidentifier COLLATE NOCASE;

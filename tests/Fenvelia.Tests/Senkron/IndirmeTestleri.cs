@@ -13,8 +13,10 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
+using Microsoft.Data.Sqlite;
 using ZendeFen.Core;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
+using ZendeFen.Mikro.Data.Sqlite;
 using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.TablolarV16;
 using ZendeFen.Mikro.Utility;
@@ -198,6 +200,58 @@ public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
         r = await Post("V16_GetTabloYapisiTopluV3", GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", "yanlis", true), 1, w => w.Write("STOKLAR"));
         Assert.False(r.ReadBoolean());
         Assert.Equal("Hata : Kullanıcı adı veya şifre hatalı.", r.ReadString());
+    }
+
+    /// <summary>
+    /// A table the routing catalogue reads from the device's copy (SenkronizeEt_YEREL_BANKA_KODLARI):
+    /// the sync serves its structure and changed rows, and the device's local-bank reader reads the
+    /// copy built from them.
+    /// </summary>
+    [Fact]
+    public async Task Yerel_banka_kodlari_indirilir_ve_cihaz_kopyasindan_okunur()
+    {
+        int tabloId = TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == "YEREL_BANKA_KODLARI").TabloID;
+        foreach (var (banka, ad, il, sube, subeAdi) in new[]
+        {
+            ("0010", "Ziraat", "34", "0002", "Karaköy"), ("0010", "Ziraat", "06", "0001", "Kızılay"), ("0062", "Garanti", "34", "0400", "Levent"),
+        })
+        {
+            var g = Guid.NewGuid();
+            _sql.Calistir(_db, "INSERT INTO YEREL_BANKA_KODLARI (ybk_Guid, ybk_banka_kodu, ybk_banka_adi, ybk_il_kodu, ybk_sube_kodu, ybk_sube_adi) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", g, banka, ad, il, sube, subeAdi);
+            _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC (TabloID, KayitGuid) VALUES (@p0, @p1)", tabloId, g);
+        }
+
+        var r = await Post("V16_GetTabloYapisiTopluV3", 1, w => w.Write("YEREL_BANKA_KODLARI"));
+        Assert.True(r.ReadBoolean());
+        string yapi = r.ReadString();
+        r = await Post("V16_GetDegisenKayitlarTopluV2", 1, w => { w.Write("YEREL_BANKA_KODLARI"); w.Write(0L); });
+        Assert.True(r.ReadBoolean());
+        var (_, satirlar) = Satirlar(r, "YEREL_BANKA_KODLARI");
+        Assert.Equal(3, satirlar.Count);
+
+        // The device's copy: the served structure and rows.
+        var dosya = Path.Combine(Path.GetTempPath(), "h25_yerel_banka_" + Guid.NewGuid().ToString("N") + ".db");
+        using (var c = new SqliteConnection("Data Source=" + dosya))
+        {
+            c.Open();
+            using var k = c.CreateCommand();
+            k.CommandText = yapi;
+            k.ExecuteNonQuery();
+            foreach (var satir in satirlar)
+            {
+                using var ekle = c.CreateCommand();
+                ekle.CommandText = "INSERT INTO YEREL_BANKA_KODLARI (" + string.Join(", ", satir.Keys) + ") VALUES (" + string.Join(", ", satir.Keys.Select(a => "@" + a)) + ")";
+                foreach (var (alan, deger) in satir) ekle.Parameters.AddWithValue("@" + alan, deger ?? DBNull.Value);
+                ekle.ExecuteNonQuery();
+            }
+        }
+        SqliteConnection.ClearAllPools();
+
+        var bankalar = new BankaSqliteRepository(new SqliteConnectionFactory(new SqliteOptions { DbPath = dosya }));
+        Assert.Equal(new[] { ("0010", "Ziraat"), ("0062", "Garanti") }, bankalar.YerelBankalar().Select(b => (b.Kodu, b.Ismi)));
+        Assert.Equal(new[] { ("06", "Ankara"), ("34", "İstanbul") }, bankalar.YerelIller("0010").Select(b => (b.Kodu, b.Ismi)));
+        Assert.Equal(("0002", "Karaköy"), bankalar.YerelSubeler("0010", "34").Select(b => (b.Kodu, b.Ismi)).Single());
     }
 
     [Fact]

@@ -52,6 +52,29 @@ internal static class BankaSorgulari
             p.ToArray());
         return TanimOnbellekCozucu.Kaydet(TanimOnbellekCozucu.Anahtar("banka_liste", firmaNo, dovizCinsi, listelenecekKodlar), liste, l => l.Count == 0);
     }
+
+    /// <summary>The registered local banks (YEREL_BANKA_KODLARI), one row per bank code.</summary>
+    public static List<GenelListe> YerelBankalar(SqliteConnection c)
+    {
+        var liste = Satirlar(c, "SELECT ybk_banka_kodu, MAX(ybk_banka_adi) FROM YEREL_BANKA_KODLARI WHERE IFNULL(ybk_iptal, 0) = 0 " +
+            "GROUP BY ybk_banka_kodu ORDER BY ybk_banka_kodu", YerelTablo.Liste);
+        return TanimOnbellekCozucu.Kaydet(TanimOnbellekCozucu.Anahtar("yerel_bankalar"), liste, l => l.Count == 0);
+    }
+
+    /// <summary>The provinces the bank has branches in, named by <see cref="YerelBankaSehirleri"/>.</summary>
+    public static List<GenelListe> YerelIller(SqliteConnection c, string bankaKodu)
+    {
+        var liste = Satirlar(c, "SELECT DISTINCT ybk_il_kodu FROM YEREL_BANKA_KODLARI WHERE IFNULL(ybk_iptal, 0) = 0 AND ybk_banka_kodu = @banka " +
+            "ORDER BY ybk_il_kodu", r => new GenelListe(S(r, 0), YerelBankaSehirleri.Ad(S(r, 0))), "@banka", bankaKodu ?? "");
+        return TanimOnbellekCozucu.Kaydet(TanimOnbellekCozucu.Anahtar("yerel_iller", bankaKodu), liste, l => l.Count == 0);
+    }
+
+    public static List<GenelListe> YerelSubeler(SqliteConnection c, string bankaKodu, string ilKodu)
+    {
+        var liste = Satirlar(c, "SELECT ybk_sube_kodu, ybk_sube_adi FROM YEREL_BANKA_KODLARI WHERE IFNULL(ybk_iptal, 0) = 0 " +
+            "AND ybk_banka_kodu = @banka AND ybk_il_kodu = @il ORDER BY ybk_sube_kodu", YerelTablo.Liste, "@banka", bankaKodu ?? "", "@il", ilKodu ?? "");
+        return TanimOnbellekCozucu.Kaydet(TanimOnbellekCozucu.Anahtar("yerel_subeler", bankaKodu, ilKodu), liste, l => l.Count == 0);
+    }
 }
 
 /// <summary>Banka tanımları, cihazdaki senkron kopyadan (BANKALAR).</summary>
@@ -66,15 +89,14 @@ public sealed class BankaSqliteRepository
     public List<BankaListItem> Liste(int firmaNo, int dovizCinsi, string listelenecekKodlar)
         => Oku(_fabrika, "BANKALAR", c => BankaSorgulari.Liste(c, firmaNo, dovizCinsi, listelenecekKodlar), new List<BankaListItem>());
 
-    /// <summary>
-    /// The registered local banks and their province/branch tree are not among the mirrored tables
-    /// (TabloHelperV16), so the copy answers empty and the access class falls back to its cache.
-    /// </summary>
-    public List<GenelListe> YerelBankalar() => new List<GenelListe>();
+    /// <summary>The registered local banks and their province/branch tree (YEREL_BANKA_KODLARI).</summary>
+    public List<GenelListe> YerelBankalar() => Oku(_fabrika, "YEREL_BANKA_KODLARI", BankaSorgulari.YerelBankalar, new List<GenelListe>());
 
-    public List<GenelListe> YerelIller(string bankaKodu) => new List<GenelListe>();
+    public List<GenelListe> YerelIller(string bankaKodu)
+        => Oku(_fabrika, "YEREL_BANKA_KODLARI", c => BankaSorgulari.YerelIller(c, bankaKodu), new List<GenelListe>());
 
-    public List<GenelListe> YerelSubeler(string bankaKodu, string ilKodu) => new List<GenelListe>();
+    public List<GenelListe> YerelSubeler(string bankaKodu, string ilKodu)
+        => Oku(_fabrika, "YEREL_BANKA_KODLARI", c => BankaSorgulari.YerelSubeler(c, bankaKodu, ilKodu), new List<GenelListe>());
 }
 
 public static class BankaSqlite
@@ -84,12 +106,14 @@ public static class BankaSqlite
     public static List<BankaListItem> GetBankaGenelList(int firmaNo, int dovizCinsi, string listelenecekKodlar)
         => YerelVeriTabani.Oku("BANKALAR", c => BankaSorgulari.Liste(c, firmaNo, dovizCinsi, listelenecekKodlar), new List<BankaListItem>());
 
-    /// <summary>Not mirrored; see <see cref="BankaSqliteRepository.YerelBankalar"/>.</summary>
-    public static List<GenelListe> GetYerelBankaGenelList() => new List<GenelListe>();
+    public static List<GenelListe> GetYerelBankaGenelList()
+        => YerelVeriTabani.Oku("YEREL_BANKA_KODLARI", BankaSorgulari.YerelBankalar, new List<GenelListe>());
 
-    public static List<GenelListe> GetYerelBankaSehirGenelList(string bankaKodu) => new List<GenelListe>();
+    public static List<GenelListe> GetYerelBankaSehirGenelList(string bankaKodu)
+        => YerelVeriTabani.Oku("YEREL_BANKA_KODLARI", c => BankaSorgulari.YerelIller(c, bankaKodu), new List<GenelListe>());
 
-    public static List<GenelListe> GetYerelBankaSubeGenelList(string bankaKodu, string ilKodu) => new List<GenelListe>();
+    public static List<GenelListe> GetYerelBankaSubeGenelList(string bankaKodu, string ilKodu)
+        => YerelVeriTabani.Oku("YEREL_BANKA_KODLARI", c => BankaSorgulari.YerelSubeler(c, bankaKodu, ilKodu), new List<GenelListe>());
 }
 
 internal static class KasaSorgulari
