@@ -44,13 +44,7 @@ namespace IxmeTro
         }
 
         /// <summary>True only for a readable, unexpired answer whose module list names <paramref name="module"/>.</summary>
-        public bool ModulLisansli(string module)
-        {
-            if (!_bilgi.Okunabildi || _bilgi.SonlanmaTarihi < DateTime.UtcNow || string.IsNullOrEmpty(module)) return false;
-            foreach (string m in _bilgi.Moduller.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                if (string.Equals(m.Trim(), module, StringComparison.OrdinalIgnoreCase)) return true;
-            return false;
-        }
+        public bool ModulLisansli(string module) => _bilgi.ModulLisansli(module);
 
         /// <summary>Host part of an SQL server name: "tcp:" prefix, ",port" and "\instance" dropped; "." and "(local)" are this machine.</summary>
         private static string Sunucu(string server)

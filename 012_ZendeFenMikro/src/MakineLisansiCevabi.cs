@@ -16,6 +16,15 @@ namespace ZendeFen.Mikro
         public DateTime SonlanmaTarihi { get; set; } = new DateTime(1980, 1, 1);
         public string Moduller { get; set; } = "";
         public string Sahibi { get; set; } = "";
+
+        /// <summary>True only for a readable, unexpired licence whose module list names <paramref name="modul"/>.</summary>
+        public bool ModulLisansli(string modul)
+        {
+            if (!Okunabildi || SonlanmaTarihi < DateTime.UtcNow || string.IsNullOrEmpty(modul)) return false;
+            foreach (string m in Moduller.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                if (string.Equals(m.Trim(), modul, StringComparison.OrdinalIgnoreCase)) return true;
+            return false;
+        }
     }
 
     /// <summary>

@@ -47,7 +47,7 @@ public static partial class MikroServiceHandler
             }
         }
 
-        if (!ModulLisansli(bilgi, modul))
+        if (!bilgi.ModulLisansli(modul))
         {
             await ResponseHelper.WriteTextMessage(ctx, "Hata : '" + modul + "' modülü lisanslı değil.");
             return;
@@ -55,14 +55,5 @@ public static partial class MikroServiceHandler
         await ResponseHelper.WriteTextMessage(ctx,
             bilgi.SonlanmaTarihi.ToUniversalTime().ToString(MakineLisansiCevabi.TarihBicimi, CultureInfo.InvariantCulture)
             + "|" + bilgi.Moduller + "|" + bilgi.Sahibi);
-    }
-
-    /// <summary>True only for a readable, unexpired licence whose module list names the module.</summary>
-    private static bool ModulLisansli(MakineLisansiBilgisi bilgi, string modul)
-    {
-        if (!bilgi.Okunabildi || bilgi.SonlanmaTarihi < DateTime.UtcNow || string.IsNullOrEmpty(modul)) return false;
-        foreach (string m in bilgi.Moduller.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-            if (string.Equals(m.Trim(), modul, StringComparison.OrdinalIgnoreCase)) return true;
-        return false;
     }
 }
