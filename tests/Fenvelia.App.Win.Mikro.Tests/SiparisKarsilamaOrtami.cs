@@ -20,7 +20,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
     /// The world of the order-picking screens: the SQL stand-in holding sales order S-5 of customer C1 (24 of stock A,
     /// whose box of 12 has its own barcode, and 2 of stock B), a dispatch note IRS-1 already in the series, the user's
     /// picking parameters (password 1234, dispatch series IRS, mail through a receiver on this machine), the settings
-    /// the program builds from them, and answers to the dialogs the screens open.
+    /// the program builds from them, and answers to the dialogs the screens open. Without <c>posta</c> the mail
+    /// parameters stay at their empty defaults and no receiver runs.
     /// </summary>
     internal sealed class SiparisKarsilamaOrtami : IDisposable
     {
@@ -44,11 +45,11 @@ namespace Fenvelia.App.Win.Mikro.Tests
         /// <summary>What is typed into the quantity dialog: new quantity and password.</summary>
         public (string Miktar, string Sifre) MiktarGirisi { get; set; }
 
-        public SiparisKarsilamaOrtami()
+        public SiparisKarsilamaOrtami(bool posta = true)
         {
             try
             {
-                Posta = new PostaAlici();
+                if (posta) Posta = new PostaAlici();
                 Doldur();
                 Mub = EkranYardimcisi.Bilgiler(_sql, Firma, 7);
             }
@@ -85,6 +86,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                                      "VALUES ('ixmetro', '7', '', '', 0, @p0, @p1)";
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaMiktarDegistirmeSifresi", Sifre);
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaIrsaliyeSeri", "IRS");
+            if (Posta == null) return;
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaFromAddress", "depo@ornek.test");
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaFromPassWord", "x");
             _sql.Calistir(Firma, parametre, "DepoYonetimiSiparisKarsilamaSmtpAddress", Posta.Adres);

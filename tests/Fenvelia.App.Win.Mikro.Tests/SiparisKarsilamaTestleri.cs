@@ -65,6 +65,25 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         [Fact]
+        public void Posta_sunucusu_tanimsizken_karsilama_saklanir_ve_ekran_sifirlanir()
+        {
+            using (var o = new SiparisKarsilamaOrtami(posta: false))
+            using (var ekran = Ac(new SiparisKarsilama(o.Mub, enum_GenelEvrakTipleri.Satis_Irsaliyesi)))
+            {
+                Bul(ekran, "textEdit_SiparisSeri").Text = "S";
+                Gir(ekran, "textEdit_SiparisSira", "5");
+                Gir(ekran, "textEdit_barkod", "KOLI-A");
+                Tikla(ekran, "simpleButton_Yazdir");
+                Tikla(ekran, "simpleButton_Sakla");
+
+                Assert.Equal("KAYIT: Evrak Kayıt Edildi.", o.Mesajlar.Single());
+                Assert.Single(o.Oku("SELECT RECno FROM _SIPARIS_KARSILAMA_ARA_TABLO"));
+                Assert.Equal(("", "", 0, false), (Metin(ekran, "textEdit_SiparisSeri"), Metin(ekran, "label_cari_kod"),
+                    Gorunum(ekran, "gridControl_Irsaliye").RowCount, Bul(ekran, "simpleButton_Sakla").Enabled));
+            }
+        }
+
+        [Fact]
         public void Saklanan_karsilama_siradaki_numarayla_irsaliye_olur_ve_siparisi_teslim_eder()
         {
             using (var o = new SiparisKarsilamaOrtami())

@@ -29,10 +29,11 @@ namespace IxmeTro.Utility
 
         /// <summary>
         /// Sends a plain-text mail over SMTP with the sender's credentials. Without a ToAddress the mail
-        /// goes to the sender's own address. Errors are thrown to the caller.
+        /// goes to the sender's own address. Without an SMTP address nothing is sent. Errors are thrown to the caller.
         /// </summary>
         public static void SendMail(MailBilgileri bilgiler, string subject, string body)
         {
+            if (string.IsNullOrEmpty(bilgiler.SmtpAddress)) return;
             string alici = string.IsNullOrEmpty(bilgiler.ToAddress) ? bilgiler.FromAddress : bilgiler.ToAddress;
             using (var mesaj = new MailMessage(bilgiler.FromAddress, alici, subject, body))
             using (var smtp = new SmtpClient(bilgiler.SmtpAddress, bilgiler.SmtpPort))
