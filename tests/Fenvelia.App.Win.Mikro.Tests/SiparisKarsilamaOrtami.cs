@@ -18,7 +18,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
 {
     /// <summary>
     /// The world of the order-picking screens: the SQL stand-in holding sales order S-5 of customer C1 (24 of stock A,
-    /// whose box of 12 has its own barcode, and 2 of stock B), a dispatch note IRS-1 already in the series, the user's
+    /// whose box of 12 has its own barcode, and 2 of stock B, each at 10 in currency 1 (rate 32.5) less a 10% discount), a dispatch note IRS-1 already in the series, the user's
     /// picking parameters (password 1234, dispatch series IRS, mail through a receiver on this machine), the settings
     /// the program builds from them, and answers to the dialogs the screens open. Without <c>posta</c> the mail
     /// parameters stay at their empty defaults and no receiver runs.
@@ -76,10 +76,10 @@ namespace Fenvelia.App.Win.Mikro.Tests
             _sql.Calistir(Firma, barkod, "KOLI-A", "A", 2);
             _sql.Calistir(Firma, barkod, "B", "B", 1);
             const string siparis = "INSERT INTO SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_tarih, sip_musteri_kod, " +
-                "sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_b_fiyat, sip_tutar, sip_depono, sip_adresno, sip_create_user) " +
-                "VALUES (@p0, 0, 0, 'S', 5, @p1, @p2, 'C1', @p3, @p4, 0, 1, 10, @p5, 1, 1, 7)";
-            _sql.Calistir(Firma, siparis, SiparisA, 0, new DateTime(2026, 12, 1), "A", 24.0, 240.0);
-            _sql.Calistir(Firma, siparis, SiparisB, 1, new DateTime(2026, 12, 1), "B", 2.0, 20.0);
+                "sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_birim_pntr, sip_b_fiyat, sip_tutar, sip_iskonto_1, sip_doviz_cinsi, sip_doviz_kuru, sip_depono, sip_adresno, sip_create_user) " +
+                "VALUES (@p0, 0, 0, 'S', 5, @p1, @p2, 'C1', @p3, @p4, 0, 1, 10, @p5, @p6, 1, 32.5, 1, 1, 7)";
+            _sql.Calistir(Firma, siparis, SiparisA, 0, new DateTime(2026, 12, 1), "A", 24.0, 240.0, 24.0);
+            _sql.Calistir(Firma, siparis, SiparisB, 1, new DateTime(2026, 12, 1), "B", 2.0, 20.0, 2.0);
             _sql.Calistir(Firma, "INSERT INTO STOK_HAREKETLERI (sth_evraktip, sth_tip, sth_evrakno_seri, sth_evrakno_sira, sth_stok_kod, sth_miktar) VALUES (1, 1, 'IRS', 1, 'B', 1)");
 
             const string parametre = "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) " +

@@ -103,10 +103,13 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     Assert.Equal("", Metin(ekran, "textEdit_SiparisSeri"));
                 }
 
-                var hareket = o.Oku("SELECT sth_tip, sth_stok_kod, sth_miktar, sth_cari_kodu, sth_cikis_depo_no, sth_sip_uid FROM STOK_HAREKETLERI " +
-                                    "WHERE sth_evraktip = 1 AND sth_evrakno_seri = 'IRS' AND sth_evrakno_sira = 2").Single();
+                var hareket = o.Oku("SELECT sth_tip, sth_stok_kod, sth_miktar, sth_cari_kodu, sth_cikis_depo_no, sth_sip_uid, sth_tutar, sth_iskonto1, sth_har_doviz_cinsi, sth_har_doviz_kuru " +
+                                    "FROM STOK_HAREKETLERI WHERE sth_evraktip = 1 AND sth_evrakno_seri = 'IRS' AND sth_evrakno_sira = 2").Single();
                 Assert.Equal((1, "A", 12.0, "C1", 1, o.SiparisA), (Convert.ToInt32(hareket["sth_tip"]), (string)hareket["sth_stok_kod"], (double)hareket["sth_miktar"],
                     (string)hareket["sth_cari_kodu"], Convert.ToInt32(hareket["sth_cikis_depo_no"]), (Guid)hareket["sth_sip_uid"]));
+                // The line carries its order line's price, discount and currency: 12 of 24 at 10, less 10%, in currency 1 at 32.5.
+                Assert.Equal((120.0, 12.0, 1, 32.5), ((double)hareket["sth_tutar"], (double)hareket["sth_iskonto1"],
+                    Convert.ToInt32(hareket["sth_har_doviz_cinsi"]), (double)hareket["sth_har_doviz_kuru"]));
                 Assert.Equal(new[] { 12.0, 0.0 }, o.Oku("SELECT sip_teslim_miktar FROM SIPARISLER ORDER BY sip_satirno").Select(r => (double)r["sip_teslim_miktar"]));
                 var ara = o.Oku("SELECT MikroyaAktarildi, MikroSeriNo, MikroSiraNo FROM _SIPARIS_KARSILAMA_ARA_TABLO").Single();
                 Assert.Equal((true, "IRS", 2), ((bool)ara["MikroyaAktarildi"], (string)ara["MikroSeriNo"], (int)ara["MikroSiraNo"]));

@@ -362,7 +362,12 @@ public partial class Evrak
                 double sepette = GetSepetStokMiktari(stok.sto_kod);
                 double kalan = (siparisSatirlari.Sum(s => s.KalanMiktar) + sepette) * (1 + Parametreler.SiparisFazlaKarsilamaYuzdesi / 100);
                 if (sepette + e.Miktar > kalan + 1e-9) return enum_evrak_siparis_ekleme_sonuc.UrunMiktariSiparisMiktarindanFazla;
-                bagli = new STOK_HAREKETLERI { sth_sip_uid = siparisSatirlari.First(s => s.KalanMiktar > 0 || s == siparisSatirlari.Last()).sip_Guid };
+                var sip = siparisSatirlari.First(s => s.KalanMiktar > 0 || s == siparisSatirlari.Last());
+                bagli = new STOK_HAREKETLERI { sth_sip_uid = sip.sip_Guid };
+                // Siparişten alınan satır sipariş satırının birim fiyatı, iskontoları ve dövizini taşır.
+                e.BirimFiyat = BirimFiyat(sip);
+                t = SatirTutarlari(e.BirimFiyat, e.Miktar);
+                kdv = t.Net * VergiYuzdesi(e.vergi_pntr) / 100;
             }
 
             if (e.SatirBirlestir)
@@ -737,9 +742,7 @@ public partial class Evrak
                 e.parti_kodu = s.sip_parti_kodu; e.Aciklama1 = s.sip_aciklama; e.proje_kodu = s.sip_projekodu;
                 e.sorumluluk_merkezi_kodu = s.sip_stok_sormerk; e.paket_kodu = s.sip_paket_kod; e.FiyatListesiNo = s.sip_fiyat_liste_no;
                 e.renk_beden_hareketleri = Kopya(s.renk_beden_hareketleri); e.serino_tanimlari = Kopya(s.stok_serinolari);
-                e.BirimFiyat = BirimFiyat(s.sip_miktar, s.sip_tutar, s.sip_doviz_cinsi, s.sip_doviz_kuru,
-                    new[] { s.sip_iskonto_1, s.sip_iskonto_2, s.sip_iskonto_3, s.sip_iskonto_4, s.sip_iskonto_5, s.sip_iskonto_6 },
-                    new[] { s.sip_masraf_1, s.sip_masraf_2, s.sip_masraf_3, s.sip_masraf_4 });
+                e.BirimFiyat = BirimFiyat(s);
                 break;
             default:
                 e.Miktar = SatirMiktari(l[satir]);
@@ -747,6 +750,11 @@ public partial class Evrak
         }
         return e;
     }
+
+    private static FiyatTanimlamasi BirimFiyat(SIPARISLER s)
+        => BirimFiyat(s.sip_miktar, s.sip_tutar, s.sip_doviz_cinsi, s.sip_doviz_kuru,
+            new[] { s.sip_iskonto_1, s.sip_iskonto_2, s.sip_iskonto_3, s.sip_iskonto_4, s.sip_iskonto_5, s.sip_iskonto_6 },
+            new[] { s.sip_masraf_1, s.sip_masraf_2, s.sip_masraf_3, s.sip_masraf_4 });
 
     private static FiyatTanimlamasi BirimFiyat(double miktar, double tutar, int dovizCinsi, double kur, double[] isk, double[] mas)
     {
