@@ -28,7 +28,7 @@ namespace Fenvelia.App.Win.Mikro
             _mikrouygulamabilgileri = mikrouygulamabilgileri;
             Text = "Fenvelia Mikro";
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(520, 420);
+            ClientSize = new Size(520, 620);
 
             var baglanti = new Label
             {
@@ -43,6 +43,8 @@ namespace Fenvelia.App.Win.Mikro
             girisler.Name = "girisler";
             girisler.Dock = DockStyle.Fill;
             girisler.FlowDirection = FlowDirection.TopDown;
+            girisler.WrapContents = false;
+            girisler.AutoScroll = true;
             girisler.Padding = new Padding(8);
             Controls.Add(girisler);
             Controls.Add(baglanti);
