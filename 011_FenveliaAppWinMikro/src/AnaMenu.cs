@@ -69,6 +69,7 @@ namespace Fenvelia.App.Win.Mikro
             yield return Giris("Ziyaret Raporu - Giriş", () => new FenveliaAndroid.ZiyaretRaporuGiris(mub));
             yield return Giris("Fenvelia Mobil Kullanıcı Düzenle", () => new FenveliaAndroid.FenveliaAndroidKullaniciDuzenleme(mub));
             yield return Giris("Sql Senkronizasyon ayarları", () => new Senkronizasyon.MSSqlSenkronizasyonAyarlariForm(mub));
+            yield return Giris("Sql Senkronizasyonu", () => new Senkronizasyon.MSSqlGuncellemeForm(mub));
             yield return Giris("Barkod oluşturma", () => new Stoklar.BarkodOlusturmaForm(mub));
             yield return Giris("Promosyon tanımları", () => new Ayarlar.PromosyonTanimlariForm(mub));
             yield return Giris("Satır Bazlı Tahsilat Evrak Girişi", () => new TopluEvrakGirisi.TahsilatEvrakSatirBazli.SatirBazliTahsilatEvrakGirisi(mub, "satirbazlitahsilatevrakgirisi", "Satır Bazlı Tahsilat Evrak Girişi"));

@@ -8,7 +8,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     public class AnaMenuTestleri
     {
         /// <summary>The screens of the program in the build, as the main form lists them.</summary>
-        private static readonly string[] Ekranlar = { "Sipariş Karşılama", "İrsaliyeleştirme", "Ziyaret Raporu - Giriş", "Fenvelia Mobil Kullanıcı Düzenle", "Sql Senkronizasyon ayarları", "Barkod oluşturma",
+        private static readonly string[] Ekranlar = { "Sipariş Karşılama", "İrsaliyeleştirme", "Ziyaret Raporu - Giriş", "Fenvelia Mobil Kullanıcı Düzenle", "Sql Senkronizasyon ayarları", "Sql Senkronizasyonu", "Barkod oluşturma",
             "Promosyon tanımları", "Satır Bazlı Tahsilat Evrak Girişi", "Tahsilat TXT/CSV aktarım şablonları", "Tahsilat SQL aktarım şablonları", "Satır Bazlı Genel Evrak Girişi", "Mobil rapor - stok satış tanımları" };
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -15,7 +18,7 @@ using static Fenvelia.App.Win.Mikro.Tests.EkranYardimcisi;
 namespace Fenvelia.App.Win.Mikro.Tests
 {
     /// <summary>
-    /// The sync target settings, lot card, visit-report login and mobile report screens, driven
+    /// The sync target settings, sync run, lot card, visit-report login and mobile report screens, driven
     /// through their own buttons and menus against the SQL stand-in (one firm database per test).
     /// </summary>
     public class EkranTestleri : IClassFixture<SqlStandIn>
@@ -76,6 +79,50 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.Equal("sto_pasif_fl=0", Kontrol<TextEdit>(ekran, "te_kontroller_if").Text);
                 Assert.Contains("sto_isim", Kontrol<TextEdit>(ekran, "te_cekilecek_alanlar").Text.Split(','));
                 Assert.Equal(guidAlani, Kontrol<TextEdit>(ekran, "te_guid_adi").Text);
+                ekran.Close();
+            }
+        }
+
+        [Fact]
+        public void Sql_senkronizasyonu_arka_planda_calisir_ve_bildirdiklerini_hatasiyla_listeler()
+        {
+            const string kod = "H23SENK";
+            const string firma = "MikroDB_V16_" + kod;
+            var mub = Bilgiler(_sql, firma);
+            _sql.Calistir("MikroDB_V16", "INSERT INTO VERI_TABANLARI (DB_kod, DB_isim) VALUES (@p0, 'h23')", kod);
+            // The target's address is a port of this machine where nothing listens.
+            var dinleyici = new TcpListener(IPAddress.Loopback, 0);
+            dinleyici.Start();
+            string adres = "127.0.0.1:" + ((IPEndPoint)dinleyici.LocalEndpoint).Port;
+            dinleyici.Stop();
+            const string ayar = "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreAdi, ParametreDegeri) " +
+                                "VALUES ('MSSqlSenkronizasyonAyarlari', 'MERKEZ', @p0, @p1, @p2, @p3)";
+            foreach (var (ana, alt, ad, deger) in new[]
+                     {
+                         ("GenelAyarlar", "", "HedefAdi", "MERKEZ"), ("GenelAyarlar", "", "HedefAdresi", adres),
+                         ("GenelAyarlar", "", "VeritabaniID", "1"), ("GenelAyarlar", "", "Key", "anahtar"),
+                         ("Tablo", "CARI_HESAPLAR", "Isim", "CARI_HESAPLAR"), ("Tablo", "CARI_HESAPLAR", "GuidAlanAdi", "cari_Guid"),
+                         ("Tablo", "CARI_HESAPLAR", "LastupdateAlanAdi", "cari_lastup_date"), ("Tablo", "CARI_HESAPLAR", "Fieldlar", "cari_Guid, cari_kod"),
+                     })
+                _sql.Calistir(firma, ayar, ana, alt, ad, deger);
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod) VALUES (@p0, 'C1')", Guid.NewGuid());
+
+            using (var ekran = new MSSqlGuncellemeForm(mub))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                var baslat = Kontrol<SimpleButton>(ekran, "sb_baslat");
+                var olaylar = Kontrol<ListBoxControl>(ekran, "lb_olaylar").Items;
+                baslat.PerformClick();
+                Assert.False(baslat.Enabled);
+                for (var son = DateTime.UtcNow.AddSeconds(60); !baslat.Enabled && DateTime.UtcNow < son; Thread.Sleep(20))
+                    Application.DoEvents();
+
+                var satirlar = olaylar.Cast<string>().ToList();
+                Assert.Equal(new[] { "Güncelleme başladı...", "Veritabanları : " + firma, "Veritabanı : " + firma, "Hedefler : MERKEZ", "Hedef : MERKEZ",
+                    "MERKEZ senkronizasyonu başladı...", "Tablolar : CARI_HESAPLAR", "Tablo : CARI_HESAPLAR" }, satirlar.Take(8));
+                Assert.StartsWith("HATA : MERKEZ -> CARI_HESAPLAR Kayıtlar gönderilemedi! Hata : Cevap alınamadı", satirlar.Single(s => s.StartsWith("HATA")));
+                Assert.Equal(new[] { "MERKEZ senkronizasyonu bitti...", "Güncelleme bitti." }, satirlar.Skip(satirlar.Count - 2));
                 ekran.Close();
             }
         }
