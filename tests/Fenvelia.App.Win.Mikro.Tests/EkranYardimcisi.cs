@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using Microsoft.Data.SqlClient;
 using Xunit;
 using ZendeFen.Mikro;
@@ -67,11 +70,38 @@ namespace Fenvelia.App.Win.Mikro.Tests
         /// <summary>The user presses <paramref name="tus"/> in the control.</summary>
         public static void TusaBas(Control c, Keys tus)
             => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { new KeyEventArgs(tus) });
+
+        /// <summary>
+        /// The user types or picks <paramref name="deger"/> in a cell of the grid control <paramref name="grid"/>: the cell's
+        /// editor opens, takes the value and the edit ends. Row <paramref name="satir"/> is the grid's row; the last one is the new row.
+        /// </summary>
+        public static void HucreyeYaz(Control ekran, string grid, int satir, string kolon, object deger)
+        {
+            var gc = Kontrol<GridControl>(ekran, grid);
+            var tablo = gc.Controls.OfType<DataGridView>().Single();
+            tablo.CurrentCell = tablo.Rows[satir].Cells[kolon];
+            tablo.BeginEdit(true);
+            ((ColumnView)gc.MainView).ActiveEditor.EditValue = deger;
+            tablo.EndEdit();
+        }
+
+        /// <summary>Presses the bulk entry screens' transfer button and waits for the end of the run; the status line's last text.</summary>
+        public static string Aktar(Control ekran, Diyaloglar d)
+        {
+            var durum = Kontrol<Label>(ekran, "label_islem_adi");
+            d.Calistir(() =>
+            {
+                Kontrol<SimpleButton>(ekran, "sb_Secili_Evraklari_aktar").PerformClick();
+                for (var son = DateTime.UtcNow.AddSeconds(60); durum.Text != "İşlem tamam" && durum.Text != "Hata var." && DateTime.UtcNow < son;)
+                    Application.DoEvents();
+            });
+            return durum.Text;
+        }
     }
 
     /// <summary>
     /// Runs an action of a screen and handles the modal windows it opens: a message box's text is kept
-    /// in <see cref="Mesajlar"/> and the box is closed; any other window is handed to the answerer,
+    /// in <see cref="Mesajlar"/> and the box is closed (with <see cref="MesajCevabi"/> when one is given); any other window is handed to the answerer,
     /// which fills it and closes it. Windows are looked for on the screen's own thread, inside the
     /// modal loop, by a WinForms timer.
     /// </summary>
@@ -79,6 +109,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
     {
         public List<string> Mesajlar { get; } = new List<string>();
         public List<Type> AcilanPencereler { get; } = new List<Type>();
+        public DialogResult MesajCevabi { get; set; } = DialogResult.None;
 
         public void Calistir(Action eylem, Action<Form> cevapla = null)
         {
@@ -94,6 +125,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                         if (metin != null)
                         {
                             Mesajlar.Add((string)metin.GetValue(f));
+                            if (MesajCevabi != DialogResult.None) f.DialogResult = MesajCevabi;
                             f.Close();
                             continue;
                         }

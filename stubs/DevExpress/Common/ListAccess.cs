@@ -64,6 +64,32 @@ namespace DevExpress.Data
             return result;
         }
 
+        /// <summary>A field of the rows by name; a dotted path (birimfiyat.FiyatBrut) goes through the objects on its way.</summary>
+        public static PropertyDescriptor Find(PropertyDescriptorCollection props, string name)
+        {
+            PropertyDescriptor pd = props.Find(name, false) ?? props.Find(name, true);
+            int dot = name.IndexOf('.');
+            if (pd != null || dot < 0) return pd;
+            PropertyDescriptor outer = props.Find(name.Substring(0, dot), false) ?? props.Find(name.Substring(0, dot), true);
+            PropertyDescriptor inner = outer == null ? null : Find(TypeDescriptor.GetProperties(outer.PropertyType), name.Substring(dot + 1));
+            return inner == null ? null : new NestedPropertyDescriptor(outer, inner);
+        }
+
+        /// <summary>The inner property of the object an outer property holds, read and written on the row.</summary>
+        sealed class NestedPropertyDescriptor : PropertyDescriptor
+        {
+            readonly PropertyDescriptor outer, inner;
+            public NestedPropertyDescriptor(PropertyDescriptor outer, PropertyDescriptor inner) : base(outer.Name + "." + inner.Name, null) { this.outer = outer; this.inner = inner; }
+            public override Type ComponentType => outer.ComponentType;
+            public override Type PropertyType => inner.PropertyType;
+            public override bool IsReadOnly => inner.IsReadOnly;
+            public override object GetValue(object component) { object o = outer.GetValue(component); return o == null ? null : inner.GetValue(o); }
+            public override void SetValue(object component, object value) { object o = outer.GetValue(component); if (o != null) inner.SetValue(o, value); }
+            public override bool CanResetValue(object component) => false;
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) => false;
+        }
+
         public static object GetValue(PropertyDescriptor pd, object row)
         {
             if (pd == null || row == null) return null;

@@ -101,7 +101,7 @@ namespace DevExpress.XtraGrid.Views.Base
             IList l = List;
             if (l == null || string.IsNullOrEmpty(name)) return null;
             if (!ReferenceEquals(l, propsList) || props == null || (props.Count == 0 && l.Count > 0)) { props = ListAccess.GetProperties(l); propsList = l; }
-            return props.Find(name, false) ?? props.Find(name, true);
+            return ListAccess.Find(props, name);
         }
 
         public override int RowCount => List?.Count ?? 0;
