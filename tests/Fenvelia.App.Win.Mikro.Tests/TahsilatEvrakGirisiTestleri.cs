@@ -1,8 +1,11 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli;
+using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import;
 using IxmeTro;
 using Xunit;
 using ZendeFen.Mikro.Data.Sql;
@@ -41,20 +44,61 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     s.satir_kasa_banka_kodu = "K01";
                     s.satir_tutar = tutar;
                 }
-                var durum = Kontrol<Label>(ekran, "label_islem_adi");
-                d.Calistir(() =>
-                {
-                    Kontrol<SimpleButton>(ekran, "sb_Secili_Evraklari_aktar").PerformClick();
-                    for (var son = DateTime.UtcNow.AddSeconds(60); durum.Text != "İşlem tamam" && durum.Text != "Hata var." && DateTime.UtcNow < son;)
-                        Application.DoEvents();
-                });
+                Assert.Equal("İşlem tamam", Aktar(ekran, d));
                 Assert.Empty(d.Mesajlar);
-                Assert.Equal("İşlem tamam", durum.Text);
                 Assert.All(satirlar, s => Assert.False(s.Aktar));
                 d.Calistir(() => ekran.Close());
             }
             Assert.Equal(2L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_evrakno_seri = 'AA' AND cha_evrakno_sira = 7", "120.01")));
             Assert.Equal(350.5, Convert.ToDouble(Deger(_sql, firma, "SELECT SUM(cha_meblag) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_tip = 1", "120.01")), 3);
+        }
+
+        /// <summary>
+        /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid;
+        /// a typed row without a customer stops the transfer until its customer is picked; then both are written.
+        /// </summary>
+        [Fact]
+        public void Aktarilan_ve_elle_girilen_nakit_satirlari_yazilan_kasa_koduyla_aktarilir_carisiz_satir_reddedilir()
+        {
+            const string firma = "MikroDB_V16_H22TAHSILAT";
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "120.001", "Deneme Ticaret");
+            _sql.Calistir(firma, "INSERT INTO KASALAR (kas_Guid, kas_kod, kas_isim) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "KS01", "Merkez Kasa");
+            foreach (var (ad, deger) in new[] { ("ayrac_karakteri", ";"), ("ayrac_karakteri_kullan", "1"), ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"),
+                ("satir_tutar_baslangic", "3"), ("satir_cinsi_sabit_kullan", "1"), ("satir_cinsi_sabit_deger", "0") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'TxtCsvAktarimSablon', 'H22', 0, @p0, @p1)", ad, deger);
+            string dosya = Path.Combine(Path.GetTempPath(), "h22tahsilat-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(dosya, "7;120.001;40\r\n");
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "h22tahsilat", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_TxtCsv_Al").PerformClick(), f =>
+                {
+                    var aktarim = (TxtCsvImport)f;
+                    aktarim.te_dosyaadi.Text = dosya;
+                    aktarim.cb_aktarimayarlari.SelectedItem = "H22";
+                    aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                });
+                HucreyeYaz(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "KS01");
+                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_evrak_EvrakSira", 8);
+                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_satir_cinsi", 0);
+                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_satir_HesapKodu", "KS01");
+                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_satir_tutar", 10m);
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+
+                Assert.Equal("Hata var.", Aktar(ekran, d));
+                Assert.Equal(enum_GenelEvrakAktarimDurumu.CariKoduGirilmemis, satirlar[1].AktarimDurumu);
+                Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
+
+                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_evrak_CariKodu", "120.001");
+                Assert.Equal("İşlem tamam", Aktar(ekran, d));
+                Assert.All(satirlar, s => Assert.False(s.Aktar));
+                d.Calistir(() => ekran.Close());
+            }
+            Assert.Equal(2L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_kasa_hizkod = @p1", "120.001", "KS01")));
+            Assert.Equal(50.0, Convert.ToDouble(Deger(_sql, firma, "SELECT SUM(cha_meblag) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0", "120.001")), 3);
         }
     }
 }

@@ -170,6 +170,10 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                         EvrakCariDegistir(row, e.Value.ToString(), true);
                         break;
 
+                    case "gc_satir_HesapKodu":
+                        EvrakStokHizmetKoduDegistir(row, e.Value.ToString(), true);
+                        break;
+
                     case "gc_evrak_SorMer":
                         EvrakSorumlulukMerkeziDegistir(row, (string)e.Value);
                         break;
