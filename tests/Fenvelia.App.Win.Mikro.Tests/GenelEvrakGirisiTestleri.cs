@@ -1,8 +1,13 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Fenvelia.App.Mikro.TopluStokEkleme;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli;
+using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Import;
 using IxmeTro;
 using Xunit;
 using ZendeFen.Mikro.Evraklar;
@@ -70,6 +75,54 @@ namespace Fenvelia.App.Win.Mikro.Tests
             }
             Assert.Equal(25.0, Convert.ToDouble(Deger(_sql, firma, "SELECT sth_tutar FROM STOK_HAREKETLERI WHERE sth_stok_kod = @p0 AND sth_evrakno_sira = 5", "STK01")), 3);
             Assert.Equal(25.0, Convert.ToDouble(Deger(_sql, firma, "SELECT cha_meblag FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_evrakno_sira = 5", "120.001")), 3);
+        }
+
+        /// <summary>
+        /// A TXT import naming a customer and a stock card that do not exist: the template (ask for both) has the customer
+        /// opened after a yes and the stock card through the bulk stock screen; the row, with the template's document
+        /// type and warehouse, then transfers as it stands.
+        /// </summary>
+        [Fact]
+        public void Aktarimdaki_yeni_cari_ve_stok_sorularak_acilir_ve_satir_oldugu_gibi_aktarilir()
+        {
+            const string firma = "MikroDB_V16_H22AKTARIM";
+            _sql.Calistir(firma, "INSERT INTO DEPOLAR (dep_Guid, dep_no, dep_adi) VALUES (@p0, 1, @p1)", Guid.NewGuid(), "Merkez");
+            foreach (var (ad, deger) in new[] { ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"), ("satir_stok_kodu_baslangic", "3"), ("satir_miktar_baslangic", "4"),
+                ("evrak_tipi_sabit_kullan", "1"), ("evrak_tipi_sabit_deger", "1"), ("depo_sabit_kullan", "1"), ("depo_sabit_deger", "1"),
+                ("otomatik_hesap_acma_secenek_cari", "2"), ("otomatik_hesap_acma_secenek_stok", "2") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('GenelAktarim', '', 'TxtCsvAktarimSablon', 'H22', 0, @p0, @p1)", ad, deger);
+            string dosya = Path.Combine(Path.GetTempPath(), "h22genel-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(dosya, "9;120.999;STK99;3\r\n");
+            var d = new Diyaloglar { MesajCevabi = DialogResult.Yes };
+            string gosterilenStok = null;
+            using (var ekran = new SatirBazliGenelEvrakGirisi(Bilgiler(_sql, firma), "h22aktarim", "Satır Bazlı Genel Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_TxtCsv_Al").PerformClick(), f =>
+                {
+                    if (f is TxtCsvImport aktarim)
+                    {
+                        aktarim.te_dosyaadi.Text = dosya;
+                        aktarim.cb_aktarimayarlari.SelectedItem = "H22";
+                        aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                    }
+                    else
+                    {
+                        var tablo = f.Controls.OfType<GridControl>().Single().Controls.OfType<DataGridView>().Single();
+                        gosterilenStok = tablo.ColumnCount > 0 && tablo.RowCount > 0 ? Convert.ToString(tablo[0, 0].FormattedValue) : null;
+                        f.Controls.OfType<Panel>().Single().Controls.OfType<SimpleButton>().Single(b => b.Text == "Kaydet").PerformClick();
+                    }
+                });
+                Assert.Equal(new[] { typeof(TxtCsvImport), typeof(TopluStokEkleme) }, d.AcilanPencereler);
+                Assert.Contains(d.Mesajlar, m => m.Contains("120.999"));
+                Assert.Equal("STK99", gosterilenStok);
+                Assert.Equal("İşlem tamam", Aktar(ekran, d));
+                d.Calistir(() => ekran.Close());
+            }
+            Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAPLAR WHERE cari_kod = @p0", "120.999")));
+            Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM STOKLAR WHERE sto_kod = @p0", "STK99")));
+            Assert.Equal(3.0, Convert.ToDouble(Deger(_sql, firma, "SELECT sth_miktar FROM STOK_HAREKETLERI WHERE sth_stok_kod = @p0 AND sth_cari_kodu = @p1 AND sth_cikis_depo_no = 1", "STK99", "120.999")), 3);
         }
     }
 }

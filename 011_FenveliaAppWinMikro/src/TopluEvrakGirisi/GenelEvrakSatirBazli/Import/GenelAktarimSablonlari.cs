@@ -8,7 +8,9 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Import
     /// <summary>
     /// General-document import templates: _FENVELIA_PARAMETRELER rows under 'GenelAktarim' / AnaGrup, one sub group
     /// per template. Each "…_baslangic" is the 1-based column (TXT/CSV field or SQL result column) the value is read
-    /// from; 0 leaves the field at the new row's default.
+    /// from; 0 leaves the field at the new row's default. Every row gets the document type (its number) and the
+    /// warehouse number whose "…_sabit_kullan" is set; "otomatik_hesap_acma_secenek_…" says what becomes of customer
+    /// and stock codes that do not exist yet (0 nothing, 1 opened, 2 opened when the user says so).
     /// </summary>
     public static class GenelAktarimSablonlari
     {
@@ -21,6 +23,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Import
         {
             "evrak_seri_baslangic", "evrak_sira_baslangic", "evrak_tarihi_baslangic", "belge_no_baslangic", "cari_kod_baslangic",
             "satir_stok_kodu_baslangic", "satir_miktar_baslangic", "satir_birim_fiyat_baslangic", "aciklama1_baslangic"
+        };
+
+        /// <summary>The fixed values and the opening choices, stored after the columns.</summary>
+        private static readonly (string, string)[] Sabitler =
+        {
+            ("evrak_tipi_sabit_kullan", "0"), ("evrak_tipi_sabit_deger", "0"), ("depo_sabit_kullan", "0"), ("depo_sabit_deger", "0"),
+            ("otomatik_hesap_acma_secenek_cari", "0"), ("otomatik_hesap_acma_secenek_stok", "0")
         };
 
         public static Parametreler TxtCsv(string SablonAdi) =>
@@ -38,6 +47,8 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli.Import
                 p.ParametreListesi.Add(new Parametre(Program, "", AnaGrup, SablonAdi, id++, ad, deger));
             foreach (string ad in Kolonlar)
                 p.ParametreListesi.Add(new Parametre(Program, "", AnaGrup, SablonAdi, id++, ad, "0"));
+            foreach (var (ad, deger) in Sabitler)
+                p.ParametreListesi.Add(new Parametre(Program, "", AnaGrup, SablonAdi, id++, ad, deger));
             return p;
         }
 
