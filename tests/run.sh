@@ -8,7 +8,7 @@ log=$(mktemp)
 dotnet build Fenvelia.sln -nologo -v:q -clp:ErrorsOnly
 dotnet test tests/Fenvelia.Tests/Fenvelia.Tests.csproj --no-build -nologo | tee "$log"
 # desktop tests: net48 under Mono, WinForms on a virtual display
-xvfb-run -a dotnet test tests/Fenvelia.App.Win.Mikro.Tests/Fenvelia.App.Win.Mikro.Tests.csproj --no-build -nologo | tee -a "$log"
+timeout 1800 xvfb-run -a dotnet test tests/Fenvelia.App.Win.Mikro.Tests/Fenvelia.App.Win.Mikro.Tests.csproj --no-build -nologo | tee -a "$log"
 python3 - "$log" <<'PY'
 import re, sys
 text = open(sys.argv[1], encoding='utf-8', errors='replace').read()

@@ -90,6 +90,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
             var mub = Bilgiler(_sql, firma);
             var d = new Diyaloglar();
             string dosya = Path.Combine(Path.GetTempPath(), "fenvelia-mobil-" + Guid.NewGuid().ToString("N") + ".fpt");
+            // Mono's file dialog opens in the folder it last used or on the desktop, and stops on a message when that folder is missing (a fresh machine).
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             using (var ekran = new FenveliaAndroidKullaniciDuzenleme(mub))
             {
                 ekran.Show();
