@@ -297,7 +297,8 @@ public class RaporAnaliziSqlRepository : IRaporAnaliziRepository
     /// <summary>
     /// Open items of the customers: a customer's debit balance (credit balance for payments) is
     /// the unpaid part of its latest debit (credit) movements, so the balance is laid over those
-    /// movements from the newest back. Rows whose due date falls in the range are returned.
+    /// movements from the newest back; cancelled movements are left out. Rows whose due date falls
+    /// in the range are returned.
     /// </summary>
     public Task<RaporYapilacakTahsilatlarSonucHam> YapilacakTahsilatlarAsync(RaporYapilacakTahsilatlarSecenekleri secenekler,
         RaporTahsilatSuzgeci suzgec, CancellationToken ct = default)
@@ -311,7 +312,7 @@ public class RaporAnaliziSqlRepository : IRaporAnaliziRepository
 
         using SqlConnection conn = _factory.CreateOpenConnection();
         using SqlCommand cmd = conn.CreateCommand();
-        var where = new StringBuilder("h.cha_cari_cins = 0");
+        var where = new StringBuilder("h.cha_cari_cins = 0 AND ISNULL(h.cha_iptal, 0) = 0");
         Suzgec(cmd, where, "h.cha_kod", suzgec.CariKodu, "ck");
         Suzgec(cmd, where, "c.cari_bolge_kodu", suzgec.CariBolgeKodu, "cb");
         Suzgec(cmd, where, "c.cari_grup_kodu", suzgec.CariGrupKodu, "cg");

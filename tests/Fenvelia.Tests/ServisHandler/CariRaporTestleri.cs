@@ -13,6 +13,8 @@ using ZendeFen.Mikro.CariHesapHareket;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
 using ZendeFen.Mikro.Rapor;
+using ZendeFen.Mikro.Rapor.Genel;
+using ZendeFen.Mikro.Rapor.YapilacakTahsilat;
 using ZendeFen.Mikro.Rapor.StokEnvanter;
 using ZendeFen.Mikro.Utility;
 
@@ -146,6 +148,18 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
         Assert.Equal(1450.5, ekstre[^1].GetProperty("bakiye").GetDouble());
         var cariEkstre = (await Json("/api/GetCariEkstre?cariKodu=C1&gruplar=0:0:TL&" + aralik)).EnumerateArray().ToList();
         Assert.Equal(1450.5, cariEkstre[^1].GetProperty("Bakiye").GetDouble());
+
+        // The collections report lays the same balance over the open invoices.
+        var govde = new MemoryStream();
+        using (var w = new BinaryWriter(govde, Encoding.UTF8, true))
+        {
+            foreach (var s in new[] { "", "", "", "C1", "", "" }) w.Write(s);
+            RaporYapilacakTahsilatlarSecenekleri.WriteToBinaryWriter(new RaporYapilacakTahsilatlarSecenekleri
+                { tarih_cinsi = enum_tarih_cinsi.OzelTarih, baslangic_tarihi = new DateTime(Yil - 1, 1, 1), bitis_tarihi = new DateTime(Yil, 12, 31) }, w, 1);
+        }
+        var cevap = await _sunucu.Http.SendAsync(CariRaporSunucusu.Istek(HttpMethod.Post, "/GetRaporYapilacakTahsilatlarV3", _kullanici, _db, new ByteArrayContent(govde.ToArray())));
+        var rapor = RaporYapilacakTahsilatlarSonucHam.ReadFromBinaryReader(new BinaryReader(new MemoryStream(GenelUtility.FromGzip(await cevap.Content.ReadAsByteArrayAsync()))));
+        Assert.Equal(new[] { (1, 300d), (3, 1150.5) }, rapor.Satirlar.Select(s => (s.evrak_sira, s.kalan)));
     }
 
     [Fact]
