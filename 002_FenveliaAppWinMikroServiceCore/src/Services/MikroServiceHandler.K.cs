@@ -120,9 +120,9 @@ public static partial class MikroServiceHandler
     }
 
     /// <summary>
-    /// Fills the detail of one customer: its card and texts, balance, open orders and waybills,
-    /// the statement of the period (one titled group) and its latest debit and credit movements;
-    /// and, each where the user's HakGormeCari* right is on, this and last year's turnover, the
+    /// Fills the detail of one customer: its card and texts; and, each where the user's
+    /// HakGormeCari* right is on, its balance, open orders and waybills, the statement of the
+    /// period (one titled group), its latest debit and credit movements, this and last year's turnover, the
     /// collections still to be made and their amount-weighted due date (adat), the cheque, credit
     /// and guarantee figures of /api/GetRiskBilgileri, earlier orders and the note board.
     /// </summary>
@@ -137,34 +137,42 @@ public static partial class MikroServiceHandler
         detay.VergiNo = cari.cari_vdaire_no ?? "";
         detay.CariGrupText = cari.cari_grup_kodu ?? "";
         detay.CariBolgeText = cari.cari_bolge_kodu ?? "";
-        detay.Bakiye = CariData.GetBakiye(conn, cari.cari_kod, -1);
-        detay.KarsilanmamisSiparisTutari = CariData.GetKarsilanmamisSiparisTutari(conn, cari.cari_kod, -1, -1, -1, false, "", false);
-        detay.FaturalasmamisIrsaliyeTutari = CariData.GetFaturalasmamisIrsaliyeTutari(conn, cari.cari_kod,
-            cari.cari_doviz_cinsi, cari.cari_doviz_cinsi1, cari.cari_doviz_cinsi2, -1, -1, -1, false, "");
-
-        var ekstre = CariHesapHareketleriData.GetCariHesapEkstre(conn, cari.cari_kod, enum_cha_cari_cins.Carimiz, "", bas, bit.Date.AddDays(1).AddSeconds(-1));
-        detay.CariEkstreItems = new List<CariEkstre>
-        {
-            new CariEkstre { BaslikMi = true, BaslikMesaji = bas.ToString("dd.MM.yyyy") + " - " + bit.ToString("dd.MM.yyyy") },
-        };
-        foreach (CariHesapEkstre s in ekstre)
-            detay.CariEkstreItems.Add(new CariEkstre
-            {
-                cha_tarihi = s.cha_tarihi,
-                VadeTarihi = s.cha_vade,
-                cha_evrakno_seri = s.cha_evrakno_seri,
-                cha_evrakno_sira = s.cha_evrakno_sira,
-                cha_tip = s.meblag >= 0 ? enum_cha_tip.Borc : enum_cha_tip.Alacak,
-                cha_evrak_tip = s.cha_evrak_tip,
-                cha_meblag = Math.Abs(s.meblag),
-                Bakiye = s.bakiye,
-                DovizCinsi = cari.cari_doviz_cinsi,
-            });
-        (detay.SonBorcHareketiTutari, detay.SonBorcHareketiTarihi, detay.SonBorcHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Borc);
-        (detay.SonAlacakHareketiTutari, detay.SonAlacakHareketiTarihi, detay.SonAlacakHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Alacak);
-
         Parametreler p = KullaniciParametreleri(kimlik);
         bool Hak(string ad) => p._GetParametre(ad)._GetBoolean;
+        double bakiye = CariData.GetBakiye(conn, cari.cari_kod, -1);
+        if (Hak("HakGormeCariBakiye")) detay.Bakiye = bakiye;
+        if (Hak("HakGormeCariKarsilanmamisSiparis"))
+            detay.KarsilanmamisSiparisTutari = CariData.GetKarsilanmamisSiparisTutari(conn, cari.cari_kod, -1, -1, -1, false, "", false);
+        if (Hak("HakGormeCariFaturalasmamisBakiye"))
+            detay.FaturalasmamisIrsaliyeTutari = CariData.GetFaturalasmamisIrsaliyeTutari(conn, cari.cari_kod,
+                cari.cari_doviz_cinsi, cari.cari_doviz_cinsi1, cari.cari_doviz_cinsi2, -1, -1, -1, false, "");
+
+        if (Hak("HakGormeCariEkstre"))
+        {
+            var ekstre = CariHesapHareketleriData.GetCariHesapEkstre(conn, cari.cari_kod, enum_cha_cari_cins.Carimiz, "", bas, bit.Date.AddDays(1).AddSeconds(-1));
+            detay.CariEkstreItems = new List<CariEkstre>
+            {
+                new CariEkstre { BaslikMi = true, BaslikMesaji = bas.ToString("dd.MM.yyyy") + " - " + bit.ToString("dd.MM.yyyy") },
+            };
+            foreach (CariHesapEkstre s in ekstre)
+                detay.CariEkstreItems.Add(new CariEkstre
+                {
+                    cha_tarihi = s.cha_tarihi,
+                    VadeTarihi = s.cha_vade,
+                    cha_evrakno_seri = s.cha_evrakno_seri,
+                    cha_evrakno_sira = s.cha_evrakno_sira,
+                    cha_tip = s.meblag >= 0 ? enum_cha_tip.Borc : enum_cha_tip.Alacak,
+                    cha_evrak_tip = s.cha_evrak_tip,
+                    cha_meblag = Math.Abs(s.meblag),
+                    Bakiye = s.bakiye,
+                    DovizCinsi = cari.cari_doviz_cinsi,
+                });
+        }
+        if (Hak("HakGormeCariSonBorcHareketi"))
+            (detay.SonBorcHareketiTutari, detay.SonBorcHareketiTarihi, detay.SonBorcHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Borc);
+        if (Hak("HakGormeCariSonAlacakHareketi"))
+            (detay.SonAlacakHareketiTutari, detay.SonAlacakHareketiTarihi, detay.SonAlacakHareketiEvrakTipi) = SonHareket(conn, cari.cari_kod, enum_cha_tip.Alacak);
+
         detay.IskontoKodu = cari.cari_satis_isk_kod ?? "";
         detay.TemsilciAdi = CariPersonelData.AdSoyad(CariPersonelData.GetCariPersonel(conn, cari.cari_temsilci_kodu));
         detay.OdemePlaniText = MikroSqlFactory.CreateTanimListesiRepository(kimlik.Baglanti, kimlik.MikroDbName)
@@ -176,7 +184,7 @@ public static partial class MikroServiceHandler
         if (Hak("HakGormeCariOncekiSiparisler"))
             detay.OncekiSiparisler = SiparislerData.GetSiparisSatirlari(conn, new SiparisSatirIstegi { CariKodu = cari.cari_kod, SiparisTipi = enum_sip_tip.Satis });
 
-        var tahsilatlar = CariData.GetYapilacakTahsilatlar(conn, cari.cari_kod, detay.Bakiye, -1, -1, -1, false, "", false, "", false).ToList();
+        var tahsilatlar = CariData.GetYapilacakTahsilatlar(conn, cari.cari_kod, bakiye, -1, -1, -1, false, "", false, "", false).ToList();
         if (Hak("HakGormeCariYapilacakTahsilatlar")) detay.YapilacakTahsilatlarItemSource = tahsilatlar;
         double acik = tahsilatlar.Sum(t => t.Meblag);
         if (Hak("HakGormeCariAdatVadesi") && acik > 0)
@@ -185,7 +193,7 @@ public static partial class MikroServiceHandler
         CariRiskBilgileri risk = MikroSqlFactory.CreateCariHesapRepository(kimlik.Baglanti, kimlik.MikroDbName).GetRiskBilgileriAsync(cari.cari_kod,
             cari.cari_doviz_cinsi, cari.cari_doviz_cinsi1, cari.cari_doviz_cinsi2, p._GetParametre("CariCirolanmisCekinRiskSuresi")._GetInt,
             0, -1, -1, -1, false, "").GetAwaiter().GetResult();
-        CariRiskOzetiSonucu ozet = CariRiskOzeti.Hesapla(p, risk, detay.Bakiye, true);
+        CariRiskOzetiSonucu ozet = CariRiskOzeti.Hesapla(p, risk, bakiye, true);
         if (Hak("HakGormeCariCekRiski"))
             (detay.OdenmemisCekTutariKendisi, detay.OdenmemisCekTutariMusterisi) = (risk.CekRiskiKendisi, risk.CekRiskiMusterisi);
         if (Hak("HakGormeCariTanimliKredisi")) detay.CariTeminatlari = risk.Teminatlar;

@@ -68,7 +68,7 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     [Fact]
     public void Ekstre_ve_cari_detay_012_istemcileriyle_okunur()
     {
-        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici, ("HakGormeCariBakiye", "1"), ("HakGormeCariSonAlacakHareketi", "1"));
         _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_vdaire_no) VALUES ('C1', 'Deneme Ltd', '111')");
         Hareket("C1", 0, 100, new DateTime(2025, 1, 5), 1);
         Hareket("C1", 0, 50, new DateTime(2025, 2, 1), 2);
@@ -91,7 +91,7 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     [Fact]
     public void Cari_detayi_kullanicinin_haklariyla_ciro_adat_cek_kredi_teminat_siparis_tahsilat_ve_notu_doldurur()
     {
-        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici,
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici, ("HakGormeCariBakiye", "1"), ("HakGormeCariSonBorcHareketi", "1"),
             ("HakGormeCariBuYilCirosu", "1"), ("HakGormeCariGecenYilCirosu", "1"), ("HakGormeCariAdatVadesi", "1"), ("HakGormeCariCekRiski", "1"),
             ("HakGormeCariTanimliKredisi", "1"), ("HakGormeCariKalanKredisi", "1"), ("HakGormeCariOncekiSiparisler", "1"),
             ("HakGormeCariYapilacakTahsilatlar", "1"), ("HakGormeCariYazBozTahtasi", "1"), ("risk_hesabi_bakiye_yuzdesi", "100"),
@@ -129,6 +129,31 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
         Assert.Equal((2140.5, 2859.5), (d.RiskTutariToplam, d.KalanKrediTutari));
         var siparis = Assert.Single(d.OncekiSiparisler);
         Assert.Equal(("S1", 10d, 4d), (siparis.sip_stok_kod, siparis.sip_miktar, siparis.sip_teslim_miktar));
+    }
+
+    [Fact]
+    public void Cari_detayi_bakiyeyi_ekstreyi_son_hareketleri_siparisi_ve_irsaliyeyi_yalniz_hakkiyla_doldurur()
+    {
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici, ("HakGormeCariBakiye", "1"));
+        string haksiz = _kullanici + "n";
+        CariRaporSunucusu.Kullanici(_sql, _db, haksiz);
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Deneme Ltd')");
+        CariVeHareketleri();
+        // Open order 6 × 20 and waybill 80.
+        _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim) VALUES (@p0, 'S1', 'Vida')", Guid.NewGuid());
+        _sql.Calistir(_db, "INSERT INTO SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_musteri_kod, sip_stok_kod, sip_miktar, sip_teslim_miktar, sip_tutar, sip_tarih) " +
+            "VALUES (@p0, 0, 0, 'C1', 'S1', 10, 4, 200, @p1)", Guid.NewGuid(), new DateTime(Yil, 1, 5));
+        _sql.Calistir(_db, "INSERT INTO STOK_HAREKETLERI (sth_Guid, sth_stok_kod, sth_cari_kodu, sth_tip, sth_evraktip, sth_tutar) VALUES (@p0, 'S1', 'C1', 1, 1, 80)", Guid.NewGuid());
+        AppBase._MikroDBName = _db;
+        CariDetayBilgileri Detay(string kullanici) => CariRestclient.GetCariDetaylari(_sunucu.Adres, "1", kullanici, CariRaporSunucusu.Sifre,
+            new CariDetayBilgileri { cari = new Cari { cari_kod = "C1" } });
+
+        var d = Detay(_kullanici);
+        Assert.Equal((1450.5, 0d, 0d, 0d, 0d, 0), (d.Bakiye, d.KarsilanmamisSiparisTutari, d.FaturalasmamisIrsaliyeTutari,
+            d.SonBorcHareketiTutari, d.SonAlacakHareketiTutari, d.CariEkstreItems.Count));
+        var h = Detay(haksiz);
+        Assert.Equal((0d, 0d, 0d, 0d, 0d, 0), (h.Bakiye, h.KarsilanmamisSiparisTutari, h.FaturalasmamisIrsaliyeTutari,
+            h.SonBorcHareketiTutari, h.SonAlacakHareketiTutari, h.CariEkstreItems.Count));
     }
 
     [Fact]
