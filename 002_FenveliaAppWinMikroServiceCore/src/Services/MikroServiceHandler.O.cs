@@ -82,7 +82,7 @@ public static partial class MikroServiceHandler
             {
                 Parametreler = new CariDetayParametreleri
                 {
-                    bakiye_goster = true, adat_vadesi_goster = true, faturalasmamis_irsaliye_tutari_goster = true,
+                    bakiye_goster = true, faturalasmamis_irsaliye_tutari_goster = true,
                     karsilanmamis_siparis_tutari_goster = true, cek_riski_tutari_goster = true, kalan_kredisi_goster = true,
                 },
             };
@@ -91,6 +91,7 @@ public static partial class MikroServiceHandler
                 sqlDb.ConnectionOpen(k.Baglanti, k.MikroDbName);
                 CariDetayDoldur(k, sqlDb.Connection, detay, istek.cari_kodu.Trim(), bas, bit);
             }
+            detay.Parametreler.adat_vadesi_goster = detay.AdataVadesi != default;
             await ResponseHelper.WriteTextMessage(ctx, JsonSerializer.Serialize(CariDetayConverter.ToResponse(detay)));
         }
         catch (Exception ex)

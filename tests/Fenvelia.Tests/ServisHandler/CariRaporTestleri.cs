@@ -157,6 +157,22 @@ public class CariRaporTestleri : IClassFixture<CariRaporSunucusu>
     }
 
     [Fact]
+    public async Task Ai_cari_detayi_acik_bakiyesi_olmayan_cariye_adat_vadesi_yazmaz()
+    {
+        CariRaporSunucusu.Kullanici(_sql, _db, _kullanici, ("HakGormeCariAdatVadesi", "1"));
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Deneme Ltd')");
+        Hareket("C1", 0, 500, new DateTime(Yil, 2, 1), 1);
+        Hareket("C1", 1, 500, new DateTime(Yil, 2, 20), 2, evrakTip: 1);
+
+        var cevap = await _sunucu.Http.SendAsync(CariRaporSunucusu.Istek(HttpMethod.Post, "/ai/cari-detay", _kullanici, _db,
+            JsonContent.Create(new { cari_kodu = "C1", ekstre_baslangic_tarihi = $"{Yil}-01-01", ekstre_bitis_tarihi = $"{Yil}-12-31" })));
+        var metin = await cevap.Content.ReadAsStringAsync();
+        Assert.True(cevap.IsSuccessStatusCode, metin);
+        var detay = JsonDocument.Parse(metin).RootElement;
+        Assert.Equal(("C1", ""), (detay.GetProperty("CariKodu").GetString(), detay.GetProperty("AdatVadesi").GetString()));
+    }
+
+    [Fact]
     public async Task Iptal_edilen_hareket_hicbir_bakiye_ve_ekstrede_sayilmaz()
     {
         CariRaporSunucusu.Kullanici(_sql, _db, _kullanici);
