@@ -1,21 +1,22 @@
 // Stand-in for the TT HotSales tax-code web API (the e-taxes track-and-trace service whose base
 // URL is the TTHotSalesBaseUrl parameter). It answers the calls the service makes:
 //   POST login_api/  {"username","password"}  -> {"code":200,"status":"success","token":"..."}
-//                    (any non-empty user and password; otherwise 401 with a message)
+//                    (a user and password of the register; otherwise 401 with a message)
 //   POST code_info/  {"codes":"<code>"} with "Authorization: Bearer <token from login_api/>"
-//                    -> {"status":"success","activated":true,"withdraw_date":null,"barcode",
-//                        "assort_id","unit_id"}; an unknown token gives 401.
+//                    -> {"status":"success","code","activated","withdraw_date","barcode","assort_id",
+//                        "unit_id"} of the register's code: activated when its activation date is
+//                        set and not after today; a code not in the register gives
+//                        {"status":"error","message":"Code not found"}; an unknown token gives 401.
 //   POST departments/  {"fiscal_id":"<tax number>"} with the bearer -> [{"id","name","address"}]:
-//                    two departments made from the tax number ("<fiscal_id>-1", "<fiscal_id>-2");
-//                    an empty fiscal_id gives an empty list
+//                    the register's departments of that tax number; another gives an empty list
 //   POST make_shipping/ {"doc_ext_id","depart_to_id","partner_fiscal_id","items",...} with the bearer
 //                    -> {"code":200,"doc_id":<n>,"status":"success","doc_ext_id"}; no doc_ext_id or
 //                       depart_to_id gives {"code":400,"status":"<message>"}
-// It keeps no register of codes: the answer is made from the code itself (barcode = its first 14
-// characters, assort_id = "A" + its last 6, unit_id = "U" + its last 4), so it stands in for the
-// call shapes and reachability, not for the authority's data.
+// Its register is kayit.json beside it (copied to the output folder): users, codes with their
+// barcode, assortment, unit, activation and withdrawal date, and tax numbers with their departments.
 // Start: dotnet run --project stubs/TTHotSales -- --port 1420
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -38,6 +39,7 @@ listener.Start();
 Console.WriteLine($"listening on 127.0.0.1:{port}");
 Console.Out.Flush();
 
+var kayit = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "kayit.json")))!;
 var belirtecler = new ConcurrentDictionary<string, bool>(StringComparer.Ordinal);
 int belgeNo = 0;
 while (true)
@@ -57,7 +59,7 @@ while (true)
         else if (yol.EndsWith("/login_api", StringComparison.Ordinal))
         {
             string kullanici = (string?)govde["username"] ?? "", sifre = (string?)govde["password"] ?? "";
-            if (kullanici == "" || sifre == "")
+            if (!kayit["users"]!.AsArray().Any(u => (string?)u!["username"] == kullanici && (string?)u["password"] == sifre))
                 Yaz(ctx, 401, new JsonObject { ["code"] = 401, ["status"] = "error", ["message"] = "Invalid credentials" });
             else
             {
@@ -72,19 +74,22 @@ while (true)
             string kod = (string?)govde["codes"] ?? "";
             if (!yetki.StartsWith("Bearer ", StringComparison.Ordinal) || !belirtecler.ContainsKey(yetki.Substring(7)))
                 Yaz(ctx, 401, new JsonObject { ["status"] = "error", ["message"] = "Unauthorized" });
-            else if (kod.Length < 14)
+            else if (kayit["codes"]!.AsArray().FirstOrDefault(c => (string?)c!["code"] == kod) is not JsonNode k)
                 Yaz(ctx, 200, new JsonObject { ["status"] = "error", ["message"] = "Code not found" });
             else
+            {
+                string? etkin = (string?)k["activation_date"];
                 Yaz(ctx, 200, new JsonObject
                 {
                     ["status"] = "success",
                     ["code"] = kod,
-                    ["activated"] = true,
-                    ["withdraw_date"] = null,
-                    ["barcode"] = kod.Substring(0, 14),
-                    ["assort_id"] = "A" + kod.Substring(kod.Length - 6),
-                    ["unit_id"] = "U" + kod.Substring(kod.Length - 4),
+                    ["activated"] = etkin != null && DateTime.Parse(etkin, CultureInfo.InvariantCulture) <= DateTime.Today,
+                    ["withdraw_date"] = k["withdraw_date"]?.DeepClone(),
+                    ["barcode"] = k["barcode"]!.DeepClone(),
+                    ["assort_id"] = k["assort_id"]!.DeepClone(),
+                    ["unit_id"] = k["unit_id"]!.DeepClone(),
                 });
+            }
         }
         else if (yol.EndsWith("/departments", StringComparison.Ordinal) || yol.EndsWith("/make_shipping", StringComparison.Ordinal))
         {
@@ -94,10 +99,7 @@ while (true)
             else if (yol.EndsWith("/departments", StringComparison.Ordinal))
             {
                 string vergiNo = (string?)govde["fiscal_id"] ?? "";
-                var liste = new JsonArray();
-                if (vergiNo != "")
-                    for (int n = 1; n <= 2; n++)
-                        liste.Add(new JsonObject { ["id"] = vergiNo + "-" + n, ["name"] = "Depart " + n, ["address"] = "Address " + n });
+                var liste = kayit["fiscal_ids"]!.AsArray().FirstOrDefault(v => (string?)v!["fiscal_id"] == vergiNo)?["departments"]!.DeepClone() ?? new JsonArray();
                 Yaz(ctx, 200, liste);
             }
             else
