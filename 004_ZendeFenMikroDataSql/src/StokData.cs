@@ -11,7 +11,7 @@ using ZendeFen.Mikro.Utility;
 namespace ZendeFen.Mikro.Data.Sql
 {
     /// <summary>
-    /// Stok kartı okuma/yazma (STOKLAR), müşteriye özel stok kodu (MULTI_KODLAR) ve stok barkodları
+    /// Stok kartı okuma/yazma (STOKLAR), müşteriye özel stok kodu (MULTIKOD_TANIMLARI) ve stok barkodları
     /// (BARKOD_TANIMLARI). Renk/beden ve fiyat okumaları aynı sınıfın diğer parçalarındadır.
     /// </summary>
     public static partial class StokData
@@ -107,7 +107,7 @@ namespace ZendeFen.Mikro.Data.Sql
         public static string GetMultiKod(SqlConnection openedconnection, string cari_kod, string sto_kod)
         {
             using (var cmd = new SqlCommand(
-                "SELECT TOP 1 mk_kod FROM MULTI_KODLAR WITH (NOLOCK) WHERE mk_cari_kodu = @cari_kod AND mk_stok_kodu = @sto_kod AND mk_iptal = 0",
+                "SELECT TOP 1 mk_kod FROM MULTIKOD_TANIMLARI WITH (NOLOCK) WHERE mk_cari_kodu = @cari_kod AND mk_stok_kodu = @sto_kod AND mk_iptal = 0",
                 openedconnection))
             {
                 cmd.Parameters.AddWithValue("@cari_kod", cari_kod ?? "");

@@ -2109,29 +2109,6 @@ CREATE TABLE "DOVIZ_KURLARI" (
   "dov_fiyat4" float DEFAULT (0)
 );
 
-CREATE TABLE "MULTI_KODLAR" (
-  "mk_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
-  "mk_DBCno" smallint DEFAULT (0),
-  "mk_SpecRECno" int DEFAULT (0),
-  "mk_iptal" bit DEFAULT (0),
-  "mk_fileid" smallint DEFAULT (0),
-  "mk_hidden" bit DEFAULT (0),
-  "mk_kilitli" bit DEFAULT (0),
-  "mk_degisti" bit DEFAULT (0),
-  "mk_checksum" int DEFAULT (0),
-  "mk_create_user" smallint DEFAULT (0),
-  "mk_create_date" datetime,
-  "mk_lastup_user" smallint DEFAULT (0),
-  "mk_lastup_date" datetime,
-  "mk_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "mk_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "mk_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
-  "mk_stok_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "mk_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "mk_aciklama" nvarchar(127) DEFAULT ('') COLLATE NOCASE,
-  "mk_cari_kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE
-);
-
 CREATE TABLE "DOVIZ_CINSLERI" (
   "dov_no" tinyint DEFAULT (0),
   "dov_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
@@ -2175,17 +2152,6 @@ CREATE TABLE "TESLIM_TURLERI" (
   "tslt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "tslt_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "tslt_ismi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
-);
-
-CREATE TABLE "_FENVELIA_ZIYARETLER" (
-  "zyrt_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
-  "zyrt_Temsilci_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "zyrt_Cari_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "zyrt_Cari_Adres_No" int DEFAULT (0),
-  "zyrt_Sor_Mer_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "zyrt_Proje_Kodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
-  "zyrt_Tamamlandi" bit DEFAULT (0),
-  "zyrt_Lastup_Date" datetime
 );
 
 CREATE TABLE "KUR_ISIMLERI" (

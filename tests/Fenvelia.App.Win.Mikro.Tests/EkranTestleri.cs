@@ -165,7 +165,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             const string firma = "MikroDB_V16_H30ZIYARET";
             _sql.Calistir(firma, ParametreEkle, "akilli", "ali", "Sifre", GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", "gizli", true));
             _sql.Calistir(firma, ParametreEkle, "akilli", "ali", "GorebilecegiTemsilciler", "T1");
-            const string ziyaret = "INSERT INTO _FENVELIA_ZIYARETLER (zyrt_Temsilci_Kodu, zyrt_Cari_Kodu, zyrt_Cari_Adres_No, zyrt_Tamamlandi, zyrt_Lastup_Date) VALUES (@p0, @p1, 0, 1, @p2)";
+            const string ziyaret = "INSERT INTO _ZIYARET_HAREKETLERI (zyrt_Temsilci_Kodu, zyrt_Cari_Kodu, zyrt_Cari_Adres_No, zyrt_Tamamlandi, zyrt_Lastup_Date) VALUES (@p0, @p1, 0, 1, @p2)";
             _sql.Calistir(firma, ziyaret, "T1", "C1", DateTime.Today.AddHours(10));
             _sql.Calistir(firma, ziyaret, "T2", "C2", DateTime.Today.AddHours(11));
             var mub = Bilgiler(_sql, firma);

@@ -248,7 +248,7 @@ public partial class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
     [Fact]
     public async Task Cariye_ozel_kod_parti_kodlari_ve_lot_numaralari()
     {
-        _sql.Calistir(_db, "INSERT INTO MULTI_KODLAR (mk_cari_kodu, mk_stok_kodu, mk_kod) VALUES ('C1', 'S1', 'MUSTERI-1'), ('C2', 'S1', 'MUSTERI-2')");
+        _sql.Calistir(_db, "INSERT INTO MULTIKOD_TANIMLARI (mk_cari_kodu, mk_stok_kodu, mk_kod) VALUES ('C1', 'S1', 'MUSTERI-1'), ('C2', 'S1', 'MUSTERI-2')");
         _sql.Calistir(_db,
             "INSERT INTO PARTILOT (pl_Guid, pl_stokkodu, pl_partikodu, pl_lotno, pl_aciklama, pl_iptal) VALUES " +
             "(@p0, 'S1', 'P2', 1, 'ikinci', 0), (@p1, 'S1', 'P1', 2, 'ilk', 0), (@p2, 'S1', 'P1', 1, 'ilk', 0), (@p3, 'S1', 'P3', 1, 'iptal', 1)",

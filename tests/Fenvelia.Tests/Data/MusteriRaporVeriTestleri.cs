@@ -182,7 +182,7 @@ public class MusteriRaporVeriTestleri
             Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid());
         _sql.Calistir(db, "INSERT INTO SIPARISLER (sip_Guid, sip_musteri_kod, sip_tip, sip_miktar, sip_teslim_miktar) VALUES (@p0, 'C1', 0, 5, 1)", Guid.NewGuid());
         _sql.Calistir(db,
-            "INSERT INTO _FENVELIA_ZIYARETLER (zyrt_Temsilci_Kodu, zyrt_Cari_Kodu, zyrt_Cari_Adres_No, zyrt_Tamamlandi, zyrt_Lastup_Date) VALUES " +
+            "INSERT INTO _ZIYARET_HAREKETLERI (zyrt_Temsilci_Kodu, zyrt_Cari_Kodu, zyrt_Cari_Adres_No, zyrt_Tamamlandi, zyrt_Lastup_Date) VALUES " +
             "('T1', 'C1', 1, 1, @p0), ('T1', 'C1', 1, 1, @p1), ('T1', 'C3', 1, 0, @p0), ('T1', 'C2', 1, 1, @p2), ('T2', 'C2', 1, 1, @p0)",
             pazartesi.AddHours(10), pazartesi.AddHours(15), pazartesi.AddDays(1));
 

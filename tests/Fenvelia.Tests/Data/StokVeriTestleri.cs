@@ -116,7 +116,7 @@ public class StokVeriTestleri
     public async Task Multi_kod_cariye_ozeldir_ve_barkodlar_ana_barkod_once_gelir()
     {
         var db = YeniDb();
-        _sql.Calistir(db, "INSERT INTO MULTI_KODLAR (mk_cari_kodu, mk_stok_kodu, mk_kod) VALUES ('C1', 'S1', 'MUSTERI-1'), ('C2', 'S1', 'MUSTERI-2')");
+        _sql.Calistir(db, "INSERT INTO MULTIKOD_TANIMLARI (mk_cari_kodu, mk_stok_kodu, mk_kod) VALUES ('C1', 'S1', 'MUSTERI-1'), ('C2', 'S1', 'MUSTERI-2')");
         _sql.Calistir(db, "INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu, bar_master) VALUES ('111', 'S1', 0), ('999', 'S1', 1), ('555', 'S2', 1)");
 
         var repo = MikroSqlFactory.CreateMultiKodRepository(_sql.Baglanti, db);

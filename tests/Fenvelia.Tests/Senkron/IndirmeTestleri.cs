@@ -230,8 +230,17 @@ public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
         var (_, satirlar) = Satirlar(r, "YEREL_BANKA_KODLARI");
         Assert.Equal(3, satirlar.Count);
 
-        // The device's copy: the served structure and rows.
-        var dosya = Path.Combine(Path.GetTempPath(), "h25_yerel_banka_" + Guid.NewGuid().ToString("N") + ".db");
+        var dosya = CihazKopyasi("YEREL_BANKA_KODLARI", yapi, satirlar);
+        var bankalar = new BankaSqliteRepository(new SqliteConnectionFactory(new SqliteOptions { DbPath = dosya }));
+        Assert.Equal(new[] { ("0010", "Ziraat"), ("0062", "Garanti") }, bankalar.YerelBankalar().Select(b => (b.Kodu, b.Ismi)));
+        Assert.Equal(new[] { ("06", "Ankara"), ("34", "İstanbul") }, bankalar.YerelIller("0010").Select(b => (b.Kodu, b.Ismi)));
+        Assert.Equal(("0002", "Karaköy"), bankalar.YerelSubeler("0010", "34").Select(b => (b.Kodu, b.Ismi)).Single());
+    }
+
+    /// <summary>The device's copy of one table: the served structure and rows, in a new SQLite file.</summary>
+    private static string CihazKopyasi(string tabloAdi, string yapi, List<Dictionary<string, object?>> satirlar)
+    {
+        var dosya = Path.Combine(Path.GetTempPath(), "cihaz_" + tabloAdi + "_" + Guid.NewGuid().ToString("N") + ".db");
         using (var c = new SqliteConnection("Data Source=" + dosya))
         {
             c.Open();
@@ -241,17 +250,49 @@ public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
             foreach (var satir in satirlar)
             {
                 using var ekle = c.CreateCommand();
-                ekle.CommandText = "INSERT INTO YEREL_BANKA_KODLARI (" + string.Join(", ", satir.Keys) + ") VALUES (" + string.Join(", ", satir.Keys.Select(a => "@" + a)) + ")";
+                ekle.CommandText = "INSERT INTO " + tabloAdi + " (" + string.Join(", ", satir.Keys) + ") VALUES (" + string.Join(", ", satir.Keys.Select(a => "@" + a)) + ")";
                 foreach (var (alan, deger) in satir) ekle.Parameters.AddWithValue("@" + alan, deger ?? DBNull.Value);
                 ekle.ExecuteNonQuery();
             }
         }
         SqliteConnection.ClearAllPools();
+        return dosya;
+    }
 
-        var bankalar = new BankaSqliteRepository(new SqliteConnectionFactory(new SqliteOptions { DbPath = dosya }));
-        Assert.Equal(new[] { ("0010", "Ziraat"), ("0062", "Garanti") }, bankalar.YerelBankalar().Select(b => (b.Kodu, b.Ismi)));
-        Assert.Equal(new[] { ("06", "Ankara"), ("34", "İstanbul") }, bankalar.YerelIller("0010").Select(b => (b.Kodu, b.Ismi)));
-        Assert.Equal(("0002", "Karaköy"), bankalar.YerelSubeler("0010", "34").Select(b => (b.Kodu, b.Ismi)).Single());
+    /// <summary>
+    /// Visits and customer stock codes stand where the download sync mirrors them
+    /// (_ZIYARET_HAREKETLERI, MULTIKOD_TANIMLARI): the service's readers answer the rows the device
+    /// gets, and the device's reader sees the visit in its copy.
+    /// </summary>
+    [Fact]
+    public async Task Ziyaret_ve_multi_kod_servisin_ve_cihazin_okudugu_tablodadir()
+    {
+        var gun = DateTime.Today;
+        var ziyaret = Guid.NewGuid();
+        int tabloId = TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == "_ZIYARET_HAREKETLERI").TabloID;
+        _sql.Calistir(_db, "INSERT INTO _ZIYARET_HAREKETLERI (zyrt_Guid, zyrt_Temsilci_Kodu, zyrt_Cari_Kodu, zyrt_Cari_Adres_No, zyrt_Tamamlandi, zyrt_Lastup_Date) " +
+            "VALUES (@p0, 'T1', 'C1', 2, 1, @p1)", ziyaret, gun.AddHours(10));
+        _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC (TabloID, KayitGuid) VALUES (@p0, @p1)", tabloId, ziyaret);
+        _sql.Calistir(_db, "INSERT INTO MULTIKOD_TANIMLARI (mk_cari_kodu, mk_stok_kodu, mk_kod) VALUES ('C1', 'S1', 'MUSTERI-1')");
+
+        Assert.Equal("{\"Ziyaretler\":[{\"AdresNo\":2,\"CariKodu\":\"C1\"}]}",
+            await Get("/api/GetCariZiyaretleri?temsilci=T1&tarih=" + gun.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture)));
+        Assert.Equal("\"MUSTERI-1\"", await Get("/api/GetMultiKod?cariKodu=C1&stokKodu=S1"));
+
+        var r = await Post("V16_GetTabloYapisiTopluV3", 1, w => w.Write("_ZIYARET_HAREKETLERI"));
+        Assert.True(r.ReadBoolean());
+        string yapi = r.ReadString();
+        r = await Post("V16_GetDegisenKayitlarTopluV2", 1, w => { w.Write("_ZIYARET_HAREKETLERI"); w.Write(0L); });
+        Assert.True(r.ReadBoolean());
+        YerelVeriTabani.DosyaYolu = CihazKopyasi("_ZIYARET_HAREKETLERI", yapi, Satirlar(r, "_ZIYARET_HAREKETLERI").satirlar);
+        try
+        {
+            Assert.True(new MikroOkumaPortu("127.0.0.1:1").GetZiyaretEdilmisMi("T1", "C1", 2, gun));
+        }
+        finally
+        {
+            YerelVeriTabani.DosyaYolu = "";
+        }
     }
 
     [Fact]
