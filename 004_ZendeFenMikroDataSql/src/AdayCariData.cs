@@ -52,6 +52,9 @@ public static class AdayCariData
         "SELECT CASE WHEN EXISTS (SELECT 1 FROM ADAY_CARI_HESAPLAR WITH (NOLOCK) WHERE adaycr_kod = @kod) " +
         "OR EXISTS (SELECT 1 FROM CARI_HESAPLAR WITH (NOLOCK) WHERE cari_kod = @kod) THEN 1 ELSE 0 END";
 
+    /// <summary>Why a code <see cref="KodKullanimdaMetni"/> finds is refused.</summary>
+    public const string KodKullanimdaHatasi = "Bu kod kullanımda (aday ya da cari kartında, iptal edilmiş kayıtlar dahil); başka bir kod seçin.";
+
     /// <summary>
     /// Aynı ünvanlı ya da aynı cep telefonlu aday ve cari kartları (iptal edilmemiş); boş değerle arama yapılmaz.
     /// </summary>

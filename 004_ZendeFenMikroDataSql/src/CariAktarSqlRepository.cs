@@ -38,8 +38,17 @@ public class CariAktarSqlRepository : ICariAktarRepository
         if (string.IsNullOrWhiteSpace(kart.cari_kod))
             return Task.FromResult(new CariAktarResponse { Durum = "Hata", Hata = "Hata : Eşleşen cari yok ve cari kodu boş." });
 
+        KartAc(conn, null, kart, vergiNo);
+        Cari acilan = CariData.GetCariByCariKod(conn, kart.cari_kod.Trim());
+        return Task.FromResult(new CariAktarResponse { Basarili = true, CariKod = acilan.cari_kod, Durum = "Acildi", Cari = acilan });
+    }
+
+    /// <summary>Opens the customer card under its code (the card's code, titles, tax office, region, group and representative, and the tax/identity number given).</summary>
+    public static void KartAc(SqlConnection conn, SqlTransaction islem, Cari kart, string vergiNo)
+    {
         using (SqlCommand cmd = conn.CreateCommand())
         {
+            cmd.Transaction = islem;
             cmd.CommandText =
                 "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_unvan2, cari_vdaire_adi, cari_vdaire_no, " +
                 "cari_bolge_kodu, cari_grup_kodu, cari_temsilci_kodu, cari_create_date, cari_lastup_date) " +
@@ -55,7 +64,5 @@ public class CariAktarSqlRepository : ICariAktarRepository
             cmd.Parameters.AddWithValue("@temsilci", kart.cari_temsilci_kodu ?? "");
             cmd.ExecuteNonQuery();
         }
-        Cari acilan = CariData.GetCariByCariKod(conn, kart.cari_kod.Trim());
-        return Task.FromResult(new CariAktarResponse { Basarili = true, CariKod = acilan.cari_kod, Durum = "Acildi", Cari = acilan });
     }
 }

@@ -1,11 +1,16 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
+using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
+using ZendeFen.Mikro.CariHesaplar;
+using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.MikroAPI;
 using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Temsilciler;
 using ZendeFen.Mikro.Utility;
 
 namespace ZendeFen.Mikro.Data.Sql;
@@ -13,7 +18,10 @@ namespace ZendeFen.Mikro.Data.Sql;
 /// <summary>
 /// SQL Server <see cref="IEvrakYazmaRepository"/>: the offline record's document (its
 /// <see cref="Evrak.WriteToByteArray(Evrak)"/> bytes) is written by <see cref="EvrakData.EvrakKaydet"/>
-/// in one transaction. A document without a number gets the series' next one.
+/// in one transaction. A document without a number gets the series' next one. The records of the
+/// other kinds (<see cref="OfflineEvrakV2.Tipi"/>) are written where they are read: a visit to
+/// <see cref="CariZiyaretData"/>, a day start or end to <see cref="GunBaslaBitirData"/>, a note-board
+/// text to the customer card's mye_TextData row, a new customer as its card.
 /// </summary>
 public class EvrakYazmaSqlRepository : IEvrakYazmaRepository
 {
@@ -46,6 +54,20 @@ public class EvrakYazmaSqlRepository : IEvrakYazmaRepository
     /// </summary>
     public EvrakYazmaSonucu Kaydet(SqlConnection conn, SqlTransaction trx, OfflineEvrakV2 kayit)
     {
+        switch (kayit?.Tipi)
+        {
+            case enum_AndroidAktarimTipi.Ziyaret:
+                CariZiyaretData.Kaydet(conn, trx, Ziyaret.ReadFromByteArray(kayit.Evrak));
+                return Yazildi(kayit);
+            case enum_AndroidAktarimTipi.GunAcilisi:
+            case enum_AndroidAktarimTipi.GunKapanisi:
+                GunBaslaBitirData.Kaydet(conn, trx, GuneBaslaBitir.ReadFromByteArray(kayit.Evrak));
+                return Yazildi(kayit);
+            case enum_AndroidAktarimTipi.YazBozTahtasi:
+                return YazBozYaz(conn, trx, kayit);
+            case enum_AndroidAktarimTipi.YeniCariOlusturma:
+                return YeniCariYaz(conn, trx, kayit);
+        }
         var evrak = Evrak.ReadFromByteArray(_kullaniciParametreleri, kayit?.Evrak ?? new byte[0]);
         int sira;
         try
@@ -79,5 +101,61 @@ public class EvrakYazmaSqlRepository : IEvrakYazmaRepository
                 Evrak = Evrak.WriteToByteArray(evrak),
             },
         };
+    }
+
+    /// <summary>The record answered as written: its fields and bytes, in the state Aktarildi.</summary>
+    private static EvrakYazmaSonucu Yazildi(OfflineEvrakV2 kayit) => new EvrakYazmaSonucu
+    {
+        Basarili = true,
+        Kayit = new OfflineEvrakV2
+        {
+            OfflineRECno = kayit.OfflineRECno,
+            Tipi = kayit.Tipi,
+            YeniKayit = kayit.YeniKayit,
+            AktarimDurumu = enum_EvrakAktarimDurumu.Aktarildi,
+            Evrak = kayit.Evrak,
+        },
+    };
+
+    /// <summary>
+    /// The note-board text (version, customer code, text) replaces the note of the customer's card,
+    /// keyed by the card's table number and Guid as the note readers read it.
+    /// </summary>
+    private static EvrakYazmaSonucu YazBozYaz(SqlConnection conn, SqlTransaction trx, OfflineEvrakV2 kayit)
+    {
+        string cariKodu, metin;
+        using (var r = new BinaryReader(new MemoryStream(kayit.Evrak)))
+        {
+            r.ReadInt32();
+            cariKodu = r.ReadString();
+            metin = r.ReadString();
+        }
+        using var cmd = conn.CreateCommand();
+        cmd.Transaction = trx;
+        cmd.CommandText = "SELECT TOP 1 cari_fileid, cari_Guid FROM CARI_HESAPLAR WITH (NOLOCK) WHERE cari_kod = @kod";
+        cmd.Parameters.AddWithValue("@kod", cariKodu);
+        int tableId;
+        Guid guid;
+        using (var r = cmd.ExecuteReader())
+        {
+            if (!r.Read())
+                return new EvrakYazmaSonucu { Basarili = false, Hata = "Cari bulunamadı: " + cariKodu, Kayit = kayit };
+            (tableId, guid) = (r.GetSafeInt32(0), r.GetGuid(1));
+        }
+        if (!MyeTextData.UpdateMyeTextData(conn, metin, tableId, 0, 0, guid, trx))
+            return new EvrakYazmaSonucu { Basarili = false, Hata = "Yaz-boz tahtası yazılamadı.", Kayit = kayit };
+        return Yazildi(kayit);
+    }
+
+    /// <summary>The new customer's card is opened as <see cref="CariAktarSqlRepository"/> opens one; a code in use is refused.</summary>
+    private static EvrakYazmaSonucu YeniCariYaz(SqlConnection conn, SqlTransaction trx, OfflineEvrakV2 kayit)
+    {
+        var cari = Cari.ReadFromByteArray(kayit.Evrak);
+        string hata = string.IsNullOrWhiteSpace(cari.cari_kod) ? "Cari kodu boş."
+            : AdayCariData.KodKullanimda(conn, cari.cari_kod, trx) ? AdayCariData.KodKullanimdaHatasi : "";
+        if (hata != "")
+            return new EvrakYazmaSonucu { Basarili = false, Hata = hata, Kayit = kayit };
+        CariAktarSqlRepository.KartAc(conn, trx, cari, cari.cari_vdaire_no);
+        return Yazildi(kayit);
     }
 }

@@ -6,10 +6,10 @@ namespace ZendeFen.Mikro.Data.Sql
     public struct MyeTextData
     {
         /// <summary>
-        /// Replaces the text data of one record and returns true only if the batch ran without an
-        /// exception.
+        /// Replaces the text data of one record (on the given transaction, if any) and returns true
+        /// only if the batch ran without an exception.
         /// </summary>
-        public static Boolean UpdateMyeTextData(SqlConnection connection, string data, int TableID, int RecID_DBCno, int RecID_RECno, Guid Record_uid)
+        public static Boolean UpdateMyeTextData(SqlConnection connection, string data, int TableID, int RecID_DBCno, int RecID_RECno, Guid Record_uid, SqlTransaction transaction = null)
         {
             Boolean result = false;
 
@@ -42,7 +42,7 @@ namespace ZendeFen.Mikro.Data.Sql
 
             // The command starts with empty text; each branch below sets the text and parameters
             // for its key layout.
-            SqlCommand komut = new SqlCommand(SQLCommand, connection);
+            SqlCommand komut = new SqlCommand(SQLCommand, connection, transaction);
 
             // Above 15 a record is keyed by Record_uid, and DBCno/RECno are not used; otherwise by
             // the DBCno/RECno pair.

@@ -23,7 +23,9 @@ public static partial class MikroServiceHandler
     /// <summary>
     /// Writes one offline record. Request body (BinaryWriter): user name, password, then the
     /// record: OfflineRECno, Tipi, AktarimDurumu (int32 each), YeniKayit (bool), the byte count and
-    /// the document bytes (<see cref="Evrak.WriteToByteArray(Evrak)"/>). The document's OfflineGuid
+    /// the record bytes: a document (<see cref="Evrak.WriteToByteArray(Evrak)"/>) or, by Tipi, a visit,
+    /// day start/end, note-board text or new customer, each written by
+    /// <see cref="EvrakYazmaSqlRepository"/> where it is read (number 0). The document's OfflineGuid
     /// keys the offline log: a document already written is not written again and answers its
     /// stored number; while another request holds the write lease the answer says so. The
     /// document and its log mark are committed together. Answer (gzip BinaryWriter): Basarili, Hata,
@@ -66,43 +68,52 @@ public static partial class MikroServiceHandler
         try
         {
             var parametreler = KullaniciParametreleri(kimlik);
-            var evrak = Evrak.ReadFromByteArray(parametreler, kayit.Evrak);
-            uid = evrak.OfflineGuid;
-            using var sqlDb = new SqlDB();
-            sqlDb.ConnectionOpen(kimlik.Baglanti, kimlik.MikroDbName);
-            var c = sqlDb.Connection;
-            OfflineLogDeposu.Hazirla(c);
-            var talep = OfflineLogDeposu.YazmaHakkiTalepEt(c, kimlik.MikroDbName, uid, (int)evrak.evraktipi, evrak.EvrakNoSeri,
-                evrak.EvrakNoSira, kimlik.Kullanici, MukerrerKayitPolitikasi.VarsayilanKira);
-            if (talep.Karar == enum_MukerrerKayitKarari.ZatenYazildi)
+            if (kayit.Tipi != enum_AndroidAktarimTipi.Evrak)
             {
-                sira = talep.KayitliSira;
-                sonuc = new EvrakYazmaSonucu { Basarili = true, Kayit = kayit };
-            }
-            else if (talep.Karar == enum_MukerrerKayitKarari.IslemDevamEdiyor)
-            {
-                await ResponseHelper.WriteBinaryError(ctx, "Hata : Evrak şu anda yazılıyor, biraz sonra yeniden deneyin.");
-                return;
+                // A visit, day start/end, note-board text or new customer: written by its own key, without a number.
+                sira = 0;
+                sonuc = await MikroSqlFactory.CreateEvrakYazmaRepository(kimlik.Baglanti, kimlik.MikroDbName, parametreler).KaydetAsync(kayit);
             }
             else
             {
-                try
+                var evrak = Evrak.ReadFromByteArray(parametreler, kayit.Evrak);
+                uid = evrak.OfflineGuid;
+                using var sqlDb = new SqlDB();
+                sqlDb.ConnectionOpen(kimlik.Baglanti, kimlik.MikroDbName);
+                var c = sqlDb.Connection;
+                OfflineLogDeposu.Hazirla(c);
+                var talep = OfflineLogDeposu.YazmaHakkiTalepEt(c, kimlik.MikroDbName, uid, (int)evrak.evraktipi, evrak.EvrakNoSeri,
+                    evrak.EvrakNoSira, kimlik.Kullanici, MukerrerKayitPolitikasi.VarsayilanKira);
+                if (talep.Karar == enum_MukerrerKayitKarari.ZatenYazildi)
                 {
-                    var repo = MikroSqlFactory.CreateEvrakYazmaRepository(kimlik.Baglanti, kimlik.MikroDbName, parametreler);
-                    using var trx = c.BeginTransaction();
-                    sonuc = repo.Kaydet(c, trx, kayit);
-                    sira = sonuc.Basarili ? Evrak.ReadFromByteArray(parametreler, sonuc.Kayit.Evrak).EvrakNoSira : 0;
-                    if (sonuc.Basarili)
-                    {
-                        OfflineLogDeposu.YazildiIsaretle(c, trx, uid, sira);
-                        trx.Commit();
-                    }
-                    else
-                        trx.Rollback();
+                    sira = talep.KayitliSira;
+                    sonuc = new EvrakYazmaSonucu { Basarili = true, Kayit = kayit };
                 }
-                finally
+                else if (talep.Karar == enum_MukerrerKayitKarari.IslemDevamEdiyor)
                 {
-                    OfflineLogDeposu.KirayiBirak(kimlik.MikroDbName, uid);
+                    await ResponseHelper.WriteBinaryError(ctx, "Hata : Evrak şu anda yazılıyor, biraz sonra yeniden deneyin.");
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        var repo = MikroSqlFactory.CreateEvrakYazmaRepository(kimlik.Baglanti, kimlik.MikroDbName, parametreler);
+                        using var trx = c.BeginTransaction();
+                        sonuc = repo.Kaydet(c, trx, kayit);
+                        sira = sonuc.Basarili ? Evrak.ReadFromByteArray(parametreler, sonuc.Kayit.Evrak).EvrakNoSira : 0;
+                        if (sonuc.Basarili)
+                        {
+                            OfflineLogDeposu.YazildiIsaretle(c, trx, uid, sira);
+                            trx.Commit();
+                        }
+                        else
+                            trx.Rollback();
+                    }
+                    finally
+                    {
+                        OfflineLogDeposu.KirayiBirak(kimlik.MikroDbName, uid);
+                    }
                 }
             }
         }

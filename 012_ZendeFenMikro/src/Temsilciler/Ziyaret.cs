@@ -50,6 +50,31 @@ namespace ZendeFen.Mikro.Temsilciler
                 return ms.ToArray();
             }
         }
+
+        /// <summary>Reads what <see cref="WriteToByteArray(Ziyaret, int)"/> wrote.</summary>
+        public static Ziyaret ReadFromByteArray(byte[] veri)
+        {
+            using (var r = new BinaryReader(new MemoryStream(veri), Encoding.UTF8))
+            {
+                r.ReadInt32();
+                return new Ziyaret
+                {
+                    zyrt_Guid = new Guid(r.ReadBytes(16)),
+                    zyrt_Create_Date = new DateTime(r.ReadInt64()),
+                    zyrt_Lastup_Date = new DateTime(r.ReadInt64()),
+                    zyrt_Tarihi = new DateTime(r.ReadInt64()),
+                    zyrt_Baslama_Saati = new DateTime(r.ReadInt64()),
+                    zyrt_Temsilci_Kodu = r.ReadString(),
+                    zyrt_Bolge_Kodu = r.ReadString(),
+                    zyrt_Cari_Kodu = r.ReadString(),
+                    zyrt_Cari_Adres_No = r.ReadInt32(),
+                    zyrt_Sor_Mer_Kodu = r.ReadString(),
+                    zyrt_Proje_Kodu = r.ReadString(),
+                    zyrt_Tamamlandi = r.ReadBoolean(),
+                    baslangicbitis = (enum_BaslangicBitis)r.ReadInt32(),
+                };
+            }
+        }
     }
 
     /// <summary>
@@ -85,6 +110,26 @@ namespace ZendeFen.Mikro.Temsilciler
                     w.Write(g.Mesaj ?? "");
                 }
                 return ms.ToArray();
+            }
+        }
+
+        /// <summary>Reads what <see cref="WriteToByteArray(GuneBaslaBitir, int)"/> wrote.</summary>
+        public static GuneBaslaBitir ReadFromByteArray(byte[] veri)
+        {
+            using (var r = new BinaryReader(new MemoryStream(veri), Encoding.UTF8))
+            {
+                r.ReadInt32();
+                return new GuneBaslaBitir
+                {
+                    Tipi = (enum_GuneBaslaBitir)r.ReadInt32(),
+                    Temsilci_Kodu = r.ReadString(),
+                    Tarih = new DateTime(r.ReadInt64()),
+                    Saati = new DateTime(r.ReadInt64()),
+                    Enlem = r.ReadDouble(),
+                    Boylam = r.ReadDouble(),
+                    Arac_Km = r.ReadInt32(),
+                    Mesaj = r.ReadString(),
+                };
             }
         }
     }

@@ -1,13 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 using ZendeFen.Mikro;
+using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
 using ZendeFen.Mikro.Depolar;
+using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.ParametreTanimlari;
+using ZendeFen.Mikro.Services;
 using ZendeFen.Mikro.StokHareket;
 using ZendeFen.Mikro.Utility;
 using Fenvelia.Tests.Evraklar;
@@ -108,5 +112,53 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
 
         // Group J gives the waybill's pallets of a seal (STOK_HAREKETLERI), not these scans; they are read from their table.
         Assert.Equal(1, Say("SELECT COUNT(*) FROM MUHUR_PALETLERI WHERE EvrakNoSeri = 'T38' AND MuhurKodu = 'M-1' AND PaletKodu = 'P9' AND IrsaliyedeVar = 0 AND Okutuldu = 1"));
+    }
+
+    /// <summary>
+    /// The device's records that are not documents, built by its services and sent through the
+    /// save route: each lands once where it is read, a visit sent again updates its row.
+    /// </summary>
+    [Fact]
+    public async Task Ziyaret_gun_basi_sonu_yaz_boz_ve_yeni_cari_kayitlari_yerlerine_bir_kez_yazilir()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        var c1 = Guid.NewGuid();
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_fileid) VALUES (@p0, 'C1', 'Deniz Market', 31)", c1);
+        var rota = new OfflineKayitRotasi(_sunucu.Http, _db, _kullanici);
+        var sonuclar = new List<EvrakYazmaSonucu>();
+        async Task Gonder(Task<EvrakYazmaSonucu> gonderim, bool tekrar = false)
+        {
+            sonuclar.Add(await gonderim);
+            if (tekrar) sonuclar.Add(await rota.KaydetAsync(rota.Son!));
+        }
+
+        var ziyaretler = new ZiyaretYazmaService(rota);
+        var ziyaret = ZiyaretYazmaService.Baslat(null);
+        (ziyaret.zyrt_Temsilci_Kodu, ziyaret.zyrt_Cari_Kodu, ziyaret.zyrt_Cari_Adres_No) = ("T1", "C1", 1);
+        await Gonder(ziyaretler.KaydetAsync(ziyaret));
+        ziyaret.zyrt_Cari_Adres_No = 2;
+        await Gonder(ziyaretler.KaydetAsync(ziyaret));
+        var ikinci = ZiyaretYazmaService.Baslat(null);
+        (ikinci.zyrt_Temsilci_Kodu, ikinci.zyrt_Cari_Kodu) = ("T1", "C2");
+        await Gonder(ziyaretler.KaydetAsync(ikinci));
+        var gun = new GunBaslaBitirYazmaService(rota);
+        await Gonder(gun.KaydetAsync(enum_GuneBaslaBitir.GuneBasla, "T1", "12500", "sabah"), tekrar: true);
+        await Gonder(gun.KaydetAsync(enum_GuneBaslaBitir.GunuBitir, "T1", "12630", "akşam"));
+        await Gonder(new YazBozService(null!, rota).KaydetAsync("C1", "Pazartesi uğra\nÖdeme cuma"), tekrar: true);
+        var yeniCari = new YeniCariYazmaService(rota);
+        await Gonder(yeniCari.KaydetAsync(new Cari { cari_kod = "Y1", cari_unvan1 = "Yeni Bakkal", cari_temsilci_kodu = "T1" }));
+
+        Assert.All(sonuclar, s => Assert.True(s.Basarili && s.Kayit.AktarimDurumu == enum_EvrakAktarimDurumu.Aktarildi, s.Hata));
+        var mevcut = await yeniCari.KaydetAsync(new Cari { cari_kod = "C1", cari_unvan1 = "Başka" });
+        Assert.False(mevcut.Basarili);
+        Assert.StartsWith("Bu kod kullanımda", mevcut.Hata);
+
+        Assert.Equal(2, Say("SELECT COUNT(*) FROM _ZIYARET_HAREKETLERI WHERE zyrt_Temsilci_Kodu = 'T1' AND zyrt_Tamamlandi = 1"));
+        Assert.Equal(2, Say("SELECT zyrt_Cari_Adres_No FROM _ZIYARET_HAREKETLERI WHERE zyrt_Guid = @p0", ziyaret.zyrt_Guid));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM _FENVELIA_GUN_BASLA_BITIR WHERE Tipi = 0 AND Temsilci_Kodu = 'T1' AND Arac_Km = 12500 AND Mesaj = 'sabah'"));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM _FENVELIA_GUN_BASLA_BITIR WHERE Tipi = 1 AND Arac_Km = 12630"));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM mye_TextData WHERE TableID = 31 AND Record_uid = @p0 AND Data = @p1", c1, "Pazartesi uğra\r\nÖdeme cuma"));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM CARI_HESAPLAR WHERE cari_kod = 'Y1' AND cari_unvan1 = 'Yeni Bakkal' AND cari_temsilci_kodu = 'T1'"));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM CARI_HESAPLAR WHERE cari_kod = 'C1'"));
     }
 }

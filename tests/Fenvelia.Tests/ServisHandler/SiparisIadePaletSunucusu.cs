@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using Fenvelia.App.Win.MikroService.Core.Endpoints;
 using Fenvelia.App.Win.MikroService.Core.Services;
@@ -10,6 +11,7 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using ZendeFen.Core;
+using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Utility;
@@ -77,25 +79,58 @@ public sealed class SiparisIadePaletSunucusu : IDisposable
     /// </summary>
     public static async Task<(bool Basarili, string Hata, int Sira)> OfflineKaydet(HttpClient http, string db, string kullanici, string sifre, Evrak evrak)
     {
+        var (basarili, hata, sira, _) = await OfflineKaydet(http, db, kullanici, sifre, new OfflineEvrakV2
+        {
+            OfflineRECno = 5, Tipi = enum_AndroidAktarimTipi.Evrak, AktarimDurumu = enum_EvrakAktarimDurumu.Aktarilacak, YeniKayit = true,
+            Evrak = Evrak.WriteToByteArray(evrak),
+        });
+        return (basarili, hata, sira);
+    }
+
+    /// <summary>Sends one offline record to SaveOfflineEvrakV3; answers success, error text, the written number and the record as written.</summary>
+    public static async Task<(bool Basarili, string Hata, int Sira, OfflineEvrakV2? Kayit)> OfflineKaydet(HttpClient http, string db, string kullanici, string sifre, OfflineEvrakV2 kayit)
+    {
         var ms = new MemoryStream();
         using (var w = new BinaryWriter(ms, System.Text.Encoding.UTF8, true))
         {
-            var bayt = Evrak.WriteToByteArray(evrak);
             w.Write(kullanici); w.Write(sifre);
-            w.Write(5); w.Write((int)enum_AndroidAktarimTipi.Evrak); w.Write((int)enum_EvrakAktarimDurumu.Aktarilacak); w.Write(true);
-            w.Write(bayt.Length); w.Write(bayt);
+            w.Write(kayit.OfflineRECno); w.Write((int)kayit.Tipi); w.Write((int)kayit.AktarimDurumu); w.Write(kayit.YeniKayit);
+            w.Write(kayit.Evrak.Length); w.Write(kayit.Evrak);
         }
         var govde = await (await http.PostAsync("/SaveOfflineEvrakV3/1/" + db, new ByteArrayContent(ms.ToArray()))).Content.ReadAsByteArrayAsync();
         // A refusal comes unzipped (ResponseHelper.WriteBinaryError), a result gzip-compressed.
         var r = new BinaryReader(new MemoryStream(govde.Length > 1 && govde[0] == 0x1f && govde[1] == 0x8b ? GenelUtility.FromGzip(govde) : govde));
         bool basarili = r.ReadBoolean();
         string hata = r.ReadString();
-        return (basarili, hata, basarili ? r.ReadInt32() : 0);
+        if (r.BaseStream.Position == r.BaseStream.Length) return (basarili, hata, 0, null);
+        int sira = r.ReadInt32();
+        var yazilan = new OfflineEvrakV2
+        {
+            OfflineRECno = r.ReadInt32(), Tipi = (enum_AndroidAktarimTipi)r.ReadInt32(), AktarimDurumu = (enum_EvrakAktarimDurumu)r.ReadInt32(), YeniKayit = r.ReadBoolean(),
+        };
+        yazilan.Evrak = r.ReadBytes(r.ReadInt32());
+        return (basarili, hata, sira, yazilan);
     }
 
     public void Dispose()
     {
         Http.Dispose();
         _app.DisposeAsync().AsTask().GetAwaiter().GetResult();
+    }
+}
+
+/// <summary>
+/// The device services' write port joined to the service as the device joins it: each record
+/// posted to SaveOfflineEvrakV3, its answer read back. <see cref="Son"/> is the last record sent.
+/// </summary>
+public sealed class OfflineKayitRotasi(HttpClient http, string db, string kullanici) : IEvrakYazmaRepository
+{
+    public OfflineEvrakV2? Son { get; private set; }
+
+    public async Task<EvrakYazmaSonucu> KaydetAsync(OfflineEvrakV2 kayit, CancellationToken ct = default)
+    {
+        Son = kayit;
+        var (basarili, hata, _, yazilan) = await SiparisIadePaletSunucusu.OfflineKaydet(http, db, kullanici, SiparisIadePaletSunucusu.Sifre, kayit);
+        return new EvrakYazmaSonucu { Basarili = basarili, Hata = hata, Kayit = yazilan ?? kayit };
     }
 }
