@@ -21,7 +21,7 @@ public enum enum_Fiyat_Kaynagi
     FK_ALIS_FIYAT_LISTESINDEN = 14,
 
     // Names callers use for the sources above (same value).
-    StokFiyatlari = FK_STOK_KARTINDAN,
+    StokFiyatlari = FiyatListesi,
     FK_FIYAT_LISTESINDEN = FiyatListesi,
     FK_STOK_HAREKETINDEN = GenelSonSatisFiyati,
     FK_SON_ALIS_HAREKETINDEN = GenelSonAlisFiyati,

@@ -215,6 +215,40 @@ public class BarkodVeKayitAkisiTestleri
         Assert.Equal(MikroLocalizationResource.evrakgirisi_evrak_tutari_uygun_degil, karar.Mesaj);
     }
 
+    /// <summary>
+    /// The chain's own minimum price reading (StokSatisMinimumFiyatFiyatListesiNo → the price list's
+    /// price): S2 at 45 is above its list price of 40 and passes, S1 at 45 is below 50 and stops the save.
+    /// </summary>
+    [Fact]
+    public async Task Kayit_zinciri_fiyat_listesinin_altindaki_satiri_minimum_fiyatta_durdurur()
+    {
+        var db = "MikroDB_V16_I31" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Çay'), ('S2', 'Şeker')");
+        _sql.Calistir(db, "INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano, sfl_aciklama, sfl_kdvdahil) VALUES (1, 'Taban', 0)");
+        _sql.Calistir(db, "INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod, sfiyat_listesirano, sfiyat_birim_pntr, sfiyat_fiyati) VALUES ('S1', 1, 1, 50), ('S2', 1, 1, 40)");
+        var services = new ServiceCollection();
+        services.AddSingleton<IConnectivityState>(new Baglanti());
+        services.AddApiCore(p => p.AlwaysApi.UnionWith(new[] { nameof(IStokRepository), nameof(IFiyatRepository), nameof(IFiyatListesiRepository) }));
+        services.AddKeyedSingleton<IStokRepository>(RoutingKeys.Api, MikroSqlFactory.CreateStokRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IFiyatRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IFiyatListesiRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatListesiRepository(_sql.Baglanti, db));
+        services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
+        using var sp = services.BuildServiceProvider();
+        IxmeTroDataServices.Servisler = sp;
+
+        var p = Parametreler(("StokSatisMinimumFiyatFiyatListesiNo", "1"));
+        var evrak = new Evrak(p, enum_GenelEvrakTipleri.AlinanSiparis);
+        evrak.SetCari(new Cari { cari_kod = "C1" });
+        evrak.AddUrun(Satir("S2", 1, 45), null);
+        evrak.AddUrun(Satir("S1", 1, 45), null);
+
+        var karar = await EvrakKayitZinciri.DenetleAsync(evrak, p, new EvrakKayitZinciriHostu());
+
+        Assert.Equal(EvrakKayitKararTuru.Reddedildi, karar.Tur);
+        Assert.Equal(EvrakKayitAdimi.MinimumFiyat, karar.Adim);
+        Assert.Equal("S1 : " + MikroLocalizationResource.evrakgirisi_urunun_minimum_fiyati_uygun_degil, karar.Mesaj);
+    }
+
     // ---------------------------------------------------------------- promotion eligibility
 
     private sealed class PromosyonVerisi : IPromosyonVeriKaynagi
