@@ -22,6 +22,7 @@ public static class IxmeTroDataServices
     public static BarkodErisimi Barkod => Coz<BarkodErisimi>();
     public static CariBakiyeTopluErisimi CariBakiyeToplu => Coz<CariBakiyeTopluErisimi>();
     public static CariBayrakErisimi CariBayrak => Coz<CariBayrakErisimi>();
+    public static CariEkstreErisimi CariEkstre => Coz<CariEkstreErisimi>();
     public static CariHesapService CariHesap => Coz<CariHesapService>();
     public static CariListelemeErisimi CariListeleme => Coz<CariListelemeErisimi>();
     public static CariPersonelErisimi CariPersonel => Coz<CariPersonelErisimi>();
@@ -29,6 +30,7 @@ public static class IxmeTroDataServices
     public static CariZiyaretTopluErisimi CariZiyaretToplu => Coz<CariZiyaretTopluErisimi>();
     public static DepoErisimi Depo => Coz<DepoErisimi>();
     public static DepoMevcuduErisimi DepoMevcudu => Coz<DepoMevcuduErisimi>();
+    public static EvrakOkumaErisimi EvrakOkuma => Coz<EvrakOkumaErisimi>();
     public static FirmaTanimErisimi FirmaTanim => Coz<FirmaTanimErisimi>();
     public static FiyatErisimi Fiyat => Coz<FiyatErisimi>();
     public static FiyatListesiErisimi FiyatListesi => Coz<FiyatListesiErisimi>();

@@ -9,19 +9,13 @@ using ZendeFen.Core.Data.Sql;
 using ZendeFen.Data.Abstract;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.AppCore;
-using ZendeFen.Mikro.CariHesaplar;
-using ZendeFen.Mikro.CariHesaplar.CariEkstresi;
 using ZendeFen.Mikro.Data.Routing;
 using ZendeFen.Mikro.Data.Sql;
-using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Lisans;
 using ZendeFen.Mikro.ParametreTanimlari;
 using ZendeFen.Mikro.Promosyon;
 using ZendeFen.Mikro.Services;
-using ZendeFen.Mikro.Siparis;
-using ZendeFen.Mikro.StokHareket;
-using ZendeFen.Mikro.Stoklar;
 using ZendeFen.Mikro.Utility;
 
 string dosya = Path.GetFullPath(args.Length > 0 ? args[0] : "girdi.txt");
@@ -50,6 +44,8 @@ services.AddKeyedSingleton<IBarkodRepository>(RoutingKeys.Api, MikroSqlFactory.C
 services.AddKeyedSingleton<IStokRepository>(RoutingKeys.Api, MikroSqlFactory.CreateStokRepository(baglanti, db));
 services.AddKeyedSingleton<IFiyatRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatRepository(baglanti, db));
 services.AddKeyedSingleton<ICariHesapRepository>(RoutingKeys.Api, MikroSqlFactory.CreateCariHesapRepository(baglanti, db));
+services.AddKeyedSingleton<IPromosyonSayaciRepository>(RoutingKeys.Api, MikroSqlFactory.CreatePromosyonSayaciRepository(baglanti, db));
+services.AddKeyedSingleton<IFiyatListesiRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatListesiRepository(baglanti, db));
 services.AddSingleton(DispatchProxy.Create<ITanimListeleriRepository, Saglanmaz>());
 services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
 using var sp = services.BuildServiceProvider();
@@ -81,10 +77,11 @@ Console.WriteLine("2. sepet (" + evrak.cari.cari_kod + " " + evrak.cari.cari_unv
 foreach (var s in evrak.GetSiparisler())
     Console.WriteLine(FormattableString.Invariant($"   {s.sip_stok_kod}  miktar {s.sip_miktar}  birim fiyat {s.sip_b_fiyat:0.00}  tutar {s.sip_tutar:0.00}"));
 
-// 3. Promotion eligibility of the user's promotions, read from the firm's promotion definitions.
-var promosyonlar = Oku("promosyonlar").Split(',').Select(k => new PromosyonTanimi(PromosyonTanimiParametreData.GetPromosyonTanimiParametre(baglanti, db, k.Trim()))).ToList();
-await PromosyonUygunlukMotoru.PromosyonUygunlukKontoluYapAsync(evrak, promosyonlar, new PromosyonVerisi());
-foreach (var p in promosyonlar)
+// 3. Promotion eligibility of the user's promotions, read from the firm's promotion definitions, checked the
+// way the save flow checks them (with the app core's own data source).
+AppBase._PromosyonTanimlari = Oku("promosyonlar").Split(',').Select(k => new PromosyonTanimi(PromosyonTanimiParametreData.GetPromosyonTanimiParametre(baglanti, db, k.Trim()))).ToList();
+PromosyonTanimiParametreSqlite.PromosyonUygunlukKontoluYap(evrak);
+foreach (var p in AppBase._PromosyonTanimlari)
     Console.WriteLine($"3. promosyon {p.promosyon_kodu}: uygun {p.promosyon_uygun}  (evrak tutarı {p.uygulanacak_minimum_evrak_tutari_uygun}, cari açık bakiye {p.uygulanacak_cari_maksimum_acik_bakiye_uygun})");
 
 // 4. The save chain on the document.
@@ -113,30 +110,4 @@ public class Saglanmaz : DispatchProxy
 {
     protected override object? Invoke(MethodInfo? targetMethod, object?[]? args)
         => throw new NotSupportedException("bu host sağlamıyor: " + targetMethod?.DeclaringType?.Name + "." + targetMethod?.Name);
-}
-
-/// <summary>
-/// The promotion engine's data source: balances through the app core's customer service; this host keeps no
-/// offline documents and the promotions run here set no usage limits, so the counters are not asked.
-/// </summary>
-sealed class PromosyonVerisi : IPromosyonVeriKaynagi
-{
-    public async Task<double> GetBakiyeAsync(string cari, int grup, int firma, int sube, bool smDetay, string sm, bool ozet)
-        => await IxmeTroDataServices.CariHesap.GetBakiyeAsync(cari, grup, firma, sube, smDetay, sm, ozet) ?? 0;
-    public List<OfflineEvrakV2> GetOfflineEvraklarV2(enum_EvrakAktarimDurumu d, bool tersten, int gun) => new();
-    public void HataBildir(Exception hata) => Console.WriteLine("   promosyon hatası: " + hata.Message);
-    public Task<int> GetPromosyonUygulamaSayisiAsync(string c, string k) => throw new NotSupportedException();
-    public Task<int> GetTemsilciPromosyonUygulamaSayisiAsync(string t, string k) => throw new NotSupportedException();
-    public Task<int> GetCariBolgePromosyonUygulamaSayisiAsync(string b, string k) => throw new NotSupportedException();
-    public Task<int> GetCariSektorPromosyonUygulamaSayisiAsync(string s, string k) => throw new NotSupportedException();
-    public Task<int> GetCariGrupPromosyonUygulamaSayisiAsync(string g, string k) => throw new NotSupportedException();
-    public Task<int> GetCariPromosyonEvrakBazliBedelsizUrunSayisiAsync(string c, string k) => throw new NotSupportedException();
-    public Task<int> GetTemsilciPromosyonEvrakBazliBedelsizUrunSayisiAsync(string t, string k) => throw new NotSupportedException();
-    public Task<int> GetCariBolgePromosyonEvrakBazliBedelsizUrunSayisiAsync(string b, string k) => throw new NotSupportedException();
-    public Task<int> GetCariSektorPromosyonEvrakBazliBedelsizUrunSayisiAsync(string s, string k) => throw new NotSupportedException();
-    public Task<int> GetCariGrubPromosyonEvrakBazliBedelsizUrunSayisiAsync(string g, string k) => throw new NotSupportedException();
-    public Task<List<CariEkstre>> CariEkstreGrupOlusturAsync(int g, int d, string s, Cari c, DateTime b, DateTime e, int f, int su, bool sd, string sk)
-        => throw new NotSupportedException();
-    public Task<Evrak> GetEvrakAsync(string seri, int sira, enum_GenelEvrakTipleri tip, int alt, enum_sip_cins sc, enum_sth_cins stc) => throw new NotSupportedException();
-    public Task<Stok> GetStokAsync(string kod, enum_toptan_perakende tp) => throw new NotSupportedException();
 }

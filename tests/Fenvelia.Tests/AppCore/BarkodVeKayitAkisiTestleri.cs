@@ -10,6 +10,7 @@ using ZendeFen.Mikro;
 using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.CariHesaplar.CariEkstresi;
+using ZendeFen.Mikro.CyveVio;
 using ZendeFen.Mikro.Data.Routing;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Evraklar;
@@ -320,5 +321,44 @@ public class BarkodVeKayitAkisiTestleri
         Assert.Equal(new[] { "C1" }, veri.BakiyesiSorulanlar);
         Assert.False(p1.promosyon_uygun);
         Assert.False(p2.promosyon_uygun);
+    }
+
+    /// <summary>
+    /// The save flow's promotion check with the app core's own data source: a per-customer limit of 1
+    /// holds while the customer has no recorded use and blocks after one counter row (no pending
+    /// documents on the device).
+    /// </summary>
+    [Fact]
+    public void Kayit_akisinin_promosyon_denetimi_cari_kullanim_sinirini_sayac_satirindan_okur()
+    {
+        var db = "MikroDB_V16_I31" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var services = new ServiceCollection();
+        services.AddSingleton<IConnectivityState>(new Baglanti());
+        services.AddApiCore(p => p.AlwaysApi.Add(nameof(IPromosyonSayaciRepository)));
+        services.AddKeyedSingleton<IPromosyonSayaciRepository>(RoutingKeys.Api, MikroSqlFactory.CreatePromosyonSayaciRepository(_sql.Baglanti, db));
+        services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
+        using var sp = services.BuildServiceProvider();
+
+        var p = Parametreler();
+        var evrak = new Evrak(p, enum_GenelEvrakTipleri.AlinanSiparis) { TemsilciKodu = "T1" };
+        evrak.SetCari(new Cari { cari_kod = "C1" });
+        var promosyon = new PromosyonTanimi(new PromosyonTanimiParametre()) { promosyon_kodu = "P1", aynicariyeuygulamasiniri = 1 };
+        var eski = (AppBase.KullaniciParametreleri, AppBase._PromosyonTanimlari, AppBase.VeriKlasoru);
+        try
+        {
+            IxmeTroDataServices.Servisler = sp;
+            AppBase.KullaniciParametreleri = p;
+            AppBase._PromosyonTanimlari = new List<PromosyonTanimi> { promosyon };
+            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i31-" + Guid.NewGuid().ToString("N"));
+
+            PromosyonTanimiParametreSqlite.PromosyonUygunlukKontoluYap(evrak);
+            Assert.True(promosyon.uygulanacak_cari_kodlari_uygun);
+
+            CyveVioData.CyveVioTablosuOlustur(_sql.Baglanti, db);
+            CyveVioData.PromosyonUygulamasiSay(_sql.Baglanti, db, new CYVEVIO { Fenvelia_promosyon_kodu = "P1", Fenvelia_cari_kodu = "C1", Fenvelia_temsilci_kodu = "T1" });
+            PromosyonTanimiParametreSqlite.PromosyonUygunlukKontoluYap(evrak);
+            Assert.False(promosyon.uygulanacak_cari_kodlari_uygun);
+        }
+        finally { (AppBase.KullaniciParametreleri, AppBase._PromosyonTanimlari, AppBase.VeriKlasoru) = eski; }
     }
 }

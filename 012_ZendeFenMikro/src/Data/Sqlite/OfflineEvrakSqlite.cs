@@ -64,15 +64,19 @@ public static class OfflineEvrakSqlite
         return komut.ExecuteNonQuery();
     }
 
-    /// <summary>Tipi verilen (ya da hepsi, null) kayıtlar, kayıt sırasıyla.</summary>
-    public static List<OfflineEvrakV2> Kayitlar(SqliteConnection baglanti, enum_AndroidAktarimTipi? tipi = null)
+    /// <summary>
+    /// Tipi verilen (ya da hepsi, null) kayıtlar, kayıt sırasıyla; <paramref name="enErken"/> verilirse
+    /// yalnız o andan sonra kaydedilenler.
+    /// </summary>
+    public static List<OfflineEvrakV2> Kayitlar(SqliteConnection baglanti, enum_AndroidAktarimTipi? tipi = null, DateTime? enErken = null)
     {
         TabloKur(baglanti);
         var liste = new List<OfflineEvrakV2>();
         using var komut = baglanti.CreateCommand();
-        komut.CommandText = "SELECT OfflineRECno, Tipi, AktarimDurumu, Evrak FROM " + Tablo +
-            (tipi == null ? "" : " WHERE Tipi = @tipi") + " ORDER BY OfflineRECno";
+        komut.CommandText = "SELECT OfflineRECno, Tipi, AktarimDurumu, Evrak FROM " + Tablo + " WHERE 1 = 1" +
+            (tipi == null ? "" : " AND Tipi = @tipi") + (enErken == null ? "" : " AND KayitZamani >= @zaman") + " ORDER BY OfflineRECno";
         if (tipi != null) komut.Parameters.AddWithValue("@tipi", (int)tipi.Value);
+        if (enErken != null) komut.Parameters.AddWithValue("@zaman", enErken.Value.ToString("o", CultureInfo.InvariantCulture));
         using var r = komut.ExecuteReader();
         while (r.Read())
             liste.Add(new OfflineEvrakV2
