@@ -131,6 +131,8 @@ public sealed class TdsSession
             if (!ReadExactly(header, 8)) return null;
             int length = (header[2] << 8) | header[3];
             if (first) { type = header[0]; status = header[1]; first = false; }
+            // An attention in the middle of a request cancels it: the unfinished request is dropped and the attention is answered.
+            else if (header[0] == 0x06) { type = header[0]; status = header[1]; body.SetLength(0); }
             var chunk = new byte[Math.Max(0, length - 8)];
             if (!ReadExactly(chunk, chunk.Length)) return null;
             body.Write(chunk);
