@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.Evraklar;
@@ -87,7 +88,17 @@ namespace Fenvelia.App.Win.Mikro
             try
             {
                 using (Form f = ekran())
-                    f.ShowDialog(this);
+                {
+                    // Under Mono an error in the screen's Load goes to Application.ThreadException, not out of
+                    // ShowDialog: it is kept, the screen is closed and the error is thrown on here.
+                    Exception yuklemeHatasi = null;
+                    ThreadExceptionEventHandler yakala = (s, e) => { yuklemeHatasi = e.Exception; f.DialogResult = DialogResult.Abort; };
+                    Application.ThreadException += yakala;
+                    f.Shown += (s, e) => Application.ThreadException -= yakala;
+                    try { f.ShowDialog(this); }
+                    finally { Application.ThreadException -= yakala; }
+                    if (yuklemeHatasi != null) throw yuklemeHatasi;
+                }
             }
             catch (Exception ex)
             {
