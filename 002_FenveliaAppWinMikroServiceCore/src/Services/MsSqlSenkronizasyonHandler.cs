@@ -460,7 +460,9 @@ public static class MSSqlSenkronizasyonHandler
                 }
                 else if (type == typeof(DateTime))
                 {
-                    values[j] = new DateTime(reader.ReadInt64());
+                    // An empty (NULL) date is sent as DateTime.MinValue's ticks, 0, and is written as NULL.
+                    long tik = reader.ReadInt64();
+                    values[j] = tik == 0 ? DBNull.Value : new DateTime(tik);
                 }
                 else if (type == typeof(byte)) values[j] = reader.ReadByte();
                 else if (type == typeof(short)) values[j] = reader.ReadInt16();
