@@ -46,19 +46,24 @@ public class MSSqlGuncellemeTestleri : IClassFixture<SqlliServis>
         return hatalar;
     }
 
-    private string Unvan(Guid guid)
+    /// <summary>Column <paramref name="kolon"/> of the customer <paramref name="guid"/> in the service's sync database.</summary>
+    private object Deger(Guid guid, string kolon)
     {
         using var c = _sql.Ac(SqlliServis.SenkronDb);
         using var cmd = c.CreateCommand();
-        cmd.CommandText = "SELECT cari_unvan1 FROM CARI_HESAPLAR WHERE cari_Guid = @g";
+        cmd.CommandText = "SELECT " + kolon + " FROM CARI_HESAPLAR WHERE cari_Guid = @g";
         cmd.Parameters.AddWithValue("@g", guid);
-        return cmd.ExecuteScalar() as string;
+        return cmd.ExecuteScalar();
     }
 
-    [Fact]
-    public void Firma_veritabaninda_eklenen_ve_degisen_cari_hedef_sunucuya_gonderilir()
+    private string Unvan(Guid guid) => Deger(guid, "cari_unvan1") as string;
+
+    /// <summary>
+    /// A new firm database, listed in the main database of the Mikro version (MikroDB_V16), whose
+    /// target MERKEZ is the service's sync port and whose CARI_HESAPLAR sends <paramref name="fieldlar"/>.
+    /// </summary>
+    private (string kod, string kaynak) Kaynak(string fieldlar)
     {
-        // The firm database is listed in the main database of the Mikro version (MikroDB_V16).
         AppBase.MikroVersiyonu = 16;
         string kod = "H34" + Guid.NewGuid().ToString("N").Substring(0, 8);
         string kaynak = "MikroDB_V16_" + kod;
@@ -71,10 +76,16 @@ public class MSSqlGuncellemeTestleri : IClassFixture<SqlliServis>
         foreach (var (ad, deger) in new[]
                  {
                      ("Isim", "CARI_HESAPLAR"), ("GuidAlanAdi", "cari_Guid"), ("LastupdateAlanAdi", "cari_lastup_date"),
-                     ("LastupdateKontrolEt", "1"), ("Fieldlar", "cari_Guid, cari_kod, cari_unvan1, cari_lastup_date"), ("KontrollerIf", ""),
+                     ("LastupdateKontrolEt", "1"), ("Fieldlar", fieldlar), ("KontrollerIf", ""),
                  })
             Ayar(kaynak, "Tablo", "CARI_HESAPLAR", ad, deger);
+        return (kod, kaynak);
+    }
 
+    [Fact]
+    public void Firma_veritabaninda_eklenen_ve_degisen_cari_hedef_sunucuya_gonderilir()
+    {
+        var (kod, kaynak) = Kaynak("cari_Guid, cari_kod, cari_unvan1, cari_lastup_date");
         var guid = Guid.NewGuid();
         _sql.Calistir(kaynak, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_lastup_date) VALUES (@p0, @p1, 'İlk ünvan', @p2)",
             guid, kod, new DateTime(2025, 4, 1, 9, 0, 0));
@@ -88,5 +99,20 @@ public class MSSqlGuncellemeTestleri : IClassFixture<SqlliServis>
             new DateTime(2025, 4, 2, 9, 0, 0), guid);
         Assert.Empty(Gonder(mub));
         Assert.Equal("İkinci ünvan", Unvan(guid));
+    }
+
+    [Fact]
+    public void Tarihi_bos_cari_tarihli_cariyle_birlikte_gonderilir_ve_tarihi_bos_kalir()
+    {
+        var (kod, kaynak) = Kaynak("cari_Guid, cari_kod, cari_unvan1, cari_create_date, cari_lastup_date");
+        Guid tarihli = Guid.NewGuid(), tarihsiz = Guid.NewGuid();
+        var t = new DateTime(2025, 5, 1, 9, 30, 0);
+        const string ekle = "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1, cari_create_date, cari_lastup_date) VALUES (@p0, @p1, @p2, @p3, @p3)";
+        _sql.Calistir(kaynak, ekle, tarihli, kod + "1", "Tarihli", t);
+        _sql.Calistir(kaynak, ekle, tarihsiz, kod + "2", "Tarihsiz", null);
+
+        Assert.Empty(Gonder(new MikroUygulamaBilgileri { baglantibilgileri = _sql.Baglanti }));
+        Assert.Equal(new object[] { "Tarihli", t, t }, new[] { Unvan(tarihli), Deger(tarihli, "cari_create_date"), Deger(tarihli, "cari_lastup_date") });
+        Assert.Equal(new object[] { "Tarihsiz", DBNull.Value, DBNull.Value }, new[] { Unvan(tarihsiz), Deger(tarihsiz, "cari_create_date"), Deger(tarihsiz, "cari_lastup_date") });
     }
 }
