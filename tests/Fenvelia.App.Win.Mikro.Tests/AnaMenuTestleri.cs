@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +51,36 @@ namespace Fenvelia.App.Win.Mikro.Tests
                         }
                     form.Close();
                 }
+            }
+        }
+
+        [Fact]
+        public void Sunucuya_ulasilamazken_yuklenemeyen_ekran_hatasini_gosterir_ve_ana_form_acik_kalir()
+        {
+            // The SQL server is a port of this machine where nothing listens.
+            var dinleyici = new TcpListener(IPAddress.Loopback, 0);
+            dinleyici.Start();
+            int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
+            dinleyici.Stop();
+            string klasor = Path.Combine(Path.GetTempPath(), "fenvelia-anamenu-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor);
+            File.WriteAllText(Path.Combine(klasor, Program.BaglantiDosyasi),
+                "<Config><SqlServer>127.0.0.1," + port + "</SqlServer><SqlUserName>sa</SqlUserName><SqlPassword>x</SqlPassword>" +
+                "<MikroAnaDBName>MikroDB_V16</MikroAnaDBName><MikroFirmaDBName>MikroDB_V16_YOK</MikroFirmaDBName><MikroKullaniciNo>1</MikroKullaniciNo></Config>");
+
+            var d = new Diyaloglar();
+            using (AnaMenu form = Program.AnaFormuKur(klasor))
+            {
+                form.Show();
+                Application.DoEvents();
+                var girisler = form.Controls.Find("girisler", true).Single().Controls.Cast<Button>();
+                foreach (var giris in new[] { "Sipariş Karşılama", "İrsaliyeleştirme" })
+                    d.Calistir(() => girisler.Single(b => b.Text == giris).PerformClick());
+
+                Assert.Equal(2, d.Mesajlar.Count);
+                Assert.All(d.Mesajlar, m => Assert.StartsWith("Ekran açılamadı! Hata : ", m));
+                Assert.True(form.Visible);
+                form.Close();
             }
         }
     }
