@@ -97,6 +97,11 @@ namespace ZendeFen.Mikro.Data.Sql
                     return Cari(enum_cha_evrak_tip_tahsilat);
                 case enum_GenelEvrakTipleri.Tediye:
                     return Cari((int)CariHesapHareket.enum_cha_evrak_tip.TediyeMakbuzu);
+                // The bulk collection screen's note (BONO) and cheque (SENET) documents: their rows carry the receipt and payment types.
+                case enum_GenelEvrakTipleri.BONO:
+                    return Cari(enum_cha_evrak_tip_tahsilat);
+                case enum_GenelEvrakTipleri.SENET:
+                    return Cari((int)CariHesapHareket.enum_cha_evrak_tip.TediyeMakbuzu);
 
                 // Return requests: itlp_tip 0 for the purchase request (sale's return), 1 for the sales request, as Evrak.AddUrun sets it.
                 case enum_GenelEvrakTipleri.AlisIadeTalepFisiSatisinIadesi:

@@ -54,6 +54,44 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         /// <summary>
+        /// A cheque row becomes a cheque (SENET) document and a note row a note (BONO) document; each is transferred as
+        /// the account movement the screen builds for it (payment credit for the cheque, collection debit for the note).
+        /// </summary>
+        [Fact]
+        public void Cek_ve_senet_satirlari_kendi_evraklari_olarak_cari_hareketlerine_yazilir()
+        {
+            const string firma = "MikroDB_V16_I30TAHSILAT";
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "120.30", "Otuz Ticaret");
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "i30tahsilat", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                foreach (var (sira, cinsi, tutar) in new[] { (3, enum_tahsilat_cinsi.CEK_TAHSILATI, 400.0), (4, enum_tahsilat_cinsi.SENET_TAHSILATI, 150.0) })
+                {
+                    TahsilatEvrakSatir s = satirlar.AddNew();
+                    s.evraknosira = sira;
+                    s.cari = CariData.GetCariByCariKod(((ZendeFen.Core.Data.Sql.SqlDB)typeof(SatirBazliTahsilatEvrakGirisi)
+                        .GetField("Db", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran)).Connection, "120.30");
+                    s.satir_cinsi = cinsi;
+                    s.satir_kasa_banka_kodu = "P01";
+                    s.satir_tutar = tutar;
+                }
+                Assert.Equal("İşlem tamam", Aktar(ekran, d));
+                Assert.Empty(d.Mesajlar);
+                Assert.All(satirlar, s => Assert.Equal(enum_GenelEvrakAktarimDurumu.AKTARILDI, s.AktarimDurumu));
+                d.Calistir(() => ekran.Close());
+            }
+            const string sorgu = "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = '120.30' AND cha_kasa_hizkod = 'P01' AND cha_satir_no = 0 " +
+                "AND cha_evrakno_sira = @p0 AND cha_evrak_tip = @p1 AND cha_tip = @p2 AND cha_meblag = @p3";
+            Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, sorgu, 3, 64, 1, 400.0)));
+            Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, sorgu, 4, 1, 0, 150.0)));
+            Assert.Equal(2L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
+        }
+
+        /// <summary>
         /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid;
         /// a typed row without a customer stops the transfer until its customer is picked; then both are written.
         /// </summary>
