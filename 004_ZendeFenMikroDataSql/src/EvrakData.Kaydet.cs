@@ -37,11 +37,11 @@ namespace ZendeFen.Mikro.Data.Sql
                 return KonsinyeHareketleriData.EvrakYaz(openedconnection, transaction, DBName, evrak, evrak.EvrakNoSira,
                     OlmayanPartiLotKartlariniAc, mikro_api_bilgileri);
             }
-            var k = KimlikBul(evrak.evraktipi);
-            if (k.Tablo == EvrakTablosu.Yok || evrak.VerilenTeklifMi)
+            var k = KimlikBul(evrak);
+            if (k.Tablo == EvrakTablosu.Yok)
                 throw new NotSupportedException("Bu evrak tipi yazılamıyor: " + evrak.evraktipi);
 
-            if (BelgeNoKontrolu && BelgeNoVarMi(openedconnection, transaction, evrak.evraktipi, evrak.BelgeNo))
+            if (BelgeNoKontrolu && BelgeNoVarMi(openedconnection, transaction, evrak.evraktipi, evrak.BelgeNo, k))
                 return -3;
 
             if (YeniSiraNoAl || evrak.EvrakNoSira <= 0)
@@ -56,6 +56,9 @@ namespace ZendeFen.Mikro.Data.Sql
                     break;
                 case EvrakTablosu.StokHareket:
                     StokHareketleriniYaz(openedconnection, transaction, DBName, evrak, OlmayanPartiLotKartlariniAc);
+                    break;
+                case EvrakTablosu.VerilenTeklif:
+                    TeklifSatirlariniYaz(openedconnection, transaction, DBName, evrak);
                     break;
                 case EvrakTablosu.CariHareket:
                     CariSatirlariniYaz(openedconnection, transaction, evrak, evrak.GetTahsilatHareketleri(), k.EvrakTip, 0);
@@ -98,6 +101,37 @@ namespace ZendeFen.Mikro.Data.Sql
                 BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.sip_Guid, s.sip_tutar, s.sip_miktar, s.sip_fiyat_liste_no);
             }
             TeklifSiparisBagi.TeslimleriYaz(c, t, satirlar);
+        }
+
+        /// <summary>
+        /// Verilen teklifin satırları VERILEN_TEKLIFLER'e, sipariş satırı alanlarından (okuma
+        /// <see cref="TeklifSatirlariniOku"/> ile aynı eşleme); aday carili teklifte cari tipi 1.
+        /// </summary>
+        private static void TeklifSatirlariniYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak)
+        {
+            var satirlar = evrak.GetSiparisler();
+            for (int i = 0; i < satirlar.Count; i++)
+            {
+                var s = satirlar[i];
+                if (s.sip_Guid == Guid.Empty) s.sip_Guid = Guid.NewGuid();
+                var ek = Ortak("tkl_", 0);
+                ek.Remove("tkl_fileid");
+                ek["tkl_Guid"] = s.sip_Guid; ek["tkl_evrakno_seri"] = evrak.EvrakNoSeri ?? ""; ek["tkl_evrakno_sira"] = evrak.EvrakNoSira; ek["tkl_satirno"] = i;
+                ek["tkl_evrak_tarihi"] = evrak.EvrakTarihi; ek["tkl_cari_kod"] = s.sip_musteri_kod; ek["tkl_cari_tipi"] = AdayTeklifKaydi.CariTipi(evrak);
+                ek["tkl_Sorumlu_Kod"] = s.sip_satici_kod; ek["tkl_stok_kod"] = s.sip_stok_kod; ek["tkl_miktar"] = s.sip_miktar; ek["tkl_teslim_miktar"] = s.sip_teslim_miktar;
+                ek["tkl_birim_pntr"] = s.sip_birim_pntr; ek["tkl_Birimfiyati"] = s.sip_b_fiyat; ek["tkl_Brut_fiyat"] = s.sip_tutar;
+                ek["tkl_iskonto1"] = s.sip_iskonto_1; ek["tkl_iskonto2"] = s.sip_iskonto_2; ek["tkl_iskonto3"] = s.sip_iskonto_3;
+                ek["tkl_iskonto4"] = s.sip_iskonto_4; ek["tkl_iskonto5"] = s.sip_iskonto_5; ek["tkl_iskonto6"] = s.sip_iskonto_6;
+                ek["tkl_masraf1"] = s.sip_masraf_1; ek["tkl_masraf2"] = s.sip_masraf_2; ek["tkl_masraf3"] = s.sip_masraf_3; ek["tkl_masraf4"] = s.sip_masraf_4;
+                ek["tkl_vergi_pntr"] = s.sip_vergi_pntr; ek["tkl_vergi"] = s.sip_vergi;
+                ek["tkl_doviz_cins"] = s.sip_doviz_cinsi; ek["tkl_doviz_kur"] = s.sip_doviz_kuru; ek["tkl_alt_doviz_kur"] = s.sip_alt_doviz_kuru;
+                ek["tkl_adres_no"] = AdayTeklifKaydi.AdresNo(evrak, s); ek["tkl_Odeme_Plani"] = s.sip_opno; ek["tkl_fiyat_liste_no"] = s.sip_fiyat_liste_no;
+                ek["tkl_Aciklama"] = s.sip_aciklama; ek["tkl_paket_kod"] = s.sip_paket_kod; ek["tkl_ProjeKodu"] = s.sip_projekodu;
+                ek["tkl_cari_sormerk"] = s.sip_cari_sormerk; ek["tkl_stok_sormerk"] = s.sip_stok_sormerk;
+                ek["tkl_create_user"] = ek["tkl_lastup_user"] = evrak.mikrouserno;
+                SatirEkle(c, t, "VERILEN_TEKLIFLER", "tkl_", new object(), ek);
+                BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.sip_Guid, s.sip_tutar, s.sip_miktar, s.sip_fiyat_liste_no);
+            }
         }
 
         private static void StokHareketleriniYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, bool olmayanPartiLotKartlariniAc)

@@ -20,7 +20,7 @@ namespace ZendeFen.Mikro.Data.Sql
     public static partial class EvrakData
     {
         /// <summary>Evrak tipinin satırlarının yazıldığı tablo.</summary>
-        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket, IadeTalep, SatinalmaTalep, DepolarArasiSiparis, Sayim, EtiketBas, MuhurPalet }
+        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket, IadeTalep, SatinalmaTalep, DepolarArasiSiparis, Sayim, EtiketBas, MuhurPalet, VerilenTeklif }
 
         /// <summary>Evrak tipinin tablo ve anahtar kimliği.</summary>
         internal sealed class Kimlik
@@ -128,6 +128,10 @@ namespace ZendeFen.Mikro.Data.Sql
             static Kimlik Cari(int et) => new Kimlik { Tablo = EvrakTablosu.CariHareket, EvrakTip = et, HareketTip = 0, DosyaNo = CariHareketDosyaNo };
         }
 
+        /// <summary>Evrakın kimliği: verilen teklif VERILEN_TEKLIFLER'e, diğerleri tipinin tablosuna.</summary>
+        internal static Kimlik KimlikBul(Evrak evrak)
+            => evrak.VerilenTeklifMi ? new Kimlik { Tablo = EvrakTablosu.VerilenTeklif } : KimlikBul(evrak.evraktipi);
+
         private const int enum_cha_evrak_tip_tahsilat = (int)CariHesapHareket.enum_cha_evrak_tip.TahsilatMakbuzu;
 
         /// <summary>Tablonun (evrak anahtar kolonlarının) adları; tabloda olmayan anahtar null (sayımda seri, tip ve belge no).</summary>
@@ -144,6 +148,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 case EvrakTablosu.Sayim: return ("SAYIM_SONUCLARI", null, "sym_evrakno", null, null, "sym_satirno");
                 case EvrakTablosu.EtiketBas: return ("ETIKET_BAS", "Etkb_evrakno_seri", "Etkb_evrakno_sira", null, "Etkb_belge_no", "Etkb_satirno");
                 case EvrakTablosu.MuhurPalet: return ("MUHUR_PALETLERI", "EvrakNoSeri", "EvrakNoSira", null, "BelgeNo", "SatirNo");
+                case EvrakTablosu.VerilenTeklif: return ("VERILEN_TEKLIFLER", "tkl_evrakno_seri", "tkl_evrakno_sira", null, null, "tkl_satirno");
                 default: throw new NotSupportedException("Evrak tipinin tablosu yok.");
             }
         }

@@ -25,7 +25,7 @@ namespace ZendeFen.Mikro.Data.Sql
     /// (faturanın cari satırı, tahsilat/tediye, hizmet satırları) CARI_HESAP_HAREKETLERI'ne,
     /// renk/beden kırılımları BEDEN_HAREKETLERI'ne, evrak açıklamaları EVRAK_ACIKLAMALARI'na gider.
     /// İade ve satınalma talepleri, depolar arası sipariş, sayım, etiket basımı ve mühür paleti
-    /// satırları kendi tablolarına yazılır.
+    /// satırları kendi tablolarına, verilen teklif satırları VERILEN_TEKLIFLER'e yazılır.
     /// Bir evrakın bütün yazımı çağıranın tek işlemi (transaction) içinde yapılır.
     /// </summary>
     public static partial class EvrakData
@@ -326,20 +326,20 @@ namespace ZendeFen.Mikro.Data.Sql
 
         /// <summary>Evrakın serisi için sıradaki numara (en büyük + 1).</summary>
         public static int YeniSeriNoBul(SqlConnection openedconnection, SqlTransaction transaction, string DBName, Evrak evrak)
-            => SonEvrakSiraNoBul(openedconnection, transaction, evrak.evraktipi, evrak.EvrakNoSeri, false) + 1;
+            => SonEvrakSiraNoBul(openedconnection, transaction, evrak.evraktipi, evrak.EvrakNoSeri, evrak.VerilenTeklifMi) + 1;
 
-        /// <summary>Bu belge numarasıyla aynı tipte evrak var mı; boş belge numarası ve belge numarası kolonu olmayan tablo (sayım) hiç aranmaz.</summary>
+        /// <summary>Bu belge numarasıyla aynı tipte evrak var mı; boş belge numarası ve belge numarası kolonu olmayan tablo (sayım, verilen teklif) hiç aranmaz.</summary>
         public static bool BelgeNoVarMi(SqlConnection openedconnection, enum_GenelEvrakTipleri tip, string belgeNo)
             => BelgeNoVarMi(openedconnection, null, tip, belgeNo);
 
-        private static bool BelgeNoVarMi(SqlConnection c, SqlTransaction t, enum_GenelEvrakTipleri tip, string belgeNo)
+        private static bool BelgeNoVarMi(SqlConnection c, SqlTransaction t, enum_GenelEvrakTipleri tip, string belgeNo, Kimlik kimlik = null)
         {
             if (string.IsNullOrWhiteSpace(belgeNo))
                 return false;
             if (KonsinyeEvrakKimligi.TryGet(tip, out _))
                 using (var kcmd = new SqlCommand(KonsinyeHareketleriData.BelgeNoSorgusu(tip, belgeNo), c, t))
                     return !(kcmd.ExecuteScalar() is null or DBNull);
-            var k = KimlikBul(tip);
+            var k = kimlik ?? KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
             if (n.BelgeNo == null)
                 return false;
@@ -351,14 +351,14 @@ namespace ZendeFen.Mikro.Data.Sql
             }
         }
 
-        /// <summary>Bu tip, seri ve sırada satırı olan bir evrak var mı (konsinye evrakında KONSINYE_HAREKETLERI'nde).</summary>
+        /// <summary>Bu tip, seri ve sırada satırı olan bir evrak var mı (konsinye evrakında KONSINYE_HAREKETLERI'nde, verilen teklifte VERILEN_TEKLIFLER'de).</summary>
         public static bool EvrakVarMi(SqlConnection openedconnection, SqlTransaction transaction, Evrak evrak, enum_GenelEvrakTipleri tip,
             string seri, int sira, DateTime tarih, Depo depo)
         {
             if (KonsinyeEvrakKimligi.TryGet(tip, out _))
                 using (var kcmd = new SqlCommand(KonsinyeHareketleriData.VarlikSorgusu(tip, seri ?? "", sira), openedconnection, transaction))
                     return !(kcmd.ExecuteScalar() is null or DBNull);
-            var k = KimlikBul(tip);
+            var k = evrak != null && evrak.VerilenTeklifMi ? KimlikBul(evrak) : KimlikBul(tip);
             var n = Kolonlar(k.Tablo);
             using (var cmd = new SqlCommand("SELECT COUNT(*) FROM " + n.Tablo + Kilit(transaction) + " WHERE " + Kosul(n.EvrakTip, "@tip") + " AND " + Kosul(n.Seri, "@seri") + " AND " + n.Sira + " = @sira",
                 openedconnection, transaction))

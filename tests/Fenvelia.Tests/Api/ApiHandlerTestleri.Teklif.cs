@@ -6,7 +6,10 @@ using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Xunit;
+using Fenvelia.Tests.Evraklar;
+using Fenvelia.Tests.ServisHandler;
 using ZendeFen.Mikro.Data.Sql;
+using ZendeFen.Mikro.Evraklar;
 
 namespace Fenvelia.Tests.Api;
 
@@ -143,6 +146,27 @@ public partial class ApiHandlerTestleri
         Assert.Equal(2, (await Gonder("/api/TeklifKalaniKapat", new { EvrakSeri = "T", EvrakSira = 1, KapamaNedeni = "K1" })).GetProperty("EtkilenenSatir").GetInt32());
         Assert.Empty((await Json("/api/GetCagrilabilirTeklifler?cariKodu=C1")).EnumerateArray());
         Assert.Equal(2, (await Json("/api/GetTeklifRaporu"))[0].GetProperty("KapatilanSatir").GetInt32());
+    }
+
+    /// <summary>A given quote saved from the device (SaveOfflineEvrakV3) is written to the quotes, listed for approval and approved.</summary>
+    [Fact]
+    public async Task Cihazin_verilen_teklifi_tekliflere_yazilir_onaya_listelenir_ve_onaylanir()
+    {
+        Izin("Goster_AnaMenu_Verilen_Teklif_Onaylama");
+        Parametre("akilli", _kullanici, "MikroUserNo", "5");
+        Cari("C1", "Alfa");
+        var teklif = EvrakMotoruTestleri.IkiSatirliEvrak(enum_GenelEvrakTipleri.AlinanSiparis, "VT");
+        teklif.VerilenTeklifMi = true;
+        teklif.OfflineGuid = Guid.NewGuid();
+
+        var (basarili, hata, sira) = await SiparisIadePaletSunucusu.OfflineKaydet(_http, _db, _kullanici, Sifre, teklif);
+        Assert.True(basarili, hata);
+        Assert.Equal(1, sira);
+        var bekleyen = Assert.Single((await Json("/api/GetTeklifOnayListesi")).EnumerateArray());
+        Assert.Equal(("VT", 1, 2, 80d, 3d), (bekleyen.GetProperty("EvrakSeri").GetString(), bekleyen.GetProperty("EvrakSira").GetInt32(),
+            bekleyen.GetProperty("SatirSayisi").GetInt32(), bekleyen.GetProperty("AraToplam").GetDouble(), bekleyen.GetProperty("Iskonto").GetDouble()));
+        Assert.Equal(2, (await Gonder("/api/TeklifOnayla", new { EvrakSeri = "VT", EvrakSira = 1 })).GetProperty("EtkilenenSatir").GetInt32());
+        Assert.Equal(0, _sql.Calistir(_db, "UPDATE SIPARISLER SET sip_aciklama = 'x'"));
     }
 
     [Fact]
