@@ -43,7 +43,8 @@ namespace ZendeFen.Mikro.Data.Sql
         /// Evrak tipinin kimliği; okunamayan/yazılamayan tiplerde Tablo = Yok. Sipariş tiplerinde
         /// alınan (satış) siparişler sip_tip 0, verilen (alış) siparişler 1; stok tiplerinde
         /// sth_evraktip, finans tiplerinde cha_evrak_tip. İade talebi, satınalma talebi, depolar arası
-        /// sipariş, sayım, etiket basımı ve mühür evrakları satırlarının kendi tablosuna yazılır.
+        /// sipariş, sayım, etiket basımı ve mühür paleti evrakları satırlarının kendi tablosuna
+        /// yazılır; mühürle mal kabulü depo giriş fişidir.
         /// </summary>
         internal static Kimlik KimlikBul(enum_GenelEvrakTipleri tip)
         {
@@ -87,6 +88,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 case enum_GenelEvrakTipleri.StokVirmanFisi:
                     return Stok(enum_sth_evraktip.DepolarArasiTransferFisi, enum_sth_tip.DepoTransfer);
                 case enum_GenelEvrakTipleri.SayimGirisiDepoFisi:
+                case enum_GenelEvrakTipleri.MuhurIleMalKabulu:
                     return Stok(enum_sth_evraktip.DepoGirisFisi, enum_sth_tip.Giris);
                 case enum_GenelEvrakTipleri.SarfCikisiDepoFisi:
                     return Stok(enum_sth_evraktip.DepoCikisFisi, enum_sth_tip.Cikis);
@@ -116,7 +118,6 @@ namespace ZendeFen.Mikro.Data.Sql
                     return new Kimlik { Tablo = EvrakTablosu.Sayim };
                 case enum_GenelEvrakTipleri.StokEtiketBasimi:
                     return new Kimlik { Tablo = EvrakTablosu.EtiketBas, DosyaNo = EtiketBasDosyaNo };
-                case enum_GenelEvrakTipleri.MuhurIleMalKabulu:
                 case enum_GenelEvrakTipleri.EvdebexPromosyonMuhur:
                     return new Kimlik { Tablo = EvrakTablosu.MuhurPalet };
                 default:

@@ -466,6 +466,7 @@ public partial class Evrak
                 return (enum_sth_tip.DepoTransfer, enum_sth_cins.DepolarArasi, enum_sth_evraktip.DepolarArasiTransferFisi, enum_sth_normal_iade.Normal);
             case enum_GenelEvrakTipleri.SayimGirisiDepoFisi:
             case enum_GenelEvrakTipleri.KonsinyeSayimGirisiDepoFisi:
+            case enum_GenelEvrakTipleri.MuhurIleMalKabulu:
                 return (enum_sth_tip.Giris, cins, enum_sth_evraktip.DepoGirisFisi, enum_sth_normal_iade.Normal);
             default:
                 return (enum_sth_tip.Cikis, cins, enum_sth_evraktip.DepoCikisFisi, enum_sth_normal_iade.Normal);

@@ -75,7 +75,6 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
                      (enum_GenelEvrakTipleri.DepolarArasiSiparis, "DEPOLAR_ARASI_SIPARISLER", "ssip_evrakno_seri"),
                      (enum_GenelEvrakTipleri.SayimSonuclariGirisFisi, "SAYIM_SONUCLARI", null), // no series: numbered by sym_evrakno alone
                      (enum_GenelEvrakTipleri.StokEtiketBasimi, "ETIKET_BAS", "Etkb_evrakno_seri"),
-                     (enum_GenelEvrakTipleri.MuhurIleMalKabulu, "MUHUR_PALETLERI", "EvrakNoSeri"),
                      (enum_GenelEvrakTipleri.EvdebexPromosyonMuhur, "MUHUR_PALETLERI", "EvrakNoSeri"),
                  })
         {
@@ -111,7 +110,21 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
         Assert.Equal(("T9", 1, 1), (ssip.EvrakNoSeri, ssip.EvrakNoSira, ssip.KaynakDepo.dep_no));
 
         // Group J gives the waybill's pallets of a seal (STOK_HAREKETLERI), not these scans; they are read from their table.
-        Assert.Equal(1, Say("SELECT COUNT(*) FROM MUHUR_PALETLERI WHERE EvrakNoSeri = 'T38' AND MuhurKodu = 'M-1' AND PaletKodu = 'P9' AND IrsaliyedeVar = 0 AND Okutuldu = 1"));
+        Assert.Equal(1, Say("SELECT COUNT(*) FROM MUHUR_PALETLERI WHERE EvrakNoSeri = 'T69' AND MuhurKodu = 'M-1' AND PaletKodu = 'P9' AND IrsaliyedeVar = 0 AND Okutuldu = 1"));
+    }
+
+    /// <summary>A seal goods receipt (type 38) is a warehouse entry: its two lines are two incoming stock movements.</summary>
+    [Fact]
+    public async Task Muhurle_mal_kabulunun_iki_satiri_iki_depo_giris_hareketi_olarak_yazilir()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        var evrak = EvrakMotoruTestleri.IkiSatirliEvrak(enum_GenelEvrakTipleri.MuhurIleMalKabulu, "MK");
+        evrak.OfflineGuid = Guid.NewGuid();
+
+        var (basarili, hata, sira) = await SiparisIadePaletSunucusu.OfflineKaydet(_sunucu.Http, _db, _kullanici, SiparisIadePaletSunucusu.Sifre, evrak);
+        Assert.True(basarili, hata);
+        Assert.Equal(1, sira);
+        Assert.Equal(2, Say("SELECT COUNT(*) FROM STOK_HAREKETLERI WHERE sth_evrakno_seri = 'MK' AND sth_evrakno_sira = 1 AND sth_evraktip = 12 AND sth_tip = 0 AND sth_giris_depo_no = 1"));
     }
 
     /// <summary>
