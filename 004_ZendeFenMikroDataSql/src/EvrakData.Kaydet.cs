@@ -97,7 +97,9 @@ namespace ZendeFen.Mikro.Data.Sql
                 s.sip_belgeno = evrak.BelgeNo ?? "";
                 s.sip_belge_tarih = evrak.BelgeTarihi;
                 s.sip_create_user = s.sip_lastup_user = evrak.mikrouserno;
-                SatirEkle(c, t, "SIPARISLER", "sip_", s, Ortak("sip_", 21));
+                var ek = Ortak("sip_", 21);
+                ek["sip_cagrilabilir_fl"] = evrak.Parametreler.SiparisCagrilabilir_fl;
+                SatirEkle(c, t, "SIPARISLER", "sip_", s, ek);
                 BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.sip_Guid, s.sip_tutar, s.sip_miktar, s.sip_fiyat_liste_no);
             }
             TeklifSiparisBagi.TeslimleriYaz(c, t, satirlar);
@@ -256,6 +258,8 @@ namespace ZendeFen.Mikro.Data.Sql
                         var s = iade[i];
                         if (s.itlp_Guid == Guid.Empty) s.itlp_Guid = Guid.NewGuid();
                         s.itlp_tip = k.EvrakTip;
+                        // Each request type's own "callable" parameter (group I lists callable requests only).
+                        s.itlp_cagrilabilir_fl = evrak.kullaniciParametreleri._GetParametre(k.EvrakTip == 0 ? "AlisIadeTalepFisiCagrilabilir" : "SatisIadeTalepFisiCagrilabilir")._GetBoolean;
                         s.itlp_evrak_seri = seri; s.itlp_evrak_sira = sira; s.itlp_satir_no = i;
                         s.itlp_tarihi = evrak.EvrakTarihi; s.itlp_belge_no = belge; s.itlp_belge_tarihi = evrak.BelgeTarihi;
                         s.itlp_create_user = s.itlp_lastup_user = user;

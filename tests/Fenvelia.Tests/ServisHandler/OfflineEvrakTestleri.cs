@@ -63,7 +63,7 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
     [Fact]
     public async Task Talep_sayim_etiket_ve_muhur_evraklari_yazilir_okunur_ve_ikinci_gonderim_yazmaz()
     {
-        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici, ("AlisIadeTalepFisiCagrilabilir", "1"));
         _sql.Calistir(_db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Vida'), ('S2', 'Somun')");
         AppBase._MikroDBName = _db;
 
@@ -80,8 +80,6 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
         {
             string seri = "T" + (int)tip;
             var evrak = tablo == "MUHUR_PALETLERI" ? PaletEvragi(tip, seri) : EvrakMotoruTestleri.IkiSatirliEvrak(tip, seri);
-            // Group I lists callable lines only.
-            foreach (var s in evrak.GetIadeTalepleriHareketleri()) s.itlp_cagrilabilir_fl = true;
             evrak.OfflineGuid = Guid.NewGuid();
 
             // The second send of the same offline document answers the number written the first time and writes nothing.
@@ -173,5 +171,29 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
         Assert.Equal(1, Say("SELECT COUNT(*) FROM mye_TextData WHERE TableID = 31 AND Record_uid = @p0 AND Data = @p1", c1, "Pazartesi uğra\r\nÖdeme cuma"));
         Assert.Equal(1, Say("SELECT COUNT(*) FROM CARI_HESAPLAR WHERE cari_kod = 'Y1' AND cari_unvan1 = 'Yeni Bakkal' AND cari_temsilci_kodu = 'T1'"));
         Assert.Equal(1, Say("SELECT COUNT(*) FROM CARI_HESAPLAR WHERE cari_kod = 'C1'"));
+    }
+
+    /// <summary>
+    /// With the user's "callable" parameters on, an order's lines and a purchase return request's lines are written
+    /// callable, and group I lists the request for the customer.
+    /// </summary>
+    [Fact]
+    public async Task Cagrilabilir_parametreleri_acikken_siparis_ve_iade_talebi_cagrilabilir_yazilir()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici, ("EvrakGirisiSiparisCagrilabilir", "1"), ("AlisIadeTalepFisiCagrilabilir", "1"));
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Müşteri')");
+        AppBase._MikroDBName = _db;
+        foreach (var (tip, seri) in new[] { (enum_GenelEvrakTipleri.AlinanSiparis, "SP"), (enum_GenelEvrakTipleri.AlisIadeTalepFisi, "IT") })
+        {
+            var evrak = EvrakMotoruTestleri.IkiSatirliEvrak(tip, seri);
+            evrak.OfflineGuid = Guid.NewGuid();
+            var (basarili, hata, _) = await SiparisIadePaletSunucusu.OfflineKaydet(_sunucu.Http, _db, _kullanici, SiparisIadePaletSunucusu.Sifre, evrak);
+            Assert.True(basarili, hata);
+        }
+        Assert.Equal(2, Say("SELECT COUNT(*) FROM SIPARISLER WHERE sip_evrakno_seri = 'SP' AND sip_cagrilabilir_fl = 1"));
+        Assert.Equal(2, Say("SELECT COUNT(*) FROM IADE_TALEPLERI WHERE itlp_evrak_seri = 'IT' AND itlp_cagrilabilir_fl = 1"));
+        var liste = await Task.Run(() => IadeTalepleriRestclient.GetIadeTalepleriListItem(_sunucu.Adres, "1", _kullanici, SiparisIadePaletSunucusu.Sifre, "C1"));
+        var belge = Assert.Single(liste)!;
+        Assert.Equal(("IT", 1, 2), (belge.itlp_evrak_seri, belge.itlp_evrak_sira, belge.SatirSayisi));
     }
 }
