@@ -8,6 +8,7 @@ using ZendeFen.Mikro.IadeTalepleri;
 using ZendeFen.Mikro.MikroAPI;
 using ZendeFen.Mikro.Siparis;
 using ZendeFen.Mikro.StokHareket;
+using ZendeFen.Mikro.UretimTalepleri;
 using ZendeFen.Mikro.Utility;
 
 namespace ZendeFen.Mikro.Data.Sql
@@ -234,8 +235,8 @@ namespace ZendeFen.Mikro.Data.Sql
         }
 
         /// <summary>
-        /// İade talebi, satınalma talebi, depolar arası sipariş, sayım, etiket basımı ve mühür paleti
-        /// satırları kendi tablolarına: evrakın seri, sıra, tarih, belge bilgisi ve kullanıcısı her
+        /// İade talebi, satınalma talebi, depolar arası sipariş, sayım, etiket basımı, üretim talebi ve
+        /// mühür paleti satırları kendi tablolarına: evrakın seri, sıra, tarih, belge bilgisi ve kullanıcısı her
         /// satıra yazılır. Dosya numarası bilinmeyen tabloda satırın kendi fileid'si kalır.
         /// </summary>
         private static void DigerSatirlariYaz(SqlConnection c, SqlTransaction t, string DBName, Evrak evrak, Kimlik k)
@@ -302,6 +303,20 @@ namespace ZendeFen.Mikro.Data.Sql
                         if (s.sym_Guid == Guid.Empty) s.sym_Guid = Guid.NewGuid();
                         s.sym_evrakno = sira; s.sym_satirno = i; s.sym_tarihi = evrak.EvrakTarihi;
                         SatirEkle(c, t, "SAYIM_SONUCLARI", "sym_", s, Ek("sym_"));
+                    }
+                    break;
+                case EvrakTablosu.UretimTalep:
+                    // Production request lines are built as purchase request lines and mapped to their own row.
+                    var uretim = UretimTalebiEslemesi.Cevir(evrak.GetSatinalmaTalepleriHareketleri());
+                    for (int i = 0; i < uretim.Count; i++)
+                    {
+                        var s = uretim[i];
+                        s.utl_Guid = Guid.NewGuid();
+                        s.utl_evrak_seri = seri; s.utl_evrak_sira = sira; s.utl_satir_no = i;
+                        s.utl_tarihi = evrak.EvrakTarihi; s.utl_belge_no = belge; s.utl_belge_tarihi = evrak.BelgeTarihi;
+                        s.utl_create_user = s.utl_lastup_user = user;
+                        SatirEkle(c, t, "URETIM_TALEPLERI", "utl_", s, Ek("utl_"));
+                        BedenleriYaz(c, t, DBName, evrak, s.renk_beden_hareketleri, s.utl_Guid, 0, s.utl_miktari, 0);
                     }
                     break;
                 case EvrakTablosu.EtiketBas:

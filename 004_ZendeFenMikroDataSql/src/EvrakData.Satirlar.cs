@@ -8,6 +8,7 @@ using Microsoft.Data.SqlClient;
 using ZendeFen.Mikro.Evraklar;
 using ZendeFen.Mikro.Siparis;
 using ZendeFen.Mikro.StokHareket;
+using ZendeFen.Mikro.UretimTalepleri;
 
 namespace ZendeFen.Mikro.Data.Sql
 {
@@ -20,7 +21,7 @@ namespace ZendeFen.Mikro.Data.Sql
     public static partial class EvrakData
     {
         /// <summary>Evrak tipinin satırlarının yazıldığı tablo.</summary>
-        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket, IadeTalep, SatinalmaTalep, DepolarArasiSiparis, Sayim, EtiketBas, MuhurPalet, VerilenTeklif }
+        internal enum EvrakTablosu { Yok, Siparis, StokHareket, CariHareket, IadeTalep, SatinalmaTalep, DepolarArasiSiparis, Sayim, EtiketBas, MuhurPalet, VerilenTeklif, UretimTalep }
 
         /// <summary>Evrak tipinin tablo ve anahtar kimliği.</summary>
         internal sealed class Kimlik
@@ -43,8 +44,8 @@ namespace ZendeFen.Mikro.Data.Sql
         /// Evrak tipinin kimliği; okunamayan/yazılamayan tiplerde Tablo = Yok. Sipariş tiplerinde
         /// alınan (satış) siparişler sip_tip 0, verilen (alış) siparişler 1; stok tiplerinde
         /// sth_evraktip, finans tiplerinde cha_evrak_tip. İade talebi, satınalma talebi, depolar arası
-        /// sipariş, sayım, etiket basımı ve mühür paleti evrakları satırlarının kendi tablosuna
-        /// yazılır; mühürle mal kabulü depo giriş fişidir.
+        /// sipariş, sayım, etiket basımı, üretim talebi ve mühür paleti evrakları satırlarının kendi
+        /// tablosuna yazılır; mühürle mal kabulü depo giriş fişidir.
         /// </summary>
         internal static Kimlik KimlikBul(enum_GenelEvrakTipleri tip)
         {
@@ -118,6 +119,8 @@ namespace ZendeFen.Mikro.Data.Sql
                     return new Kimlik { Tablo = EvrakTablosu.Sayim };
                 case enum_GenelEvrakTipleri.StokEtiketBasimi:
                     return new Kimlik { Tablo = EvrakTablosu.EtiketBas, DosyaNo = EtiketBasDosyaNo };
+                case enum_GenelEvrakTipleri.UretimTalepFisi:
+                    return new Kimlik { Tablo = EvrakTablosu.UretimTalep, DosyaNo = UretimTalebiEslemesi.TabloNo };
                 case enum_GenelEvrakTipleri.EvdebexPromosyonMuhur:
                     return new Kimlik { Tablo = EvrakTablosu.MuhurPalet };
                 default:
@@ -150,6 +153,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 case EvrakTablosu.EtiketBas: return ("ETIKET_BAS", "Etkb_evrakno_seri", "Etkb_evrakno_sira", null, "Etkb_belge_no", "Etkb_satirno");
                 case EvrakTablosu.MuhurPalet: return ("MUHUR_PALETLERI", "EvrakNoSeri", "EvrakNoSira", null, "BelgeNo", "SatirNo");
                 case EvrakTablosu.VerilenTeklif: return ("VERILEN_TEKLIFLER", "tkl_evrakno_seri", "tkl_evrakno_sira", null, null, "tkl_satirno");
+                case EvrakTablosu.UretimTalep: return ("URETIM_TALEPLERI", "utl_evrak_seri", "utl_evrak_sira", null, "utl_belge_no", "utl_satir_no");
                 default: throw new NotSupportedException("Evrak tipinin tablosu yok.");
             }
         }

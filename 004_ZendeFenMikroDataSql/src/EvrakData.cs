@@ -24,8 +24,8 @@ namespace ZendeFen.Mikro.Data.Sql
     /// Sipariş satırları SIPARISLER'e, stok hareketleri STOK_HAREKETLERI'ne, cari satırları
     /// (faturanın cari satırı, tahsilat/tediye, hizmet satırları) CARI_HESAP_HAREKETLERI'ne,
     /// renk/beden kırılımları BEDEN_HAREKETLERI'ne, evrak açıklamaları EVRAK_ACIKLAMALARI'na gider.
-    /// İade ve satınalma talepleri, depolar arası sipariş, sayım, etiket basımı ve mühür paleti
-    /// satırları kendi tablolarına, verilen teklif satırları VERILEN_TEKLIFLER'e yazılır.
+    /// İade, satınalma ve üretim talepleri, depolar arası sipariş, sayım, etiket basımı ve mühür
+    /// paleti satırları kendi tablolarına, verilen teklif satırları VERILEN_TEKLIFLER'e yazılır.
     /// Bir evrakın bütün yazımı çağıranın tek işlemi (transaction) içinde yapılır.
     /// </summary>
     public static partial class EvrakData

@@ -23,7 +23,7 @@ namespace ZendeFen.Mikro.Evraklar;
 
 /// <summary>
 /// Evrakın satırları. Evrak tipi satırın hangi listeye gireceğini belirler: siparişler
-/// SIPARISLER'e, depolar arası sipariş DEPOLAR_ARASI_SIPARISLER'e, iade talepleri, satınalma
+/// SIPARISLER'e, depolar arası sipariş DEPOLAR_ARASI_SIPARISLER'e, iade talepleri, satınalma ve üretim
 /// talepleri, sayım ve etiket basımı kendi listelerine, diğer stok evrakları STOK_HAREKETLERI'ne.
 /// Satır tutarı = brüt birim fiyat × miktar; altı iskonto sırayla düşülür, dört masraf eklenir,
 /// KDV kalan net tutar üzerinden satırın vergi işaretçisindeki oranla hesaplanır.
@@ -316,7 +316,7 @@ public partial class Evrak
                 renk_beden_hareketleri = Kopya(e.renk_beden_hareketleri),
             });
         }
-        else if (evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep)
+        else if (evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep || evraktipi == enum_GenelEvrakTipleri.UretimTalepFisi)
         {
             _satinalmaTalepleri.Add(new SATINALMA_TALEPLERI
             {
@@ -537,7 +537,7 @@ public partial class Evrak
         if (EvrakTipiKimligi.SiparisMi(evraktipi)) return _siparisler;
         if (evraktipi == enum_GenelEvrakTipleri.DepolarArasiSiparis) return _depolarArasiSiparisler;
         if (EvrakTipiKimligi.IadeTalepFisiMi(evraktipi)) return _iadeTalepleri;
-        if (evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep) return _satinalmaTalepleri;
+        if (evraktipi == enum_GenelEvrakTipleri.SatinAlmaTalep || evraktipi == enum_GenelEvrakTipleri.UretimTalepFisi) return _satinalmaTalepleri;
         if (evraktipi == enum_GenelEvrakTipleri.SayimSonuclariGirisFisi) return _sayimSonuclari;
         if (evraktipi == enum_GenelEvrakTipleri.StokEtiketBasimi) return _etiketBas;
         if (EvrakTipiKimligi.FinansEvragiMi(evraktipi)) return _tahsilatHareketleri;
