@@ -158,6 +158,7 @@ CREATE TABLE "ALINAN_TEKLIFLER" (
 );
 
 CREATE TABLE "ASORTI_TANIMLARI" (
+  "Asorti_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "Asorti_BedenNo" smallint DEFAULT (0),
   "Asorti_Miktar" float DEFAULT (0),
   "Asorti_StokKodu" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
@@ -1392,16 +1393,19 @@ CREATE TABLE "VERI_TABANI_PARAMETRELERI" (
 );
 
 CREATE TABLE "HAREKET_GRUBU_1" (
+  "hg1_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "hg1_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "hg1_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "HAREKET_GRUBU_2" (
+  "hg2_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "hg2_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "hg2_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "HAREKET_GRUBU_3" (
+  "hg3_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "hg3_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "hg3_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
@@ -2155,6 +2159,7 @@ CREATE TABLE "TESLIM_TURLERI" (
 );
 
 CREATE TABLE "KUR_ISIMLERI" (
+  "Kur_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
   "Kur_no" tinyint DEFAULT (0),
   "Kur_sembol" nvarchar(10) DEFAULT ('') COLLATE NOCASE,
   "Kur_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
@@ -2405,6 +2410,49 @@ CREATE TABLE "MASRAF_HESAPLARI" (
   "msr_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
   "msr_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE,
   "msr_vergi_pntr" tinyint DEFAULT (0)
+);
+
+-- Export and import files (the Ihracat / Ithalat row classes, read from the device's synced copy).
+CREATE TABLE "IHRACAT_DOSYALARI" (
+  "ihr_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "ihr_DBCno" smallint DEFAULT (0),
+  "ihr_SpecRECno" int DEFAULT (0),
+  "ihr_iptal" bit DEFAULT (0),
+  "ihr_fileid" smallint DEFAULT (0),
+  "ihr_hidden" bit DEFAULT (0),
+  "ihr_kilitli" bit DEFAULT (0),
+  "ihr_degisti" bit DEFAULT (0),
+  "ihr_checksum" int DEFAULT (0),
+  "ihr_create_user" smallint DEFAULT (0),
+  "ihr_create_date" datetime,
+  "ihr_lastup_user" smallint DEFAULT (0),
+  "ihr_lastup_date" datetime,
+  "ihr_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ihr_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ihr_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ihr_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ihr_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
+);
+
+CREATE TABLE "ITHALAT_DOSYALARI" (
+  "ith_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
+  "ith_DBCno" smallint DEFAULT (0),
+  "ith_SpecRECno" int DEFAULT (0),
+  "ith_iptal" bit DEFAULT (0),
+  "ith_fileid" smallint DEFAULT (0),
+  "ith_hidden" bit DEFAULT (0),
+  "ith_kilitli" bit DEFAULT (0),
+  "ith_degisti" bit DEFAULT (0),
+  "ith_checksum" int DEFAULT (0),
+  "ith_create_user" smallint DEFAULT (0),
+  "ith_create_date" datetime,
+  "ith_lastup_user" smallint DEFAULT (0),
+  "ith_lastup_date" datetime,
+  "ith_special1" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ith_special2" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ith_special3" nvarchar(4) DEFAULT ('') COLLATE NOCASE,
+  "ith_kod" nvarchar(25) DEFAULT ('') COLLATE NOCASE,
+  "ith_isim" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
 
 CREATE TABLE "VERI_TABANLARI" (

@@ -15,9 +15,11 @@ using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using Microsoft.Data.Sqlite;
 using ZendeFen.Core;
+using ZendeFen.Mikro.AppCore;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
 using ZendeFen.Mikro.Data.Sqlite;
 using ZendeFen.Mikro.Enumler;
+using ZendeFen.Mikro.Services;
 using ZendeFen.Mikro.TablolarV16;
 using ZendeFen.Mikro.Utility;
 
@@ -293,6 +295,62 @@ public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
         {
             YerelVeriTabani.DosyaYolu = "";
         }
+    }
+
+    /// <summary>
+    /// Definition tables a device user can be set to sync (SenkronizeEt_MASRAF_HESAPLARI, _IHRACAT_DOSYALARI,
+    /// _ITHALAT_DOSYALARI): one batch serves their structures and changed rows, and the device's definition
+    /// readers list them from the copy built from these.
+    /// </summary>
+    [Fact]
+    public async Task Masraf_ihracat_ithalat_tanimlari_indirilir_ve_cihaz_kopyasindan_okunur()
+    {
+        var tablolar = new[] { "MASRAF_HESAPLARI", "IHRACAT_DOSYALARI", "ITHALAT_DOSYALARI" };
+        foreach (var (tablo, on) in tablolar.Zip(new[] { "msr", "ihr", "ith" }))
+            foreach (var (kod, isim) in new[] { ("K2", "İkinci " + on), ("K1", "Birinci " + on) })
+            {
+                var g = Guid.NewGuid();
+                _sql.Calistir(_db, $"INSERT INTO {tablo} ({on}_Guid, {on}_kod, {on}_isim) VALUES (@p0, @p1, @p2)", g, kod, isim);
+                _sql.Calistir(_db, "INSERT INTO _FENVELIA_SYNC (TabloID, KayitGuid) VALUES (@p0, @p1)",
+                    TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == tablo).TabloID, g);
+            }
+
+        var r = await Post("V16_GetTabloYapisiTopluV3", tablolar.Length, w => { foreach (var t in tablolar) w.Write(t); });
+        Assert.True(r.ReadBoolean());
+        var yapilar = tablolar.Select(_ => r.ReadString()).ToList();
+        r = await Post("V16_GetDegisenKayitlarTopluV2", tablolar.Length, w => { foreach (var t in tablolar) { w.Write(t); w.Write(0L); } });
+        Assert.True(r.ReadBoolean());
+        var satirlar = tablolar.Select(t => Satirlar(r, t).satirlar).ToList();
+
+        var dosya = Path.Combine(Path.GetTempPath(), "h32_tanimlar_" + Guid.NewGuid().ToString("N") + ".db");
+        using (var c = new SqliteConnection("Data Source=" + dosya))
+        {
+            c.Open();
+            for (int i = 0; i < tablolar.Length; i++)
+            {
+                using var k = c.CreateCommand();
+                k.CommandText = yapilar[i];
+                k.ExecuteNonQuery();
+                foreach (var satir in satirlar[i])
+                {
+                    using var ekle = c.CreateCommand();
+                    ekle.CommandText = "INSERT INTO " + tablolar[i] + " (" + string.Join(", ", satir.Keys) + ") VALUES (" + string.Join(", ", satir.Keys.Select(a => "@" + a)) + ")";
+                    foreach (var (alan, deger) in satir) ekle.Parameters.AddWithValue("@" + alan, deger ?? DBNull.Value);
+                    ekle.ExecuteNonQuery();
+                }
+            }
+        }
+        SqliteConnection.ClearAllPools();
+
+        var tanimlar = new TanimListeleriErisimi(new TanimListeleriService(null!),
+            new TanimListeleriSqliteRepository(new SqliteConnectionFactory(new SqliteOptions { DbPath = dosya })));
+        Assert.Equal(new[] { ("K1", "Birinci msr"), ("K2", "İkinci msr") }, tanimlar.Masraflar("", "", "").Select(m => (m.Kodu, m.Ismi)));
+        Assert.Equal(new[] { "K1", "K2" }, tanimlar.Ihracatlar().Select(m => m.Kodu));
+        Assert.Equal("İkinci ith", tanimlar.Ithalat("K2").ith_isim);
+        // The older static reader, on the copy the device's settings point at.
+        YerelVeriTabani.DosyaYolu = dosya;
+        try { Assert.Equal(new[] { "K1", "K2" }, MasrafSqlite.GetMasrafGenelList("", "", "").Select(m => m.Kodu)); }
+        finally { YerelVeriTabani.DosyaYolu = ""; }
     }
 
     [Fact]
