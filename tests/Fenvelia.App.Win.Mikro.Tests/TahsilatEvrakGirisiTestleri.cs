@@ -54,8 +54,9 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         /// <summary>
-        /// A cheque row becomes a cheque (SENET) document and a note row a note (BONO) document; each is transferred as
-        /// the account movement the screen builds for it (payment credit for the cheque, collection debit for the note).
+        /// A row whose kind is picked as "Müşteri çeki" from the grid's kind list becomes a cheque (SENET) document and one
+        /// picked as "Müşteri seneti" a note (BONO) document; each is transferred as the account movement the screen builds
+        /// for it (payment credit for the cheque, collection debit for the note).
         /// </summary>
         [Fact]
         public void Cek_ve_senet_satirlari_kendi_evraklari_olarak_cari_hareketlerine_yazilir()
@@ -69,13 +70,15 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Application.DoEvents();
                 var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
                     .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
-                foreach (var (sira, cinsi, tutar) in new[] { (3, enum_tahsilat_cinsi.CEK_TAHSILATI, 400.0), (4, enum_tahsilat_cinsi.SENET_TAHSILATI, 150.0) })
+                var cinsler = (System.Data.DataTable)((DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("repositoryItemGridLookUpEdit_Satir_Cinsi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran)).DataSource;
+                foreach (var (sira, cinsi, tutar) in new[] { (3, "Müşteri çeki", 400.0), (4, "Müşteri seneti", 150.0) })
                 {
                     TahsilatEvrakSatir s = satirlar.AddNew();
                     s.evraknosira = sira;
                     s.cari = CariData.GetCariByCariKod(((ZendeFen.Core.Data.Sql.SqlDB)typeof(SatirBazliTahsilatEvrakGirisi)
                         .GetField("Db", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran)).Connection, "120.30");
-                    s.satir_cinsi = cinsi;
+                    HucreyeYaz(ekran, "gridControl_evraklar", satirlar.Count - 1, "gc_satir_cinsi", cinsler.Select("Isim = '" + cinsi + "'")[0]["ID"]);
                     s.satir_kasa_banka_kodu = "P01";
                     s.satir_tutar = tutar;
                 }

@@ -307,10 +307,11 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
             dt_tahsilat_cinsi.Columns.Add("Isim", typeof(string));
 
             // The ID is the value stored in the row's type field, so these numbers must not change
-            // for existing data. The text is only what the user sees.
+            // for existing data. The text is only what the user sees: 1 is the note and 2 the cheque,
+            // as in the import templates' kind lists and the kinds the transfer makes documents of.
             dt_tahsilat_cinsi.Rows.Add(0, "Nakit");
-            dt_tahsilat_cinsi.Rows.Add(1, "Müşteri çeki");
-            dt_tahsilat_cinsi.Rows.Add(2, "Müşteri seneti");
+            dt_tahsilat_cinsi.Rows.Add(1, "Müşteri seneti");
+            dt_tahsilat_cinsi.Rows.Add(2, "Müşteri çeki");
             dt_tahsilat_cinsi.Rows.Add(3, "Müşteri kredi kartı");
             dt_tahsilat_cinsi.Rows.Add(4, "Gelen havale");
             dt_tahsilat_cinsi.Rows.Add(5, "Giden havale");
