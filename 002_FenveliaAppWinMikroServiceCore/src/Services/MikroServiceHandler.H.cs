@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Fenvelia.App.Win.MikroService.Core.Helpers;
 using Microsoft.AspNetCore.Http;
+using Microsoft.Data.SqlClient;
 using ZendeFen.Core.Data.Sql;
+using ZendeFen.Mikro.CyveVio;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
@@ -28,8 +31,10 @@ public static partial class MikroServiceHandler
     /// <see cref="EvrakYazmaSqlRepository"/> where it is read (number 0). The document's OfflineGuid
     /// keys the offline log: a document already written is not written again and answers its
     /// stored number; while another request holds the write lease the answer says so. The
-    /// document and its log mark are committed together. Answer (gzip BinaryWriter): Basarili, Hata,
-    /// the written number, and the record as written (the four fields, byte count, bytes).
+    /// document and its log mark are committed together; then each promotion the document applies
+    /// is counted once in _CYVEVIO (<see cref="PromosyonlariSay"/>). Answer (gzip BinaryWriter):
+    /// Basarili, Hata, the written number, and the record as written (the four fields, byte count,
+    /// bytes).
     /// </summary>
     public static async Task SaveOfflineEvrakV3(HttpContext ctx, string firmaid, string mikrodbname)
     {
@@ -82,6 +87,7 @@ public static partial class MikroServiceHandler
                 sqlDb.ConnectionOpen(kimlik.Baglanti, kimlik.MikroDbName);
                 var c = sqlDb.Connection;
                 OfflineLogDeposu.Hazirla(c);
+                CyveVioData.CyveVioTablosuOlustur(kimlik.Baglanti, kimlik.MikroDbName);
                 var talep = OfflineLogDeposu.YazmaHakkiTalepEt(c, kimlik.MikroDbName, uid, (int)evrak.evraktipi, evrak.EvrakNoSeri,
                     evrak.EvrakNoSira, kimlik.Kullanici, MukerrerKayitPolitikasi.VarsayilanKira);
                 if (talep.Karar == enum_MukerrerKayitKarari.ZatenYazildi)
@@ -106,6 +112,7 @@ public static partial class MikroServiceHandler
                         {
                             OfflineLogDeposu.YazildiIsaretle(c, trx, uid, sira);
                             trx.Commit();
+                            PromosyonlariSay(kimlik, c, evrak);
                         }
                         else
                             trx.Rollback();
@@ -136,5 +143,37 @@ public static partial class MikroServiceHandler
             w.Write(sonuc.Kayit.Evrak.Length);
             w.Write(sonuc.Kayit.Evrak);
         });
+    }
+
+    /// <summary>
+    /// Counts each promotion the written document applies (each distinct mf_promosyon_kodu of its
+    /// order and stock lines) once through <see cref="CyveVioData.PromosyonUygulamasiSay"/>: under
+    /// the document's customer and rep (the card's rep when the document has none) and the customer
+    /// card's sector, region and group, with the firm and branch of the first line that applies it.
+    /// The document is already committed, so a failed count is logged and the save still answers.
+    /// </summary>
+    private static void PromosyonlariSay(MobilKimlik kimlik, SqlConnection c, Evrak evrak)
+    {
+        try
+        {
+            var promosyonlar = evrak.GetSiparisler().Select(s => (Kod: s.mf_promosyon_kodu, Firma: s.sip_firmano, Sube: s.sip_subeno))
+                .Concat(evrak.GetStokHareketleri().Select(h => (Kod: h.mf_promosyon_kodu, Firma: h.sth_firmano, Sube: h.sth_subeno)))
+                .Where(p => !string.IsNullOrEmpty(p.Kod)).DistinctBy(p => p.Kod).ToList();
+            if (promosyonlar.Count == 0) return;
+            var kart = CariData.GetCariByCariKod(c, evrak.CariKodu);
+            foreach (var (kod, firma, sube) in promosyonlar)
+                CyveVioData.PromosyonUygulamasiSay(kimlik.Baglanti, kimlik.MikroDbName, new CYVEVIO
+                {
+                    Fenvelia_firmano = firma, Fenvelia_subeno = sube, Fenvelia_tarih = evrak.EvrakTarihi,
+                    Fenvelia_kullanici_adi = kimlik.Kullanici, Fenvelia_cari_kodu = evrak.CariKodu,
+                    Fenvelia_temsilci_kodu = string.IsNullOrEmpty(evrak.TemsilciKodu) ? kart.cari_temsilci_kodu : evrak.TemsilciKodu,
+                    Fenvelia_promosyon_kodu = kod, Fenvelia_aciklama3 = kart.cari_sektor_kodu,
+                    Fenvelia_aciklama4 = kart.cari_bolge_kodu, Fenvelia_aciklama5 = kart.cari_grup_kodu,
+                });
+        }
+        catch (Exception ex)
+        {
+            LogHelper.LogError("[SaveOfflineEvrak] promosyon sayacı: " + ex);
+        }
     }
 }

@@ -6,7 +6,9 @@ using System.Threading.Tasks;
 using Xunit;
 using ZendeFen.Mikro;
 using ZendeFen.Mikro.CariHesaplar;
+using ZendeFen.Mikro.CyveVio;
 using ZendeFen.Mikro.Data.Api.RestServisleri;
+using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Depolar;
 using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.Evraklar;
@@ -195,5 +197,27 @@ public class OfflineEvrakTestleri : IClassFixture<SiparisIadePaletSunucusu>
         var liste = await Task.Run(() => IadeTalepleriRestclient.GetIadeTalepleriListItem(_sunucu.Adres, "1", _kullanici, SiparisIadePaletSunucusu.Sifre, "C1"));
         var belge = Assert.Single(liste)!;
         Assert.Equal(("IT", 1, 2), (belge.itlp_evrak_seri, belge.itlp_evrak_sira, belge.SatirSayisi));
+    }
+
+    /// <summary>
+    /// An order whose two lines apply promotion P1 counts P1 once under the customer, the rep and the customer card's
+    /// sector, region and group; the same document sent again counts nothing.
+    /// </summary>
+    [Fact]
+    public async Task Yazilan_evrakin_uyguladigi_promosyon_her_kirilimda_bir_kez_sayilir()
+    {
+        SiparisIadePaletSunucusu.Kullanici(_sql, _db, _kullanici);
+        _sql.Calistir(_db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1, cari_sektor_kodu, cari_bolge_kodu, cari_grup_kodu) VALUES ('C1', 'Müşteri', 'GIDA', 'EGE', 'G1')");
+        var evrak = EvrakMotoruTestleri.IkiSatirliEvrak(enum_GenelEvrakTipleri.AlinanSiparis, "PR");
+        evrak.TemsilciKodu = "T1";
+        evrak.GetSiparisler().ForEach(s => s.mf_promosyon_kodu = "P1");
+        evrak.OfflineGuid = Guid.NewGuid();
+
+        foreach (var _ in new[] { 1, 2 })
+            Assert.True((await SiparisIadePaletSunucusu.OfflineKaydet(_sunucu.Http, _db, _kullanici, SiparisIadePaletSunucusu.Sifre, evrak)).Basarili);
+
+        var sayac = await MikroSqlFactory.CreatePromosyonSayaciRepository(_sql.Baglanti, _db).EvrakBazliBedelsizAsync(new PromosyonSayacAnahtarlari
+            { PromosyonKodu = "P1", CariKodu = "C1", TemsilciKodu = "T1", SektorKodu = "GIDA", BolgeKodu = "EGE", GrupKodu = "G1" });
+        Assert.Equal((1, 1, 1, 1, 1), (sayac.Cari, sayac.Temsilci, sayac.Sektor, sayac.Bolge, sayac.Grup));
     }
 }
