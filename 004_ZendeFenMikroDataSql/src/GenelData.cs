@@ -14,7 +14,7 @@ public static class GenelData
         ("STOKLAR", "SELECT sto_kod AS [KOD], sto_isim AS [İSİM] FROM STOKLAR WITH (NOLOCK) ORDER BY sto_kod"),
         ("HIZMET_HESAPLARI", "SELECT hiz_kod AS [KOD], hiz_isim AS [İSİM] FROM HIZMET_HESAPLARI WITH (NOLOCK) ORDER BY hiz_kod"),
         ("MASRAF_HESAPLARI", "SELECT msr_kod AS [KOD], msr_isim AS [İSİM] FROM MASRAF_HESAPLARI WITH (NOLOCK) ORDER BY msr_kod"),
-        ("CARI_HESAPLAR", "SELECT cari_kod AS [KOD], cari_unvan1 AS [ÜNVAN] FROM CARI_HESAPLAR WITH (NOLOCK) ORDER BY cari_kod"),
+        ("CARI_HESAPLAR", "SELECT cari_kod AS [KOD], cari_unvan1 AS [İSİM] FROM CARI_HESAPLAR WITH (NOLOCK) ORDER BY cari_kod"),
         ("KASALAR", "SELECT kas_kod AS [KOD], kas_isim AS [İSİM] FROM KASALAR WITH (NOLOCK) ORDER BY kas_kod"),
         ("BANKALAR", "SELECT ban_kod AS [KOD], ban_ismi AS [İSİM] FROM BANKALAR WITH (NOLOCK) ORDER BY ban_kod"),
         ("CARI_PERSONEL_TANIMLARI", "SELECT cari_per_kod AS [KOD], cari_per_adi AS [ADI], cari_per_soyadi AS [SOYADI] FROM CARI_PERSONEL_TANIMLARI WITH (NOLOCK) ORDER BY cari_per_kod"),
@@ -27,7 +27,7 @@ public static class GenelData
 
     /// <summary>
     /// The lookup tables of the firm database, each named after its Mikro table: STOKLAR,
-    /// HIZMET_HESAPLARI, MASRAF_HESAPLARI, CARI_HESAPLAR (KOD and name); KASALAR, BANKALAR (KOD, İSİM);
+    /// HIZMET_HESAPLARI, MASRAF_HESAPLARI, CARI_HESAPLAR, KASALAR, BANKALAR (KOD, İSİM);
     /// CARI_PERSONEL_TANIMLARI (KOD); ODEME_PLANLARI (ÖDEME PLAN NO, ÖDEME PLANI KODU); DEPOLAR (DEPO NO,
     /// DEPO ADI); PROJELER (PROJE KODU, PROJE ADI); SORUMLULUK_MERKEZLERI (KODU, ADI);
     /// STOK_SATIS_FIYAT_LISTE_TANIMLARI (SIRA NO, AÇIKLAMA).

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli;
 using Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import;
 using IxmeTro;
@@ -96,7 +97,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
 
         /// <summary>
         /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid;
-        /// a typed row without a customer stops the transfer until its customer is picked; then both are written.
+        /// a typed row without a customer stops the transfer until its customer is picked, whose name the row then shows
+        /// in "Cari Adı"; then both are written.
         /// </summary>
         [Fact]
         public void Aktarilan_ve_elle_girilen_nakit_satirlari_yazilan_kasa_koduyla_aktarilir_carisiz_satir_reddedilir()
@@ -134,6 +136,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
 
                 HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_evrak_CariKodu", "120.001");
+                var tablo = Kontrol<GridControl>(ekran, "gridControl_evraklar").Controls.OfType<DataGridView>().Single();
+                Assert.Equal("Deneme Ticaret", tablo["gc_evrak_CariAdi", 1].FormattedValue);
                 Assert.Equal("İşlem tamam", Aktar(ekran, d));
                 Assert.All(satirlar, s => Assert.False(s.Aktar));
                 d.Calistir(() => ekran.Close());
