@@ -87,10 +87,10 @@ namespace ZendeFen.Mikro.Data.Sql
             // Runs after the duplicate check and again after a failed save: a code taken between
             // this check and the insert makes the save fail, and the second check turns that into
             // the same user-facing message instead of a generic error.
-            if (AdayCariData.KodKullanimda(_baglam.BaglantiBilgileri, _baglam.DbName, model.Kod)) throw new AdayCariHatasi(AdayCariData.KodKullanimdaHatasi);
+            if (AdayCariData.KodKullanimda(_baglam.BaglantiBilgileri, _baglam.DbName, model.Kod)) throw new AdayCariHatasi("Bu kod kullanımda (aday ya da cari kartında, iptal edilmiş kayıtlar dahil); başka bir kod seçin.");
             if (!AdayCariData.KaydetYeniAdayCari(_baglam.BaglantiBilgileri, _baglam.DbName, model, _varsayilanlar.MikroKullaniciNo))
             {
-                if (AdayCariData.KodKullanimda(_baglam.BaglantiBilgileri, _baglam.DbName, model.Kod)) throw new AdayCariHatasi(AdayCariData.KodKullanimdaHatasi);
+                if (AdayCariData.KodKullanimda(_baglam.BaglantiBilgileri, _baglam.DbName, model.Kod)) throw new AdayCariHatasi("Bu kod kullanımda (aday ya da cari kartında, iptal edilmiş kayıtlar dahil); başka bir kod seçin.");
                 throw new InvalidOperationException("Aday cari kaydedilemedi (ayrıntı sunucu günlüğünde: aday_cari_kaydedilemedi).");
             }
 
