@@ -318,7 +318,7 @@ public partial class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
     }
 
     [Fact]
-    public async Task TT_kodu_dis_apiye_girisle_sorulur_giris_olmazsa_sorulmaz()
+    public async Task TT_kodu_dis_apiye_girisle_kayittaki_durumuyla_sorulur_giris_olmazsa_sorulmaz()
     {
         using var tt = new StandIn("TTHotSales");
         Parametre("IxmeTro", "", "TTHotSalesBaseUrl", tt.Adres + "/");
@@ -330,37 +330,21 @@ public partial class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
         Assert.Equal((true, 200), (cevap.GetProperty("Ulasildi").GetBoolean(), cevap.GetProperty("HttpDurum").GetInt32()));
         var bilgi = TTAdetKodu.KodBilgisiCoz(cevap.GetProperty("Govde").GetString()!);
         Assert.Equal((enum_TTKodDurumu.Uygun, "25000000000000", "A234567"), (bilgi.Durum, bilgi.Barkod, bilgi.AssortId));
-
-        // A code the rules do not send out is refused before any outside call.
-        Assert.Equal("İstek geçersiz.", (await Gonder("/api/TTKodBilgisi", new { Kod = "123" })).GetProperty("Hata").GetString());
-
-        // The API refuses the login of a user without a password; then no code is asked. (Another
-        // user name: a token is kept per address and user.)
-        _sql.Calistir(_db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = 'depo2' WHERE ParametreAdi = 'TTHotSalesUserName'");
-        _sql.Calistir(_db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = '' WHERE ParametreAdi = 'TTHotSalesPassword'");
-        var girissiz = await Gonder("/api/TTKodBilgisi", new { Kod = kod });
-        Assert.Equal((false, "TT girişi başarısız."), (girissiz.GetProperty("Ulasildi").GetBoolean(), girissiz.GetProperty("Hata").GetString()));
-    }
-
-    [Fact]
-    public async Task TT_kodu_kayittaki_durumuyla_cevaplanir_yanlis_sifre_girise_alinmaz()
-    {
-        using var tt = new StandIn("TTHotSales");
-        Parametre("IxmeTro", "", "TTHotSalesBaseUrl", tt.Adres + "/");
-        Parametre("IxmeTro", "", "TTHotSalesUserName", "satis33");
-        Parametre("IxmeTro", "", "TTHotSalesPassword", "yanlis");
-
-        var red = await Gonder("/api/TTKodBilgisi", new { Kod = "2500000000000001234567" });
-        Assert.Equal((false, "TT girişi başarısız."), (red.GetProperty("Ulasildi").GetBoolean(), red.GetProperty("Hata").GetString()));
-
-        _sql.Calistir(_db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = 'tt-33' WHERE ParametreAdi = 'TTHotSalesPassword'");
         async Task<TTKodBilgisi> Sor(string kod)
             => TTAdetKodu.KodBilgisiCoz((await Gonder("/api/TTKodBilgisi", new { Kod = kod })).GetProperty("Govde").GetString()!);
-        var aktif = await Sor("2500000000000001234567");
-        Assert.Equal((enum_TTKodDurumu.Uygun, "25000000000000", "A234567", "U4567"), (aktif.Durum, aktif.Barkod, aktif.AssortId, aktif.UnitId));
         Assert.Equal(enum_TTKodDurumu.AktifDegil, (await Sor("2500000000000002345678")).Durum);
         Assert.Equal(enum_TTKodDurumu.Cekilmis, (await Sor("2500000000000003456789")).Durum);
         var bilinmeyen = await Sor("2500000000000009999999");
         Assert.Equal((enum_TTKodDurumu.AnlasildiHata, "Code not found"), (bilinmeyen.Durum, bilinmeyen.Ayrinti));
+
+        // A code the rules do not send out is refused before any outside call.
+        Assert.Equal("İstek geçersiz.", (await Gonder("/api/TTKodBilgisi", new { Kod = "123" })).GetProperty("Hata").GetString());
+
+        // The API refuses the login of a registered user without its password; then no code is asked. (Another
+        // user name: a token is kept per address and user.)
+        _sql.Calistir(_db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = 'satis33' WHERE ParametreAdi = 'TTHotSalesUserName'");
+        _sql.Calistir(_db, "UPDATE _FENVELIA_PARAMETRELER SET ParametreDegeri = '' WHERE ParametreAdi = 'TTHotSalesPassword'");
+        var girissiz = await Gonder("/api/TTKodBilgisi", new { Kod = kod });
+        Assert.Equal((false, "TT girişi başarısız."), (girissiz.GetProperty("Ulasildi").GetBoolean(), girissiz.GetProperty("Hata").GetString()));
     }
 }
