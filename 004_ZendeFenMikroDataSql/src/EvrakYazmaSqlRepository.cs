@@ -19,7 +19,7 @@ namespace ZendeFen.Mikro.Data.Sql;
 /// SQL Server <see cref="IEvrakYazmaRepository"/>: the offline record's document (its
 /// <see cref="Evrak.WriteToByteArray(Evrak)"/> bytes) is written by <see cref="EvrakData.EvrakKaydet"/>
 /// in one transaction. A document without a number gets the series' next one. The records of the
-/// other kinds (<see cref="OfflineEvrakV2.Tipi"/>) are written where they are read: a visit to
+/// other kinds (<see cref="OfflineEvrakV2.Tipi"/>) are written each to its own table: a visit to
 /// <see cref="CariZiyaretData"/>, a day start or end to <see cref="GunBaslaBitirData"/>, a note-board
 /// text to the customer card's mye_TextData row, a new customer as its card.
 /// </summary>

@@ -28,7 +28,9 @@ public static partial class MikroServiceHandler
     /// record: OfflineRECno, Tipi, AktarimDurumu (int32 each), YeniKayit (bool), the byte count and
     /// the record bytes: a document (<see cref="Evrak.WriteToByteArray(Evrak)"/>) or, by Tipi, a visit,
     /// day start/end, note-board text or new customer, each written by
-    /// <see cref="EvrakYazmaSqlRepository"/> where it is read (number 0). The document's OfflineGuid
+    /// <see cref="EvrakYazmaSqlRepository"/> to its own table (number 0): a visit to _ZIYARET_HAREKETLERI,
+    /// a day start/end to _FENVELIA_GUN_BASLA_BITIR, a note-board text to the customer card's mye_TextData
+    /// row, a new customer as its CARI_HESAPLAR card. The document's OfflineGuid
     /// keys the offline log: a document already written is not written again and answers its
     /// stored number; while another request holds the write lease the answer says so. The
     /// document and its log mark are committed together; then each promotion the document applies
