@@ -377,10 +377,15 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Lookup editor whose drop-down is a grid (Properties.View) over the data source rows.</summary>
+    /// <summary>
+    /// Lookup editor whose drop-down is a grid (Properties.View) over the data source rows. Under TextEditStyle Standard
+    /// its text box takes typing: Enter (with ValidateOnEnterKey) or the end of the grid cell's edit looks the typed text
+    /// up among the rows' shown (DisplayMember) values.
+    /// </summary>
     public class GridLookUpEdit : ButtonEdit
     {
         readonly Button dropButton = new Button { Text = "▼", Dock = DockStyle.Right, Width = 18, TabStop = false, FlatStyle = FlatStyle.System };
+        bool typed;
 
         public GridLookUpEdit()
         {
@@ -388,15 +393,19 @@ namespace DevExpress.XtraEditors
             ((TextBox)Inner).BackColor = SystemColors.Window;
             dropButton.Click += (s, e) => ShowPopup();
             Controls.Add(dropButton);
-            Inner.KeyDown += (s, e) => { if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) ShowPopup(); };
+            Inner.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) ShowPopup();
+                else if (e.KeyCode == Keys.Enter && Properties.ValidateOnEnterKey) TakeTypedText();
+            };
             Inner.DoubleClick += (s, e) => ShowPopup();
         }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
-        protected override void OnInnerTextChanged() { }
-        protected override void ShowValue(object value) { Inner.Text = Properties.GetDisplayText(value); }
-        protected override void ApplyProperties() { ShowValue(EditValue); }
+        protected override void OnInnerTextChanged() { typed = !Updating; }
+        protected override void ShowValue(object value) { Inner.Text = Properties.GetDisplayText(value); typed = false; }
+        protected override void ApplyProperties() { ((TextBox)Inner).ReadOnly = Properties.TextEditStyle != TextEditStyles.Standard; ShowValue(EditValue); }
 
         public void ShowPopup()
         {
@@ -405,15 +414,39 @@ namespace DevExpress.XtraEditors
             var query = new CancelEventArgs();
             item.RaiseQueryPopUp(this, query);
             if (query.Cancel) { popup.Dispose(); return; }
-            popup.Open(row =>
-            {
-                bool accept = row != null;
-                object value = accept ? item.GetRowValue(row, item.ValueMember) : EditValue;
-                var close = new CloseUpEventArgs(value, accept);
-                item.RaiseCloseUp(this, close);
-                if (close.AcceptValue) SetEditValue(close.Value, false);
-                Inner.Focus();
-            });
+            popup.Open(row => { Pick(row); Inner.Focus(); });
+        }
+
+        /// <summary>A row picked from the list (null: none) is offered to CloseUp, then taken as the value.</summary>
+        void Pick(object row)
+        {
+            var item = Properties;
+            bool accept = row != null;
+            object value = accept ? item.GetRowValue(row, item.ValueMember) : EditValue;
+            var close = new CloseUpEventArgs(value, accept);
+            item.RaiseCloseUp(this, close);
+            if (close.AcceptValue) SetEditValue(close.Value, false);
+        }
+
+        /// <summary>
+        /// Typed text that is the shown value of a row is taken as a pick of that row (QueryPopUp and CloseUp are raised,
+        /// the list is not shown); text that matches no row is dropped and the value's text is shown again.
+        /// </summary>
+        internal void TakeTypedText()
+        {
+            if (!typed) return;
+            var item = Properties;
+            string member = string.IsNullOrEmpty(item.DisplayMember) ? item.ValueMember : item.DisplayMember;
+            string text = Inner.Text.Trim();
+            object row = null;
+            IList rows = item.GetRows();
+            if (rows != null)
+                foreach (object r in rows)
+                    if (string.Equals(Convert.ToString(item.GetRowValue(r, member), CultureInfo.CurrentCulture), text, StringComparison.CurrentCultureIgnoreCase)) { row = r; break; }
+            var query = new CancelEventArgs();
+            if (row != null) item.RaiseQueryPopUp(this, query);
+            if (row != null && !query.Cancel) Pick(row);
+            SetEditValueQuiet(EditValue);
         }
     }
 

@@ -264,6 +264,9 @@ namespace DevExpress.XtraEditors.Repository
         object dataSource; string displayMember = "", valueMember = "";
         Dictionary<string, string> cache; object cacheList; int cacheCount = -1;
 
+        /// <summary>A lookup's text box takes no typing unless TextEditStyle is set to Standard.</summary>
+        public RepositoryItemLookUpEditBase() { TextEditStyle = TextEditStyles.DisableTextEditor; }
+
         public object DataSource { get => dataSource; set { dataSource = value; cache = null; OnPropertiesChanged(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; cache = null; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; cache = null; OnPropertiesChanged(); } }
