@@ -277,15 +277,16 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                     this.repositoryItem_Cari.DisplayMember = "İSİM";
                     break;
                 // For rows whose type is unknown, the account columns leave the method here;
-                // otherwise the switch just ends.
+                // otherwise a cash row gets the cash list and any other row the bank list, showing
+                // the code in "Hesap kodu" and the name in "Hesap adı".
                 case "gc_satir_HesapKodu":
-                    if (row.satir_cinsi != enum_tahsilat_cinsi.Bilinmiyor)
-                        break;
-                    return;
                 case "gc_satir_HesapAdi":
-                    if (row.satir_cinsi != enum_tahsilat_cinsi.Bilinmiyor)
-                        break;
-                    return;
+                    if (row.satir_cinsi == enum_tahsilat_cinsi.Bilinmiyor)
+                        return;
+                    RepositoryItemGridLookUpEdit hesaplar = row.satir_cinsi == enum_tahsilat_cinsi.Nakit ? this.repositoryItem_Kasa : this.repositoryItem_Banka;
+                    hesaplar.DisplayMember = fieldName == "gc_satir_HesapKodu" ? "KOD" : "İSİM";
+                    e.RepositoryItem = hesaplar;
+                    break;
                 case "gc_evrak_ProjeKodu":
                     this.repositoryItem_Proje.DisplayMember = "PROJE KODU";
                     break;
