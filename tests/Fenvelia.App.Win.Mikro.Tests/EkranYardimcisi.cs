@@ -85,6 +85,40 @@ namespace Fenvelia.App.Win.Mikro.Tests
             tablo.EndEdit();
         }
 
+        /// <summary>
+        /// The user types <paramref name="metin"/> into a cell of the grid control <paramref name="grid"/> and presses Enter: each key
+        /// goes, as the message loop hands it on, to the control that has the focus (key down, then its character unless the key
+        /// was taken as a command; key up to the control that has the focus then).
+        /// </summary>
+        public static void HucreyeTusla(Control ekran, string grid, int satir, string kolon, string metin)
+        {
+            var tablo = Kontrol<GridControl>(ekran, grid).Controls.OfType<DataGridView>().Single();
+            tablo.Focus();
+            tablo.CurrentCell = tablo.Rows[satir].Cells[kolon];
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<Control> odak = () =>
+            {
+                Control o = ekran;
+                for (Control ic; (ic = o.Controls.Cast<Control>().FirstOrDefault(k => k.ContainsFocus)) != null;) o = ic;
+                return o;
+            };
+            bool Gonder(Control hedef, int mesaj, int deger)
+            {
+                var m = Message.Create(hedef.Handle, mesaj, (IntPtr)deger, IntPtr.Zero);
+                if (hedef.PreProcessMessage(ref m)) return true;
+                wndProc.Invoke(hedef, new object[] { m });
+                return false;
+            }
+            foreach (char c in metin + "\r")
+            {
+                Keys tus = c == '\r' ? Keys.Enter : c == '.' ? Keys.OemPeriod : (Keys)char.ToUpperInvariant(c);
+                Control hedef = odak();
+                if (!Gonder(hedef, 0x100, (int)tus)) Gonder(hedef, 0x102, c);
+                Gonder(odak(), 0x101, (int)tus);
+                Application.DoEvents();
+            }
+        }
+
         /// <summary>Presses the bulk entry screens' transfer button and waits for the end of the run; the status line's last text.</summary>
         public static string Aktar(Control ekran, Diyaloglar d)
         {

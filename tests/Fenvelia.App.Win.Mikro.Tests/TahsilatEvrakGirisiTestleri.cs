@@ -96,9 +96,10 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         /// <summary>
-        /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid;
-        /// a typed row without a customer stops the transfer until its customer is picked, whose name the row then shows
-        /// in "Cari Adı"; then both are written.
+        /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid as keys
+        /// (a code then typed that is in no list is not taken) and shows the cash box's name in "Hesap adı"; a typed row
+        /// without a customer stops the transfer until its customer's code is typed, whose name the row then shows in
+        /// "Cari Adı"; then both are written.
         /// </summary>
         [Fact]
         public void Aktarilan_ve_elle_girilen_nakit_satirlari_yazilan_kasa_koduyla_aktarilir_carisiz_satir_reddedilir()
@@ -123,7 +124,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     aktarim.cb_aktarimayarlari.SelectedItem = "H22";
                     aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
                 });
-                HucreyeYaz(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "KS01");
+                HucreyeTusla(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "KS01");
+                HucreyeTusla(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "KS99");
                 HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_evrak_EvrakSira", 8);
                 HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_satir_cinsi", 0);
                 HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_satir_HesapKodu", "KS01");
@@ -135,9 +137,10 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Assert.Equal(enum_GenelEvrakAktarimDurumu.CariKoduGirilmemis, satirlar[1].AktarimDurumu);
                 Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
 
-                HucreyeYaz(ekran, "gridControl_evraklar", 1, "gc_evrak_CariKodu", "120.001");
+                HucreyeTusla(ekran, "gridControl_evraklar", 1, "gc_evrak_CariKodu", "120.001");
                 var tablo = Kontrol<GridControl>(ekran, "gridControl_evraklar").Controls.OfType<DataGridView>().Single();
                 Assert.Equal("Deneme Ticaret", tablo["gc_evrak_CariAdi", 1].FormattedValue);
+                Assert.Equal("Merkez Kasa", tablo["gc_satir_HesapAdi", 0].FormattedValue);
                 Assert.Equal("İşlem tamam", Aktar(ekran, d));
                 Assert.All(satirlar, s => Assert.False(s.Aktar));
                 d.Calistir(() => ekran.Close());
