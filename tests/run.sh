@@ -7,8 +7,10 @@ export MONO_IOMAP=all
 log=$(mktemp)
 dotnet build Fenvelia.sln -nologo -v:q -clp:ErrorsOnly
 dotnet test tests/Fenvelia.Tests/Fenvelia.Tests.csproj --no-build -nologo | tee "$log"
-# desktop tests: net48 under Mono, WinForms on a virtual display
-timeout 1800 xvfb-run -a dotnet test tests/Fenvelia.App.Win.Mikro.Tests/Fenvelia.App.Win.Mikro.Tests.csproj --no-build -nologo | tee -a "$log"
+# desktop tests: net48 under Mono, WinForms on a virtual display. Mono 6.8's minor collections skip the last 512-byte card
+# of a large object (the mobile user screen's form), so its fields there keep pointing at moved objects: only full
+# collections run. A crash of the test host ends the run at once instead of waiting in Mono's crash reporter.
+MONO_GC_DEBUG=disable-minor MONO_DEBUG=no-gdb-backtrace timeout 1800 xvfb-run -a dotnet test tests/Fenvelia.App.Win.Mikro.Tests/Fenvelia.App.Win.Mikro.Tests.csproj --no-build -nologo | tee -a "$log"
 python3 - "$log" <<'PY'
 import re, sys
 text = open(sys.argv[1], encoding='utf-8', errors='replace').read()
