@@ -399,7 +399,7 @@ public static class MSSqlSenkronizasyonHandler
 	{
 		return tip switch
 		{
-			"System.Guid" => DbType.Binary,
+			"System.Guid" => DbType.Guid,
 			"System.DateTime" => DbType.DateTime,
 			"System.Double" => DbType.Double,
 			"System.Byte" => DbType.Byte,
