@@ -33,7 +33,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services;
         /// </summary>
         private static YetkiKuralSonucu BoyutKurali(Parametreler kp, YetkiKapsamiKolon k)
         {
-            switch (k.Boyut)
+            switch (Array.Find(BoyutAdlari, b => string.Equals(b, k.Boyut, StringComparison.OrdinalIgnoreCase)))
             {
                 case "Cari":
                     return CariKurali(kp, k.Kolon);
@@ -88,6 +88,12 @@ namespace Fenvelia.App.Win.MikroService.Core.Services;
                     return null;
             }
         }
+
+        private static readonly string[] BoyutAdlari =
+        {
+            "Cari", "Depo", "DepoKaynak", "DepoHedef", "DepoPozitifGiris", "DepoPozitifCikis",
+            "Proje", "SorumlulukMerkezi", "FiyatListesi", "Banka", "Kasa", "Personel",
+        };
 
         private static YetkiKuralSonucu CariKurali(Parametreler kp, string kolon)
         {
