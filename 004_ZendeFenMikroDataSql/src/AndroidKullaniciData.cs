@@ -41,7 +41,7 @@ namespace ZendeFen.Mikro.Data.Sql
 
         public static void KullaniciSil(SqlBaglantiBilgileri BaglantiBilgileri, string DBName, string KullaniciAdi)
         {
-            // Removes every 'akilli' parameter row of this user. Failures raise nothing to the
+            // Removes every 'akilli' parameter row of this user. Failures are raised to the
             // caller.
             string sql = "DELETE _FENVELIA_PARAMETRELER WHERE ParametreProgram='akilli' AND ParametreUser=@ParametreUser";
             try
@@ -56,6 +56,7 @@ namespace ZendeFen.Mikro.Data.Sql
             }
             catch
             {
+                throw;
             }
         }
     }
