@@ -269,28 +269,35 @@ namespace ZendeFen.Mikro.Data.Sql
                     sqlCommand.Parameters.AddWithValue("@Fenvelia_tablo_kayit_rec_no", cyvevio.Fenvelia_tablo_kayit_rec_no);
                 }
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_tarih", cyvevio.Fenvelia_tarih);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_lot_no", cyvevio.Fenvelia_lot_no);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_beden_no", cyvevio.Fenvelia_beden_no);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu ?? "");
                 // A new counter always starts at 1, whatever miktar1 the entry carries.
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar1", 1);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar2", cyvevio.Fenvelia_miktar2);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar3", cyvevio.Fenvelia_miktar3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar4", cyvevio.Fenvelia_miktar4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar5", cyvevio.Fenvelia_miktar5);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
-                sqlCommand.ExecuteScalar();
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5 ?? "");
+                try
+                {
+                    sqlCommand.ExecuteScalar();
+                }
+                finally
+                {
+                    sQLObj.ConnectionClose();
+                }
                 return;
             }
             SqlDB sqlDB = new SqlDB();
@@ -302,7 +309,14 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand2.CommandText = cmdText2;
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-            sqlCommand2.ExecuteScalar();
+            try
+            {
+                sqlCommand2.ExecuteScalar();
+            }
+            finally
+            {
+                sqlDB.ConnectionClose();
+            }
         }
 
         /// <summary>
@@ -359,7 +373,14 @@ namespace ZendeFen.Mikro.Data.Sql
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
-                sqlCommand.ExecuteScalar();
+                try
+                {
+                    sqlCommand.ExecuteScalar();
+                }
+                finally
+                {
+                    sQLObj.ConnectionClose();
+                }
                 return;
             }
             SqlDB sqlDB = new SqlDB();
@@ -370,7 +391,14 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand2.CommandText = cmdText2;
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-            sqlCommand2.ExecuteScalar();
+            try
+            {
+                sqlCommand2.ExecuteScalar();
+            }
+            finally
+            {
+                sqlDB.ConnectionClose();
+            }
         }
 
         /// <summary>
@@ -427,7 +455,14 @@ namespace ZendeFen.Mikro.Data.Sql
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
-                sqlCommand.ExecuteScalar();
+                try
+                {
+                    sqlCommand.ExecuteScalar();
+                }
+                finally
+                {
+                    sQLObj.ConnectionClose();
+                }
                 return;
             }
             SqlDB sqlDB = new SqlDB();
@@ -438,7 +473,14 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand2.CommandText = cmdText2;
             sqlCommand2.Parameters.AddWithValue("@aciklama3", cyvevio.Fenvelia_aciklama3);
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-            sqlCommand2.ExecuteScalar();
+            try
+            {
+                sqlCommand2.ExecuteScalar();
+            }
+            finally
+            {
+                sqlDB.ConnectionClose();
+            }
         }
 
         /// <summary>
@@ -495,7 +537,14 @@ namespace ZendeFen.Mikro.Data.Sql
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
-                sqlCommand.ExecuteScalar();
+                try
+                {
+                    sqlCommand.ExecuteScalar();
+                }
+                finally
+                {
+                    sQLObj.ConnectionClose();
+                }
                 return;
             }
             SqlDB sqlDB = new SqlDB();
@@ -506,7 +555,14 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand2.CommandText = cmdText2;
             sqlCommand2.Parameters.AddWithValue("@aciklama4", cyvevio.Fenvelia_aciklama4);
             sqlCommand2.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-            sqlCommand2.ExecuteScalar();
+            try
+            {
+                sqlCommand2.ExecuteScalar();
+            }
+            finally
+            {
+                sqlDB.ConnectionClose();
+            }
         }
 
         /// <summary>
@@ -563,7 +619,14 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
-            sqlCommand.ExecuteScalar();
+            try
+            {
+                sqlCommand.ExecuteScalar();
+            }
+            finally
+            {
+                sQLObj.ConnectionClose();
+            }
         }
         
         /// <summary>
