@@ -1121,14 +1121,9 @@ namespace ZendeFen.Mikro.Data.Sql
                 gs.miktar2 = 0;
                 gs.tutar=carss.cha_meblag;
 
-                // The due date is stored as an eight-digit yyyymmdd number. The first four digits
-                // are the year, the next two the month and the last two the day.
-                int vade_yil = int.Parse(carss.cha_vade.ToString().Substring(0, 4));
-                int vade_ay = int.Parse(carss.cha_vade.ToString().Substring(4, 2));
-                int vade_gun = int.Parse(carss.cha_vade.ToString().Substring(6, 2));
-
-                // DateTime checks the parts, so a month or day out of range throws.
-                gs.Vade = new DateTime(vade_yil, vade_ay, vade_gun);
+                // The due date follows VadeCozucu: an eight-digit yyyymmdd date, 0 for the movement
+                // date, a negative day count, or a payment plan number.
+                gs.Vade = ZendeFen.Mikro.CariHesaplar.VadeCozucu.Coz(carss.cha_tarihi, carss.cha_vade, CariData.OdemePlanlari(openedconnection));
 
                 // Collection lines have no product data, so empty texts and unit factor 1 are set.
                 gs.hesap_yabanci_adi = "";
