@@ -94,9 +94,8 @@ public struct IadeTalepleriData
         sQuery += " ORDER BY itlp_satir_no";
         sqlcommand.CommandText = sQuery;
 
-        // Any failure, including on open or read, is swallowed and whatever rows were already
-        // added are returned, so an error and an empty request both yield a list that may be
-        // empty.
+        // Any failure, including on open or read, is passed on to the caller, so an empty list
+        // means the request has no open lines.
         try
         {
             ZendeFen.Core.Data.Sql.SqlDB SqlDB = new ZendeFen.Core.Data.Sql.SqlDB();
@@ -186,7 +185,7 @@ public struct IadeTalepleriData
         }
         catch
         {
-
+            throw;
         }
         return _itemsringList;
     }
@@ -341,7 +340,7 @@ public struct IadeTalepleriData
         }
         catch
         {
-
+            throw;
         }
         return _itemsringList;
     }
