@@ -461,7 +461,7 @@ namespace ZendeFen.Mikro.Data.Sql
                     "/" + HttpUtility.UrlEncode(Key) +
                     "/" + HttpUtility.UrlEncode(TabloAdi) +
                     "/" + HttpUtility.UrlEncode(TabloGuidAdi) +
-                    "/" + HttpUtility.UrlEncode(TabloLastupdateAdi);
+                    "/" + HttpUtility.UrlEncode(TabloLastupdateAdi == "" ? "X" : TabloLastupdateAdi);
                 // The delete payload is sent as raw bytes, while the insert/update payload further
                 // down is gzip-packed.
                 byte[] data = Silinenkayitlarstream.ToArray();
