@@ -33,8 +33,8 @@ namespace ZendeFen.Mikro.Data.Sql
                   "GROUP BY ParametreAltGrubu " +
                   "ORDER BY ParametreAltGrubu";
 
-            // Any failure here is swallowed and the settings are still returned, with only the
-            // tables read before the error.
+            // Any failure here is passed on to the caller, so settings with only part of the
+            // tables are never returned.
             try
             {
                 SqlDB db = new SqlDB();
@@ -56,7 +56,7 @@ namespace ZendeFen.Mikro.Data.Sql
             }
             catch
             {
-
+                throw;
             }
 
             // All tables are added before any values are read, so every entry exists before its
