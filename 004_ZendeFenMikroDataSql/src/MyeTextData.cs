@@ -69,9 +69,19 @@ namespace ZendeFen.Mikro.Data.Sql
             }
 
 
+            // Without the caller's transaction the batch runs in its own, so a failed insert does
+            // not leave the delete standing.
+            SqlTransaction kendiIslemi = null;
+
             try
             {
+                if (transaction == null)
+                {
+                    kendiIslemi = connection.BeginTransaction();
+                    komut.Transaction = kendiIslemi;
+                }
                 komut.ExecuteScalar();
+                kendiIslemi?.Commit();
                 komut.Dispose();
                 komut = null;
 
@@ -79,6 +89,10 @@ namespace ZendeFen.Mikro.Data.Sql
             }
             catch
             {
+                if (kendiIslemi != null)
+                {
+                    try { kendiIslemi.Rollback(); } catch { }
+                }
                 result = false;
             }
 
