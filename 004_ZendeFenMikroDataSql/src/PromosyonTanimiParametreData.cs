@@ -20,7 +20,7 @@ namespace ZendeFen.Mikro.Data.Sql
         /// <summary>
         /// Builds the definition in three passes: general settings, then document-level conditions,
         /// then free-item lines. Each list is read by name first and then each entry is filled from
-        /// its own sub group. A failed query leaves that list empty rather than throwing.
+        /// its own sub group. A failed query throws rather than leaving that list empty.
         /// </summary>
         public static PromosyonTanimiParametre GetPromosyonTanimiParametre(SqlBaglantiBilgileri baglantibilgileri, string DBName, string promosyon_kodu)
         {
@@ -36,8 +36,8 @@ namespace ZendeFen.Mikro.Data.Sql
                 "AND ParametreAnaGrubu='EvrakBazliSart' " +
                 "AND ParametreUser=@ParametreUser " +
                 "GROUP BY ParametreAltGrubu ORDER BY ParametreAltGrubu";
-            // Any error here is swallowed, so a connection failure yields a promotion with no
-            // document-level conditions instead of an exception.
+            // Any error here is rethrown, so a connection failure yields an exception instead of
+            // a promotion with no document-level conditions.
             try
             {
                 SqlDB sqlDb = new SqlDB();
@@ -56,7 +56,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 }
                 sqlDb.ConnectionClose();
             }
-            catch { }
+            catch { throw; }
 
             // Entries are created only from names found in the table, so a promotion with no
             // conditions ends up with an empty list.
@@ -99,7 +99,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 }
                 sqlDb.ConnectionClose();
             }
-            catch { }
+            catch { throw; }
 
             foreach (var s in satir_bazli_bedelsiz_urunler)
             {
