@@ -48,8 +48,8 @@ public static class AdayCariDonusumu
     }
 
     /// <summary>
-    /// Verilen teklif olmayan aday carili teklif evrakının reddi: sipariş kolundaysa onun kuralı,
-    /// değilse evrak tipi iletisi.
+    /// Teklif olmayan aday carili evrakın reddi: sipariş kolundaysa onun kuralı, değilse evrak
+    /// tipi iletisi.
     /// </summary>
     public static string SiparisReddi(Evrak evrak)
     {

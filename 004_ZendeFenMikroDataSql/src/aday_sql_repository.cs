@@ -212,9 +212,9 @@ namespace ZendeFen.Mikro.Data.Sql
             if (!AdayIsaretli(evrak)) return "";
             var teklifte = evrak.evraktipi == ZendeFen.Mikro.Evraklar.enum_GenelEvrakTipleri.Teklif;
             if (teklifte && evrak.VerilenTeklifMi) return "";
-            // A quote that is not a given quote goes to AdayCariDonusumu for its message; any
-            // non-quote document type with an aday is rejected outright.
-            return teklifte ? AdayCariDonusumu.SiparisReddi(evrak) : EvrakTipiMetni;
+            // A quote that is not a given quote is rejected outright; any non-quote document type
+            // with an aday goes to AdayCariDonusumu for its order check.
+            return teklifte ? EvrakTipiMetni : AdayCariDonusumu.SiparisReddi(evrak);
         }
 
         public static string YazimYoluReddi(bool adayIsaretli, int mikroVersiyonu, bool mikroApiKullan)
