@@ -2139,10 +2139,10 @@ public sealed class BarkodAkisi
                         {
                             try
                             {
-                                // The whole and fractional parts are joined with a comma. The
-                                // parse below uses the current culture, and when it fails TryParse
+                                // The whole and fractional parts are joined with a point. The
+                                // parse below uses the invariant culture, and when it fails TryParse
                                 // leaves OkunanMiktar at 0.
-                                strMiktar = strMiktar + "," + barkodstring.Substring(barkodparametre.MiktarOndalikBaslangic - 1, barkodparametre.MiktarOndalikUzunluk);
+                                strMiktar = strMiktar + "." + barkodstring.Substring(barkodparametre.MiktarOndalikBaslangic - 1, barkodparametre.MiktarOndalikUzunluk);
                             }
                             catch
                             {
@@ -2152,7 +2152,7 @@ public sealed class BarkodAkisi
 
                         double OkunanMiktar = 1.0;
 
-                        double.TryParse(strMiktar, out OkunanMiktar);
+                        double.TryParse(strMiktar, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out OkunanMiktar);
 
                         EkleStok.ekleme_bilgileri.Miktar = OkunanMiktar;
                     }
@@ -2630,7 +2630,7 @@ public sealed class BarkodAkisi
                     // This spreads the package price over the lines. If the package costs 90 for 1
                     // package and the lines total 100 net, carpan is 0.9 and each line's net price
                     // is scaled by 0.9.
-                    double carpan = PaketOlmadanFiyat / ToplamNetFiyat;
+                    double carpan = ToplamNetFiyat != 0 ? PaketOlmadanFiyat / ToplamNetFiyat : 1.0;
 
                     foreach (Stok item in StokListesi)
                     {
