@@ -120,6 +120,7 @@ public sealed class EvrakKaydetmeAkisi
         var sqltvo = new SqliteDatabaseHelper(AppBase.GetOfflineKayitlarDbPath());
 
         int Sonuc;
+        bool OfflineSatirYazilmadi = false;
         if (_evrak.offlinerecno == 0)
         {
             // A document with no movement lines of any kind, whose only purpose is ending the
@@ -139,6 +140,7 @@ public sealed class EvrakKaydetmeAkisi
                 _evrak.ZiyaretBitirAktif)
             {
                 Sonuc = 1;
+                OfflineSatirYazilmadi = true;
             }
             else
             {
@@ -212,7 +214,7 @@ public sealed class EvrakKaydetmeAkisi
         {
             // After an insert the new row id is written back to the document, so the next save
             // takes the update path.
-            if (_evrak.offlinerecno != Sonuc)
+            if (_evrak.offlinerecno != Sonuc && !OfflineSatirYazilmadi)
                 _evrak.SetOfflineRecNo(Sonuc);
 
             // The draft is dropped only after the offline row exists, so a failed save keeps the
@@ -227,7 +229,8 @@ public sealed class EvrakKaydetmeAkisi
             {
             }
 
-            Durum.KayitOfflineRecNo = Sonuc;
+            if (!OfflineSatirYazilmadi)
+                Durum.KayitOfflineRecNo = Sonuc;
         }
         else
         {
