@@ -301,6 +301,7 @@ namespace ZendeFen.Mikro.CariHesaplar
 						_sayfaImleci = 0;
 						_rotaTamListe = rotaTamListesi;
 						_aktifSecenek = secenek;
+						DahaSayfaVarMi = false;
 						// State for the new list (cursor, route list, active option) is reset
 						// under the lock before the page is built, so a SonrakiSayfayiYukle that
 						// started earlier cannot append rows from the previous list.
@@ -330,6 +331,11 @@ namespace ZendeFen.Mikro.CariHesaplar
 							LokasyonGuncelleButonGoster = secenek == enum_CariListelemeSecenekleri.RotayaGore
 								|| secenek == enum_CariListelemeSecenekleri.RotadakileriDahilEt;
 							RotayaGoreTemsilciSecimliGoster = secenek == enum_CariListelemeSecenekleri.RotadakileriDahilEt;
+							PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ListeItemSource)));
+						}
+						else
+						{
+							_Liste = new Core.CustomObservableCollection<CariListItem>(new List<CariListItem>());
 							PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ListeItemSource)));
 						}
 						Yukleniyor = false;
@@ -456,16 +462,16 @@ namespace ZendeFen.Mikro.CariHesaplar
 						var sayfa = SayfaHesapla(imlec, SayfaBoyutu, secenek, null, gelenSayfa, gelenBakiyeler);
 						if (sayfa == null)
 							return;
+						// The cursor advances under the lock before the guard is released, so a
+						// following SonrakiSayfayiYukle starts after these rows.
+						_sayfaImleci = sayfa.SonrakiImlec;
+						DahaSayfaVarMi = sayfa.DahaVarMi;
 						Utility.UiIsParcacigi.Calistir(() =>
 						{
 							if (nesil != _yuklemeNesli || _Liste == null)
 								return;
 							foreach (var satir in sayfa.Satirlar)
 								_Liste.Add(satir);
-							// The cursor advances only after the rows are added on the UI thread,
-							// so a following SonrakiSayfayiYukle starts after these rows.
-							_sayfaImleci = sayfa.SonrakiImlec;
-							DahaSayfaVarMi = sayfa.DahaVarMi;
 						});
 					}
 				}
