@@ -38,8 +38,17 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
 		private void button_MiktarDuzelt_Click(object sender, EventArgs e)
 		{
 			// Dots become commas before parsing, so "2.5" is read as two and a half under a
-			// comma-decimal culture; text that is not a number throws here.
-			double num = double.Parse(textEdit_Miktar.Text.Replace(".", ","));
+			// comma-decimal culture; when a comma is already present, dots are group separators
+			// and are dropped. Text that is not a number keeps the dialog open.
+			string metin = textEdit_Miktar.Text;
+			metin = metin.Contains(",") ? metin.Replace(".", "") : metin.Replace(".", ",");
+			double num;
+			if (!double.TryParse(metin, out num))
+			{
+				base.DialogResult = DialogResult.None;
+				textEdit_Miktar.Focus();
+				return;
+			}
 			Sifre = textEdit_Sifre.Text;
 			double num2;
 			// Pointers other than 1 to 4 use a factor of 1.
