@@ -210,6 +210,7 @@ public class SiparisKarsilama : XtraForm
         {
             SqlDB sqlDB = new SqlDB();
             sqlDB.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
+            Evrak evrak = KarsilamaEvrak;
             // The order is always loaded as an order-type document. It is then retyped to this
             // form's document type and marked as a new, unlocked record in order-filling mode.
             KarsilamaEvrak = EvrakData.GetEvrak(new Parametreler(), sqlDB.Connection, SiparisSeri, SiparisSira, enum_GenelEvrakTipleri.SIPARIS, 0, enum_sip_cins.FIRMA_SIPARIS_FISI, enum_sth_cins.SIPARIS_FISI);
@@ -244,6 +245,7 @@ public class SiparisKarsilama : XtraForm
             if (text != "-1")
             {
                 MessageBox.Show("Sipariş Mikro'ya Aktarılmak Üzere Daha Önce " + text + " Kayıt Numarası İle Kayıt Edilmiş! ", "HATA");
+                KarsilamaEvrak = evrak;
                 return;
             }
             ((Control)(object)label_cari_kod).Text = KarsilamaEvrak.cari.cari_kod;
@@ -469,16 +471,22 @@ public class SiparisKarsilama : XtraForm
             string mailBody = "Sipariş No : " + KarsilamaEvrak.EvrakNoSeri + "-" + KarsilamaEvrak.EvrakNoSira + Environment.NewLine;
             mailBody = mailBody + "Sipariş Tarihi : " + DateTime.Now.ToString() + Environment.NewLine;
             mailBody = mailBody + "Müşteri : " + KarsilamaEvrak.cari.cari_unvan1 + " " + KarsilamaEvrak.cari.cari_unvan2 + Environment.NewLine;
-            // The mail is sent after the insert has succeeded. A failure while sending lands in
-            // the same catch, so the row is already written when the "could not save" message
-            // shows.
-            GenelUtilityWin.SendMail(new MailBilgileri
+            // The mail is sent after the insert has succeeded. A failure while sending is shown on
+            // its own, so the saved row is still reported as saved and the form is reset.
+            try
             {
-                FromAddress = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaFromAddress")._GetString,
-                FromPassWord = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaFromPassWord")._GetString,
-                SmtpAddress = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpAddress")._GetString,
-                SmtpPort = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpPort")._GetInt
-            }, mailSubject, mailBody);
+                GenelUtilityWin.SendMail(new MailBilgileri
+                {
+                    FromAddress = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaFromAddress")._GetString,
+                    FromPassWord = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaFromPassWord")._GetString,
+                    SmtpAddress = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpAddress")._GetString,
+                    SmtpPort = _mikrouygulamabilgileri.KullaniciParametreleri._GetParametre("DepoYonetimiSiparisKarsilamaSmtpPort")._GetInt
+                }, mailSubject, mailBody);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Mail Gönderilemedi!Hata:" + ex.Message, "HATA");
+            }
             MessageBox.Show("Evrak Kayıt Edildi.", "KAYIT");
             // Resetting after a save swaps in a fresh empty document. A second click on save
             // cannot write the same order twice.
@@ -513,9 +521,9 @@ public class SiparisKarsilama : XtraForm
         }
         if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).SelectedRowsCount > 0)
         {
-            // The selected row handle is used directly as an index into the movement list. The two
-            // stay aligned while the grid shows rows in list order.
-            int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0];
+            // The selected row handle is mapped to its index in the movement list, so sorting the
+            // grid does not change which line is edited.
+            int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetDataSourceRowIndex(((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0]);
             MiktarDuzenleme miktarDuzenleme = new MiktarDuzenleme(KarsilamaEvrak.GetStokHareketleri()[num])
             {
                 FormBorderStyle = FormBorderStyle.FixedDialog,
@@ -559,7 +567,7 @@ public class SiparisKarsilama : XtraForm
         }
         if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).SelectedRowsCount > 0)
         {
-            int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0];
+            int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetDataSourceRowIndex(((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0]);
             // The user parameter is passed as DeleteSatir's second argument.
             KarsilamaEvrak.DeleteSatir(num, AppBase.KullaniciParametreleri._GetParametre("PaketIleEklenenUrunSilinincePaketiSil")._GetBoolean);
             ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
