@@ -49,6 +49,7 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
         private object replaceAll = Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll;
         private object Background = true;
         private object PrintToFile = false;
+        private DateTime wordBaslangic = DateTime.Now;
 
         public SiparisKarsilamaIrsaliyelestirme(MikroUygulamaBilgileri mikrouygulamabilgileri)
         {
@@ -109,7 +110,14 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
             // same series and number.
             SqlCommand cmd = new SqlCommand("SELECT * FROM _SIPARIS_KARSILAMA_ARA_TABLO WHERE SiparisSeriNo=@SiparisSeriNo AND SiparisSiraNo=@SiparisSiraNo ORDER BY MikroyaAktarildi", db.Connection);
             cmd.Parameters.AddWithValue("@SiparisSeriNo", textEdit_SiparisSeri.Text);
-            cmd.Parameters.AddWithValue("@SiparisSiraNo", int.Parse(textEdit_SiparisSira.Text));
+            int siraNo;
+            if (!int.TryParse(textEdit_SiparisSira.Text, out siraNo))
+            {
+                db.ConnectionClose();
+                MessageBox.Show("Sipariş bulunamadı", "HATA");
+                return;
+            }
+            cmd.Parameters.AddWithValue("@SiparisSiraNo", siraNo);
             SqlDataReader rd = cmd.ExecuteReader();
             if (rd.HasRows)
             {
@@ -438,6 +446,9 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
 
         private void KarsilanmayanSiparisEvrakHazirla()
         {
+            varDoc = null;
+            wordapp = null;
+            wordBaslangic = DateTime.Now;
             try
             {
                 // The template must sit in a data folder next to the executable.
@@ -637,23 +648,42 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
             }
             catch(Exception ex)
             {
+                if (varDoc != null)
+                {
+                    varDoc.Close(ref varFalseValue, ref varMissing, ref varMissing);
+                    varDoc = null;
+                }
+                if (wordapp != null)
+                {
+                    wordapp.Quit(ref varMissing, ref varMissing, ref varMissing);
+                    wordapp = null;
+                }
                 MessageBox.Show("Hata: Microsoft Word programının yüklü olduğundan emin olunuz.\n"+ex.Message, "Hata Mesajı");
             }
         }
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Once started after a print or save, this runs every 1000 ms and kills every process
-            // named rundll32 that Process.GetProcessesByName returns.
+            // Once started after a print or save, this runs once and kills the rundll32 processes
+            // of this session that started after Word was opened for the document.
+            timer1.Stop();
+            int oturum = Process.GetCurrentProcess().SessionId;
             foreach (Process proc in Process.GetProcessesByName("rundll32"))
             {
-                proc.Kill();
+                if (proc.SessionId == oturum && proc.StartTime >= wordBaslangic)
+                {
+                    proc.Kill();
+                }
             }
         }
 
         private void KarsilanmayanSiparisYazdir()
         {
             KarsilanmayanSiparisEvrakHazirla();
+            if (varDoc == null)
+            {
+                return;
+            }
             Dialog dialog = varDoc.Application.Dialogs[WdWordDialog.wdDialogFilePrint];
 
             WindowState = FormWindowState.Minimized;
@@ -678,6 +708,10 @@ namespace Fenvelia.App.Win.Mikro.DepoSiparisKarsilama
             {
                 object fileName = saveFileDialog.FileName;
                 KarsilanmayanSiparisEvrakHazirla();
+                if (varDoc == null)
+                {
+                    return;
+                }
                 // SaveAs redirects the open document to the chosen path before the close, so the
                 // template file is not changed.
                 varDoc.SaveAs(ref fileName, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing);
