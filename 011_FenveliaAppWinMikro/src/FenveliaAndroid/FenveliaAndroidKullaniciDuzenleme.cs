@@ -1165,7 +1165,8 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 
             // Stok sekme metin alanı seçenekleri
             var stokMetinSecenekleri = new DataTable();
-            // This one table backs all twelve "MaksimumIskontoStoktanOku" lists below. A row
+            // This table supplies the rows of all twelve "MaksimumIskontoStoktanOku" lists below;
+            // each list after the first gets its own copy, so they keep separate positions. A row
             // added, removed or renamed here shows up in every one of them at once. ID 0 means the
             // field is not used; 1 to 5 pick the stock text field the value is read from.
             stokMetinSecenekleri.Columns.Add("ID", typeof(int));
@@ -1180,39 +1181,39 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
             AlinanSiparisMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
             AlinanSiparisMaksimumIskontoStoktanOku.ValueMember = "ID";
             AlinanSiparisMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            // The same table instance is assigned again here, so this list shows exactly the rows
+            // A copy of the same table is assigned here, so this list shows exactly the rows
             // of AlinanSiparisMaksimumIskontoStoktanOku.
-            VerilenTeklifMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            VerilenTeklifMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             VerilenTeklifMaksimumIskontoStoktanOku.ValueMember = "ID";
             VerilenTeklifMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            ProformaSiparisMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            ProformaSiparisMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             ProformaSiparisMaksimumIskontoStoktanOku.ValueMember = "ID";
             ProformaSiparisMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            SatisFaturasiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            SatisFaturasiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             SatisFaturasiMaksimumIskontoStoktanOku.ValueMember = "ID";
             SatisFaturasiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            SatisIrsaliyesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            SatisIrsaliyesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             SatisIrsaliyesiMaksimumIskontoStoktanOku.ValueMember = "ID";
             SatisIrsaliyesiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            DepolarArasiSevkMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            DepolarArasiSevkMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             DepolarArasiSevkMaksimumIskontoStoktanOku.ValueMember = "ID";
             DepolarArasiSevkMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            DepolarArasiSiparisMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            DepolarArasiSiparisMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             DepolarArasiSiparisMaksimumIskontoStoktanOku.ValueMember = "ID";
             DepolarArasiSiparisMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            DepolarArasiNakliyeFisiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            DepolarArasiNakliyeFisiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             DepolarArasiNakliyeFisiMaksimumIskontoStoktanOku.ValueMember = "ID";
             DepolarArasiNakliyeFisiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            AlisIadeTalepFisiSatisinIadesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            AlisIadeTalepFisiSatisinIadesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             AlisIadeTalepFisiSatisinIadesiMaksimumIskontoStoktanOku.ValueMember = "ID";
             AlisIadeTalepFisiSatisinIadesiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            AlisFaturasiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            AlisFaturasiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             AlisFaturasiMaksimumIskontoStoktanOku.ValueMember = "ID";
             AlisFaturasiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            AlisIrsaliyesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            AlisIrsaliyesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             AlisIrsaliyesiMaksimumIskontoStoktanOku.ValueMember = "ID";
             AlisIrsaliyesiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
-            SatisIadeTalepFisiAlisinIadesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri;
+            SatisIadeTalepFisiAlisinIadesiMaksimumIskontoStoktanOku.DataSource = stokMetinSecenekleri.Copy();
             SatisIadeTalepFisiAlisinIadesiMaksimumIskontoStoktanOku.ValueMember = "ID";
             SatisIadeTalepFisiAlisinIadesiMaksimumIskontoStoktanOku.DisplayMember = "Isim";
 
