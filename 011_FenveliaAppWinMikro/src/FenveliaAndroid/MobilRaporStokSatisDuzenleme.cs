@@ -182,10 +182,26 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
                         return;
                     }
 
-                    FileStream fs = new FileStream(ofd.FileName, FileMode.Open);
-                    Parametreler parametreler = Parametreler.ReadFromStream(fs);
-                    fs.Close();
-                    fs.Dispose();
+                    FileStream fs = null;
+                    Parametreler parametreler;
+                    try
+                    {
+                        fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                        parametreler = Parametreler.ReadFromStream(fs);
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Dosya okunamadı!");
+                        return;
+                    }
+                    finally
+                    {
+                        if (fs != null)
+                        {
+                            fs.Close();
+                            fs.Dispose();
+                        }
+                    }
                     // Only files whose usage area was set on export (see the save handler) are
                     // accepted; anything else stops before any write.
                     if (parametreler.KullanimAlani != "MobilRaporStokSatis")
