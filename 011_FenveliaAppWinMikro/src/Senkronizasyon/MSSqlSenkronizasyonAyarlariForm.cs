@@ -146,6 +146,7 @@ namespace Fenvelia.App.Win.Mikro.Senkronizasyon
         /// </summary>
         private void KullaniciParametreKaydet()
         {
+            if (_hedefparametreleri == null) return;
             MSSqlSenkronizasyonData.SaveSenkronizasyonAyarlari(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, _hedefparametreleri);
             // Reloads by the selected name right after saving, so the in-memory copy and the
             // screen reflect what the database now holds.
@@ -240,11 +241,15 @@ namespace Fenvelia.App.Win.Mikro.Senkronizasyon
 
                 MSSqlSenkronizasyonData.SenkronizasyonHedefiSil(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, SilinecekHedef);
                 HedefleriListele();
+                _hedefparametreleri = null;
+                AktifHedef = null;
+                DegisiklikVar = false;
             }
         }
 
         private void sb_tablo_ekle_Click(object sender, EventArgs e)
         {
+            if (_hedefparametreleri == null) return;
             TabloEkle te = new TabloEkle(_mikrouygulamabilgileri);
             te.ShowDialog();
             // The dialog is disposed on every path once it has been shown, including when the
@@ -459,10 +464,22 @@ namespace Fenvelia.App.Win.Mikro.Senkronizasyon
                         }
                     }
 
+                    ZendeFen.Mikro.MSSqlSenkronizasyon.MSSqlSenkronizasyonAyarlari hedefler;
                     var file = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open);
-                    var hedefler = ZendeFen.Mikro.MSSqlSenkronizasyon.MSSqlSenkronizasyonAyarlari.ReadFromStream(file);
-                    file.Close();
-                    file.Dispose();
+                    try
+                    {
+                        hedefler = ZendeFen.Mikro.MSSqlSenkronizasyon.MSSqlSenkronizasyonAyarlari.ReadFromStream(file);
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Dosya okunamadı!");
+                        return;
+                    }
+                    finally
+                    {
+                        file.Close();
+                        file.Dispose();
+                    }
 
                     hedefler.genelayarlar._GetParametre("HedefAdi")._SetString = ts.te_cevap.Text;
 
@@ -965,6 +982,7 @@ namespace Fenvelia.App.Win.Mikro.Senkronizasyon
             this.cb_LastupdateKontrolEt.Text = "Lastupdate kontrolü yap";
             this.cb_LastupdateKontrolEt.UseVisualStyleBackColor = true;
             this.cb_LastupdateKontrolEt.CheckedChanged += new System.EventHandler(this.cb_LastupdateKontrolEt_CheckedChanged);
+            this.cb_LastupdateKontrolEt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ParametreCheckEditMouseClick);
             // 
             // labelControl7
             // 
