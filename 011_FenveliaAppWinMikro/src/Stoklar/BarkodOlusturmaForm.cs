@@ -857,6 +857,18 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 barkodOkumaParametreleri.UretimGunUzunluk = barkodOkumaAyarlari.genelayarlar._GetParametre("UretimGunUzunluk")._GetInt;
                 barkodOkumaParametreleri.PartiAciklamaBaslangic = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiAciklamaBaslangic")._GetInt;
                 barkodOkumaParametreleri.PartiAciklamaUzunluk = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiAciklamaUzunluk")._GetInt;
+                barkodOkumaParametreleri.StokKoduBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("StokKoduBaslangicString")._GetString;
+                barkodOkumaParametreleri.StokKoduBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("StokKoduBitisString")._GetString;
+                barkodOkumaParametreleri.StokBarkodBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("StokBarkodBaslangicString")._GetString;
+                barkodOkumaParametreleri.StokBarkodBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("StokBarkodBitisString")._GetString;
+                barkodOkumaParametreleri.PartiKoduBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiKoduBaslangicString")._GetString;
+                barkodOkumaParametreleri.PartiKoduBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiKoduBitisString")._GetString;
+                barkodOkumaParametreleri.PartiAciklamaBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiAciklamaBaslangicString")._GetString;
+                barkodOkumaParametreleri.PartiAciklamaBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("PartiAciklamaBitisString")._GetString;
+                barkodOkumaParametreleri.LotNoBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("LotNoBaslangicString")._GetString;
+                barkodOkumaParametreleri.LotNoBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("LotNoBitisString")._GetString;
+                barkodOkumaParametreleri.MiktarBaslangicString = barkodOkumaAyarlari.genelayarlar._GetParametre("MiktarBaslangicString")._GetString;
+                barkodOkumaParametreleri.MiktarBitisString = barkodOkumaAyarlari.genelayarlar._GetParametre("MiktarBitisString")._GetString;
                 AppBase._BarkodOkumaParametreleri.Add(barkodOkumaParametreleri);
             }
         }
