@@ -162,7 +162,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                             FifoYogunluklu = true;
                             break;
                         case enum_GenelEvrakTipleri.Fatura_Irsaliyesiz_Satis:
-                            FifoYogunluklu = false;
+                            FifoYogunluklu = true;
                             break;
                         case enum_GenelEvrakTipleri.Satis_Fatura:
                             FifoYogunluklu = true;
@@ -457,6 +457,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             {
                 GenelEvrakSatirBaslik evraksatirlari = new GenelEvrakSatirBaslik();
                 _satirlar = evraksatirlari;
+                openFileDialog1.FileName = "";
                 bindData();
             }
         }
@@ -743,7 +744,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             // IslemeBasla is called again so the controls stay disabled between checking and
             // transfer. After conversion the progress counts documents instead of rows. For
             // example, 10 rows forming 3 documents gives a maximum of 3.
-            if (KontrolSonucu)
+            if (KontrolSonucu && e.Error == null)
             {
                 IslemeBasla();
                 SatirlariEvragaCevir();
