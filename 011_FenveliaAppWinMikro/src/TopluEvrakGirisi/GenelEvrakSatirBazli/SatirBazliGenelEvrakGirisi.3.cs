@@ -247,7 +247,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
         private void backgroundWorker_Aktarim_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             IslemiBitir();
-            label_islem_adi.Text = "İşlem tamam";
+            label_islem_adi.Text = e.Error == null ? "İşlem tamam" : "Hata : " + e.Error.Message;
         }
 
         private void backgroundWorker_Aktarim_DoWork(object sender, DoWorkEventArgs args)
@@ -412,7 +412,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                 _mikrouygulamabilgileri.AktarilanEvrakSayisi++;
                 backgroundWorker_Aktarim.ReportProgress(eaCount);
             }
-            gridControl_evraklar.RefreshDataSource();
+            gridControl_evraklar.Invoke(new Action(() => gridControl_evraklar.RefreshDataSource()));
         }
 
         private void sb_TxtCsv_Al_Click(object sender, EventArgs e)
