@@ -401,8 +401,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                     return KriterTekVeriKontrolu(kullanilan_operator, stok_stk_bedenli_takip.sto_bedenli_takip.ToString(), aranacak_deger);
                 case Kriter.enum_KriterAramaAlanlari.sto_renkDetayli:
                     Stok stok_stk_renk_detayli = StokData.GetStok(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, satir.stokhizmetkodu, enum_toptan_perakende.Toptan);
-                    // This case returns sto_kod.
-                    return KriterTekVeriKontrolu(kullanilan_operator, stok_stk_renk_detayli.sto_kod, aranacak_deger);
+                    return KriterTekVeriKontrolu(kullanilan_operator, stok_stk_renk_detayli.sto_renkDetayli.ToString(), aranacak_deger);
                 case Kriter.enum_KriterAramaAlanlari.sto_beden_kodu:
                     Stok stok_stk_beden_kod = StokData.GetStok(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, satir.stokhizmetkodu, enum_toptan_perakende.Toptan);
                     return KriterTekVeriKontrolu(kullanilan_operator, stok_stk_beden_kod.sto_beden_kodu, aranacak_deger);
