@@ -232,10 +232,22 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
                             return;
                         }
                     }
+                    Parametreler _acilanparametreler;
                     FileStream file = new FileStream(dialog.FileName, FileMode.Open);
-                    Parametreler _acilanparametreler = Parametreler.ReadFromStream(file);
-                    file.Close();
-                    file.Dispose();
+                    try
+                    {
+                        _acilanparametreler = Parametreler.ReadFromStream(file);
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Dosya uygun değil. İşlem tamamlanamadı!");
+                        return;
+                    }
+                    finally
+                    {
+                        file.Close();
+                        file.Dispose();
+                    }
                     // The marker written at line 183 on export is checked here. Files from another
                     // screen are rejected before anything reaches the database.
                     if (_acilanparametreler.KullanimAlani != "TahsilatSqlImportParametreleri")
