@@ -127,7 +127,10 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
                 myXslTransform.Transform(DosyaAdi.Text, TempDosyaAdi);
                 tb_ornek_donusum.Text = File.ReadAllText(TempDosyaAdi);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Dönüşüm yapılamadı: " + ex.Message);
+            }
             // The temp file is deleted whether or not the transform succeeded.
             try
             {
