@@ -2301,9 +2301,9 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                             }
                         }
 
-                        // Projects and cost centres are checked on detail lines, while customers
-                        // above are checked on header lines.
-                        if (okunacak)
+                        // Projects and cost centres are checked on header lines, like the customers
+                        // above, because pass two reads their codes from header lines.
+                        if (okunanbilgi)
                         {
                             string proje_kodu = "";
 
@@ -4043,10 +4043,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 excel_kriter_bool1 = line.Substring(excel_ilk - 1, excel_kactan).Trim();
                             }
 
-                            if (excel_kriter_bool1 == kriter_bool1_evet_icin_deger)
-                            {
-                                kriter_bool1 = true;
-                            }
+                            kriter_bool1 = excel_kriter_bool1 == kriter_bool1_evet_icin_deger;
                         }
 
                         excel_ilk = kriter_bool2_baslangic;
@@ -4065,10 +4062,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 excel_kriter_bool2 = line.Substring(excel_ilk - 1, excel_kactan).Trim();
                             }
 
-                            if (excel_kriter_bool2 == kriter_bool2_evet_icin_deger)
-                            {
-                                kriter_bool2 = true;
-                            }
+                            kriter_bool2 = excel_kriter_bool2 == kriter_bool2_evet_icin_deger;
                         }
 
                         excel_ilk = kriter_bool3_baslangic;
@@ -4087,10 +4081,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 excel_kriter_bool3 = line.Substring(excel_ilk - 1, excel_kactan).Trim();
                             }
 
-                            if (excel_kriter_bool3 == kriter_bool3_evet_icin_deger)
-                            {
-                                kriter_bool3 = true;
-                            }
+                            kriter_bool3 = excel_kriter_bool3 == kriter_bool3_evet_icin_deger;
                         }
 
                         excel_ilk = kriter_bool4_baslangic;
@@ -4109,10 +4100,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 excel_kriter_bool4 = line.Substring(excel_ilk - 1, excel_kactan).Trim();
                             }
 
-                            if (excel_kriter_bool4 == kriter_bool4_evet_icin_deger)
-                            {
-                                kriter_bool4 = true;
-                            }
+                            kriter_bool4 = excel_kriter_bool4 == kriter_bool4_evet_icin_deger;
                         }
 
                         excel_ilk = kriter_bool5_baslangic;
@@ -4131,10 +4119,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 excel_kriter_bool5 = line.Substring(excel_ilk - 1, excel_kactan).Trim();
                             }
 
-                            if (excel_kriter_bool5 == kriter_bool5_evet_icin_deger)
-                            {
-                                kriter_bool5 = true;
-                            }
+                            kriter_bool5 = excel_kriter_bool5 == kriter_bool5_evet_icin_deger;
                         }
 
                         // Only detail lines become collection lines. Everything above this point
