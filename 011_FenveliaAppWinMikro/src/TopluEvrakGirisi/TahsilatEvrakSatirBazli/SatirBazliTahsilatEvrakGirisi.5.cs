@@ -305,21 +305,20 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
                                                     var currentSeciliTarih_evraktarih = satir.evraktarih;
 
-                                                    // This preset is overwritten, because
                                                     // DateTime.TryParse sets the out value to
-                                                    // DateTime.MinValue on failure. A result that does
-                                                    // not parse as a date therefore yields MinValue
-                                                    // rather than the old date. The same holds for
-                                                    // belgetarih.
+                                                    // DateTime.MinValue on failure, so the old date is
+                                                    // put back when the result does not parse as a
+                                                    // date. The same holds for belgetarih.
                                                     DateTime YeniTarih_seciliTarih = satir.evraktarih;
                                                     // The current date is turned to text and parsed back
                                                     // with the current culture, so that round trip stays
                                                     // consistent only while both steps use the same
                                                     // culture.
-                                                    DateTime.TryParse(KriterGercekYeniDegerBul(
+                                                    if (!DateTime.TryParse(KriterGercekYeniDegerBul(
                                                         yapilacak_islem.islem_tipi,
                                                         YeniDegerAdayi,
-                                                        currentSeciliTarih_evraktarih.ToString()), out YeniTarih_seciliTarih);
+                                                        currentSeciliTarih_evraktarih.ToString()), out YeniTarih_seciliTarih))
+                                                        YeniTarih_seciliTarih = currentSeciliTarih_evraktarih;
 
                                                     satir.evraktarih = YeniTarih_seciliTarih;
 
@@ -370,10 +369,11 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                                     var currentBelgeTarih_belgetarih = satir.belgetarih;
 
                                                     DateTime YeniDeger_belgetarih = satir.belgetarih;
-                                                    DateTime.TryParse(KriterGercekYeniDegerBul(
+                                                    if (!DateTime.TryParse(KriterGercekYeniDegerBul(
                                                         yapilacak_islem.islem_tipi,
                                                         YeniDegerAdayi,
-                                                        currentBelgeTarih_belgetarih.ToString()), out YeniDeger_belgetarih);
+                                                        currentBelgeTarih_belgetarih.ToString()), out YeniDeger_belgetarih))
+                                                        YeniDeger_belgetarih = currentBelgeTarih_belgetarih;
 
                                                     satir.belgetarih = YeniDeger_belgetarih;
 
