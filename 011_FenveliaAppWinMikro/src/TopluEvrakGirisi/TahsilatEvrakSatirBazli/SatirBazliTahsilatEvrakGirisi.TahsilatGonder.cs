@@ -1255,11 +1255,12 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
                             if (cari_il_bilgisi_plaka_kodu)
                             {
-                                // int.Parse throws when the province column is empty or not
-                                // numeric while the plate-code option is on. That ends the whole
-                                // read through the catch block below. Numbers outside 1 to 81 keep
-                                // the original text.
-                                switch (int.Parse(adr_il))
+                                // A province column that is empty or not numeric while the
+                                // plate-code option is on keeps its original text. Numbers
+                                // outside 1 to 81 keep the original text too.
+                                int adr_il_plaka = 0;
+                                int.TryParse(adr_il, out adr_il_plaka);
+                                switch (adr_il_plaka)
                                 {
                                     case 1:
                                         adr_il = "ADANA";
@@ -1901,9 +1902,10 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                 }
 
               
-                // These hold values between rows. cari, proje, sorumlulukmerkezi and kur1 are
-                // assigned only when a lookup or column provides them. Without one, a line keeps
-                // the object from the previous row, or the default object set here.
+                // These hold values between rows. kur1 is assigned only when a column provides
+                // it. Without one, a line keeps the object from the previous row, or the default
+                // object set here. cari, proje and sorumlulukmerkezi get an empty object when no
+                // lookup provides them.
                 DateTime evraktarih = DateTime.Now;
                 string evraknoseri = "";
                 int evrak_sira = 0;
@@ -2045,6 +2047,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
                     string[] _cari_arama_secenekleri_entries = cari_arama_secenekleri.Split(',');
                     bool carivarmi = false;
+                    cari = new ZendeFen.Mikro.CariHesaplar.Cari();
                     foreach (string secenek in _cari_arama_secenekleri_entries)
                     {
                         if (carivarmi == true)
@@ -2204,12 +2207,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                         pro_kodu = pro_kodu_alis;
                     }
 
-                    // An empty project code leaves proje unchanged from the previous row rather
-                    // than clearing it.
+                    // An empty project code clears proje rather than keeping the previous row's.
                     if (pro_kodu != "")
                     {
                         proje = ProjeData.GetProje(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, pro_kodu);
                     }
+                    else
+                        proje = new ZendeFen.Mikro.Projeler.Proje();
                     #endregion
 
                     #region sorumluluk merkezi
@@ -2230,6 +2234,8 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                     {
                         sorumlulukmerkezi = SorumlulukMerkeziData.GetSorumlulukMerkezi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, sor_mer_kodu);
                     }
+                    else
+                        sorumlulukmerkezi = new ZendeFen.Mikro.SorumlulukMerkezleri.SorumlulukMerkezi();
                     #endregion
 
                     #region temsilcikodu
