@@ -65,6 +65,7 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
                 if (serverError != null)
                 {
                     SenkronTelemetri.SunucuMesaji("GetCariHesapEkstre", serverError, log_url, null);
+                    return _items;
                 }
 
                 System.IO.MemoryStream datastream = new System.IO.MemoryStream(bdata);
