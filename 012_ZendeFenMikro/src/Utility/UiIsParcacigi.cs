@@ -38,8 +38,9 @@ namespace ZendeFen.Mikro.Utility
                 @is();
                 return;
             }
-            try { dagitici(@is); }
-            catch (Exception)
+            var basladi = false;
+            try { dagitici(() => { basladi = true; @is(); }); }
+            catch (Exception) when (!basladi)
             {
                 // Yönlendirici hata attı — işi doğrudan çalıştır.
                 @is();
