@@ -159,9 +159,13 @@ public static class ToolSchemaGenerator
 
     private static string ToSnakeCase(string name)
     {
-        // Every uppercase letter after the first gets its own underscore. For example, "AbcDef"
-        // becomes "abc_def" and "ABC" becomes "a_b_c".
+        // An uppercase letter after the first gets an underscore when it follows a lowercase letter
+        // or digit, or starts a new word after an acronym. For example, "AbcDef" becomes "abc_def"
+        // and "ABC" becomes "abc".
         return string.Concat(name.Select((c, i) =>
-            i > 0 && char.IsUpper(c) ? $"_{char.ToLower(c)}" : $"{char.ToLower(c)}"));
+            i > 0 && char.IsUpper(c)
+                && (char.IsLower(name[i - 1]) || char.IsDigit(name[i - 1])
+                    || (char.IsUpper(name[i - 1]) && i + 1 < name.Length && char.IsLower(name[i + 1])))
+                ? $"_{char.ToLowerInvariant(c)}" : $"{char.ToLowerInvariant(c)}"));
     }
 }
