@@ -184,7 +184,7 @@ public static class CariDetayConverter
             },
 
             RiskTutariToplam = detay.RiskTutariToplam,
-            ToplamTeminatTutari = detay.CariTeminatlari.GetToplamTeminat(),
+            ToplamTeminatTutari = detay.CariTeminatlari?.GetToplamTeminat() ?? 0,
             KalanKrediTutari = detay.Parametreler.kalan_kredisi_goster ? detay.KalanKrediTutari : 0
         };
 
