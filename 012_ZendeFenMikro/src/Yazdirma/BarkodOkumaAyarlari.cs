@@ -225,7 +225,7 @@ namespace ZendeFen.Mikro.Yazdirma
             toReturn = new BarkodOkumaAyarlari("TEST");
             // The name string must be read here to keep the stream aligned with the parameter
             // block that follows.
-            reader.ReadString();
+            toReturn._sablonadi = reader.ReadString();
             toReturn.genelayarlar = Parametreler.ReadFromBinaryReader(reader);
 
             return toReturn;
