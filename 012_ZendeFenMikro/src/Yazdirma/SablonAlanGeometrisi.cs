@@ -64,9 +64,9 @@ public static class SablonAlanGeometrisi
             case enum_Yazdirma_BasilacakAlan.AltBaslik:
                 // The shifted footer follows the blocks actually printed plus the carried-total
                 // line. With satir 2, start 10, 3 blocks of 2 rows and no carried total:
-                // 2+10+6-1=17, so row 16. Unshifted with 5 per page: 2+10+10=22, so row 21.
+                // 2+10+6=18, so row 17. Unshifted with 5 per page: 2+10+10=22, so row 21.
                 var altBaslikSatiri = detayinBittigiYereKaydir
-                    ? satir + detayBaslangicSatiri + detayBlokSayisi * detayBasiSatirSayisi + Math.Max(0, sayfaBirNakliYekunSatiri) - 1
+                    ? satir + detayBaslangicSatiri + detayBlokSayisi * detayBasiSatirSayisi + Math.Max(0, sayfaBirNakliYekunSatiri)
                     : satir + detayBaslangicSatiri + detayBirSayfadakiKayitSayisi * detayBasiSatirSayisi;
 
                 dortgenler.Add(new SablonAlanDikdortgeni(altBaslikSatiri - 1, kolon0, genislik));

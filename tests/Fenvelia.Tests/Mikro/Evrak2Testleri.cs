@@ -195,6 +195,7 @@ public class Evrak2Testleri
             "ÇINAR",
             "S1      2,00",
             "S2      1,50",
+            "",
             "  1.520,00   1.520,00",
         }, metin);
     }
