@@ -353,26 +353,26 @@ namespace ZendeFen.Mikro.Data.Sql
                     sqlCommand.Parameters.AddWithValue("@Fenvelia_tablo_kayit_rec_no", cyvevio.Fenvelia_tablo_kayit_rec_no);
                 }
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_tarih", cyvevio.Fenvelia_tarih);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_lot_no", cyvevio.Fenvelia_lot_no);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_beden_no", cyvevio.Fenvelia_beden_no);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar1", 1);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar2", cyvevio.Fenvelia_miktar2);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar3", cyvevio.Fenvelia_miktar3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar4", cyvevio.Fenvelia_miktar4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar5", cyvevio.Fenvelia_miktar5);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5 ?? "");
                 try
                 {
                     sqlCommand.ExecuteScalar();
@@ -435,26 +435,26 @@ namespace ZendeFen.Mikro.Data.Sql
                     sqlCommand.Parameters.AddWithValue("@Fenvelia_tablo_kayit_rec_no", cyvevio.Fenvelia_tablo_kayit_rec_no);
                 }
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_tarih", cyvevio.Fenvelia_tarih);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_lot_no", cyvevio.Fenvelia_lot_no);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_beden_no", cyvevio.Fenvelia_beden_no);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar1", 1);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar2", cyvevio.Fenvelia_miktar2);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar3", cyvevio.Fenvelia_miktar3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar4", cyvevio.Fenvelia_miktar4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar5", cyvevio.Fenvelia_miktar5);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5 ?? "");
                 try
                 {
                     sqlCommand.ExecuteScalar();
@@ -517,26 +517,26 @@ namespace ZendeFen.Mikro.Data.Sql
                     sqlCommand.Parameters.AddWithValue("@Fenvelia_tablo_kayit_rec_no", cyvevio.Fenvelia_tablo_kayit_rec_no);
                 }
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_tarih", cyvevio.Fenvelia_tarih);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_lot_no", cyvevio.Fenvelia_lot_no);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_beden_no", cyvevio.Fenvelia_beden_no);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu ?? "");
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar1", 1);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar2", cyvevio.Fenvelia_miktar2);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar3", cyvevio.Fenvelia_miktar3);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar4", cyvevio.Fenvelia_miktar4);
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar5", cyvevio.Fenvelia_miktar5);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
-                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4 ?? "");
+                sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5 ?? "");
                 try
                 {
                     sqlCommand.ExecuteScalar();
@@ -599,26 +599,26 @@ namespace ZendeFen.Mikro.Data.Sql
                 sqlCommand.Parameters.AddWithValue("@Fenvelia_tablo_kayit_rec_no", cyvevio.Fenvelia_tablo_kayit_rec_no);
             }
             sqlCommand.Parameters.AddWithValue("@Fenvelia_tarih", cyvevio.Fenvelia_tarih);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu);
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_kullanici_adi", cyvevio.Fenvelia_kullanici_adi ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_cari_kodu", cyvevio.Fenvelia_cari_kodu ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_stok_kodu", cyvevio.Fenvelia_stok_kodu ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_parti_kodu", cyvevio.Fenvelia_parti_kodu ?? "");
             sqlCommand.Parameters.AddWithValue("@Fenvelia_lot_no", cyvevio.Fenvelia_lot_no);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_beden_no", cyvevio.Fenvelia_beden_no);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu);
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_temsilci_kodu", cyvevio.Fenvelia_temsilci_kodu ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_promosyon_kodu", cyvevio.Fenvelia_promosyon_kodu ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_proje_kodu", cyvevio.Fenvelia_proje_kodu ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", cyvevio.Fenvelia_sorumluluk_merkezi_kodu ?? "");
             sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar1", cyvevio.Fenvelia_miktar1);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar2", cyvevio.Fenvelia_miktar2);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar3", cyvevio.Fenvelia_miktar3);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar4", cyvevio.Fenvelia_miktar4);
             sqlCommand.Parameters.AddWithValue("@Fenvelia_miktar5", cyvevio.Fenvelia_miktar5);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4);
-            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5);
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama1", cyvevio.Fenvelia_aciklama1 ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama2", cyvevio.Fenvelia_aciklama2 ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama3", cyvevio.Fenvelia_aciklama3 ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama4", cyvevio.Fenvelia_aciklama4 ?? "");
+            sqlCommand.Parameters.AddWithValue("@Fenvelia_aciklama5", cyvevio.Fenvelia_aciklama5 ?? "");
             try
             {
                 sqlCommand.ExecuteScalar();
