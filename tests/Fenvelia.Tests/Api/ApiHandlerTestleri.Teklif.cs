@@ -186,6 +186,7 @@ public partial class ApiHandlerTestleri
         var onay = await Gonder("/api/AlinanTeklifOnayla", new { TeklifKodu = "AT1", SiraNo = 1 });
         Assert.Equal(2, onay.GetProperty("EtkilenenSatir").GetInt32());
         Assert.Equal(2, (await Json("/api/GetAlinanTeklifRaporu"))[0].GetProperty("OnayliSatir").GetInt32());
+        Assert.Equal(1, (await Json("/api/GetAlinanTeklifRaporu?durum=Onaylanan")).GetArrayLength());
 
         var teklifler = await Json("/api/GetCagrilabilirAlinanTeklifler?cariKodu=C1");
         Assert.Equal(("AT1", 150d), (teklifler[0].GetProperty("EvrakSeri").GetString(), teklifler[0].GetProperty("KalanNetTutar").GetDouble()));
