@@ -57,6 +57,14 @@ public class SorguTestleri : IClassFixture<CariRaporSunucusu>
         });
         Assert.Equal(HttpStatusCode.OK, tamam);
         Assert.Equal(new[] { "C1" }, Kodlar(govde));
+
+        // The dimension name in another letter case gets the same rule.
+        (_, govde) = await Gonder("/ai/execute-query", new
+        {
+            Sql = "SELECT cari_kod FROM CARI_HESAPLAR WHERE " + CariSentinel.Replace("Cari", "cari") + " ORDER BY cari_kod",
+            YetkiKapsami = new[] { new { Boyut = "cari", Kolon = "cari_kod" } },
+        });
+        Assert.Equal(new[] { "C1", "C3" }, Kodlar(govde));
     }
 
     [Fact]
