@@ -174,6 +174,45 @@ public class BarkodVeKayitAkisiTestleri
         }
     }
 
+    /// <summary>An advanced layout with whole and decimal quantity fields: "S1", "12" and "5" read as 12.5 on an en-US device.</summary>
+    [Fact]
+    public async Task Gelismis_barkodun_ondalikli_miktari_cihaz_kulturunden_bagimsiz_okunur()
+    {
+        var db = "MikroDB_V16_H45" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES ('S1', 'Çay', 'AD')");
+        var services = new ServiceCollection();
+        services.AddSingleton<IConnectivityState>(new Baglanti());
+        services.AddApiCore(p => p.AlwaysApi.UnionWith(new[] { nameof(IBarkodRepository), nameof(IStokRepository), nameof(IFiyatRepository) }));
+        services.AddKeyedSingleton<IBarkodRepository>(RoutingKeys.Api, MikroSqlFactory.CreateBarkodRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IStokRepository>(RoutingKeys.Api, MikroSqlFactory.CreateStokRepository(_sql.Baglanti, db));
+        services.AddKeyedSingleton<IFiyatRepository>(RoutingKeys.Api, MikroSqlFactory.CreateFiyatRepository(_sql.Baglanti, db));
+        services.AddRoutingDispatchers().AddMikroServices().AddMikroErisim();
+        using var sp = services.BuildServiceProvider();
+
+        var eski = (AppBase.KullaniciParametreleri, AppBase._BarkodOkumaParametreleri, System.Globalization.CultureInfo.CurrentCulture);
+        try
+        {
+            IxmeTroDataServices.Servisler = sp;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            AppBase.KullaniciParametreleri = ParametrelerDefault.MobilKullanici("u");
+            AppBase._BarkodOkumaParametreleri = new() { new() { StokKoduBaslangic = 1, StokKoduUzunluk = 2, MiktarBaslangic = 3, MiktarUzunluk = 2,
+                MiktarOndalikBaslangic = 5, MiktarOndalikUzunluk = 1, StokKoduBaslangicString = "", StokBarkodBaslangicString = "",
+                PartiKoduBaslangicString = "", PartiAciklamaBaslangicString = "", LotNoBaslangicString = "", MiktarBaslangicString = "" } };
+            var evrak = new Evrak(AppBase.KullaniciParametreleri, enum_GenelEvrakTipleri.SatisIrsaliyesi);
+            evrak.SetCari(new Cari { cari_kod = "C1" });
+            Evrak? yedek = null;
+            var akis = new BarkodAkisi(new EvrakKapsami(() => evrak, e => evrak = e!, () => yedek, e => yedek = e),
+                new KayitliEtkilesim(), DispatchProxy.Create<ISepetPopuplari, Cagrilmaz>(), new SessizBarkodYuzeyi(), new SessizSepetYuzeyi(), null!);
+
+            Assert.True(await akis.GelismisBarkodOkumaAsync("S1125"));
+            Assert.Equal(12.5, Assert.Single(evrak.GetStokHareketleri()).sth_miktar);
+        }
+        finally
+        {
+            (AppBase.KullaniciParametreleri, AppBase._BarkodOkumaParametreleri, System.Globalization.CultureInfo.CurrentCulture) = eski;
+        }
+    }
+
     // ---------------------------------------------------------------- document save chain
 
     [Fact]
