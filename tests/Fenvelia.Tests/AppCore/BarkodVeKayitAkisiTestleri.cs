@@ -289,6 +289,34 @@ public class BarkodVeKayitAkisiTestleri
         Assert.Equal("S1 : " + MikroLocalizationResource.evrakgirisi_urunun_minimum_fiyati_uygun_degil, karar.Mesaj);
     }
 
+    /// <summary>
+    /// A visit-ending document with no lines writes only the visit's offline row; the document keeps
+    /// no record number, so a later save inserts instead of updating that visit row.
+    /// </summary>
+    [Fact]
+    public async Task Satirsiz_ziyaret_bitirme_evragi_baska_satirin_kayit_numarasini_almaz()
+    {
+        var p = Parametreler();
+        var evrak = new Evrak(p, enum_GenelEvrakTipleri.SatisIrsaliyesi) { ZiyaretBitirAktif = true };
+        evrak.SetCari(new Cari { cari_kod = "C1" });
+        int sayfaKayitNo = -1;
+        var eski = (AppBase.KullaniciParametreleri, AppBase.VeriKlasoru);
+        try
+        {
+            AppBase.KullaniciParametreleri = p;
+            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h45-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(AppBase.GetOfflineKayitlarDbPath())!);
+            var akis = new EvrakKaydetmeAkisi(new KayitKapsami(() => evrak, _ => { }, n => sayfaKayitNo = n, _ => { }, () => "",
+                () => Task.CompletedTask, () => new ZendeFen.Mikro.Temsilciler.Ziyaret()), null, null, null);
+
+            await akis.KaydetAsync();
+
+            Assert.Equal(0, evrak.offlinerecno);
+            Assert.Equal(0, sayfaKayitNo);
+        }
+        finally { (AppBase.KullaniciParametreleri, AppBase.VeriKlasoru) = eski; }
+    }
+
     // ---------------------------------------------------------------- promotion eligibility
 
     private sealed class PromosyonVerisi : IPromosyonVeriKaynagi
