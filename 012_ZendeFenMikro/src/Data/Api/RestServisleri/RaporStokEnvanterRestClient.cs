@@ -66,7 +66,10 @@ namespace ZendeFen.Mikro.Data.Api.RestServisleri
 
                 string svt_StokEnvanter_hata = Utility.GenelUtility.SunucuHataMetni(byteArray_Decompressed);
                 if (svt_StokEnvanter_hata != null)
+                {
                     Utility.SenkronTelemetri.SunucuMesaji("GetRaporStokEnvanter", svt_StokEnvanter_hata, uri_log);
+                    return returner;
+                }
 
                 MemoryStream ms = new MemoryStream(byteArray_Decompressed) { Position = 0 };
                 returner = RaporStokEnvanterSonucHam.ReadFromStream(ms);
