@@ -44,6 +44,8 @@ public class SiparisKarsilama : XtraForm
 
     private Microsoft.Office.Interop.Word.Document varDoc;
 
+    private DateTime wordBaslangic;
+
     private object varFileName;
 
     /// <summary>
@@ -439,7 +441,7 @@ public class SiparisKarsilama : XtraForm
         if (flag && KarsilamaEvrak.GetStokHareketleri().Count > 0 && MessageBox.Show("Bütün Sipariş Karşılandı. Evrak Yazdırılsın Mı?", "Sipariş Karşılandı", MessageBoxButtons.YesNo) == DialogResult.Yes)
         {
             SevkEdilenUrunYazdir();
-            ((Control)(object)simpleButton_Sakla).Enabled = true;
+            ((Control)(object)simpleButton_Sakla).Enabled = varDoc != null;
         }
     }
 
@@ -599,6 +601,9 @@ public class SiparisKarsilama : XtraForm
 
     private void SevkEdilenUrunEvrakHazirla()
     {
+        varDoc = null;
+        wordapp = null;
+        wordBaslangic = DateTime.Now;
         try
         {
             // The template is read from the data folder next to the executable.
@@ -765,16 +770,33 @@ public class SiparisKarsilama : XtraForm
         }
         catch (Exception ex)
         {
+            if (varDoc != null)
+            {
+                ((global::Microsoft.Office.Interop.Word._Document)varDoc).Close(ref varFalseValue, ref varMissing, ref varMissing);
+                varDoc = null;
+            }
+            if (wordapp != null)
+            {
+                ((global::Microsoft.Office.Interop.Word._Application)wordapp).Quit(ref varMissing, ref varMissing, ref varMissing);
+                wordapp = null;
+            }
             MessageBox.Show("Hata: Microsoft Word programının yüklü olduğundan emin olunuz.\n" + ex.Message, "Hata Mesajı");
         }
     }
 
     private void timer1_Tick(object sender, EventArgs e)
     {
+        // Runs once after a print or save and kills the rundll32 processes of this session that
+        // started after Word was opened for the document.
+        timer1.Stop();
+        int oturum = System.Diagnostics.Process.GetCurrentProcess().SessionId;
         System.Diagnostics.Process[] processesByName = System.Diagnostics.Process.GetProcessesByName("rundll32");
         foreach (System.Diagnostics.Process process in processesByName)
         {
-            process.Kill();
+            if (process.SessionId == oturum && process.StartTime >= wordBaslangic)
+            {
+                process.Kill();
+            }
         }
     }
 
@@ -783,6 +805,10 @@ public class SiparisKarsilama : XtraForm
         // The document must be fully built before the print dialog opens. The form is minimized so
         // the modal Word dialog is not hidden behind it.
         SevkEdilenUrunEvrakHazirla();
+        if (varDoc == null)
+        {
+            return;
+        }
         Dialog dialog = varDoc.Application.Dialogs[WdWordDialog.wdDialogFilePrint];
         ((Form)this).WindowState = FormWindowState.Minimized;
         dialog.Show(ref varMissing);
@@ -804,6 +830,10 @@ public class SiparisKarsilama : XtraForm
             // The document is built only after the user picks a path. Cancelling the dialog never
             // starts Word.
             SevkEdilenUrunEvrakHazirla();
+            if (varDoc == null)
+            {
+                return;
+            }
             ((global::Microsoft.Office.Interop.Word._Document)varDoc).SaveAs(ref fileName, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing);
             ((global::Microsoft.Office.Interop.Word._Document)varDoc).Close(ref varFalseValue, ref varMissing, ref varMissing);
             ((global::Microsoft.Office.Interop.Word._Application)wordapp).Quit(ref varMissing, ref varMissing, ref varMissing);
@@ -840,7 +870,7 @@ public class SiparisKarsilama : XtraForm
         if (KarsilamaEvrak.GetStokHareketleri().Count > 0)
         {
             SevkEdilenUrunYazdir();
-            ((Control)(object)simpleButton_Sakla).Enabled = true;
+            ((Control)(object)simpleButton_Sakla).Enabled = varDoc != null;
         }
         else
         {
