@@ -465,7 +465,7 @@ namespace Fenvelia.App.Win.Mikro.Senkronizasyon
                     }
 
                     ZendeFen.Mikro.MSSqlSenkronizasyon.MSSqlSenkronizasyonAyarlari hedefler;
-                    var file = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open);
+                    var file = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                     try
                     {
                         hedefler = ZendeFen.Mikro.MSSqlSenkronizasyon.MSSqlSenkronizasyonAyarlari.ReadFromStream(file);
