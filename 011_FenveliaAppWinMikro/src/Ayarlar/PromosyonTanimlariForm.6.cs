@@ -202,7 +202,7 @@ namespace Fenvelia.App.Win.Mikro.Ayarlar
             string kod = YeniKodSor();
             if (kod == null) return;
             Parametreler okunan;
-            using (FileStream fs = new FileStream(fsecim.FileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fsecim.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 okunan = Parametreler.ReadFromStream(fs);
             if (okunan.KullanimAlani != "PromosyonTanimlari")
             {
