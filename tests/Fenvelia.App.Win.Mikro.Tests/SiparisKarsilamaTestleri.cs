@@ -84,6 +84,19 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         [Fact]
+        public void Posta_gonderilemeyince_karsilama_saklandi_denir_ve_bir_kez_saklanir()
+        {
+            using (var o = new SiparisKarsilamaOrtami())
+            {
+                o.Posta.Dispose();
+                o.KarsilaVeSakla(koli: 1);
+                Assert.Equal("KAYIT: Evrak Kayıt Edildi.", o.Mesajlar.Last());
+                Assert.StartsWith("HATA: Mail Gönderilemedi!", o.Mesajlar.First());
+                Assert.Single(o.Oku("SELECT RECno FROM _SIPARIS_KARSILAMA_ARA_TABLO"));
+            }
+        }
+
+        [Fact]
         public void Saklanan_karsilama_siradaki_numarayla_irsaliye_olur_ve_siparisi_teslim_eder()
         {
             using (var o = new SiparisKarsilamaOrtami())
