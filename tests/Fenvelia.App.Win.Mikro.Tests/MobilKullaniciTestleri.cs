@@ -55,6 +55,8 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 Kontrol<SpinEdit>(ekran, "AlinanSiparisKaynakDepoNo").Value = 4;
                 var mikroKullanici = Kontrol<ComboBox>(ekran, "MikroUserNo");
                 mikroKullanici.SelectedIndex = mikroKullanici.FindStringExact("AHMET");
+                Kontrol<ComboBox>(ekran, "AlinanSiparisMaksimumIskontoStoktanOku").SelectedValue = 2;
+                Kontrol<ComboBox>(ekran, "VerilenTeklifMaksimumIskontoStoktanOku").SelectedValue = 3;
                 d.Calistir(() => Menu(ekran, "degisiklikleriKaydetToolStripMenuItem").PerformClick());
                 ekran.Close();
             }
@@ -62,6 +64,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             Assert.Equal(GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", "gizli", true), Deger(_sql, firma, DegerSorgusu, "veli", "Sifre"));
             Assert.Equal("4", Deger(_sql, firma, DegerSorgusu, "veli", "AlinanSiparisKaynakDepoNo"));
             Assert.Equal("3", Deger(_sql, firma, DegerSorgusu, "veli", "MikroUserNo"));
+            Assert.Equal(("2", "3"), ((string)Deger(_sql, firma, DegerSorgusu, "veli", "AlinanSiparisMaksimumIskontoStoktanOku"), (string)Deger(_sql, firma, DegerSorgusu, "veli", "VerilenTeklifMaksimumIskontoStoktanOku")));
 
             using (var ekran = new FenveliaAndroidKullaniciDuzenleme(mub))
             {
