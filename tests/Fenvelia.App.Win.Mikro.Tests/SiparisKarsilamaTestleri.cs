@@ -84,6 +84,25 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         [Fact]
+        public void Saklanmis_siparis_sorulunca_okutulan_koli_acik_siparise_islenir()
+        {
+            using (var o = new SiparisKarsilamaOrtami())
+            {
+                o.KarsilaVeSakla(koli: 1);
+                o.Oku("INSERT INTO SIPARISLER (sip_Guid, sip_tip, sip_cins, sip_evrakno_seri, sip_evrakno_sira, sip_satirno, sip_musteri_kod, sip_stok_kod, sip_miktar, " +
+                      "sip_teslim_miktar, sip_birim_pntr, sip_depono, sip_adresno) VALUES (@p0, 0, 0, 'S', 6, 0, 'C1', 'A', 12, 0, 1, 1, 1)", Guid.NewGuid());
+                using (var ekran = Ac(new SiparisKarsilama(o.Mub, enum_GenelEvrakTipleri.Satis_Irsaliyesi)))
+                {
+                    Bul(ekran, "textEdit_SiparisSeri").Text = "S";
+                    Gir(ekran, "textEdit_SiparisSira", "6");
+                    Gir(ekran, "textEdit_SiparisSira", "5");
+                    Gir(ekran, "textEdit_barkod", "KOLI-A");
+                    Assert.Equal(12.0, ((SIPARISLER)Gorunum(ekran, "gridControl_Siparisler").GetRow(0)).GosterTeslimMiktar);
+                }
+            }
+        }
+
+        [Fact]
         public void Posta_gonderilemeyince_karsilama_saklandi_denir_ve_bir_kez_saklanir()
         {
             using (var o = new SiparisKarsilamaOrtami())
