@@ -280,6 +280,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
             {
                 _satirlar = new TahsilatEvrakSatirBaslik();
                 _satirlar._satirlar.AddingNew += _satirlar_AddingNew;
+                openFileDialog1.FileName = "";
                 bindData();
             }
         }
