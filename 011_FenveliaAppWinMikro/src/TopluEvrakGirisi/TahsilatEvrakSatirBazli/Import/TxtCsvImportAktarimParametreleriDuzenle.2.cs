@@ -280,10 +280,22 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli.Import
                             return;
                         }
                     }
+                    ParametreTanimlari.Parametreler aktarimparametreleri;
                     FileStream fs = new FileStream(fsecim.FileName, System.IO.FileMode.Open);
-                    var aktarimparametreleri = ParametreTanimlari.Parametreler.ReadFromStream(fs);
-                    fs.Close();
-                    fs.Dispose();
+                    try
+                    {
+                        aktarimparametreleri = ParametreTanimlari.Parametreler.ReadFromStream(fs);
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Dosya uygun değil. İşlem tamamlanamadı!");
+                        return;
+                    }
+                    finally
+                    {
+                        fs.Close();
+                        fs.Dispose();
+                    }
                     // Only files tagged on export with this usage area are accepted. The tag is
                     // set just before writing in dosyayaYazToolStripMenuItem_Click.
                     if (aktarimparametreleri.KullanimAlani != "TahsilatTxtImportParametreleri")
