@@ -263,16 +263,16 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                                                         var mevcut_evraktarih = satir.evraktarih;
                                                         DateTime evraktarih = satir.evraktarih;
                                                         // DateTime.TryParse writes the out variable even
-                                                        // when it fails, so the preset satir.evraktarih does
-                                                        // not survive. Text that is not a date stores
-                                                        // DateTime.MinValue. ToString and TryParse both use
+                                                        // when it fails, so text that is not a date puts
+                                                        // the old date back. ToString and TryParse both use
                                                         // the current culture, so an unchanged date
                                                         // round-trips, but only to whole seconds: the
                                                         // default format drops fractions of a second.
-                                                        DateTime.TryParse(KriterGercekYeniDegerBul(
+                                                        if (!DateTime.TryParse(KriterGercekYeniDegerBul(
                                                                                      _degistirilecek_alan.islem_tipi,
                                                                                      islem_deger_ozel_degeri,
-                                                                                             mevcut_evraktarih.ToString()),out evraktarih);
+                                                                                             mevcut_evraktarih.ToString()),out evraktarih))
+                                                            evraktarih = mevcut_evraktarih;
                                                         satir.evraktarih = evraktarih;
                                                         break;
 
@@ -308,13 +308,14 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                                                     case enum_KriterDegistirmeAlanlari.belgetarih:
                                                         var mevcut_belgetarih = satir.belgetarih;
                                                         DateTime belgetarih = satir.belgetarih;
-                                                        // Parsed like evraktarih. A failed parse stores
-                                                        // DateTime.MinValue, and fractions of a second are
-                                                        // lost on the way through text.
-                                                        DateTime.TryParse(KriterGercekYeniDegerBul(
+                                                        // Parsed like evraktarih. A failed parse keeps the
+                                                        // old date, and fractions of a second are lost on
+                                                        // the way through text.
+                                                        if (!DateTime.TryParse(KriterGercekYeniDegerBul(
                                                                                      _degistirilecek_alan.islem_tipi,
                                                                                      islem_deger_ozel_degeri,
-                                                                                             mevcut_belgetarih.ToString()),out belgetarih);
+                                                                                             mevcut_belgetarih.ToString()),out belgetarih))
+                                                            belgetarih = mevcut_belgetarih;
                                                         satir.belgetarih = belgetarih;
                                                         break;
 
@@ -457,13 +458,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
                                                     case enum_KriterDegistirmeAlanlari.sevkteslimtarihi:
                                                         var mevcut_sevkteslimtarihi = satir.sevkteslimtarihi;
                                                         DateTime sevkteslimtarihi = satir.sevkteslimtarihi;
-                                                        // Parsed like evraktarih. A failed parse stores
-                                                        // DateTime.MinValue rather than keeping the previous
-                                                        // delivery date.
-                                                        DateTime.TryParse(KriterGercekYeniDegerBul(
+                                                        // Parsed like evraktarih. A failed parse keeps the
+                                                        // previous delivery date.
+                                                        if (!DateTime.TryParse(KriterGercekYeniDegerBul(
                                                                                      _degistirilecek_alan.islem_tipi,
                                                                                      islem_deger_ozel_degeri,
-                                                                                             mevcut_sevkteslimtarihi.ToString()),out sevkteslimtarihi);
+                                                                                             mevcut_sevkteslimtarihi.ToString()),out sevkteslimtarihi))
+                                                            sevkteslimtarihi = mevcut_sevkteslimtarihi;
                                                         satir.sevkteslimtarihi = sevkteslimtarihi;
                                                         break;
 
