@@ -3131,6 +3131,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                             // This search repeats the pass-one logic, but keeps the record it
                             // finds for the lines.
                             bool cari_bulundu = false;
+                            cari_firma = new Cari();
 
                             foreach (string arama_secenegi in cari_arama_secenekleri.Split(','))
                             {
@@ -3145,9 +3146,8 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                         if (cari_kodu != "")
                                         {
                                             // Each lookup that is tried overwrites cari_firma,
-                                            // found or not. Only when no option had a value to
-                                            // search with does the customer from the previous
-                                            // header stay.
+                                            // found or not. When no option had a value to search
+                                            // with, the header gets an empty customer.
                                             cari_firma = CariData.GetCariByCariKod(Db.Connection, cari_kodu, false, "");
 
                                             if (cari_firma.cari_kod != "")
@@ -3375,12 +3375,15 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 proje_kodu = tekkolon;
                             }
 
-                            // A project is loaded only for a non-empty code. Otherwise the line
-                            // keeps the previous header's project, or an empty one for the first
-                            // header.
+                            // A project is loaded only for a non-empty code. Otherwise the header
+                            // gets an empty project rather than the previous header's.
                             if (proje_kodu != "")
                             {
                                 proje = ProjeData.GetProje(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, proje_kodu);
+                            }
+                            else
+                            {
+                                proje = new Proje();
                             }
 
                             string sorumluluk_kodu = "";
@@ -3410,10 +3413,14 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                 sorumluluk_kodu = tekkolon;
                             }
 
-                            // Same carry-over rule for the document-level cost centre.
+                            // Same rule for the document-level cost centre.
                             if (sorumluluk_kodu != "")
                             {
                                 sorumluluk_merkezi = SorumlulukMerkeziData.GetSorumlulukMerkezi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, sorumluluk_kodu);
+                            }
+                            else
+                            {
+                                sorumluluk_merkezi = new SorumlulukMerkezi();
                             }
 
                             if (plasiyer_kodu_sabit_kullan)
