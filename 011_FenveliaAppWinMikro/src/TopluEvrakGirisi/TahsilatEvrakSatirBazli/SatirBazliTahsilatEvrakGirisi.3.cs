@@ -531,9 +531,9 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
         private void backgroundWorker_Aktarim_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // BackgroundWorker raises this on the UI thread once DoWork ends, whether it finished
-            // or threw. The label therefore shows completion in both cases.
+            // or threw. The label shows the error when it threw.
             IslemiBitir();
-            label_islem_adi.Text = "İşlem tamam";
+            label_islem_adi.Text = e.Error == null ? "İşlem tamam" : "Hata : " + e.Error.Message;
         }
 
         private void backgroundWorker_Aktarim_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
