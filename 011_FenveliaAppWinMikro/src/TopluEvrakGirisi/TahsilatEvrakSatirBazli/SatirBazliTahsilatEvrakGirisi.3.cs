@@ -669,7 +669,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
             }
             //-----------------
-            gridControl_evraklar.RefreshDataSource();
+            gridControl_evraklar.Invoke(new Action(() => gridControl_evraklar.RefreshDataSource()));
 
         }
 
