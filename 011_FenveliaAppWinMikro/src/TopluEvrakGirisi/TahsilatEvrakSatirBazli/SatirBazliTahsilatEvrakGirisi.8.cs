@@ -500,7 +500,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
         private void backgroundWorker_Kontrol_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (KontrolSonucu)
+            if (KontrolSonucu && e.Error == null)
             {
                 IslemeBasla();
                 SatirlariEvragaCevir();
