@@ -148,5 +148,36 @@ namespace Fenvelia.App.Win.Mikro.Tests
             Assert.Equal(2L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0 AND cha_kasa_hizkod = @p1", "120.001", "KS01")));
             Assert.Equal(50.0, Convert.ToDouble(Deger(_sql, firma, "SELECT SUM(cha_meblag) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0", "120.001")), 3);
         }
+
+        /// <summary>
+        /// A SQL import whose second row has no customer code: that row gets no customer (not the first row's), so the
+        /// check stops the transfer and nothing is posted.
+        /// </summary>
+        [Fact]
+        public void Sql_aktarimindaki_carisiz_satir_onceki_satirin_carisini_almaz()
+        {
+            const string firma = "MikroDB_V16_M45TAHSILAT";
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "120.45", "Kirk Bes Ticaret");
+            foreach (var (ad, deger) in new[] { ("SqlServer", _sql.Sunucu), ("SqlUserName", "sa"), ("SqlPassword", "x"), ("DBName", firma),
+                ("Query", "SELECT 7, '120.45', 40 UNION ALL SELECT 8, '', 10"), ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"), ("satir_tutar_baslangic", "3"),
+                ("satir_cinsi_sabit_kullan", "1"), ("satir_cinsi_sabit_deger", "0"), ("satir_hesap_kodu_nakit_sabit_kullan", "1"), ("satir_hesap_kodu_nakit_sabit_deger", "K01") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'SqlAktarimSablon', 'M45', 0, @p0, @p1)", ad, deger);
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "m45tahsilat", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_Sql_Al").PerformClick(), f =>
+                {
+                    var aktarim = (SqlImport)f;
+                    aktarim.cb_aktarimayarlari.SelectedItem = "M45";
+                    aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                });
+                Assert.Empty(d.Mesajlar);
+                Assert.Equal("Hata var.", Aktar(ekran, d));
+                d.Calistir(() => ekran.Close());
+            }
+            Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
+        }
     }
 }
