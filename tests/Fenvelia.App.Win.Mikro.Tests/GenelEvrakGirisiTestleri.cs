@@ -124,5 +124,26 @@ namespace Fenvelia.App.Win.Mikro.Tests
             Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM STOKLAR WHERE sto_kod = @p0", "STK99")));
             Assert.Equal(3.0, Convert.ToDouble(Deger(_sql, firma, "SELECT sth_miktar FROM STOK_HAREKETLERI WHERE sth_stok_kod = @p0 AND sth_cari_kodu = @p1 AND sth_cikis_depo_no = 1", "STK99", "120.999")), 3);
         }
+
+        /// <summary>A stock code typed on a sales invoice without a waybill takes its unit price from the last sale, not the last purchase.</summary>
+        [Fact]
+        public void Irsaliyesiz_satis_faturasinda_stok_fiyati_satis_kaynagindan_gelir()
+        {
+            const string firma = "MikroDB_V16_M45GENEL";
+            _sql.Calistir(firma, "INSERT INTO STOKLAR (sto_Guid, sto_kod, sto_isim, sto_birim1_ad, sto_birim1_katsayi) VALUES (@p0, @p1, @p2, 'ADET', 1)", Guid.NewGuid(), "STK01", "Vida");
+            foreach (var (tip, evraktip, tutar) in new[] { (1, 4, 15.0), (0, 3, 9.0) })
+                _sql.Calistir(firma, "INSERT INTO STOK_HAREKETLERI (sth_stok_kod, sth_tip, sth_evraktip, sth_normal_iade, sth_miktar, sth_tutar) VALUES ('STK01', @p0, @p1, 0, 1, @p2)", tip, evraktip, tutar);
+            using (var ekran = new SatirBazliGenelEvrakGirisi(Bilgiler(_sql, firma), "m45genel", "Satır Bazlı Genel Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                HucreyeYaz(ekran, "gridControl_evraklar", 0, "gc_evrak_EvrakTipi", (int)enum_GenelEvrakTipleri.Fatura_Irsaliyesiz_Satis);
+                HucreyeYaz(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "STK01");
+                var satirlar = ((GenelEvrakSatirBaslik)typeof(SatirBazliGenelEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                Assert.Equal(15.0, satirlar[0].birimfiyat.FiyatBrut, 3);
+                new Diyaloglar().Calistir(() => ekran.Close());
+            }
+        }
     }
 }
