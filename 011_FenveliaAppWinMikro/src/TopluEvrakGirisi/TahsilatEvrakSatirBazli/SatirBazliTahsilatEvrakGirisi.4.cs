@@ -1876,15 +1876,15 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                         arp_il = arp_il.Substring(0, 15);
                                     }
 
-                                    // With this option the province field must hold a whole
-                                    // number, because int.Parse throws on any other text. Codes
-                                    // 1–81 become the names listed below; any other number leaves
-                                    // the digits as the province text.
+                                    // With this option codes 1–81 become the names listed below;
+                                    // any other text, an empty or non-numeric field included,
+                                    // stays as the province text.
                                     if (cari_il_bilgisi_plaka_kodu)
                                     {
                                         // Leading zeros are accepted: "06" and "6" both parse to
                                         // 6.
-                                        int ilkodu = int.Parse(arp_il);
+                                        int ilkodu = 0;
+                                        int.TryParse(arp_il, out ilkodu);
 
                                         switch (ilkodu)
                                         {
