@@ -179,5 +179,35 @@ namespace Fenvelia.App.Win.Mikro.Tests
             }
             Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
         }
+
+        /// <summary>The same for a TXT import: a line without a customer code does not take the line above's customer.</summary>
+        [Fact]
+        public void Txt_aktarimindaki_carisiz_satir_onceki_satirin_carisini_almaz()
+        {
+            const string firma = "MikroDB_V16_M45TXT";
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "120.46", "Kirk Alti Ticaret");
+            foreach (var (ad, deger) in new[] { ("ayrac_karakteri", ";"), ("ayrac_karakteri_kullan", "1"), ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"),
+                ("satir_tutar_baslangic", "3"), ("satir_cinsi_sabit_kullan", "1"), ("satir_cinsi_sabit_deger", "0"), ("satir_hesap_kodu_nakit_sabit_kullan", "1"), ("satir_hesap_kodu_nakit_sabit_deger", "K01") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'TxtCsvAktarimSablon', 'M45', 0, @p0, @p1)", ad, deger);
+            string dosya = Path.Combine(Path.GetTempPath(), "m45tahsilat-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(dosya, "7;120.46;40\r\n8;;10\r\n");
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "m45txt", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_TxtCsv_Al").PerformClick(), f =>
+                {
+                    var aktarim = (TxtCsvImport)f;
+                    aktarim.te_dosyaadi.Text = dosya;
+                    aktarim.cb_aktarimayarlari.SelectedItem = "M45";
+                    aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                });
+                Assert.Empty(d.Mesajlar);
+                Assert.Equal("Hata var.", Aktar(ekran, d));
+                d.Calistir(() => ekran.Close());
+            }
+            Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
+        }
     }
 }
