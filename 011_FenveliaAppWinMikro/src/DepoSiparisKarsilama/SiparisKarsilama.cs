@@ -168,24 +168,24 @@ public class SiparisKarsilama : XtraForm
 
     private void Sifirla()
     {
-        ((Control)(object)label_cari_kod).Text = "";
-        ((Control)(object)label_cari_unvan).Text = "";
-        ((Control)(object)label_cari_adres).Text = "";
-        ((Control)(object)label_cari_telefon).Text = "";
-        ((Control)(object)textEdit_SiparisSeri).Text = "";
-        ((Control)(object)textEdit_SiparisSira).Text = "";
+        label_cari_kod.Text = "";
+        label_cari_unvan.Text = "";
+        label_cari_adres.Text = "";
+        label_cari_telefon.Text = "";
+        textEdit_SiparisSeri.Text = "";
+        textEdit_SiparisSira.Text = "";
         SiparisCagirmaAktif();
-        ((Control)(object)textEdit_barkod).Enabled = false;
-        ((Control)(object)simpleButton_Sakla).Enabled = false;
+        textEdit_barkod.Enabled = false;
+        simpleButton_Sakla.Enabled = false;
         // A fresh empty document replaces any loaded one, so handlers never see a null
         // KarsilamaEvrak after a reset.
         KarsilamaEvrak = new Evrak(new Parametreler(), _EvrakTipi, isSiparisKarsilamaMi: true);
         // Clearing the data sources before refreshing leaves both grids empty until the next order
         // is loaded.
         gridControl_Siparisler.DataSource = null;
-        ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
+        gridView_Siparisler.RefreshData();
         gridControl_Irsaliye.DataSource = null;
-        ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RefreshData();
+        gridView_Irsaliye.RefreshData();
         ((Control)(object)textEdit_SiparisSeri).Focus();
     }
 
@@ -199,10 +199,10 @@ public class SiparisKarsilama : XtraForm
 
     private void textEdit_SiparisSira_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-        if (e.KeyCode == Keys.Return && ((Control)(object)textEdit_SiparisSira).Text != "")
+        if (e.KeyCode == Keys.Return && textEdit_SiparisSira.Text != "")
         {
             // The numeric mask on the sequence box keeps its text to whole numbers for int.Parse.
-            SiparisCagir(((Control)(object)textEdit_SiparisSeri).Text, int.Parse(((Control)(object)textEdit_SiparisSira).Text));
+            SiparisCagir(textEdit_SiparisSeri.Text, int.Parse(textEdit_SiparisSira.Text));
         }
     }
 
@@ -250,8 +250,8 @@ public class SiparisKarsilama : XtraForm
                 KarsilamaEvrak = evrak;
                 return;
             }
-            ((Control)(object)label_cari_kod).Text = KarsilamaEvrak.cari.cari_kod;
-            ((Control)(object)label_cari_unvan).Text = KarsilamaEvrak.cari.cari_unvan1 + " " + KarsilamaEvrak.cari.cari_unvan2;
+            label_cari_kod.Text = KarsilamaEvrak.cari.cari_kod;
+            label_cari_unvan.Text = KarsilamaEvrak.cari.cari_unvan1 + " " + KarsilamaEvrak.cari.cari_unvan2;
             if (KarsilamaEvrak.cari.CariAdresleri.Count > 0)
             {
                 CariAdres cariAdres;
@@ -265,16 +265,16 @@ public class SiparisKarsilama : XtraForm
                 {
                     cariAdres = KarsilamaEvrak.cari.CariAdresleri[0];
                 }
-                ((Control)(object)label_cari_adres).Text = cariAdres.adr_cadde + " " + cariAdres.adr_sokak + " " + cariAdres.adr_posta_kodu + " " + cariAdres.adr_ilce + " " + cariAdres.adr_il;
-                ((Control)(object)label_cari_telefon).Text = cariAdres.adr_tel_bolge_kodu + " " + cariAdres.adr_tel_no1;
+                label_cari_adres.Text = cariAdres.adr_cadde + " " + cariAdres.adr_sokak + " " + cariAdres.adr_posta_kodu + " " + cariAdres.adr_ilce + " " + cariAdres.adr_il;
+                label_cari_telefon.Text = cariAdres.adr_tel_bolge_kodu + " " + cariAdres.adr_tel_no1;
             }
             // Both grids are bound to the document's own lists. The scan and edit handlers change
             // those lists and only call RefreshData afterwards.
             gridControl_Siparisler.DataSource = KarsilamaEvrak.GetSiparisler();
             gridControl_Irsaliye.DataSource = KarsilamaEvrak.GetStokHareketleri();
-            ((Control)(object)textEdit_SiparisSeri).Text = SiparisSeri;
-            ((Control)(object)textEdit_SiparisSira).Text = SiparisSira.ToString();
-            ((Control)(object)textEdit_barkod).Enabled = true;
+            textEdit_SiparisSeri.Text = SiparisSeri;
+            textEdit_SiparisSira.Text = SiparisSira.ToString();
+            textEdit_barkod.Enabled = true;
             ((Control)(object)textEdit_barkod).Focus();
         }
         catch (Exception ex)
@@ -285,19 +285,19 @@ public class SiparisKarsilama : XtraForm
 
     private void simpleButton_SiparisAra_Click(object sender, EventArgs e)
     {
-        F10_Siparis_Cagirma f10_Siparis_Cagirma = new F10_Siparis_Cagirma(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, enum_sip_tip.Satis, enum_sip_cins.FIRMA_SIPARIS_FISI, ((Control)(object)textEdit_SiparisSeri).Text, "");
-        if (((Form)(object)f10_Siparis_Cagirma).ShowDialog() == DialogResult.OK)
+        F10_Siparis_Cagirma f10_Siparis_Cagirma = new F10_Siparis_Cagirma(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, enum_sip_tip.Satis, enum_sip_cins.FIRMA_SIPARIS_FISI, textEdit_SiparisSeri.Text, "");
+        if (f10_Siparis_Cagirma.ShowDialog() == DialogResult.OK)
         {
             SiparisCagir(f10_Siparis_Cagirma._SiparisSeri, f10_Siparis_Cagirma._SiparisSira);
         }
-        ((System.ComponentModel.Component)(object)f10_Siparis_Cagirma).Dispose();
+        f10_Siparis_Cagirma.Dispose();
     }
 
     private void simpleButton_SiparisCagir_Click(object sender, EventArgs e)
     {
-        if (((Control)(object)textEdit_SiparisSira).Text != "")
+        if (textEdit_SiparisSira.Text != "")
         {
-            SiparisCagir(((Control)(object)textEdit_SiparisSeri).Text, int.Parse(((Control)(object)textEdit_SiparisSira).Text));
+            SiparisCagir(textEdit_SiparisSeri.Text, int.Parse(textEdit_SiparisSira.Text));
         }
     }
 
@@ -348,18 +348,18 @@ public class SiparisKarsilama : XtraForm
 
     private void SiparisCagirmaPasif()
     {
-        ((Control)(object)textEdit_SiparisSeri).Enabled = false;
-        ((Control)(object)textEdit_SiparisSira).Enabled = false;
-        ((Control)(object)simpleButton_SiparisCagir).Enabled = false;
-        ((Control)(object)simpleButton_SiparisAra).Enabled = false;
+        textEdit_SiparisSeri.Enabled = false;
+        textEdit_SiparisSira.Enabled = false;
+        simpleButton_SiparisCagir.Enabled = false;
+        simpleButton_SiparisAra.Enabled = false;
     }
 
     private void SiparisCagirmaAktif()
     {
-        ((Control)(object)textEdit_SiparisSeri).Enabled = true;
-        ((Control)(object)textEdit_SiparisSira).Enabled = true;
-        ((Control)(object)simpleButton_SiparisCagir).Enabled = true;
-        ((Control)(object)simpleButton_SiparisAra).Enabled = true;
+        textEdit_SiparisSeri.Enabled = true;
+        textEdit_SiparisSira.Enabled = true;
+        simpleButton_SiparisCagir.Enabled = true;
+        simpleButton_SiparisAra.Enabled = true;
     }
 
     private void textEdit_barkod_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -368,7 +368,7 @@ public class SiparisKarsilama : XtraForm
         {
             return;
         }
-        Barkod barkodBilgisi = BarkodData.GetBarkodBilgisi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, ((Control)(object)textEdit_barkod).Text);
+        Barkod barkodBilgisi = BarkodData.GetBarkodBilgisi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, textEdit_barkod.Text);
         Stok stok = StokData.GetStok(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, barkodBilgisi.bar_stokkodu);
         double num = 1.0;
         stok.ekleme_bilgileri.sth_birim_pntr = barkodBilgisi.bar_birimpntr;
@@ -422,9 +422,9 @@ public class SiparisKarsilama : XtraForm
                 soundPlayer2.Play();
                 break;
         }
-        ((Control)(object)textEdit_barkod).Text = "";
-        ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
-        ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RefreshData();
+        textEdit_barkod.Text = "";
+        gridView_Siparisler.RefreshData();
+        gridView_Irsaliye.RefreshData();
         bool flag = true;
         // The order counts as filled only when every line's delivered quantity exactly equals its
         // ordered quantity. The comparison is between doubles.
@@ -441,7 +441,7 @@ public class SiparisKarsilama : XtraForm
         if (flag && KarsilamaEvrak.GetStokHareketleri().Count > 0 && MessageBox.Show("Bütün Sipariş Karşılandı. Evrak Yazdırılsın Mı?", "Sipariş Karşılandı", MessageBoxButtons.YesNo) == DialogResult.Yes)
         {
             SevkEdilenUrunYazdir();
-            ((Control)(object)simpleButton_Sakla).Enabled = varDoc != null;
+            simpleButton_Sakla.Enabled = varDoc != null;
         }
     }
 
@@ -510,7 +510,7 @@ public class SiparisKarsilama : XtraForm
 
     private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e)
     {
-        UserLookAndFeel.Default.SetSkinStyle(((TextEdit)(object)comboBoxEdit1).SelectedText);
+        UserLookAndFeel.Default.SetSkinStyle(comboBoxEdit1.SelectedText);
     }
 
     private void simpleButton_MiktarDuzenle_Click(object sender, EventArgs e)
@@ -521,7 +521,7 @@ public class SiparisKarsilama : XtraForm
             MessageBox.Show("Lütfen Düzenlenecek Satırı Seçiniz.", "HATA");
             return;
         }
-        if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).SelectedRowsCount > 0)
+        if (gridView_Irsaliye.SelectedRowsCount > 0)
         {
             // The selected row handle is mapped to its index in the movement list, so sorting the
             // grid does not change which line is edited.
@@ -533,7 +533,7 @@ public class SiparisKarsilama : XtraForm
                 MinimizeBox = false,
                 StartPosition = FormStartPosition.CenterScreen
             };
-            DialogResult dialogResult = ((Form)(object)miktarDuzenleme).ShowDialog();
+            DialogResult dialogResult = miktarDuzenleme.ShowDialog();
             if (dialogResult == DialogResult.OK)
             {
                 // The new quantity is applied only when the dialog's password equals the user
@@ -544,8 +544,8 @@ public class SiparisKarsilama : XtraForm
                     {
                         MessageBox.Show("Miktar Değiştirilmedi.", "HATA");
                     }
-                    ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
-                    ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RefreshData();
+                    gridView_Siparisler.RefreshData();
+                    gridView_Irsaliye.RefreshData();
                 }
                 else
                 {
@@ -567,13 +567,13 @@ public class SiparisKarsilama : XtraForm
             MessageBox.Show("Lütfen Düzenlenecek Satırı Seçiniz.", "HATA");
             return;
         }
-        if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).SelectedRowsCount > 0)
+        if (gridView_Irsaliye.SelectedRowsCount > 0)
         {
             int num = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetDataSourceRowIndex(((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView_Irsaliye).GetSelectedRows()[0]);
             // The user parameter is passed as DeleteSatir's second argument.
             KarsilamaEvrak.DeleteSatir(num, AppBase.KullaniciParametreleri._GetParametre("PaketIleEklenenUrunSilinincePaketiSil")._GetBoolean);
-            ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Siparisler).RefreshData();
-            ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RefreshData();
+            gridView_Siparisler.RefreshData();
+            gridView_Irsaliye.RefreshData();
         }
         else
         {
@@ -581,7 +581,7 @@ public class SiparisKarsilama : XtraForm
         }
         // Emptying the movement grid lets another order be loaded again, which undoes the lock set
         // after the first scan.
-        if (((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView_Irsaliye).RowCount == 0)
+        if (gridView_Irsaliye.RowCount == 0)
         {
             SiparisCagirmaAktif();
         }
@@ -870,7 +870,7 @@ public class SiparisKarsilama : XtraForm
         if (KarsilamaEvrak.GetStokHareketleri().Count > 0)
         {
             SevkEdilenUrunYazdir();
-            ((Control)(object)simpleButton_Sakla).Enabled = varDoc != null;
+            simpleButton_Sakla.Enabled = varDoc != null;
         }
         else
         {
@@ -1273,34 +1273,34 @@ public class SiparisKarsilama : XtraForm
         ((System.Windows.Forms.Form)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ((System.Windows.Forms.Form)this).AutoSize = true;
         ((System.Windows.Forms.Form)this).ClientSize = new System.Drawing.Size(984, 682);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_Sakla);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_Kapat);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_YeniEvrak);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_SatirSil);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_MiktarDuzenle);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_Yazdir);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)comboBoxEdit1);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)labelControl2);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)labelControl1);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)gridControl_Irsaliye);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)textEdit_barkod);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label8);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label_cari_telefon);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label6);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label_cari_adres);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label_cari_unvan);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label_cari_kod);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label5);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label4);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label3);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_SiparisCagir);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)simpleButton_SiparisAra);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)textEdit_SiparisSira);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label2);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)label1);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)gridControl_Siparisler);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)textEdit_SiparisSeri);
-        ((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)menuStrip1);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Sakla);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Kapat);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_YeniEvrak);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SatirSil);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_MiktarDuzenle);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Yazdir);
+        ((System.Windows.Forms.Control)this).Controls.Add(comboBoxEdit1);
+        ((System.Windows.Forms.Control)this).Controls.Add(labelControl2);
+        ((System.Windows.Forms.Control)this).Controls.Add(labelControl1);
+        ((System.Windows.Forms.Control)this).Controls.Add(gridControl_Irsaliye);
+        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_barkod);
+        ((System.Windows.Forms.Control)this).Controls.Add(label8);
+        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_telefon);
+        ((System.Windows.Forms.Control)this).Controls.Add(label6);
+        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_adres);
+        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_unvan);
+        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_kod);
+        ((System.Windows.Forms.Control)this).Controls.Add(label5);
+        ((System.Windows.Forms.Control)this).Controls.Add(label4);
+        ((System.Windows.Forms.Control)this).Controls.Add(label3);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SiparisCagir);
+        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SiparisAra);
+        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_SiparisSira);
+        ((System.Windows.Forms.Control)this).Controls.Add(label2);
+        ((System.Windows.Forms.Control)this).Controls.Add(label1);
+        ((System.Windows.Forms.Control)this).Controls.Add(gridControl_Siparisler);
+        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_SiparisSeri);
+        ((System.Windows.Forms.Control)this).Controls.Add(menuStrip1);
         ((System.Windows.Forms.Form)this).MainMenuStrip = menuStrip1;
         ((System.Windows.Forms.Control)this).Name = "SiparisKarsilama_Onayli_Karsilama_Barkod";
         ((System.Windows.Forms.Form)this).Text = "Sipariş Karşılama";
