@@ -596,7 +596,7 @@ public class SiparisKarsilama : XtraForm
 
     private void simpleButton_Kapat_Click(object sender, EventArgs e)
     {
-        ((Form)this).Close();
+        this.Close();
     }
 
     private void SevkEdilenUrunEvrakHazirla()
@@ -810,9 +810,9 @@ public class SiparisKarsilama : XtraForm
             return;
         }
         Dialog dialog = varDoc.Application.Dialogs[WdWordDialog.wdDialogFilePrint];
-        ((Form)this).WindowState = FormWindowState.Minimized;
+        this.WindowState = FormWindowState.Minimized;
         dialog.Show(ref varMissing);
-        ((Form)this).WindowState = FormWindowState.Normal;
+        this.WindowState = FormWindowState.Normal;
         ((global::Microsoft.Office.Interop.Word._Document)varDoc).Close(ref varFalseValue, ref varMissing, ref varMissing);
         ((global::Microsoft.Office.Interop.Word._Application)wordapp).Quit(ref varMissing, ref varMissing, ref varMissing);
         timer1.Start();
@@ -960,7 +960,7 @@ public class SiparisKarsilama : XtraForm
         ((System.ComponentModel.ISupportInitialize)gridView_Irsaliye).BeginInit();
         ((System.ComponentModel.ISupportInitialize)comboBoxEdit1.Properties).BeginInit();
         ((System.Windows.Forms.Control)menuStrip1).SuspendLayout();
-        ((System.Windows.Forms.Control)this).SuspendLayout();
+        this.SuspendLayout();
         ((System.Windows.Forms.Control)gridControl_Siparisler).Location = new System.Drawing.Point(12, 175);
         gridControl_Siparisler.MainView = gridView_Siparisler;
         ((System.Windows.Forms.Control)gridControl_Siparisler).Name = "gridControl_Siparisler";
@@ -1269,42 +1269,42 @@ public class SiparisKarsilama : XtraForm
         ((System.Windows.Forms.Control)simpleButton_Sakla).TabIndex = 107;
         ((System.Windows.Forms.Control)simpleButton_Sakla).Text = "SAKLA";
         ((DevExpress.XtraEditors.BaseButton)simpleButton_Sakla).Click += new System.EventHandler(simpleButton_Sakla_Click);
-        ((System.Windows.Forms.Form)this).AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-        ((System.Windows.Forms.Form)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        ((System.Windows.Forms.Form)this).AutoSize = true;
-        ((System.Windows.Forms.Form)this).ClientSize = new System.Drawing.Size(984, 682);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Sakla);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Kapat);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_YeniEvrak);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SatirSil);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_MiktarDuzenle);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_Yazdir);
-        ((System.Windows.Forms.Control)this).Controls.Add(comboBoxEdit1);
-        ((System.Windows.Forms.Control)this).Controls.Add(labelControl2);
-        ((System.Windows.Forms.Control)this).Controls.Add(labelControl1);
-        ((System.Windows.Forms.Control)this).Controls.Add(gridControl_Irsaliye);
-        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_barkod);
-        ((System.Windows.Forms.Control)this).Controls.Add(label8);
-        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_telefon);
-        ((System.Windows.Forms.Control)this).Controls.Add(label6);
-        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_adres);
-        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_unvan);
-        ((System.Windows.Forms.Control)this).Controls.Add(label_cari_kod);
-        ((System.Windows.Forms.Control)this).Controls.Add(label5);
-        ((System.Windows.Forms.Control)this).Controls.Add(label4);
-        ((System.Windows.Forms.Control)this).Controls.Add(label3);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SiparisCagir);
-        ((System.Windows.Forms.Control)this).Controls.Add(simpleButton_SiparisAra);
-        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_SiparisSira);
-        ((System.Windows.Forms.Control)this).Controls.Add(label2);
-        ((System.Windows.Forms.Control)this).Controls.Add(label1);
-        ((System.Windows.Forms.Control)this).Controls.Add(gridControl_Siparisler);
-        ((System.Windows.Forms.Control)this).Controls.Add(textEdit_SiparisSeri);
-        ((System.Windows.Forms.Control)this).Controls.Add(menuStrip1);
-        ((System.Windows.Forms.Form)this).MainMenuStrip = menuStrip1;
-        ((System.Windows.Forms.Control)this).Name = "SiparisKarsilama_Onayli_Karsilama_Barkod";
-        ((System.Windows.Forms.Form)this).Text = "Sipariş Karşılama";
-        ((DevExpress.XtraEditors.XtraForm)this).Load += new System.EventHandler(SiparisKarsilama_Load);
+        this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.AutoSize = true;
+        this.ClientSize = new System.Drawing.Size(984, 682);
+        this.Controls.Add(simpleButton_Sakla);
+        this.Controls.Add(simpleButton_Kapat);
+        this.Controls.Add(simpleButton_YeniEvrak);
+        this.Controls.Add(simpleButton_SatirSil);
+        this.Controls.Add(simpleButton_MiktarDuzenle);
+        this.Controls.Add(simpleButton_Yazdir);
+        this.Controls.Add(comboBoxEdit1);
+        this.Controls.Add(labelControl2);
+        this.Controls.Add(labelControl1);
+        this.Controls.Add(gridControl_Irsaliye);
+        this.Controls.Add(textEdit_barkod);
+        this.Controls.Add(label8);
+        this.Controls.Add(label_cari_telefon);
+        this.Controls.Add(label6);
+        this.Controls.Add(label_cari_adres);
+        this.Controls.Add(label_cari_unvan);
+        this.Controls.Add(label_cari_kod);
+        this.Controls.Add(label5);
+        this.Controls.Add(label4);
+        this.Controls.Add(label3);
+        this.Controls.Add(simpleButton_SiparisCagir);
+        this.Controls.Add(simpleButton_SiparisAra);
+        this.Controls.Add(textEdit_SiparisSira);
+        this.Controls.Add(label2);
+        this.Controls.Add(label1);
+        this.Controls.Add(gridControl_Siparisler);
+        this.Controls.Add(textEdit_SiparisSeri);
+        this.Controls.Add(menuStrip1);
+        this.MainMenuStrip = menuStrip1;
+        this.Name = "SiparisKarsilama_Onayli_Karsilama_Barkod";
+        this.Text = "Sipariş Karşılama";
+        this.Load += new System.EventHandler(SiparisKarsilama_Load);
         ((System.ComponentModel.ISupportInitialize)gridControl_Siparisler).EndInit();
         ((System.ComponentModel.ISupportInitialize)gridView_Siparisler).EndInit();
         ((System.ComponentModel.ISupportInitialize)textEdit_SiparisSeri.Properties).EndInit();
@@ -1315,7 +1315,7 @@ public class SiparisKarsilama : XtraForm
         ((System.ComponentModel.ISupportInitialize)comboBoxEdit1.Properties).EndInit();
         ((System.Windows.Forms.Control)menuStrip1).ResumeLayout(false);
         ((System.Windows.Forms.Control)menuStrip1).PerformLayout();
-        ((System.Windows.Forms.Control)this).ResumeLayout(false);
-        ((System.Windows.Forms.Control)this).PerformLayout();
+        this.ResumeLayout(false);
+        this.PerformLayout();
     }
 }
