@@ -1171,8 +1171,8 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             // 
             // BarkodOlusturmaForm
             // 
-            ((System.Windows.Forms.ContainerControl)this).AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-            ((System.Windows.Forms.ContainerControl)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ((System.Windows.Forms.Control)this).ClientSize = new System.Drawing.Size(449, 394);
             this.Controls.Add(s_adet);
             this.Controls.Add(labelControl7);
@@ -1194,8 +1194,8 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             this.Controls.Add(labelControl5);
             this.Controls.Add(parti_kodu);
             this.Controls.Add(labelControl4);
-            ((System.Windows.Forms.Control)this).Name = "BarkodOlusturmaForm";
-            ((System.Windows.Forms.Form)this).Text = "Barkod oluşturma";
+            this.Name = "BarkodOlusturmaForm";
+            this.Text = "Barkod oluşturma";
             ((System.ComponentModel.ISupportInitialize)this.parti_kodu.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.lot_no.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.parti_aciklama.Properties).EndInit();
