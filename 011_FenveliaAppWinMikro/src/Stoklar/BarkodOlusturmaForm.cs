@@ -114,13 +114,13 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             sqlDB.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
             // One transaction covers the existence check and the insert, and it is rolled back on
             // any exception.
-            SqlTransaction val = sqlDB.Connection.BeginTransaction();
+            SqlTransaction transaction = sqlDB.Connection.BeginTransaction();
             try
             {
                 // The check runs on the same connection and transaction as the insert. On an early
                 // return the transaction is neither committed nor rolled back; closing the
                 // connection in finally discards it, so nothing is written.
-                if (PartiLotKartiVarMi(sqlDB.Connection, val, parti_kodu.Text, (int)lot_no.Value))
+                if (PartiLotKartiVarMi(sqlDB.Connection, transaction, parti_kodu.Text, (int)lot_no.Value))
                 {
                     MessageBox.Show("Parti kartı daha önce açılmış!");
                     return;
@@ -130,7 +130,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 // the insert.
                 if (AppBase.MikroVersiyonu >= 16)
                 {
-                    SqlCommand val2 = new SqlCommand("BEGIN INSERT INTO PARTILOT(" +
+                    SqlCommand komut = new SqlCommand("BEGIN INSERT INTO PARTILOT(" +
                                                                                                                                                 "pl_Guid,pl_DBCno,pl_SpecRECno,pl_iptal,pl_fileid,pl_hidden,pl_kilitli,pl_degisti,pl_checksum,pl_create_user,pl_create_date," +
                                                                                                                                                 "pl_lastup_user,pl_lastup_date,pl_ozelkod1,pl_ozelkod2,pl_ozelkod3,pl_partikodu,pl_lotno,pl_stokkodu,pl_aciklama,pl_olckalkdeg_deg1," +
                                                                                                                                                 "pl_olckalkdeg_deg2,pl_olckalkdeg_deg3,pl_olckalkdeg_deg4,pl_olckalkdeg_deg5,pl_olckalkdeg_deg6,pl_olckalkdeg_deg7,pl_olckalkdeg_deg8,pl_olckalkdeg_deg9,pl_olckalkdeg_deg10,pl_olckalkdeg_aciklama1,pl_olckalkdeg_aciklama2,pl_olckalkdeg_aciklama3,pl_olckalkdeg_aciklama4,pl_olckalkdeg_aciklama5,pl_olckalkdeg_aciklama6," +
@@ -141,65 +141,65 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                                                                                                                                                 "@pl_olckalkdeg_deg2,@pl_olckalkdeg_deg3,@pl_olckalkdeg_deg4,@pl_olckalkdeg_deg5,@pl_olckalkdeg_deg6,@pl_olckalkdeg_deg7,@pl_olckalkdeg_deg8,@pl_olckalkdeg_deg9,@pl_olckalkdeg_deg10,@pl_olckalkdeg_aciklama1,@pl_olckalkdeg_aciklama2,@pl_olckalkdeg_aciklama3,@pl_olckalkdeg_aciklama4,@pl_olckalkdeg_aciklama5,@pl_olckalkdeg_aciklama6," +
                                                                                                                                                 "@pl_olckalkdeg_aciklama7,@pl_olckalkdeg_aciklama8,@pl_olckalkdeg_aciklama9,@pl_olckalkdeg_aciklama10,@pl_son_kullanim_tar,@pl_DaraliKilo,@pl_SafiKilo,@pl_En,@pl_Boy,@pl_Yukseklik,@pl_OzgulAgirlik,@pl_kod1,@pl_kod2,@pl_kod3,@pl_kod4,@pl_kod5,@pl_kod6,@pl_kod7,@pl_kod8,@pl_kod9,@pl_kod10,@pl_uretim_tar " + 
                                                                                                                                                         ") END");
-                    val2.Parameters.AddWithValue("@pl_SpecRECno", 0);
-                    val2.Parameters.AddWithValue("@pl_iptal", 0);
-                    val2.Parameters.AddWithValue("@pl_fileid", 153);
-                    val2.Parameters.AddWithValue("@pl_hidden", 0);
-                    val2.Parameters.AddWithValue("@pl_kilitli", 0);
-                    val2.Parameters.AddWithValue("@pl_degisti", 0);
-                    val2.Parameters.AddWithValue("@pl_checksum", 0);
-                    val2.Parameters.AddWithValue("@pl_create_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
-                    val2.Parameters.AddWithValue("@pl_lastup_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
-                    val2.Parameters.AddWithValue("@pl_ozelkod1", "");
-                    val2.Parameters.AddWithValue("@pl_ozelkod2", "");
-                    val2.Parameters.AddWithValue("@pl_ozelkod3", "");
-                    val2.Parameters.AddWithValue("@pl_partikodu", parti_kodu.Text);
-                    val2.Parameters.AddWithValue("@pl_lotno", (int)lot_no.Value);
-                    val2.Parameters.AddWithValue("@pl_stokkodu", stokSecimi1.SelectedItem.sto_kod);
-                    val2.Parameters.AddWithValue("@pl_aciklama", parti_aciklama.Text);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg1", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg2", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg3", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg4", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg5", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg6", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg7", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg8", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg9", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_deg10", 0);
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama1", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama2", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama3", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama4", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama5", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama6", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama7", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama8", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama9", "");
-                    val2.Parameters.AddWithValue("@pl_olckalkdeg_aciklama10", "");
-                    val2.Parameters.AddWithValue("@pl_son_kullanim_tar", son_kullanma_tarihi.Value);
-                    val2.Parameters.AddWithValue("@pl_DaraliKilo", 0);
-                    val2.Parameters.AddWithValue("@pl_SafiKilo", 0);
-                    val2.Parameters.AddWithValue("@pl_En", 0);
-                    val2.Parameters.AddWithValue("@pl_Boy", 0);
-                    val2.Parameters.AddWithValue("@pl_Yukseklik", 0);
-                    val2.Parameters.AddWithValue("@pl_OzgulAgirlik", 0);
-                    val2.Parameters.AddWithValue("@pl_kod1", "");
-                    val2.Parameters.AddWithValue("@pl_kod2", "");
-                    val2.Parameters.AddWithValue("@pl_kod3", "");
-                    val2.Parameters.AddWithValue("@pl_kod4", "");
-                    val2.Parameters.AddWithValue("@pl_kod5", "");
-                    val2.Parameters.AddWithValue("@pl_kod6", "");
-                    val2.Parameters.AddWithValue("@pl_kod7", "");
-                    val2.Parameters.AddWithValue("@pl_kod8", "");
-                    val2.Parameters.AddWithValue("@pl_kod9", "");
-                    val2.Parameters.AddWithValue("@pl_kod10", "");
-                    val2.Parameters.AddWithValue("@pl_uretim_tar", uretim_tarihi.Value);
+                    komut.Parameters.AddWithValue("@pl_SpecRECno", 0);
+                    komut.Parameters.AddWithValue("@pl_iptal", 0);
+                    komut.Parameters.AddWithValue("@pl_fileid", 153);
+                    komut.Parameters.AddWithValue("@pl_hidden", 0);
+                    komut.Parameters.AddWithValue("@pl_kilitli", 0);
+                    komut.Parameters.AddWithValue("@pl_degisti", 0);
+                    komut.Parameters.AddWithValue("@pl_checksum", 0);
+                    komut.Parameters.AddWithValue("@pl_create_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
+                    komut.Parameters.AddWithValue("@pl_lastup_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
+                    komut.Parameters.AddWithValue("@pl_ozelkod1", "");
+                    komut.Parameters.AddWithValue("@pl_ozelkod2", "");
+                    komut.Parameters.AddWithValue("@pl_ozelkod3", "");
+                    komut.Parameters.AddWithValue("@pl_partikodu", parti_kodu.Text);
+                    komut.Parameters.AddWithValue("@pl_lotno", (int)lot_no.Value);
+                    komut.Parameters.AddWithValue("@pl_stokkodu", stokSecimi1.SelectedItem.sto_kod);
+                    komut.Parameters.AddWithValue("@pl_aciklama", parti_aciklama.Text);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg1", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg2", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg3", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg4", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg5", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg6", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg7", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg8", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg9", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg10", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama1", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama2", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama3", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama4", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama5", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama6", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama7", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama8", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama9", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama10", "");
+                    komut.Parameters.AddWithValue("@pl_son_kullanim_tar", son_kullanma_tarihi.Value);
+                    komut.Parameters.AddWithValue("@pl_DaraliKilo", 0);
+                    komut.Parameters.AddWithValue("@pl_SafiKilo", 0);
+                    komut.Parameters.AddWithValue("@pl_En", 0);
+                    komut.Parameters.AddWithValue("@pl_Boy", 0);
+                    komut.Parameters.AddWithValue("@pl_Yukseklik", 0);
+                    komut.Parameters.AddWithValue("@pl_OzgulAgirlik", 0);
+                    komut.Parameters.AddWithValue("@pl_kod1", "");
+                    komut.Parameters.AddWithValue("@pl_kod2", "");
+                    komut.Parameters.AddWithValue("@pl_kod3", "");
+                    komut.Parameters.AddWithValue("@pl_kod4", "");
+                    komut.Parameters.AddWithValue("@pl_kod5", "");
+                    komut.Parameters.AddWithValue("@pl_kod6", "");
+                    komut.Parameters.AddWithValue("@pl_kod7", "");
+                    komut.Parameters.AddWithValue("@pl_kod8", "");
+                    komut.Parameters.AddWithValue("@pl_kod9", "");
+                    komut.Parameters.AddWithValue("@pl_kod10", "");
+                    komut.Parameters.AddWithValue("@pl_uretim_tar", uretim_tarihi.Value);
                     // A parameter whose Value is null is treated by SqlClient as not supplied and
                     // the command fails. Switching it to DBNull sends SQL NULL instead. Every
                     // value added above is non-null, so this only matters if a source returns
                     // null.
-                    foreach (SqlParameter item in (DbParameterCollection)val2.Parameters)
+                    foreach (SqlParameter item in (DbParameterCollection)komut.Parameters)
                     {
                         if (((DbParameter)item).Value == null)
                         {
@@ -207,9 +207,9 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                             ((DbParameter)item).Value = DBNull.Value;
                         }
                     }
-                    val2.Connection = sqlDB.Connection;
-                    val2.Transaction = val;
-                    ((DbCommand)val2).ExecuteNonQuery();
+                    komut.Connection = sqlDB.Connection;
+                    komut.Transaction = transaction;
+                    ((DbCommand)komut).ExecuteNonQuery();
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     // inserted just above. Run separately, the UPDATE would not see that identity.
                     // This branch does not write pl_uretim_tar, so the production date is kept
                     // only on version 16 and later.
-                    SqlCommand val3 = new SqlCommand("BEGIN INSERT INTO PARTILOT(" +
+                    SqlCommand komut = new SqlCommand("BEGIN INSERT INTO PARTILOT(" +
                                                                                                                                                 "pl_RECid_RECno, pl_RECid_DBCno,pl_SpecRECno,pl_iptal,pl_fileid,pl_hidden,pl_kilitli,pl_degisti,pl_checksum,pl_create_user,pl_create_date," +
                                                                                                                                                 "pl_lastup_user,pl_lastup_date,pl_ozelkod1,pl_ozelkod2,pl_ozelkod3,pl_partikodu,pl_lotno,pl_stokkodu,pl_aciklama,pl_olckalkdeg_deg1," +
                                                                                                                                                 "pl_olckalkdeg_deg2,pl_olckalkdeg_deg3,pl_olckalkdeg_deg4,pl_olckalkdeg_deg5,pl_olckalkdeg_deg6,pl_olckalkdeg_deg7,pl_olckalkdeg_deg8,pl_olckalkdeg_deg9,pl_olckalkdeg_deg10,pl_olckalkdeg_aciklama1,pl_olckalkdeg_aciklama2,pl_olckalkdeg_aciklama3,pl_olckalkdeg_aciklama4,pl_olckalkdeg_aciklama5,pl_olckalkdeg_aciklama6," +
@@ -230,61 +230,61 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                                                                                                                                                         ")" +
                                                                                                                                                         "UPDATE PARTILOT SET pl_RECid_RECno = (SELECT SCOPE_IDENTITY()) WHERE pl_RECno=(SELECT SCOPE_IDENTITY())" +
                                                                                                                                                         " END");
-                    val3.Parameters.AddWithValue("@pl_RECid_DBCno", 0);
-                    val3.Parameters.AddWithValue("@pl_SpecRECno", 0);
-                    val3.Parameters.AddWithValue("@pl_iptal", 0);
-                    val3.Parameters.AddWithValue("@pl_fileid", 153);
-                    val3.Parameters.AddWithValue("@pl_hidden", 0);
-                    val3.Parameters.AddWithValue("@pl_kilitli", 0);
-                    val3.Parameters.AddWithValue("@pl_degisti", 0);
-                    val3.Parameters.AddWithValue("@pl_checksum", 0);
-                    val3.Parameters.AddWithValue("@pl_create_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
-                    val3.Parameters.AddWithValue("@pl_lastup_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
-                    val3.Parameters.AddWithValue("@pl_ozelkod1", "");
-                    val3.Parameters.AddWithValue("@pl_ozelkod2", "");
-                    val3.Parameters.AddWithValue("@pl_ozelkod3", "");
-                    val3.Parameters.AddWithValue("@pl_partikodu", parti_kodu.Text);
-                    val3.Parameters.AddWithValue("@pl_lotno", (int)lot_no.Value);
-                    val3.Parameters.AddWithValue("@pl_stokkodu", stokSecimi1.SelectedItem.sto_kod);
-                    val3.Parameters.AddWithValue("@pl_aciklama", parti_aciklama.Text);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg1", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg2", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg3", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg4", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg5", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg6", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg7", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg8", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg9", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_deg10", 0);
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama1", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama2", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama3", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama4", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama5", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama6", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama7", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama8", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama9", "");
-                    val3.Parameters.AddWithValue("@pl_olckalkdeg_aciklama10", "");
-                    val3.Parameters.AddWithValue("@pl_son_kullanim_tar", son_kullanma_tarihi.Value);
-                    val3.Parameters.AddWithValue("@pl_DaraliKilo", 0);
-                    val3.Parameters.AddWithValue("@pl_SafiKilo", 0);
-                    val3.Parameters.AddWithValue("@pl_En", 0);
-                    val3.Parameters.AddWithValue("@pl_Boy", 0);
-                    val3.Parameters.AddWithValue("@pl_Yukseklik", 0);
-                    val3.Parameters.AddWithValue("@pl_OzgulAgirlik", 0);
-                    val3.Parameters.AddWithValue("@pl_kod1", "");
-                    val3.Parameters.AddWithValue("@pl_kod2", "");
-                    val3.Parameters.AddWithValue("@pl_kod3", "");
-                    val3.Parameters.AddWithValue("@pl_kod4", "");
-                    val3.Parameters.AddWithValue("@pl_kod5", "");
-                    val3.Parameters.AddWithValue("@pl_kod6", "");
-                    val3.Parameters.AddWithValue("@pl_kod7", "");
-                    val3.Parameters.AddWithValue("@pl_kod8", "");
-                    val3.Parameters.AddWithValue("@pl_kod9", "");
-                    val3.Parameters.AddWithValue("@pl_kod10", "");
-                    foreach (SqlParameter item2 in (DbParameterCollection)val3.Parameters)
+                    komut.Parameters.AddWithValue("@pl_RECid_DBCno", 0);
+                    komut.Parameters.AddWithValue("@pl_SpecRECno", 0);
+                    komut.Parameters.AddWithValue("@pl_iptal", 0);
+                    komut.Parameters.AddWithValue("@pl_fileid", 153);
+                    komut.Parameters.AddWithValue("@pl_hidden", 0);
+                    komut.Parameters.AddWithValue("@pl_kilitli", 0);
+                    komut.Parameters.AddWithValue("@pl_degisti", 0);
+                    komut.Parameters.AddWithValue("@pl_checksum", 0);
+                    komut.Parameters.AddWithValue("@pl_create_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
+                    komut.Parameters.AddWithValue("@pl_lastup_user", _mikrouygulamabilgileri.mikrokullanici.User_no);
+                    komut.Parameters.AddWithValue("@pl_ozelkod1", "");
+                    komut.Parameters.AddWithValue("@pl_ozelkod2", "");
+                    komut.Parameters.AddWithValue("@pl_ozelkod3", "");
+                    komut.Parameters.AddWithValue("@pl_partikodu", parti_kodu.Text);
+                    komut.Parameters.AddWithValue("@pl_lotno", (int)lot_no.Value);
+                    komut.Parameters.AddWithValue("@pl_stokkodu", stokSecimi1.SelectedItem.sto_kod);
+                    komut.Parameters.AddWithValue("@pl_aciklama", parti_aciklama.Text);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg1", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg2", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg3", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg4", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg5", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg6", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg7", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg8", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg9", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_deg10", 0);
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama1", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama2", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama3", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama4", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama5", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama6", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama7", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama8", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama9", "");
+                    komut.Parameters.AddWithValue("@pl_olckalkdeg_aciklama10", "");
+                    komut.Parameters.AddWithValue("@pl_son_kullanim_tar", son_kullanma_tarihi.Value);
+                    komut.Parameters.AddWithValue("@pl_DaraliKilo", 0);
+                    komut.Parameters.AddWithValue("@pl_SafiKilo", 0);
+                    komut.Parameters.AddWithValue("@pl_En", 0);
+                    komut.Parameters.AddWithValue("@pl_Boy", 0);
+                    komut.Parameters.AddWithValue("@pl_Yukseklik", 0);
+                    komut.Parameters.AddWithValue("@pl_OzgulAgirlik", 0);
+                    komut.Parameters.AddWithValue("@pl_kod1", "");
+                    komut.Parameters.AddWithValue("@pl_kod2", "");
+                    komut.Parameters.AddWithValue("@pl_kod3", "");
+                    komut.Parameters.AddWithValue("@pl_kod4", "");
+                    komut.Parameters.AddWithValue("@pl_kod5", "");
+                    komut.Parameters.AddWithValue("@pl_kod6", "");
+                    komut.Parameters.AddWithValue("@pl_kod7", "");
+                    komut.Parameters.AddWithValue("@pl_kod8", "");
+                    komut.Parameters.AddWithValue("@pl_kod9", "");
+                    komut.Parameters.AddWithValue("@pl_kod10", "");
+                    foreach (SqlParameter item2 in (DbParameterCollection)komut.Parameters)
                     {
                         if (((DbParameter)item2).Value == null)
                         {
@@ -292,16 +292,16 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                             ((DbParameter)item2).Value = DBNull.Value;
                         }
                     }
-                    val3.Connection = sqlDB.Connection;
-                    val3.Transaction = val;
-                    ((DbCommand)val3).ExecuteNonQuery();
+                    komut.Connection = sqlDB.Connection;
+                    komut.Transaction = transaction;
+                    ((DbCommand)komut).ExecuteNonQuery();
                 }
-                ((DbTransaction)val).Commit();
+                ((DbTransaction)transaction).Commit();
                 MessageBox.Show("Parti kartı açıldı!");
             }
             catch (Exception ex)
             {
-                ((DbTransaction)val).Rollback();
+                ((DbTransaction)transaction).Rollback();
                 MessageBox.Show("Parti kartı açılamadı! Hata : " + ex.ToString());
             }
             finally
@@ -321,8 +321,8 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             sqlCommand.Parameters.AddWithValue("@pl_partikodu", PartiKodu ?? "");
             sqlCommand.Parameters.AddWithValue("@pl_lotno", LotNo);
             // COUNT(*) always returns exactly one int row, so the cast does not see null.
-            int num = (int)sqlCommand.ExecuteScalar();
-            if (num == 0)
+            int kayitSayisi = (int)sqlCommand.ExecuteScalar();
+            if (kayitSayisi == 0)
             {
                 return false;
             }
@@ -335,7 +335,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
         /// </summary>
         private void B_barkod_yazdir_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string etiketMetni = "";
             SqlDB sqlDB = new SqlDB();
             sqlDB.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
             // With no stock selected, the access throws, and sto_kod stays empty.
@@ -351,11 +351,11 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             if (stokBarkodlari.Count > 0)
             {
                 // Remove(0, 2) throws if the first barcode is shorter than two characters.
-                text = stokBarkodlari[0].Remove(0, 2);
+                etiketMetni = stokBarkodlari[0].Remove(0, 2);
             }
             sqlDB.ConnectionClose();
-            text += parti_kodu.Text;
-            printDoc(text);
+            etiketMetni += parti_kodu.Text;
+            printDoc(etiketMetni);
         }
 
         private void printDoc(string barkod)
@@ -364,96 +364,96 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
 
         private void B_yeni_parti_kodu_Click(object sender, EventArgs e)
         {
-            string text = "";
+            string partiKodu = "";
             // These two general parameters drive the suggested code: a fixed leading text and the
             // digit count that follows it.
-            string text2 = _mikrouygulamabilgileri.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduBasi")._GetString;
-            int num = _mikrouygulamabilgileri.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduRakamSayisi")._GetInt;
+            string partiKoduBasi = _mikrouygulamabilgileri.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduBasi")._GetString;
+            int rakamSayisi = _mikrouygulamabilgileri.GenelParametreler._GetParametre("BarkodOlusturmaPartiKoduRakamSayisi")._GetInt;
             SqlDB sqlDB = new SqlDB();
             sqlDB.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
             try
             {
-                using (SqlCommand val = sqlDB.Connection.CreateCommand())
+                using (SqlCommand komut = sqlDB.Connection.CreateCommand())
                 {
                     // The order is by string, so the largest code is found only when all codes
                     // with this prefix have the same width. "P10" sorts below "P9". NOLOCK means a
                     // code written by a transaction that is still uncommitted can also be picked.
-                    val.CommandText = "SELECT TOP 1 pl_partikodu FROM PARTILOT WITH (NOLOCK) WHERE pl_partikodu like @parti_kodu_basi + '%' ORDER BY pl_partikodu DESC";
+                    komut.CommandText = "SELECT TOP 1 pl_partikodu FROM PARTILOT WITH (NOLOCK) WHERE pl_partikodu like @parti_kodu_basi + '%' ORDER BY pl_partikodu DESC";
                     // An empty prefix makes the LIKE pattern just '%', so the highest batch code
                     // in the whole table is used.
-                    val.Parameters.AddWithValue("@parti_kodu_basi", text2 ?? "");
-                    object obj = ((DbCommand)val).ExecuteScalar();
-                    if (obj != null)
+                    komut.Parameters.AddWithValue("@parti_kodu_basi", partiKoduBasi ?? "");
+                    object sonKodDegeri = ((DbCommand)komut).ExecuteScalar();
+                    if (sonKodDegeri != null)
                     {
-                        int num2 = 0;
-                        string text3 = obj.ToString();
+                        int sayi = 0;
+                        string sonKod = sonKodDegeri.ToString();
                         // Replace removes every occurrence of the prefix, not only the leading
                         // one. A prefix that also appears inside the numeric part would change the
                         // digits that are parsed.
-                        if (text2.Length != 0)
+                        if (partiKoduBasi.Length != 0)
                         {
-                            text3 = text3.Replace(text2, "");
+                            sonKod = sonKod.Replace(partiKoduBasi, "");
                         }
-                        string text4 = "";
-                        text3.Substring(text3.Length - 1, 1);
+                        string sayiMetni = "";
+                        sonKod.Substring(sonKod.Length - 1, 1);
                         // This scans for the shortest trailing part that parses as an int. For
                         // "A0012" the first attempts fail, and "0012" parses as 12. Leading zeros
-                        // are lost, so text4 is "12".
-                        for (int i = 0; i < text3.Length; i++)
+                        // are lost, so sayiMetni is "12".
+                        for (int i = 0; i < sonKod.Length; i++)
                         {
-                            string text5 = text3.Substring(i, text3.Length - i);
-                            num2 = 0;
-                            if (int.TryParse(text5, out num2))
+                            string sonEk = sonKod.Substring(i, sonKod.Length - i);
+                            sayi = 0;
+                            if (int.TryParse(sonEk, out sayi))
                             {
                                 break;
                             }
                         }
-                        // text4 is the integer's own text without padding. The Replace below
-                        // removes every occurrence of that text from text3, not just the trailing
+                        // sayiMetni is the integer's own text without padding. The Replace below
+                        // removes every occurrence of that text from sonKod, not just the trailing
                         // one.
-                        text4 = num2.ToString();
-                        if (text4.Length != 0)
+                        sayiMetni = sayi.ToString();
+                        if (sayiMetni.Length != 0)
                         {
-                            long.TryParse(text4, out var result);
+                            long.TryParse(sayiMetni, out var result);
                             result++;
-                            // text6 is the part of text3 left around the number, usually the
-                            // leading zeros and letters. Its length is subtracted from num so the
-                            // total number of characters after the prefix stays at num.
-                            string text6 = text3.Replace(text4, "");
+                            // dolgu is the part of sonKod left around the number, usually the
+                            // leading zeros and letters. Its length is subtracted from rakamSayisi so the
+                            // total number of characters after the prefix stays at rakamSayisi.
+                            string dolgu = sonKod.Replace(sayiMetni, "");
                             // When the incremented number gains a digit (9 to 10, 99 to 100 and so
                             // on), one character is cut from the end of the filler text so the
                             // code keeps its width. Example: prefix "P" and last code "P0009" give
-                            // text3 "0009". The parse yields 9, so text4 is "9" and result is 10.
-                            // Removing "9" leaves text6 "000", trimmed to "00", and "10" is then
-                            // appended with a width of num minus 2.
+                            // sonKod "0009". The parse yields 9, so sayiMetni is "9" and result is 10.
+                            // Removing "9" leaves dolgu "000", trimmed to "00", and "10" is then
+                            // appended with a width of rakamSayisi minus 2.
                             if (result == 10 || result == 100 || result == 1000 || result == 10000 || result == 100000 || result == 1000000 || result == 10000000 || result == 100000000 || result == 1000000000 || result == 10000000000L || result == 100000000000L || result == 1000000000000L || result == 10000000000000L || result == 100000000000000L || result == 1000000000000000L || result == 10000000000000000L)
                             {
-                                if (text6.Length > 0)
+                                if (dolgu.Length > 0)
                                 {
-                                    text6 = text6.Substring(0, text6.Length - 1);
+                                    dolgu = dolgu.Substring(0, dolgu.Length - 1);
                                 }
                             }
-                            // The prefix is not counted in num. num is the number of characters
+                            // The prefix is not counted in rakamSayisi. rakamSayisi is the number of characters
                             // that follow the prefix.
-                            text = text2 + text6 + GenelUtility.BasiniSifirlaTamamla(result.ToString(), num - text6.Length);
+                            partiKodu = partiKoduBasi + dolgu + GenelUtility.BasiniSifirlaTamamla(result.ToString(), rakamSayisi - dolgu.Length);
                         }
                         else
                         {
-                            text = text2;
-                            for (int j = 0; j < num; j++)
+                            partiKodu = partiKoduBasi;
+                            for (int j = 0; j < rakamSayisi; j++)
                             {
-                                text += "0";
+                                partiKodu += "0";
                             }
                         }
                     }
                     else
                     {
                         // When no code starts with the prefix, the series begins at the prefix
-                        // followed by num zeros. For "P" and 4 this is "P0000".
-                        text = text2;
-                        for (int k = 0; k < num; k++)
+                        // followed by rakamSayisi zeros. For "P" and 4 this is "P0000".
+                        partiKodu = partiKoduBasi;
+                        for (int k = 0; k < rakamSayisi; k++)
                         {
-                            text += "0";
+                            partiKodu += "0";
                         }
                     }
                 }
@@ -463,7 +463,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             {
             }
             sqlDB.ConnectionClose();
-            parti_kodu.Text = text;
+            parti_kodu.Text = partiKodu;
         }
 
         private void Tb_barkod_oku_EditValueChanged(object sender, EventArgs e)
@@ -488,26 +488,26 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
         /// </summary>
         public string BarkodParcala(string Barkod, string Baslangic, string Bitis)
         {
-            string text = "";
+            string sonuc = "";
             try
             {
-                int num = Barkod.IndexOf(Baslangic);
-                if (num != -1)
+                int baslangicIndex = Barkod.IndexOf(Baslangic);
+                if (baslangicIndex != -1)
                 {
-                    num += Baslangic.Length;
-                    string text2 = Barkod.Remove(0, num);
-                    int num2 = text2.IndexOf(Bitis);
-                    if (num2 == -1)
+                    baslangicIndex += Baslangic.Length;
+                    string kalan = Barkod.Remove(0, baslangicIndex);
+                    int bitisIndex = kalan.IndexOf(Bitis);
+                    if (bitisIndex == -1)
                     {
-                        num2 = text2.Length;
+                        bitisIndex = kalan.Length;
                     }
-                    text = text2.Substring(0, num2);
+                    sonuc = kalan.Substring(0, bitisIndex);
                 }
             }
             catch
             {
             }
-            return text;
+            return sonuc;
         }
 
         private void BarkodOku(string barkodstring)
@@ -527,25 +527,25 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
             InitBarkodOkumaParametreleri();
             SqlDB sqlDB = new SqlDB();
             sqlDB.ConnectionOpen(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
-            bool flag = false;
+            bool eslesti = false;
             Stok stok = new Stok();
             // Templates are tried in list order, and the first one whose stock code resolves to an
             // existing stock fills the form and ends the loop. If no template matches, the form is
             // left unchanged apart from clearing the scan field.
             foreach (BarkodOkumaParametreleri item in AppBase._BarkodOkumaParametreleri)
             {
-                bool flag2 = true;
+                bool uzunlukUygun = true;
                 // When length checking is on, a barcode of any other length skips this template
                 // entirely.
                 if (item.UzunlukKontrolu && item.Uzunluk != barkodstring.Length)
                 {
-                    flag2 = false;
+                    uzunlukUygun = false;
                 }
-                if (!flag2)
+                if (!uzunlukUygun)
                 {
                     continue;
                 }
-                string text = "";
+                string stokKodu = "";
                 // Positions in the template are 1-based, and 0 means the field is not used. A bad
                 // position or length throws inside Substring, and the empty catch keeps the
                 // previous value.
@@ -553,7 +553,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        text = barkodstring.Substring(item.StokKoduBaslangic - 1, item.StokKoduUzunluk);
+                        stokKodu = barkodstring.Substring(item.StokKoduBaslangic - 1, item.StokKoduUzunluk);
                     }
                     catch
                     {
@@ -565,7 +565,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        text = BarkodParcala(barkodstring, item.StokKoduBaslangicString, item.StokKoduBitisString);
+                        stokKodu = BarkodParcala(barkodstring, item.StokKoduBaslangicString, item.StokKoduBitisString);
                     }
                     catch
                     {
@@ -583,7 +583,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                         Barkod barkodBilgisi = BarkodData.GetBarkodBilgisi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, barkodKodu);
                         if (barkodBilgisi.bar_stokkodu != "")
                         {
-                            text = barkodBilgisi.bar_stokkodu;
+                            stokKodu = barkodBilgisi.bar_stokkodu;
                         }
                     }
                     catch
@@ -599,23 +599,23 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                         Barkod barkodBilgisi2 = BarkodData.GetBarkodBilgisi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, barkodKodu2);
                         if (barkodBilgisi2.bar_stokkodu != "")
                         {
-                            text = barkodBilgisi2.bar_stokkodu;
+                            stokKodu = barkodBilgisi2.bar_stokkodu;
                         }
                     }
                     catch
                     {
                     }
                 }
-                // The stock is read even when text is empty, and an empty sto_kod means no match
+                // The stock is read even when stokKodu is empty, and an empty sto_kod means no match
                 // for this template.
-                stok = StokData.GetStok(sqlDB.Connection, text);
+                stok = StokData.GetStok(sqlDB.Connection, stokKodu);
                 if (!(stok.sto_kod != ""))
                 {
                     continue;
                 }
                 // Once set, the form is filled from this template and the loop stops, even if some
                 // later fields fail to parse.
-                flag = true;
+                eslesti = true;
                 if (item.PartiKoduBaslangic != 0)
                 {
                     try
@@ -679,14 +679,14 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     }
                 }
                 // Date parts missing from the template default to today's year, month or day.
-                int num = DateTime.Now.Year;
-                int num2 = DateTime.Now.Month;
-                int num3 = DateTime.Now.Day;
+                int sktYil = DateTime.Now.Year;
+                int sktAy = DateTime.Now.Month;
+                int sktGun = DateTime.Now.Day;
                 if (item.SKTYilBaslangic != 0)
                 {
                     try
                     {
-                        num = int.Parse(barkodstring.Substring(item.SKTYilBaslangic - 1, item.SKTYilUzunluk));
+                        sktYil = int.Parse(barkodstring.Substring(item.SKTYilBaslangic - 1, item.SKTYilUzunluk));
                     }
                     catch
                     {
@@ -696,7 +696,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        num2 = int.Parse(barkodstring.Substring(item.SKTAyBaslangic - 1, item.SKTAyUzunluk));
+                        sktAy = int.Parse(barkodstring.Substring(item.SKTAyBaslangic - 1, item.SKTAyUzunluk));
                     }
                     catch
                     {
@@ -706,7 +706,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        num3 = int.Parse(barkodstring.Substring(item.SKTGunBaslangic - 1, item.SKTGunUzunluk));
+                        sktGun = int.Parse(barkodstring.Substring(item.SKTGunBaslangic - 1, item.SKTGunUzunluk));
                     }
                     catch
                     {
@@ -717,31 +717,31 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     // Two-digit years are taken as 2000 onwards: "25" becomes 2025. A month or day
                     // of zero or below becomes 1. An impossible date such as day 31 of month 2
                     // throws here, and SonKullanimTarihi keeps whatever value it had before.
-                    if (num < 100)
+                    if (sktYil < 100)
                     {
-                        num += 2000;
+                        sktYil += 2000;
                     }
-                    if (num2 <= 0)
+                    if (sktAy <= 0)
                     {
-                        num2 = 1;
+                        sktAy = 1;
                     }
-                    if (num3 <= 0)
+                    if (sktGun <= 0)
                     {
-                        num3 = 1;
+                        sktGun = 1;
                     }
-                    stok.ekleme_bilgileri.SonKullanimTarihi = new DateTime(num, num2, num3);
+                    stok.ekleme_bilgileri.SonKullanimTarihi = new DateTime(sktYil, sktAy, sktGun);
                 }
                 catch
                 {
                 }
-                int num4 = DateTime.Now.Year;
-                int num5 = DateTime.Now.Month;
-                int num6 = DateTime.Now.Day;
+                int uretimYil = DateTime.Now.Year;
+                int uretimAy = DateTime.Now.Month;
+                int uretimGun = DateTime.Now.Day;
                 if (item.UretimYilBaslangic != 0)
                 {
                     try
                     {
-                        num4 = int.Parse(barkodstring.Substring(item.UretimYilBaslangic - 1, item.UretimYilUzunluk));
+                        uretimYil = int.Parse(barkodstring.Substring(item.UretimYilBaslangic - 1, item.UretimYilUzunluk));
                     }
                     catch
                     {
@@ -751,7 +751,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        num5 = int.Parse(barkodstring.Substring(item.UretimAyBaslangic - 1, item.UretimAyUzunluk));
+                        uretimAy = int.Parse(barkodstring.Substring(item.UretimAyBaslangic - 1, item.UretimAyUzunluk));
                     }
                     catch
                     {
@@ -761,7 +761,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 {
                     try
                     {
-                        num6 = int.Parse(barkodstring.Substring(item.UretimGunBaslangic - 1, item.UretimGunUzunluk));
+                        uretimGun = int.Parse(barkodstring.Substring(item.UretimGunBaslangic - 1, item.UretimGunUzunluk));
                     }
                     catch
                     {
@@ -771,24 +771,24 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                 // month and day become 1, and an invalid date leaves UretimTarihi untouched.
                 try
                 {
-                    if (num4 < 100)
+                    if (uretimYil < 100)
                     {
-                        num4 += 2000;
+                        uretimYil += 2000;
                     }
-                    if (num5 <= 0)
+                    if (uretimAy <= 0)
                     {
-                        num5 = 1;
+                        uretimAy = 1;
                     }
-                    if (num6 <= 0)
+                    if (uretimGun <= 0)
                     {
-                        num6 = 1;
+                        uretimGun = 1;
                     }
-                    stok.ekleme_bilgileri.UretimTarihi = new DateTime(num4, num5, num6);
+                    stok.ekleme_bilgileri.UretimTarihi = new DateTime(uretimYil, uretimAy, uretimGun);
                 }
                 catch
                 {
                 }
-                if (flag)
+                if (eslesti)
                 {
                     stokSecimi1.SelectedItem = stok;
                     parti_kodu.Text = stok.ekleme_bilgileri.parti_kodu;
