@@ -238,9 +238,9 @@ public class SiparisKarsilama : XtraForm
             sqlCommand.Parameters.AddWithValue("@SiparisSiraNo", KarsilamaEvrak.EvrakNoSira);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
             string text = "-1";
-            if (((DbDataReader)sqlDataReader).HasRows)
+            if (sqlDataReader.HasRows)
             {
-                ((DbDataReader)sqlDataReader).Read();
+                sqlDataReader.Read();
                 text = ((DbDataReader)sqlDataReader)[0].ToString();
             }
             sqlDB.ConnectionClose();

@@ -201,15 +201,15 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     // null.
                     foreach (SqlParameter item in (DbParameterCollection)komut.Parameters)
                     {
-                        if (((DbParameter)item).Value == null)
+                        if (item.Value == null)
                         {
-                            ((DbParameter)item).IsNullable = true;
-                            ((DbParameter)item).Value = DBNull.Value;
+                            item.IsNullable = true;
+                            item.Value = DBNull.Value;
                         }
                     }
                     komut.Connection = sqlDB.Connection;
                     komut.Transaction = transaction;
-                    ((DbCommand)komut).ExecuteNonQuery();
+                    komut.ExecuteNonQuery();
                 }
                 else
                 {
@@ -286,22 +286,22 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     komut.Parameters.AddWithValue("@pl_kod10", "");
                     foreach (SqlParameter item2 in (DbParameterCollection)komut.Parameters)
                     {
-                        if (((DbParameter)item2).Value == null)
+                        if (item2.Value == null)
                         {
-                            ((DbParameter)item2).IsNullable = true;
-                            ((DbParameter)item2).Value = DBNull.Value;
+                            item2.IsNullable = true;
+                            item2.Value = DBNull.Value;
                         }
                     }
                     komut.Connection = sqlDB.Connection;
                     komut.Transaction = transaction;
-                    ((DbCommand)komut).ExecuteNonQuery();
+                    komut.ExecuteNonQuery();
                 }
-                ((DbTransaction)transaction).Commit();
+                transaction.Commit();
                 MessageBox.Show("Parti kartı açıldı!");
             }
             catch (Exception ex)
             {
-                ((DbTransaction)transaction).Rollback();
+                transaction.Rollback();
                 MessageBox.Show("Parti kartı açılamadı! Hata : " + ex.ToString());
             }
             finally
@@ -382,7 +382,7 @@ namespace Fenvelia.App.Win.Mikro.Stoklar
                     // An empty prefix makes the LIKE pattern just '%', so the highest batch code
                     // in the whole table is used.
                     komut.Parameters.AddWithValue("@parti_kodu_basi", partiKoduBasi ?? "");
-                    object sonKodDegeri = ((DbCommand)komut).ExecuteScalar();
+                    object sonKodDegeri = komut.ExecuteScalar();
                     if (sonKodDegeri != null)
                     {
                         int sayi = 0;
