@@ -55,21 +55,21 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
 
 		private void GirisYap()
 		{
-			string text = te_kullaniciadi.Text;
-			string text2 = te_giris_sifresi.Text;
+			string kullaniciAdi = te_kullaniciadi.Text;
+			string sifre = te_giris_sifresi.Text;
 			// The parameter set is built for the typed user name and then filled by ParametreOku,
 			// so the stored password belongs to that mobile user.
-			Parametreler parametreler = ParametrelerDefault.MobilKullanici(text);
-			ParametreData.ParametreOku(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, parametreler, "akilli", text, "", "");
-			bool flag = false;
+			Parametreler parametreler = ParametrelerDefault.MobilKullanici(kullaniciAdi);
+			ParametreData.ParametreOku(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, parametreler, "akilli", kullaniciAdi, "", "");
+			bool girisBasarili = false;
 			// Sign-in succeeds only when the stored "Sifre" parameter equals the entered password
 			// run through EncryptText with crypt: true, so both sides must be produced the same
 			// way.
-			if (parametreler._GetParametre("Sifre")._GetString == GenelUtilityWin.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", text2, crypt: true))
+			if (parametreler._GetParametre("Sifre")._GetString == GenelUtilityWin.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", sifre, crypt: true))
 			{
-				flag = true;
+				girisBasarili = true;
 			}
-			if (!flag)
+			if (!girisBasarili)
 			{
 				MessageBox.Show("Hatalı giriş. Tekrar deneyiniz.");
 			}
