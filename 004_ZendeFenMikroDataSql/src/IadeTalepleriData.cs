@@ -67,7 +67,7 @@ public struct IadeTalepleriData
     /// </summary>
     public static List<IADE_TALEPLERI> V15_GetIadeTalepSatirlari(SqlBaglantiBilgileri BaglantiBilgileri, string DBName, string EvrakSeri, int EvrakSira, bool SadeceOnaylanmislar)
     {
-        List<IADE_TALEPLERI> _itemsringList = new List<IADE_TALEPLERI>();
+        List<IADE_TALEPLERI> satirlar = new List<IADE_TALEPLERI>();
         SqlCommand sqlcommand = new SqlCommand();
         string sQuery = "SELECT itlp_RECno,itlp_RECid_DBCno,itlp_RECid_RECno,itlp_iptal,itlp_fileid,itlp_hidden,itlp_kilitli,itlp_degisti,itlp_checksum,itlp_create_user,itlp_create_date,itlp_lastup_user,itlp_lastup_date,itlp_special1,itlp_special2,itlp_special3,itlp_firmano,itlp_subeno,itlp_tarihi,itlp_teslim_tarihi,itlp_tip,itlp_evrak_seri,itlp_evrak_sira,itlp_satir_no,itlp_belge_no,itlp_belge_tarihi,itlp_musteri_kodu,itlp_sor_merk_kodu,itlp_opno,itlp_stok_kodu,itlp_satici_Kodu,itlp_miktari,itlp_teslim_miktari,itlp_aciklama,itlp_depo_no,itlp_cari_grupno,itlp_doviz_cinsi,itlp_doviz_kuru,itlp_birim_fiyat,itlp_fiyat_listeno,itlp_tutar,itlp_kapat_fl,itlp_projekodu,itlp_parti_kodu,itlp_lot_no,itlp_onaylayan_kulno,itlp_cagrilabilir_fl,itlp_kapatmanedenkod,sto_isim,sto_birim1_ad,sto_birim2_ad,sto_birim3_ad,sto_birim4_ad,sto_birim1_katsayi,sto_birim2_katsayi,sto_birim3_katsayi,sto_birim4_katsayi FROM IADE_TALEPLERI WITH (NOLOCK) INNER JOIN STOKLAR WITH(NOLOCK) ON STOKLAR.sto_kod=IADE_TALEPLERI.itlp_stok_kodu ";
 
@@ -167,14 +167,14 @@ public struct IadeTalepleriData
                 itlp.sto_birim3_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 55);
                 itlp.sto_birim4_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 56);
 
-                _itemsringList.Add(itlp);
+                satirlar.Add(itlp);
             }
             // Cleanup runs only on success; on an exception the reader, command and connection are
             // left to the catch path without being closed here.
             oReader.Close();
             // Colour and size movements are looked up per line on the same connection once the
             // reader is closed (one active result set per connection), keyed by the line's RECid pair.
-            foreach (IADE_TALEPLERI itlp in _itemsringList)
+            foreach (IADE_TALEPLERI itlp in satirlar)
                 itlp.renk_beden_hareketleri = StokData.V15_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi,
                     itlp.itlp_RECid_DBCno, itlp.itlp_RECid_RECno);
             oReader.Dispose();
@@ -187,7 +187,7 @@ public struct IadeTalepleriData
         {
             throw;
         }
-        return _itemsringList;
+        return satirlar;
     }
 
     /// <summary>
@@ -196,7 +196,7 @@ public struct IadeTalepleriData
     /// </summary>
     public static List<IADE_TALEPLERI> V16_GetIadeTalepSatirlari(SqlBaglantiBilgileri BaglantiBilgileri, string DBName, string EvrakSeri, int EvrakSira, bool SadeceOnaylanmislar)
     {
-        List<IADE_TALEPLERI> _itemsringList = new List<IADE_TALEPLERI>();
+        List<IADE_TALEPLERI> satirlar = new List<IADE_TALEPLERI>();
         SqlCommand sqlcommand = new SqlCommand();
         string sQuery = "SELECT itlp_Guid,itlp_DBCno,itlp_SpecRECno,itlp_iptal,itlp_fileid,itlp_hidden,itlp_kilitli,itlp_degisti,itlp_checksum,itlp_create_user,itlp_create_date,itlp_lastup_user,itlp_lastup_date,itlp_special1,itlp_special2,itlp_special3,itlp_firmano,itlp_subeno,itlp_tarihi,itlp_teslim_tarihi,itlp_tip,itlp_evrak_seri,itlp_evrak_sira,itlp_satir_no,itlp_belge_no,itlp_belge_tarihi,itlp_musteri_kodu,itlp_sor_merk_kodu,itlp_opno,itlp_stok_kodu,itlp_satici_Kodu,itlp_miktari,itlp_teslim_miktari,itlp_aciklama,itlp_depo_no,itlp_cari_grupno,itlp_doviz_cinsi,itlp_doviz_kuru,itlp_birim_fiyat,itlp_fiyat_listeno,itlp_tutar,itlp_kapat_fl,itlp_projekodu,itlp_parti_kodu,itlp_lot_no,itlp_onaylayan_kulno,itlp_cagrilabilir_fl,itlp_kapatmanedenkod,itlp_iskonto_1,itlp_iskonto_2,itlp_iskonto_3,itlp_iskonto_4,itlp_iskonto_5,itlp_iskonto_6,itlp_masraf_1,itlp_masraf_2,itlp_masraf_3,itlp_masraf_4,itlp_iskonto1,itlp_iskonto2,itlp_iskonto3,itlp_iskonto4,itlp_iskonto5,itlp_iskonto6,itlp_masraf1,itlp_masraf2,itlp_masraf3,itlp_masraf4,itlp_isk1,itlp_isk2,itlp_isk3,itlp_isk4,itlp_isk5,itlp_isk6,itlp_mas1,itlp_mas2,itlp_mas3,itlp_mas4,sto_isim,sto_birim1_ad,sto_birim2_ad,sto_birim3_ad,sto_birim4_ad,sto_birim1_katsayi,sto_birim2_katsayi,sto_birim3_katsayi,sto_birim4_katsayi FROM IADE_TALEPLERI WITH (NOLOCK) INNER JOIN STOKLAR WITH(NOLOCK) ON STOKLAR.sto_kod=IADE_TALEPLERI.itlp_stok_kodu ";
 
@@ -321,14 +321,14 @@ public struct IadeTalepleriData
                 itlp.sto_birim2_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 84);
                 itlp.sto_birim3_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 85);
                 itlp.sto_birim4_katsayi = ZendeFen.Core.Data.Sql.SQL.GetSafeDouble(oReader, 86);
-                _itemsringList.Add(itlp);
+                satirlar.Add(itlp);
             }
             // As in V15, cleanup happens only when no exception occurs.
             oReader.Close();
             // As in V15, the movements are read once the reader is closed. The movement query
             // version is taken again from the connected database name: above 16 uses the V17
             // form, otherwise V16, both keyed by the line Guid.
-            foreach (IADE_TALEPLERI itlp in _itemsringList)
+            foreach (IADE_TALEPLERI itlp in satirlar)
                 itlp.renk_beden_hareketleri = MikroUtility.GetMikroVersiyon(SqlDB.Connection.Database) > 16 ?
                         StokData.V17_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid) :
                         StokData.V16_GetStokRenkBedenHareketleri(SqlDB.Connection, enum_BdnHar_Tipi.bht_Satis_Irsaliyesi, itlp.itlp_Guid);
@@ -342,6 +342,6 @@ public struct IadeTalepleriData
         {
             throw;
         }
-        return _itemsringList;
+        return satirlar;
     }
 }
