@@ -26,7 +26,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
             string mikrodbname = (string)ctx.Request.RouteValues["mikrodbname"] ?? "";
             string kullanici = (string)ctx.Request.RouteValues["kullanici"] ?? "";
 
-            // IS-13: rota parametreleriyle imzayi dogrula.
+            // Rota parametreleriyle imzayi dogrula.
             string zaman = ctx.Request.Headers["X-Yonetim-Zaman"];
             string imza = ctx.Request.Headers["X-Yonetim-Imza"];
             // Every handler passes the current UTC time and 5 to the verifier, so all admin
@@ -310,7 +310,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
         }
 
         // =============================================================
-        // IS-18 Adimlar 3+5 — GRUP TABANLI GENEL YONETIM
+        // GRUP TABANLI GENEL YONETIM
         // =============================================================
 
         // GET grup-param-oku/{firmaid}/{mikrodbname}/{program}/{kod} — kod secimine gore grup parametre formunu doldurur.
@@ -597,7 +597,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
         }
 
         // =============================================================
-        // IS-23 Adim 2 — IKILI-MODEL YONETIM ENDPOINT'LERI (alt-tier formlari)
+        // IKILI-MODEL YONETIM ENDPOINT'LERI (alt-tier formlari)
         // Tier sozlugu grup tablosunda aranir, liste/template o tier'in uzerinden calisir.
         // =============================================================
 
@@ -932,7 +932,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
 
 
         // =============================================================
-        // IS-28 Adim 1 — GENEL (grup/alt-grup tablolari DISI) PARAMETRE YONETIMI
+        // GENEL (grup/alt-grup tablolari DISI) PARAMETRE YONETIMI
         // POST param-genel-select/{firmaid}
 
         public static async Task ParamGenelSelect(HttpContext ctx)
@@ -1014,7 +1014,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
             foreach (YonetimParamGenelSatir s in istek.Satirlar)
                 if (s == null || String.IsNullOrEmpty(s.Adi)) { await Yanit(ctx, new { basari = false, mesaj = "GOVDE_GECERSIZ", ayrinti = "Adi zorunlu" }); return; }
 
-            // IS-32 YAZMA YASAGI: bu yoldan yazilmasi yasak parametreler.
+            // YAZMA YASAGI: bu yoldan yazilmasi yasak parametreler.
             string yasakAdi = YonetimGenelYazmaYasagi.IlkYasakAd(istek.Satirlar.ConvertAll(x => x?.Adi));
             if (yasakAdi != null)
             {
@@ -1038,7 +1038,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
                     db.ConnectionOpen(baglantibilgileri, mikrodbname);
                     // parametre ID UUID ise INSERT yalniz UUID sutunla calissin.
                     bool id_uuid = MikroUtility.GetMikroVersiyon(mikrodbname) >= 16;
-                    // IS-28 SAVUNMA: Tek transaction — ayni (program,user,anagrubu,altgrubu,adi) icin
+                    // Tek transaction — ayni (program,user,anagrubu,altgrubu,adi) icin
                     // DELETE/INSERT arasindaki yaris kapanir; bir satir fail olursa tum istek reddedilir.
                     using (SqlTransaction tr = db.Connection.BeginTransaction())
                     {
@@ -1123,7 +1123,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
             foreach (YonetimParamGenelSatir s in istek.Satirlar)
                 if (s == null || String.IsNullOrEmpty(s.Adi)) { await Yanit(ctx, new { basari = false, mesaj = "GOVDE_GECERSIZ", ayrinti = "Adi zorunlu" }); return; }
 
-            // IS-32 YAZMA YASAGI — sil de yasak parametreleri kabul etmiyor.
+            // YAZMA YASAGI — sil de yasak parametreleri kabul etmiyor.
             var yasakAdi = YonetimGenelYazmaYasagi.IlkYasakAd(istek.Satirlar.ConvertAll(x => x?.Adi));
             if (yasakAdi != null)
             {
@@ -1181,7 +1181,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
 
 
         // =============================================================
-        // IS-29 Adim 1 — DOSYA YONETIMI (data/ erisimi)
+        // DOSYA YONETIMI (data/ erisimi)
         // =============================================================
 
         // GorelYol'u data/ kokunun icine kilitler; gecersizse null.
