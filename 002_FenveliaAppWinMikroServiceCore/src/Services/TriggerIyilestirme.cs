@@ -90,7 +90,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
                 {
                     // Both sides are UTC, so local clock or time zone changes do not shift the
                     // gap.
-                    if ((DateTime.UtcNow - son).TotalMinutes < 10) // KontrolTtlDakika
+                    if ((DateTime.UtcNow - son).TotalMinutes < KontrolTtlDakika)
                         return;
                 }
 
