@@ -456,7 +456,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
             // Ranges are fixed 1000-wide windows over the first field's values. For example, ilk 1
             // and son 2500 give 1–1000, 1001–2000 and 2001–3000, which is three statements
             // regardless of gaps.
-            for (long a = ilk; a <= son; a += 1000)
+            for (long a = ilk; a <= son; a += OnarimParcaBoyu)
             {
                 using (var komut = db.Connection.CreateCommand())
                 {
@@ -470,7 +470,7 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
                     komut.Parameters.AddWithValue("@Ilk", (int)a);
                     // The upper bound is clamped so that the (int) cast stays in range near
                     // int.MaxValue.
-                    komut.Parameters.AddWithValue("@Son", (int)Math.Min(a + 1000 - 1, int.MaxValue));
+                    komut.Parameters.AddWithValue("@Son", (int)Math.Min(a + OnarimParcaBoyu - 1, int.MaxValue));
                     toplam += komut.ExecuteNonQuery();
                 }
             }
