@@ -127,13 +127,13 @@ namespace ZendeFen.Mikro.Data.Sql
             string tableComp = (f.Fenvelia_promosyon_kodu ?? "");
             // For table id 1, rows tagged with table id 0 count too. Existing table-id-0 rows are
             // then incremented in place instead of getting a separate id-1 row.
-            string text = ((tabloId == 1) ? "Fenvelia_tablo_id IN (0, 1)" : "Fenvelia_tablo_id = @tabloId");
+            string tabloFiltresi = ((tabloId == 1) ? "Fenvelia_tablo_id IN (0, 1)" : "Fenvelia_tablo_id = @tabloId");
             using (SqlCommand sqlCommand = baglanti.CreateCommand())
             {
                 sqlCommand.Transaction = islem;
                 // The column name goes into the SQL text because a column cannot be passed as a
                 // parameter. Its value is still passed as @deger.
-                sqlCommand.CommandText = "UPDATE _CYVEVIO SET Fenvelia_miktar1 = Fenvelia_miktar1 + 1, Fenvelia_lastupdate_date = GETDATE() WHERE Fenvelia_veri_tipi = 1 AND " + text + " AND " + kolon + " = @deger AND Fenvelia_promosyon_kodu = @kod";
+                sqlCommand.CommandText = "UPDATE _CYVEVIO SET Fenvelia_miktar1 = Fenvelia_miktar1 + 1, Fenvelia_lastupdate_date = GETDATE() WHERE Fenvelia_veri_tipi = 1 AND " + tabloFiltresi + " AND " + kolon + " = @deger AND Fenvelia_promosyon_kodu = @kod";
                 // @tabloId is always added, even when the filter text does not use it. SQL Server
                 // ignores an unused parameter.
                 sqlCommand.Parameters.AddWithValue("@tabloId", tabloId);
@@ -149,7 +149,7 @@ namespace ZendeFen.Mikro.Data.Sql
             // The new counter starts from the highest matching table-id-0 count. For example, an
             // existing id-0 row at 4 gives the new row 5. For table id 1 no seed is read, because
             // the UPDATE above already included id-0 rows.
-            double num = 0.0;
+            double baslangicMiktari = 0.0;
             if (tabloId != 1)
             {
                 using SqlCommand sqlCommand2 = baglanti.CreateCommand();
@@ -158,7 +158,7 @@ namespace ZendeFen.Mikro.Data.Sql
                 sqlCommand2.Parameters.AddWithValue("@deger", deger);
                 sqlCommand2.Parameters.AddWithValue("@kod", tableComp);
                 // MAX over no rows returns NULL. The fallback of 0.0 makes the new row start at 1.
-                num = SkalarDeger.Double(sqlCommand2.ExecuteScalar(), 0.0);
+                baslangicMiktari = SkalarDeger.Double(sqlCommand2.ExecuteScalar(), 0.0);
             }
             string fenvelia_id_guid_kolon = "";
             string fenvelia_id_guid_comp = "";
@@ -198,7 +198,7 @@ namespace ZendeFen.Mikro.Data.Sql
             sqlCommand3.Parameters.AddWithValue("@Fenvelia_proje_kodu", f.Fenvelia_proje_kodu ?? "");
             sqlCommand3.Parameters.AddWithValue("@Fenvelia_sorumluluk_merkezi_kodu", f.Fenvelia_sorumluluk_merkezi_kodu ?? "");
             // The stored count is the seed plus this one application.
-            sqlCommand3.Parameters.AddWithValue("@miktar", num + 1.0);
+            sqlCommand3.Parameters.AddWithValue("@miktar", baslangicMiktari + 1.0);
             sqlCommand3.Parameters.AddWithValue("@Fenvelia_miktar2", f.Fenvelia_miktar2);
             sqlCommand3.Parameters.AddWithValue("@Fenvelia_miktar3", f.Fenvelia_miktar3);
             sqlCommand3.Parameters.AddWithValue("@Fenvelia_miktar4", f.Fenvelia_miktar4);
