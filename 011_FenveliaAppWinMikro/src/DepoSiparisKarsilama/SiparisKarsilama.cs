@@ -237,16 +237,16 @@ public class SiparisKarsilama : XtraForm
             sqlCommand.Parameters.AddWithValue("@SiparisSeriNo", KarsilamaEvrak.EvrakNoSeri);
             sqlCommand.Parameters.AddWithValue("@SiparisSiraNo", KarsilamaEvrak.EvrakNoSira);
             SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-            string text = "-1";
+            string kayitNo = "-1";
             if (sqlDataReader.HasRows)
             {
                 sqlDataReader.Read();
-                text = ((DbDataReader)sqlDataReader)[0].ToString();
+                kayitNo = ((DbDataReader)sqlDataReader)[0].ToString();
             }
             sqlDB.ConnectionClose();
-            if (text != "-1")
+            if (kayitNo != "-1")
             {
-                MessageBox.Show("Sipariş Mikro'ya Aktarılmak Üzere Daha Önce " + text + " Kayıt Numarası İle Kayıt Edilmiş! ", "HATA");
+                MessageBox.Show("Sipariş Mikro'ya Aktarılmak Üzere Daha Önce " + kayitNo + " Kayıt Numarası İle Kayıt Edilmiş! ", "HATA");
                 KarsilamaEvrak = evrak;
                 return;
             }
@@ -306,21 +306,21 @@ public class SiparisKarsilama : XtraForm
         DevExpress.XtraGrid.Views.Grid.GridView gridView = sender as DevExpress.XtraGrid.Views.Grid.GridView;
         if (e.RowHandle >= 0)
         {
-            double num = 0.0;
+            double kalanMiktar = 0.0;
             try
             {
                 // Reads the grid's display text, so the column names here must match the FieldName
                 // values set in InitializeComponent. If the text does not parse, the value stays
                 // 0.0.
-                num = double.Parse(gridView.GetRowCellDisplayText(e.RowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).Columns["GosterKalanMiktar"]));
+                kalanMiktar = double.Parse(gridView.GetRowCellDisplayText(e.RowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).Columns["GosterKalanMiktar"]));
             }
             catch
             {
             }
-            double num2 = 0.0;
+            double teslimMiktar = 0.0;
             try
             {
-                num2 = double.Parse(gridView.GetRowCellDisplayText(e.RowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).Columns["GosterTeslimMiktar"]));
+                teslimMiktar = double.Parse(gridView.GetRowCellDisplayText(e.RowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)gridView).Columns["GosterTeslimMiktar"]));
             }
             catch
             {
@@ -328,12 +328,12 @@ public class SiparisKarsilama : XtraForm
             // Nothing left means green, partly delivered means yellow, and nothing delivered yet
             // means salmon. A remaining value that failed to parse counts as zero, so that row
             // shows green.
-            if (num == 0.0)
+            if (kalanMiktar == 0.0)
             {
                 e.Appearance.BackColor = Color.LightGreen;
                 e.Appearance.BackColor2 = Color.LightGreen;
             }
-            else if (num2 > 0.0)
+            else if (teslimMiktar > 0.0)
             {
                 e.Appearance.BackColor = Color.Yellow;
                 e.Appearance.BackColor2 = Color.Yellow;
@@ -370,11 +370,11 @@ public class SiparisKarsilama : XtraForm
         }
         Barkod barkodBilgisi = BarkodData.GetBarkodBilgisi(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, textEdit_barkod.Text);
         Stok stok = StokData.GetStok(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName, barkodBilgisi.bar_stokkodu);
-        double num = 1.0;
+        double miktar = 1.0;
         stok.ekleme_bilgileri.sth_birim_pntr = barkodBilgisi.bar_birimpntr;
         // The barcode's unit pointer picks the conversion factor: pointers 1 to 4 pick that unit's
         // factor, and any other pointer uses 1.0. A factor of zero is treated as 1.
-        double num2 = stok.ekleme_bilgileri.sth_birim_pntr switch
+        double katsayi = stok.ekleme_bilgileri.sth_birim_pntr switch
         {
             1 => stok.sto_birim1_katsayi,
             2 => stok.sto_birim2_katsayi,
@@ -382,22 +382,22 @@ public class SiparisKarsilama : XtraForm
             4 => stok.sto_birim4_katsayi,
             _ => 1.0,
         };
-        if (num2 == 0.0)
+        if (katsayi == 0.0)
         {
-            num2 = 1.0;
+            katsayi = 1.0;
         }
         // This is the quantity one scan adds. A positive factor divides and a negative factor
         // multiplies by its absolute value. For example, a factor of 4 adds 0.25, a factor of -12
         // adds 12, and a factor of 0 or 1 adds 1.
-        if (num2 > 0.0)
+        if (katsayi > 0.0)
         {
-            num /= Math.Abs(num2);
+            miktar /= Math.Abs(katsayi);
         }
         else
         {
-            num *= Math.Abs(num2);
+            miktar *= Math.Abs(katsayi);
         }
-        stok.ekleme_bilgileri.Miktar = num;
+        stok.ekleme_bilgileri.Miktar = miktar;
         enum_evrak_siparis_ekleme_sonuc enum_evrak_siparis_ekleme_sonuc = KarsilamaEvrak.AddUrun(stok, KarsilamaEvrak.KaynakDepo);
         // The sound files are found by relative path, so they resolve against the process's
         // current directory.
@@ -425,20 +425,20 @@ public class SiparisKarsilama : XtraForm
         textEdit_barkod.Text = "";
         gridView_Siparisler.RefreshData();
         gridView_Irsaliye.RefreshData();
-        bool flag = true;
+        bool siparisKarsilandi = true;
         // The order counts as filled only when every line's delivered quantity exactly equals its
         // ordered quantity. The comparison is between doubles.
         foreach (SIPARISLER siparisleri in KarsilamaEvrak.GetSiparisler())
         {
             if (siparisleri.sip_miktar != siparisleri.sip_teslim_miktar)
             {
-                flag = false;
+                siparisKarsilandi = false;
                 break;
             }
         }
         // The short-circuit order means the prompt appears only when the order is filled and at
         // least one movement exists.
-        if (flag && KarsilamaEvrak.GetStokHareketleri().Count > 0 && MessageBox.Show("Bütün Sipariş Karşılandı. Evrak Yazdırılsın Mı?", "Sipariş Karşılandı", MessageBoxButtons.YesNo) == DialogResult.Yes)
+        if (siparisKarsilandi && KarsilamaEvrak.GetStokHareketleri().Count > 0 && MessageBox.Show("Bütün Sipariş Karşılandı. Evrak Yazdırılsın Mı?", "Sipariş Karşılandı", MessageBoxButtons.YesNo) == DialogResult.Yes)
         {
             SevkEdilenUrunYazdir();
             simpleButton_Sakla.Enabled = varDoc != null;
@@ -665,23 +665,23 @@ public class SiparisKarsilama : XtraForm
             List<string> list = new List<string>();
             for (int i = 1; i < table.Rows[index].Cells.Count + 1; i++)
             {
-                string text = table.Rows[index].Cells[i].Range.Text;
+                string etiket = table.Rows[index].Cells[i].Range.Text;
                 // Keeps just the bracketed tag, so "x[sto_kod]y" becomes "[sto_kod]". A cell with
                 // no brackets makes Substring throw, and the catch below reports it.
-                text = text.Substring(text.IndexOf("["), text.IndexOf("]") - text.IndexOf("[") + 1);
-                list.Add(text);
+                etiket = etiket.Substring(etiket.IndexOf("["), etiket.IndexOf("]") - etiket.IndexOf("[") + 1);
+                list.Add(etiket);
             }
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            bool flag = true;
+            double birim2Toplam = 0.0;
+            double birim3Toplam = 0.0;
+            double birim1Toplam = 0.0;
+            bool ilkSatir = true;
             // The first stock movement fills the template row in place. Each later movement copies
             // the current second-to-last row, inserts a row in front of the last row and pastes
             // into it. This keeps the last row of the table at the bottom and always leaves the
             // row being filled at Rows.Count - 1.
             foreach (STOK_HAREKETLERI stokHareketleri in KarsilamaEvrak.GetStokHareketleri())
             {
-                if (!flag)
+                if (!ilkSatir)
                 {
                     // Copying happens before the row is inserted, so the pasted row carries the
                     // previous line's values. Only cells whose tag matches a case in the switch
@@ -696,68 +696,68 @@ public class SiparisKarsilama : XtraForm
                     range.End = range.Start;
                     range.Paste();
                 }
-                flag = false;
+                ilkSatir = false;
                 string sth_stok_kod = stokHareketleri.sth_stok_kod;
                 string sto_isim = stokHareketleri.sto_isim;
-                string text2 = Math.Round(stokHareketleri.MiktarFarkliBirim(1), 2) + " " + stokHareketleri.sto_birim1_ad;
-                string text3 = "-";
+                string birim1Miktar = Math.Round(stokHareketleri.MiktarFarkliBirim(1), 2) + " " + stokHareketleri.sto_birim1_ad;
+                string birim2Miktar = "-";
                 // Unit 2 and unit 3 quantities are shown and added to their totals only for lines
                 // scanned in that unit. The unit 1 total below counts every line.
                 if (stokHareketleri.sth_birim_pntr == 2)
                 {
                     if (stokHareketleri.MiktarFarkliBirim(2) != 0.0)
                     {
-                        text3 = Math.Round(stokHareketleri.MiktarFarkliBirim(2), 2) + " " + stokHareketleri.sto_birim2_ad;
+                        birim2Miktar = Math.Round(stokHareketleri.MiktarFarkliBirim(2), 2) + " " + stokHareketleri.sto_birim2_ad;
                     }
-                    num += stokHareketleri.MiktarFarkliBirim(2);
+                    birim2Toplam += stokHareketleri.MiktarFarkliBirim(2);
                 }
-                string text4 = "-";
+                string birim3Miktar = "-";
                 if (stokHareketleri.sth_birim_pntr == 3)
                 {
                     if (stokHareketleri.MiktarFarkliBirim(3) != 0.0)
                     {
-                        text4 = Math.Round(stokHareketleri.MiktarFarkliBirim(3), 2) + " " + stokHareketleri.sto_birim3_ad;
+                        birim3Miktar = Math.Round(stokHareketleri.MiktarFarkliBirim(3), 2) + " " + stokHareketleri.sto_birim3_ad;
                     }
-                    num2 += stokHareketleri.MiktarFarkliBirim(3);
+                    birim3Toplam += stokHareketleri.MiktarFarkliBirim(3);
                 }
                 // Shows the unit 2 factor, made positive and rounded to 2 places, labelled with
                 // the line's unit 1 name.
-                string text5 = Math.Round(Math.Abs(stokHareketleri.sto_birim2_katsayi), 2) + " " + stokHareketleri.sto_birim1_ad;
-                num3 += stokHareketleri.MiktarFarkliBirim(1);
+                string birim2Katsayi = Math.Round(Math.Abs(stokHareketleri.sto_birim2_katsayi), 2) + " " + stokHareketleri.sto_birim1_ad;
+                birim1Toplam += stokHareketleri.MiktarFarkliBirim(1);
                 // Cell positions are 1-based and follow the tag order read from the template row,
                 // so a tag's column in the template decides where its value goes.
-                int num4 = 1;
+                int hucreNo = 1;
                 foreach (string item2 in list)
                 {
                     switch (item2)
                     {
                         case "[sto_kod]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = sth_stok_kod;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = sth_stok_kod;
                             break;
                         case "[sto_isim]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = sto_isim;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = sto_isim;
                             break;
                         case "[brm2mik]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = text3;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = birim2Miktar;
                             break;
                         case "[brm3mik]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = text4;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = birim3Miktar;
                             break;
                         case "[brm2kat]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = text5;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = birim2Katsayi;
                             break;
                         case "[brm1mik]":
-                            table.Rows[table.Rows.Count - 1].Cells[num4].Range.Text = text2;
+                            table.Rows[table.Rows.Count - 1].Cells[hucreNo].Range.Text = birim1Miktar;
                             break;
                     }
-                    num4++;
+                    hucreNo++;
                 }
             }
             // All three totals are labelled with the unit names of the first stock movement. Their
             // numbers still include every line.
-            string findText = Math.Round(num3, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim1_ad;
-            string findText2 = Math.Round(num, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim2_ad;
-            string findText3 = Math.Round(num2, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim3_ad;
+            string findText = Math.Round(birim1Toplam, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim1_ad;
+            string findText2 = Math.Round(birim2Toplam, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim2_ad;
+            string findText3 = Math.Round(birim3Toplam, 2) + " " + KarsilamaEvrak.GetStokHareketleri()[0].sto_birim3_ad;
             find.Text = "[brm1toplam]";
             find.Replacement.Text = findText;
             find.Execute(ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref varMissing, ref replaceAll, ref varMissing, ref varMissing, ref varMissing, ref varMissing);
