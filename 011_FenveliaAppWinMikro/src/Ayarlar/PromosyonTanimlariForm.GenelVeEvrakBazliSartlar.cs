@@ -66,16 +66,16 @@ public partial class PromosyonTanimlariForm : DevExpress.XtraEditors.XtraForm
 		{
 			// Set when an existing condition already uses the name, which would make the
 			// name-based lookups ambiguous.
-			bool flag = false;
+			bool adKullaniliyor = false;
 			foreach (Parametreler item in _promosyontanimi.evrak_bazli_sartlar)
 			{
 				if (item._GetParametre("sart_ismi")._GetString == te_eklenecek_alan.Text)
 				{
-					flag = true;
+					adKullaniliyor = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!adKullaniliyor)
 			{
 				_promosyontanimi.evrak_bazli_sart_ekle(te_eklenecek_alan.Text);
 				// The change flag and the screen refresh follow only a successful add. The
