@@ -1152,7 +1152,7 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid
                 UretimSarfMiktarKontrolu.SelectedValueChanged += (s, e) => UretimToleransAlaniniTazele();
             }
 
-            ((System.Windows.Forms.Control)UretimIsEmriKapatilabilir).Visible = false;
+            UretimIsEmriKapatilabilir.Visible = false;
 
             // Mikro kullanıcı listesi
             var kullanicilar = MikroKullaniciData.GetKullanicilarDataTable(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroAnaDBName);
