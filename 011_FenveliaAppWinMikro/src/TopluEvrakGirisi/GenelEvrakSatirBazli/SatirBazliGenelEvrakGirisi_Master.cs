@@ -42,7 +42,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             repositoryItemGridLookUpEdit_Evrak_Tipi.PopulateViewColumns();
             foreach (var column in repositoryItemGridLookUpEdit_Evrak_Tipi.View.Columns)
             {
-                ((DevExpress.XtraGrid.Columns.GridColumn)column).Visible = false;
+                column.Visible = false;
             }
             // PopulateViewColumns creates columns in DataTable order, so index 1 is "Isim". All
             // columns are hidden first and only the name is shown again. Reordering the table's
@@ -75,7 +75,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             repositoryItemGridLookUpEdit_TicaretTuru.PopulateViewColumns();
             foreach (var column in repositoryItemGridLookUpEdit_TicaretTuru.View.Columns)
             {
-                ((DevExpress.XtraGrid.Columns.GridColumn)column).Visible = false;
+                column.Visible = false;
             }
             repositoryItemGridLookUpEdit_TicaretTuru.View.Columns[1].Caption = "Ticaret türleri";
             repositoryItemGridLookUpEdit_TicaretTuru.View.Columns[1].Visible = true;
@@ -99,7 +99,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             repositoryItemGridLookUpEdit_NormalIade.PopulateViewColumns();
             foreach (var column in repositoryItemGridLookUpEdit_NormalIade.View.Columns)
             {
-                ((DevExpress.XtraGrid.Columns.GridColumn)column).Visible = false;
+                column.Visible = false;
             }
             repositoryItemGridLookUpEdit_NormalIade.View.Columns[1].Caption = "Normal/İade";
             repositoryItemGridLookUpEdit_NormalIade.View.Columns[1].Visible = true;
@@ -125,7 +125,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             repositoryItemGridLookUpEdit_AcikKapali.PopulateViewColumns();
             foreach (var column in repositoryItemGridLookUpEdit_AcikKapali.View.Columns)
             {
-                ((DevExpress.XtraGrid.Columns.GridColumn)column).Visible = false;
+                column.Visible = false;
             }
             repositoryItemGridLookUpEdit_AcikKapali.View.Columns[1].Caption = "Kapama şekli";
             repositoryItemGridLookUpEdit_AcikKapali.View.Columns[1].Visible = true;
@@ -212,7 +212,7 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.GenelEvrakSatirBazli
             repositoryItemGridLookUpEdit_Satir_Cinsi.PopulateViewColumns();
             foreach (var column in repositoryItemGridLookUpEdit_Satir_Cinsi.View.Columns)
             {
-                ((DevExpress.XtraGrid.Columns.GridColumn)column).Visible = false;
+                column.Visible = false;
             }
             repositoryItemGridLookUpEdit_Satir_Cinsi.View.Columns[1].Caption = "Cinsi";
             repositoryItemGridLookUpEdit_Satir_Cinsi.View.Columns[1].Visible = true;
