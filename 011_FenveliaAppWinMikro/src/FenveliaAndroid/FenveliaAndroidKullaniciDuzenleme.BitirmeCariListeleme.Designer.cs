@@ -231,12 +231,12 @@ namespace Fenvelia.App.Win.Mikro.FenveliaAndroid {
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaStokSize.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaStokGosterIsim.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaStokGosterKod.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)((DevExpress.XtraEditors.ColorPickEditBase)SiparisKarsilamaStokColor).Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaStokColor.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaCariUzunluk.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaCariSize.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaCariGosterUnvan.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaCariGosterKod.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)((DevExpress.XtraEditors.ColorPickEditBase)SiparisKarsilamaCariColor).Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaCariColor.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaTeslimTarihiGoster.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaTarihGoster.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)SiparisKarsilamaAciklama2Goster.Properties).EndInit();

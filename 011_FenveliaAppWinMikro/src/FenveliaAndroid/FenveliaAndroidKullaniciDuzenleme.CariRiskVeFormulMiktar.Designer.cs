@@ -12,15 +12,15 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
 {
     private void InitializeComponentPart74()
     {
-        ((AppearanceObject)labelControl392.Appearance).TextOptions.WordWrap = (WordWrap)2;
+        labelControl392.Appearance.TextOptions.WordWrap = (WordWrap)2;
         labelControl392.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl392.Location = new Point(50, 235);
         labelControl392.Name = "labelControl392";
         labelControl392.Size = new Size(441, 27);
         labelControl392.TabIndex = 188;
         labelControl392.Text = "Örneğin : Carinin 10.000 TL limiti olduğunda. %20 oran verilmiş ise 2.000 TL ve üstü nakite dönen borcu varsa limit uyarısı verilir.";
-        ((AppearanceOptions)labelControl391.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl391.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl391.Appearance.Options.UseTextOptions = true;
+        labelControl391.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl391.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl391.Location = new Point(334, 211);
         labelControl391.Name = "labelControl391";
@@ -30,18 +30,18 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         NakiteDonenBorcunKrediLimitineOrani.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         NakiteDonenBorcunKrediLimitineOrani.Location = new Point(270, 209);
         NakiteDonenBorcunKrediLimitineOrani.Name = "NakiteDonenBorcunKrediLimitineOrani";
-        ((RepositoryItemButtonEdit)NakiteDonenBorcunKrediLimitineOrani.Properties).Buttons.AddRange(new EditorButton[1]
+        NakiteDonenBorcunKrediLimitineOrani.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         NakiteDonenBorcunKrediLimitineOrani.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)NakiteDonenBorcunKrediLimitineOrani.Properties).Mask.EditMask = "N00";
+        NakiteDonenBorcunKrediLimitineOrani.Properties.Mask.EditMask = "N00";
         NakiteDonenBorcunKrediLimitineOrani.Size = new Size(59, 20);
         NakiteDonenBorcunKrediLimitineOrani.TabIndex = 186;
         NakiteDonenBorcunKrediLimitineOrani.KeyDown += ParametreTextEdit_KeyDown;
         NakiteDonenBorcunKrediLimitineOrani.MouseClick += ParametreCheckEditMouseClick;
-        ((AppearanceOptions)labelControl390.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl390.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl390.Appearance.Options.UseTextOptions = true;
+        labelControl390.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl390.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl390.Location = new Point(15, 211);
         labelControl390.Name = "labelControl390";
@@ -50,14 +50,14 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         labelControl390.Text = "Nakite dönen borcun kredi limitine oranı : %";
         KalanKrediHesabiCekRiskiDahil.Location = new Point(32, 40);
         KalanKrediHesabiCekRiskiDahil.Name = "KalanKrediHesabiCekRiskiDahil";
-        ((BaseRepositoryItemCheckEdit)KalanKrediHesabiCekRiskiDahil.Properties).Caption = "Kalan kredi hesabına çek riskini dahil et";
+        KalanKrediHesabiCekRiskiDahil.Properties.Caption = "Kalan kredi hesabına çek riskini dahil et";
         KalanKrediHesabiCekRiskiDahil.Size = new Size(261, 20);
         KalanKrediHesabiCekRiskiDahil.TabIndex = 184;
         KalanKrediHesabiCekRiskiDahil.KeyDown += ParametreTextEdit_KeyDown;
         KalanKrediHesabiCekRiskiDahil.MouseClick += ParametreCheckEditMouseClick;
         EvrakKayitKrediKontroluYap.Location = new Point(15, 19);
         EvrakKayitKrediKontroluYap.Name = "EvrakKayitKrediKontroluYap";
-        ((BaseRepositoryItemCheckEdit)EvrakKayitKrediKontroluYap.Properties).Caption = "Satış yapılırken carinin kalan kredisini kontrol et";
+        EvrakKayitKrediKontroluYap.Properties.Caption = "Satış yapılırken carinin kalan kredisini kontrol et";
         EvrakKayitKrediKontroluYap.Size = new Size(261, 20);
         EvrakKayitKrediKontroluYap.TabIndex = 183;
         EvrakKayitKrediKontroluYap.KeyDown += ParametreTextEdit_KeyDown;
@@ -81,8 +81,8 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         MalFazlasiBedelsizOzelFiyat.Name = "MalFazlasiBedelsizOzelFiyat";
         MalFazlasiBedelsizOzelFiyat.Size = new Size(106, 20);
         MalFazlasiBedelsizOzelFiyat.TabIndex = 272;
-        ((AppearanceOptions)labelControl653.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl653.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl653.Appearance.Options.UseTextOptions = true;
+        labelControl653.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl653.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl653.Location = new Point(79, 47);
         labelControl653.Name = "labelControl653";
@@ -95,23 +95,23 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         MalFazlasiBedelsizYapmaSekli.Name = "MalFazlasiBedelsizYapmaSekli";
         MalFazlasiBedelsizYapmaSekli.Size = new Size(202, 21);
         MalFazlasiBedelsizYapmaSekli.TabIndex = 265;
-        ((AppearanceOptions)labelControl652.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl652.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl652.Appearance.Options.UseTextOptions = true;
+        labelControl652.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl652.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl652.Location = new Point(25, 20);
         labelControl652.Name = "labelControl652";
         labelControl652.Size = new Size(139, 13);
         labelControl652.TabIndex = 264;
         labelControl652.Text = "Bedelsiz yapma şekli :";
-        ((AppearanceObject)labelControl651.Appearance).Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl651.Appearance.Options).UseFont = true;
+        labelControl651.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
+        labelControl651.Appearance.Options.UseFont = true;
         labelControl651.Location = new Point(14, 158);
         labelControl651.Name = "labelControl651";
         labelControl651.Size = new Size(116, 13);
         labelControl651.TabIndex = 263;
         labelControl651.Text = "Otomatik mal fazlası";
-        ((AppearanceObject)labelControl650.Appearance).Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl650.Appearance.Options).UseFont = true;
+        labelControl650.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold);
+        labelControl650.Appearance.Options.UseFont = true;
         labelControl650.Location = new Point(14, 96);
         labelControl650.Name = "labelControl650";
         labelControl650.Size = new Size(104, 13);
@@ -122,18 +122,18 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         te_mal_fazlasi_ornek.Name = "te_mal_fazlasi_ornek";
         te_mal_fazlasi_ornek.Size = new Size(202, 20);
         te_mal_fazlasi_ornek.TabIndex = 261;
-        ((AppearanceOptions)labelControl644.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl644.Appearance).TextOptions.HAlignment = (HorzAlignment)1;
-        ((AppearanceObject)labelControl644.Appearance).TextOptions.WordWrap = (WordWrap)2;
+        labelControl644.Appearance.Options.UseTextOptions = true;
+        labelControl644.Appearance.TextOptions.HAlignment = (HorzAlignment)1;
+        labelControl644.Appearance.TextOptions.WordWrap = (WordWrap)2;
         labelControl644.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl644.Location = new Point(170, 248);
         labelControl644.Name = "labelControl644";
         labelControl644.Size = new Size(552, 34);
         labelControl644.TabIndex = 260;
         labelControl644.Text = "Örneğin stok kısa ismi seçilmesi durumunda stok kısa ismine aşağıdaki yapıda giriş yapılarak bu seçeneklerde mal fazlası girişi yapılması sağlanabilir.";
-        ((AppearanceOptions)labelControl643.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl643.Appearance).TextOptions.HAlignment = (HorzAlignment)1;
-        ((AppearanceObject)labelControl643.Appearance).TextOptions.WordWrap = (WordWrap)2;
+        labelControl643.Appearance.Options.UseTextOptions = true;
+        labelControl643.Appearance.TextOptions.HAlignment = (HorzAlignment)1;
+        labelControl643.Appearance.TextOptions.WordWrap = (WordWrap)2;
         labelControl643.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl643.Location = new Point(170, 208);
         labelControl643.Name = "labelControl643";
@@ -146,8 +146,8 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         OtomatikMalFazlasiAlani.Name = "OtomatikMalFazlasiAlani";
         OtomatikMalFazlasiAlani.Size = new Size(202, 21);
         OtomatikMalFazlasiAlani.TabIndex = 258;
-        ((AppearanceOptions)labelControl642.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl642.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl642.Appearance.Options.UseTextOptions = true;
+        labelControl642.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl642.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl642.Location = new Point(25, 184);
         labelControl642.Name = "labelControl642";
@@ -156,7 +156,7 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         labelControl642.Text = "Otomatik mal fazlası alanı :";
         StokEklemeMFGoster.Location = new Point(31, 115);
         StokEklemeMFGoster.Name = "StokEklemeMFGoster";
-        ((BaseRepositoryItemCheckEdit)StokEklemeMFGoster.Properties).Caption = "Manüel mal fazlası girişi aktif olsun";
+        StokEklemeMFGoster.Properties.Caption = "Manüel mal fazlası girişi aktif olsun";
         StokEklemeMFGoster.Size = new Size(194, 20);
         StokEklemeMFGoster.TabIndex = 236;
         xtraTabPage65.Controls.Add(labelControl1167);
@@ -211,8 +211,8 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         xtraTabPage65.Name = "xtraTabPage65";
         xtraTabPage65.Size = new Size(820, 647);
         xtraTabPage65.Text = "Miktar girişi";
-        ((AppearanceOptions)labelControl1167.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl1167.Appearance).TextOptions.HAlignment = (HorzAlignment)1;
+        labelControl1167.Appearance.Options.UseTextOptions = true;
+        labelControl1167.Appearance.TextOptions.HAlignment = (HorzAlignment)1;
         labelControl1167.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl1167.Location = new Point(230, 53);
         labelControl1167.Name = "labelControl1167";
@@ -222,16 +222,16 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         MiktarGirisiMaksimumMiktar.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         MiktarGirisiMaksimumMiktar.Location = new Point(145, 50);
         MiktarGirisiMaksimumMiktar.Name = "MiktarGirisiMaksimumMiktar";
-        ((RepositoryItemButtonEdit)MiktarGirisiMaksimumMiktar.Properties).Buttons.AddRange(new EditorButton[1]
+        MiktarGirisiMaksimumMiktar.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         MiktarGirisiMaksimumMiktar.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)MiktarGirisiMaksimumMiktar.Properties).Mask.EditMask = "N00";
+        MiktarGirisiMaksimumMiktar.Properties.Mask.EditMask = "N00";
         MiktarGirisiMaksimumMiktar.Size = new Size(79, 20);
         MiktarGirisiMaksimumMiktar.TabIndex = 258;
-        ((AppearanceOptions)labelControl1164.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl1164.Appearance).TextOptions.HAlignment = (HorzAlignment)3;
+        labelControl1164.Appearance.Options.UseTextOptions = true;
+        labelControl1164.Appearance.TextOptions.HAlignment = (HorzAlignment)3;
         labelControl1164.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl1164.Location = new Point(14, 53);
         labelControl1164.Name = "labelControl1164";
@@ -240,11 +240,11 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         labelControl1164.Text = "Maksimum miktar girişi : ";
         StokPartiLotMiktariOtomatikGetir.Location = new Point(14, 16);
         StokPartiLotMiktariOtomatikGetir.Name = "StokPartiLotMiktariOtomatikGetir";
-        ((BaseRepositoryItemCheckEdit)StokPartiLotMiktariOtomatikGetir.Properties).Caption = "Parti-lot takipli stoklarda miktarı otomatik getir.";
+        StokPartiLotMiktariOtomatikGetir.Properties.Caption = "Parti-lot takipli stoklarda miktarı otomatik getir.";
         StokPartiLotMiktariOtomatikGetir.Size = new Size(284, 20);
         StokPartiLotMiktariOtomatikGetir.TabIndex = 256;
-        ((AppearanceOptions)labelControl714.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl714.Appearance).TextOptions.HAlignment = (HorzAlignment)1;
+        labelControl714.Appearance.Options.UseTextOptions = true;
+        labelControl714.Appearance.TextOptions.HAlignment = (HorzAlignment)1;
         labelControl714.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl714.Location = new Point(51, 308);
         labelControl714.Name = "labelControl714";
@@ -259,7 +259,7 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarMikroyaYazHesaplamaSekli.TabIndex = 254;
         FormulMiktarMikroyaYaz.Location = new Point(24, 280);
         FormulMiktarMikroyaYaz.Name = "FormulMiktarMikroyaYaz";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarMikroyaYaz.Properties).Caption = "Hesaplama değerlerini Mikro'ya yaz (Mikro V16 gerekli)";
+        FormulMiktarMikroyaYaz.Properties.Caption = "Hesaplama değerlerini Mikro'ya yaz (Mikro V16 gerekli)";
         FormulMiktarMikroyaYaz.Size = new Size(295, 20);
         FormulMiktarMikroyaYaz.TabIndex = 253;
         FormulMiktarVarsayilan5.DropDownStyle = (ComboBoxStyle)2;
@@ -268,10 +268,10 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarVarsayilan5.Name = "FormulMiktarVarsayilan5";
         FormulMiktarVarsayilan5.Size = new Size(121, 21);
         FormulMiktarVarsayilan5.TabIndex = 252;
-        ((AppearanceObject)labelControl713.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl713.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl713.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl713.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl713.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl713.Appearance.Options.UseFont = true;
+        labelControl713.Appearance.Options.UseTextOptions = true;
+        labelControl713.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl713.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl713.Location = new Point(14, 240);
         labelControl713.Name = "labelControl713";
@@ -285,17 +285,17 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarOzelDeger5.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         FormulMiktarOzelDeger5.Location = new Point(579, 242);
         FormulMiktarOzelDeger5.Name = "FormulMiktarOzelDeger5";
-        ((RepositoryItemButtonEdit)FormulMiktarOzelDeger5.Properties).Buttons.AddRange(new EditorButton[1]
+        FormulMiktarOzelDeger5.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         FormulMiktarOzelDeger5.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)FormulMiktarOzelDeger5.Properties).Mask.EditMask = "N00";
+        FormulMiktarOzelDeger5.Properties.Mask.EditMask = "N00";
         FormulMiktarOzelDeger5.Size = new Size(79, 20);
         FormulMiktarOzelDeger5.TabIndex = 249;
         FormulMiktarDegistir5.Location = new Point(297, 241);
         FormulMiktarDegistir5.Name = "FormulMiktarDegistir5";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarDegistir5.Properties).Caption = "";
+        FormulMiktarDegistir5.Properties.Caption = "";
         FormulMiktarDegistir5.Size = new Size(22, 20);
         FormulMiktarDegistir5.TabIndex = 248;
         FormulMiktarIslem5.DropDownStyle = (ComboBoxStyle)2;
@@ -306,7 +306,7 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarIslem5.TabIndex = 247;
         FormulMiktarGoster5.Location = new Point(217, 241);
         FormulMiktarGoster5.Name = "FormulMiktarGoster5";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarGoster5.Properties).Caption = "";
+        FormulMiktarGoster5.Properties.Caption = "";
         FormulMiktarGoster5.Size = new Size(23, 20);
         FormulMiktarGoster5.TabIndex = 246;
         FormulMiktarVarsayilan4.DropDownStyle = (ComboBoxStyle)2;
@@ -315,10 +315,10 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarVarsayilan4.Name = "FormulMiktarVarsayilan4";
         FormulMiktarVarsayilan4.Size = new Size(121, 21);
         FormulMiktarVarsayilan4.TabIndex = 245;
-        ((AppearanceObject)labelControl712.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl712.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl712.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl712.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl712.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl712.Appearance.Options.UseFont = true;
+        labelControl712.Appearance.Options.UseTextOptions = true;
+        labelControl712.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl712.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl712.Location = new Point(14, 214);
         labelControl712.Name = "labelControl712";
@@ -332,17 +332,17 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarOzelDeger4.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         FormulMiktarOzelDeger4.Location = new Point(579, 216);
         FormulMiktarOzelDeger4.Name = "FormulMiktarOzelDeger4";
-        ((RepositoryItemButtonEdit)FormulMiktarOzelDeger4.Properties).Buttons.AddRange(new EditorButton[1]
+        FormulMiktarOzelDeger4.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         FormulMiktarOzelDeger4.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)FormulMiktarOzelDeger4.Properties).Mask.EditMask = "N00";
+        FormulMiktarOzelDeger4.Properties.Mask.EditMask = "N00";
         FormulMiktarOzelDeger4.Size = new Size(79, 20);
         FormulMiktarOzelDeger4.TabIndex = 242;
         FormulMiktarDegistir4.Location = new Point(297, 215);
         FormulMiktarDegistir4.Name = "FormulMiktarDegistir4";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarDegistir4.Properties).Caption = "";
+        FormulMiktarDegistir4.Properties.Caption = "";
         FormulMiktarDegistir4.Size = new Size(22, 20);
         FormulMiktarDegistir4.TabIndex = 241;
         FormulMiktarIslem4.DropDownStyle = (ComboBoxStyle)2;
@@ -353,7 +353,7 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarIslem4.TabIndex = 240;
         FormulMiktarGoster4.Location = new Point(217, 215);
         FormulMiktarGoster4.Name = "FormulMiktarGoster4";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarGoster4.Properties).Caption = "";
+        FormulMiktarGoster4.Properties.Caption = "";
         FormulMiktarGoster4.Size = new Size(23, 20);
         FormulMiktarGoster4.TabIndex = 239;
         FormulMiktarVarsayilan3.DropDownStyle = (ComboBoxStyle)2;
@@ -362,10 +362,10 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarVarsayilan3.Name = "FormulMiktarVarsayilan3";
         FormulMiktarVarsayilan3.Size = new Size(121, 21);
         FormulMiktarVarsayilan3.TabIndex = 238;
-        ((AppearanceObject)labelControl711.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl711.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl711.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl711.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl711.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl711.Appearance.Options.UseFont = true;
+        labelControl711.Appearance.Options.UseTextOptions = true;
+        labelControl711.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl711.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl711.Location = new Point(14, 188);
         labelControl711.Name = "labelControl711";
@@ -379,17 +379,17 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarOzelDeger3.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         FormulMiktarOzelDeger3.Location = new Point(579, 190);
         FormulMiktarOzelDeger3.Name = "FormulMiktarOzelDeger3";
-        ((RepositoryItemButtonEdit)FormulMiktarOzelDeger3.Properties).Buttons.AddRange(new EditorButton[1]
+        FormulMiktarOzelDeger3.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         FormulMiktarOzelDeger3.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)FormulMiktarOzelDeger3.Properties).Mask.EditMask = "N00";
+        FormulMiktarOzelDeger3.Properties.Mask.EditMask = "N00";
         FormulMiktarOzelDeger3.Size = new Size(79, 20);
         FormulMiktarOzelDeger3.TabIndex = 235;
         FormulMiktarDegistir3.Location = new Point(297, 189);
         FormulMiktarDegistir3.Name = "FormulMiktarDegistir3";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarDegistir3.Properties).Caption = "";
+        FormulMiktarDegistir3.Properties.Caption = "";
         FormulMiktarDegistir3.Size = new Size(22, 20);
         FormulMiktarDegistir3.TabIndex = 234;
         FormulMiktarIslem3.DropDownStyle = (ComboBoxStyle)2;
@@ -400,7 +400,7 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarIslem3.TabIndex = 233;
         FormulMiktarGoster3.Location = new Point(217, 189);
         FormulMiktarGoster3.Name = "FormulMiktarGoster3";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarGoster3.Properties).Caption = "";
+        FormulMiktarGoster3.Properties.Caption = "";
         FormulMiktarGoster3.Size = new Size(23, 20);
         FormulMiktarGoster3.TabIndex = 232;
         FormulMiktarVarsayilan2.DropDownStyle = (ComboBoxStyle)2;
@@ -409,10 +409,10 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarVarsayilan2.Name = "FormulMiktarVarsayilan2";
         FormulMiktarVarsayilan2.Size = new Size(121, 21);
         FormulMiktarVarsayilan2.TabIndex = 231;
-        ((AppearanceObject)labelControl710.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl710.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl710.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl710.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl710.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl710.Appearance.Options.UseFont = true;
+        labelControl710.Appearance.Options.UseTextOptions = true;
+        labelControl710.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl710.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl710.Location = new Point(14, 162);
         labelControl710.Name = "labelControl710";
@@ -426,17 +426,17 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarOzelDeger2.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         FormulMiktarOzelDeger2.Location = new Point(579, 164);
         FormulMiktarOzelDeger2.Name = "FormulMiktarOzelDeger2";
-        ((RepositoryItemButtonEdit)FormulMiktarOzelDeger2.Properties).Buttons.AddRange(new EditorButton[1]
+        FormulMiktarOzelDeger2.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         FormulMiktarOzelDeger2.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)FormulMiktarOzelDeger2.Properties).Mask.EditMask = "N00";
+        FormulMiktarOzelDeger2.Properties.Mask.EditMask = "N00";
         FormulMiktarOzelDeger2.Size = new Size(79, 20);
         FormulMiktarOzelDeger2.TabIndex = 228;
         FormulMiktarDegistir2.Location = new Point(297, 163);
         FormulMiktarDegistir2.Name = "FormulMiktarDegistir2";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarDegistir2.Properties).Caption = "";
+        FormulMiktarDegistir2.Properties.Caption = "";
         FormulMiktarDegistir2.Size = new Size(22, 20);
         FormulMiktarDegistir2.TabIndex = 227;
         FormulMiktarIslem2.DropDownStyle = (ComboBoxStyle)2;
@@ -447,33 +447,33 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarIslem2.TabIndex = 226;
         FormulMiktarGoster2.Location = new Point(217, 163);
         FormulMiktarGoster2.Name = "FormulMiktarGoster2";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarGoster2.Properties).Caption = "";
+        FormulMiktarGoster2.Properties.Caption = "";
         FormulMiktarGoster2.Size = new Size(23, 20);
         FormulMiktarGoster2.TabIndex = 225;
-        ((AppearanceObject)labelControl709.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl709.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl709.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl709.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl709.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl709.Appearance.Options.UseFont = true;
+        labelControl709.Appearance.Options.UseTextOptions = true;
+        labelControl709.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl709.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl709.Location = new Point(70, 112);
         labelControl709.Name = "labelControl709";
         labelControl709.Size = new Size(119, 19);
         labelControl709.TabIndex = 224;
         labelControl709.Text = "Başlık";
-        ((AppearanceObject)labelControl708.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl708.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl708.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl708.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl708.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl708.Appearance.Options.UseFont = true;
+        labelControl708.Appearance.Options.UseTextOptions = true;
+        labelControl708.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl708.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl708.Location = new Point(579, 112);
         labelControl708.Name = "labelControl708";
         labelControl708.Size = new Size(79, 19);
         labelControl708.TabIndex = 223;
         labelControl708.Text = "Özel değer";
-        ((AppearanceObject)labelControl707.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl707.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl707.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl707.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl707.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl707.Appearance.Options.UseFont = true;
+        labelControl707.Appearance.Options.UseTextOptions = true;
+        labelControl707.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl707.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl707.Location = new Point(452, 111);
         labelControl707.Name = "labelControl707";
@@ -486,50 +486,50 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarVarsayilan1.Name = "FormulMiktarVarsayilan1";
         FormulMiktarVarsayilan1.Size = new Size(121, 21);
         FormulMiktarVarsayilan1.TabIndex = 221;
-        ((AppearanceObject)labelControl706.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl706.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl706.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl706.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl706.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl706.Appearance.Options.UseFont = true;
+        labelControl706.Appearance.Options.UseTextOptions = true;
+        labelControl706.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl706.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl706.Location = new Point(360, 112);
         labelControl706.Name = "labelControl706";
         labelControl706.Size = new Size(86, 19);
         labelControl706.TabIndex = 220;
         labelControl706.Text = "İşlem";
-        ((AppearanceObject)labelControl702.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl702.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl702.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl702.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl702.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl702.Appearance.Options.UseFont = true;
+        labelControl702.Appearance.Options.UseTextOptions = true;
+        labelControl702.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl702.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl702.Location = new Point(14, 136);
         labelControl702.Name = "labelControl702";
         labelControl702.Size = new Size(44, 19);
         labelControl702.TabIndex = 219;
         labelControl702.Text = "1";
-        ((AppearanceObject)labelControl705.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl705.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl705.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl705.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl705.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl705.Appearance.Options.UseFont = true;
+        labelControl705.Appearance.Options.UseTextOptions = true;
+        labelControl705.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl705.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl705.Location = new Point(14, 112);
         labelControl705.Name = "labelControl705";
         labelControl705.Size = new Size(44, 19);
         labelControl705.TabIndex = 218;
         labelControl705.Text = "Alan";
-        ((AppearanceObject)labelControl704.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl704.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl704.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl704.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl704.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl704.Appearance.Options.UseFont = true;
+        labelControl704.Appearance.Options.UseTextOptions = true;
+        labelControl704.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl704.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl704.Location = new Point(262, 112);
         labelControl704.Name = "labelControl704";
         labelControl704.Size = new Size(92, 19);
         labelControl704.TabIndex = 217;
         labelControl704.Text = "Değiştirebilir";
-        ((AppearanceObject)labelControl703.Appearance).Font = new Font("Tahoma", 10f, FontStyle.Bold);
-        ((AppearanceOptions)labelControl703.Appearance.Options).UseFont = true;
-        ((AppearanceOptions)labelControl703.Appearance.Options).UseTextOptions = true;
-        ((AppearanceObject)labelControl703.Appearance).TextOptions.HAlignment = (HorzAlignment)2;
+        labelControl703.Appearance.Font = new Font("Tahoma", 10f, FontStyle.Bold);
+        labelControl703.Appearance.Options.UseFont = true;
+        labelControl703.Appearance.Options.UseTextOptions = true;
+        labelControl703.Appearance.TextOptions.HAlignment = (HorzAlignment)2;
         labelControl703.AutoSizeMode = (LabelAutoSizeMode)1;
         labelControl703.Location = new Point(195, 112);
         labelControl703.Name = "labelControl703";
@@ -543,22 +543,22 @@ public partial class FenveliaAndroidKullaniciDuzenleme : XtraForm
         FormulMiktarOzelDeger1.EditValue = new decimal(new int[4] { 0, 0, 0, 0 });
         FormulMiktarOzelDeger1.Location = new Point(579, 138);
         FormulMiktarOzelDeger1.Name = "FormulMiktarOzelDeger1";
-        ((RepositoryItemButtonEdit)FormulMiktarOzelDeger1.Properties).Buttons.AddRange(new EditorButton[1]
+        FormulMiktarOzelDeger1.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
         FormulMiktarOzelDeger1.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit)FormulMiktarOzelDeger1.Properties).Mask.EditMask = "N00";
+        FormulMiktarOzelDeger1.Properties.Mask.EditMask = "N00";
         FormulMiktarOzelDeger1.Size = new Size(79, 20);
         FormulMiktarOzelDeger1.TabIndex = 175;
         FormulMiktarDegistir1.Location = new Point(297, 137);
         FormulMiktarDegistir1.Name = "FormulMiktarDegistir1";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarDegistir1.Properties).Caption = "";
+        FormulMiktarDegistir1.Properties.Caption = "";
         FormulMiktarDegistir1.Size = new Size(22, 20);
         FormulMiktarDegistir1.TabIndex = 129;
         FormulMiktarGoster1.Location = new Point(217, 137);
         FormulMiktarGoster1.Name = "FormulMiktarGoster1";
-        ((BaseRepositoryItemCheckEdit)FormulMiktarGoster1.Properties).Caption = "";
+        FormulMiktarGoster1.Properties.Caption = "";
         FormulMiktarGoster1.Size = new Size(23, 20);
     }
 }
