@@ -163,7 +163,7 @@ public class SiparisKarsilama : XtraForm
         // Controls must exist before Sifirla touches them.
         InitializeComponent();
         Sifirla();
-        ((Control)(object)textEdit_SiparisSeri).Focus();
+        ((Control)textEdit_SiparisSeri).Focus();
     }
 
     private void Sifirla()
@@ -186,14 +186,14 @@ public class SiparisKarsilama : XtraForm
         gridView_Siparisler.RefreshData();
         gridControl_Irsaliye.DataSource = null;
         gridView_Irsaliye.RefreshData();
-        ((Control)(object)textEdit_SiparisSeri).Focus();
+        ((Control)textEdit_SiparisSeri).Focus();
     }
 
     private void textEdit_SiparisSeri_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         if (e.KeyCode == Keys.Return)
         {
-            ((Control)(object)textEdit_SiparisSira).Focus();
+            ((Control)textEdit_SiparisSira).Focus();
         }
     }
 
@@ -275,7 +275,7 @@ public class SiparisKarsilama : XtraForm
             textEdit_SiparisSeri.Text = SiparisSeri;
             textEdit_SiparisSira.Text = SiparisSira.ToString();
             textEdit_barkod.Enabled = true;
-            ((Control)(object)textEdit_barkod).Focus();
+            ((Control)textEdit_barkod).Focus();
         }
         catch (Exception ex)
         {
@@ -493,7 +493,7 @@ public class SiparisKarsilama : XtraForm
             // Resetting after a save swaps in a fresh empty document. A second click on save
             // cannot write the same order twice.
             Sifirla();
-            ((Control)(object)textEdit_SiparisSeri).Focus();
+            ((Control)textEdit_SiparisSeri).Focus();
         }
         catch
         {
@@ -505,7 +505,7 @@ public class SiparisKarsilama : XtraForm
     {
         // Runs on every load, before any order can be looked up or saved.
         SiparislerData.SiparisKarsilamaAraTabloOlustur(_mikrouygulamabilgileri.baglantibilgileri, _mikrouygulamabilgileri.MikroFirmaDBName);
-        ((Control)(object)textEdit_SiparisSeri).Focus();
+        ((Control)textEdit_SiparisSeri).Focus();
     }
 
     private void comboBoxEdit1_SelectedIndexChanged(object sender, EventArgs e)
@@ -557,7 +557,7 @@ public class SiparisKarsilama : XtraForm
         {
             MessageBox.Show("Lütfen Düzenlenecek Satırı Seçiniz.", "HATA");
         }
-        ((Control)(object)textEdit_barkod).Focus();
+        ((Control)textEdit_barkod).Focus();
     }
 
     private void simpleButton_SatirSil_Click(object sender, EventArgs e)
@@ -585,13 +585,13 @@ public class SiparisKarsilama : XtraForm
         {
             SiparisCagirmaAktif();
         }
-        ((Control)(object)textEdit_barkod).Focus();
+        ((Control)textEdit_barkod).Focus();
     }
 
     private void simpleButton_YeniEvrak_Click(object sender, EventArgs e)
     {
         Sifirla();
-        ((Control)(object)textEdit_SiparisSeri).Focus();
+        ((Control)textEdit_SiparisSeri).Focus();
     }
 
     private void simpleButton_Kapat_Click(object sender, EventArgs e)
