@@ -89,7 +89,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             const string kod = "H23SENK";
             const string firma = "MikroDB_V16_" + kod;
             var mub = Bilgiler(_sql, firma);
-            _sql.Calistir("MikroDB_V16", "INSERT INTO VERI_TABANLARI (DB_kod, DB_isim) VALUES (@p0, 'h23')", kod);
+            _sql.Calistir("MikroDB_V16", "INSERT INTO VERI_TABANLARI (DB_kod, DB_isim) VALUES (@p0, 'Ekran')", kod);
             // The target's address is a port of this machine where nothing listens.
             var dinleyici = new TcpListener(IPAddress.Loopback, 0);
             dinleyici.Start();

@@ -90,7 +90,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             foreach (var (ad, deger) in new[] { ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"), ("satir_stok_kodu_baslangic", "3"), ("satir_miktar_baslangic", "4"),
                 ("evrak_tipi_sabit_kullan", "1"), ("evrak_tipi_sabit_deger", "1"), ("depo_sabit_kullan", "1"), ("depo_sabit_deger", "1"),
                 ("otomatik_hesap_acma_secenek_cari", "2"), ("otomatik_hesap_acma_secenek_stok", "2") })
-                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('GenelAktarim', '', 'TxtCsvAktarimSablon', 'H22', 0, @p0, @p1)", ad, deger);
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('GenelAktarim', '', 'TxtCsvAktarimSablon', 'Deneme', 0, @p0, @p1)", ad, deger);
             string dosya = Path.Combine(Path.GetTempPath(), "h22genel-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(dosya, "9;120.999;STK99;3\r\n");
             var d = new Diyaloglar { MesajCevabi = DialogResult.Yes };
@@ -104,7 +104,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                     if (f is TxtCsvImport aktarim)
                     {
                         aktarim.te_dosyaadi.Text = dosya;
-                        aktarim.cb_aktarimayarlari.SelectedItem = "H22";
+                        aktarim.cb_aktarimayarlari.SelectedItem = "Deneme";
                         aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
                     }
                     else

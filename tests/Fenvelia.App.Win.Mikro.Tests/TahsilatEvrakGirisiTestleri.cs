@@ -109,7 +109,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
             _sql.Calistir(firma, "INSERT INTO KASALAR (kas_Guid, kas_kod, kas_isim) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "KS01", "Merkez Kasa");
             foreach (var (ad, deger) in new[] { ("ayrac_karakteri", ";"), ("ayrac_karakteri_kullan", "1"), ("evrak_sira_baslangic", "1"), ("cari_kod_baslangic", "2"),
                 ("satir_tutar_baslangic", "3"), ("satir_cinsi_sabit_kullan", "1"), ("satir_cinsi_sabit_deger", "0") })
-                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'TxtCsvAktarimSablon', 'H22', 0, @p0, @p1)", ad, deger);
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'TxtCsvAktarimSablon', 'Deneme', 0, @p0, @p1)", ad, deger);
             string dosya = Path.Combine(Path.GetTempPath(), "h22tahsilat-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(dosya, "7;120.001;40\r\n");
             var d = new Diyaloglar();
@@ -121,7 +121,7 @@ namespace Fenvelia.App.Win.Mikro.Tests
                 {
                     var aktarim = (TxtCsvImport)f;
                     aktarim.te_dosyaadi.Text = dosya;
-                    aktarim.cb_aktarimayarlari.SelectedItem = "H22";
+                    aktarim.cb_aktarimayarlari.SelectedItem = "Deneme";
                     aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
                 });
                 HucreyeTusla(ekran, "gridControl_evraklar", 0, "gc_satir_HesapKodu", "KS01");

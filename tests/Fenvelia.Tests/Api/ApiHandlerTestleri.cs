@@ -65,7 +65,7 @@ public partial class ApiHandlerTestleri : IClassFixture<ApiTestSunucusu>
     private readonly SqlStandInFixture _sql;
     private readonly HttpClient _http;
     private readonly string _kullanici = "h23_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-    private readonly string _db = "MikroDB_V16_H23" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private readonly string _db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     public ApiHandlerTestleri(SqlStandInFixture sql, ApiTestSunucusu sunucu)
     {

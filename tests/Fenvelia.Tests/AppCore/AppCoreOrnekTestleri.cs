@@ -45,7 +45,7 @@ public class AppCoreOrnekTestleri
 
     private string StokluDb()
     {
-        var db = "MikroDB_V16_H17" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         var t = new DateTime(2024, 1, 1);
         foreach (var (tip, miktar, giris, cikis) in new[] { (0, 100d, 1, 0), (1, 30d, 0, 1) })
             _sql.Calistir(db,

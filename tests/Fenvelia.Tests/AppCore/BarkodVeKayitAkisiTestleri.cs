@@ -88,7 +88,7 @@ public class BarkodVeKayitAkisiTestleri
     [Fact]
     public async Task Gelismis_barkod_okuma_lisanssiz_calismaz_okuma_barkod_tablosuna_duser_ve_bulunamadi_bildirilir()
     {
-        var db = "MikroDB_V16_H31" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu) VALUES ('8690000000017', 'S1')");
         var services = new ServiceCollection();
         services.AddSingleton<IConnectivityState>(new Baglanti());
@@ -138,7 +138,7 @@ public class BarkodVeKayitAkisiTestleri
     [Fact]
     public async Task Varsayilan_parametrelerle_bilinen_barkod_sepete_eklenir()
     {
-        var db = "MikroDB_V16_H25" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO BARKOD_TANIMLARI (bar_kodu, bar_stokkodu, bar_birimpntr) VALUES ('8690000000017', 'S1', 1)");
         _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES ('S1', 'Çay', 'AD')");
         var services = new ServiceCollection();
@@ -178,7 +178,7 @@ public class BarkodVeKayitAkisiTestleri
     [Fact]
     public async Task Gelismis_barkodun_ondalikli_miktari_cihaz_kulturunden_bagimsiz_okunur()
     {
-        var db = "MikroDB_V16_H45" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim, sto_birim1_ad) VALUES ('S1', 'Çay', 'AD')");
         var services = new ServiceCollection();
         services.AddSingleton<IConnectivityState>(new Baglanti());
@@ -262,7 +262,7 @@ public class BarkodVeKayitAkisiTestleri
     [Fact]
     public async Task Kayit_zinciri_fiyat_listesinin_altindaki_satiri_minimum_fiyatta_durdurur()
     {
-        var db = "MikroDB_V16_I31" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Çay'), ('S2', 'Şeker')");
         _sql.Calistir(db, "INSERT INTO STOK_SATIS_FIYAT_LISTE_TANIMLARI (sfl_sirano, sfl_aciklama, sfl_kdvdahil) VALUES (1, 'Taban', 0)");
         _sql.Calistir(db, "INSERT INTO STOK_SATIS_FIYAT_LISTELERI (sfiyat_stokkod, sfiyat_listesirano, sfiyat_birim_pntr, sfiyat_fiyati) VALUES ('S1', 1, 1, 50), ('S2', 1, 1, 40)");
@@ -304,7 +304,7 @@ public class BarkodVeKayitAkisiTestleri
         try
         {
             AppBase.KullaniciParametreleri = p;
-            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h45-" + Guid.NewGuid().ToString("N"));
+            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "offline-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(AppBase.GetOfflineKayitlarDbPath())!);
             var akis = new EvrakKaydetmeAkisi(new KayitKapsami(() => evrak, _ => { }, n => sayfaKayitNo = n, _ => { }, () => "",
                 () => Task.CompletedTask, () => new ZendeFen.Mikro.Temsilciler.Ziyaret()), null, null, null);
@@ -398,7 +398,7 @@ public class BarkodVeKayitAkisiTestleri
     [Fact]
     public void Kayit_akisinin_promosyon_denetimi_cari_kullanim_sinirini_sayac_satirindan_okur()
     {
-        var db = "MikroDB_V16_I31" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         var services = new ServiceCollection();
         services.AddSingleton<IConnectivityState>(new Baglanti());
         services.AddApiCore(p => p.AlwaysApi.Add(nameof(IPromosyonSayaciRepository)));
@@ -416,7 +416,7 @@ public class BarkodVeKayitAkisiTestleri
             IxmeTroDataServices.Servisler = sp;
             AppBase.KullaniciParametreleri = p;
             AppBase._PromosyonTanimlari = new List<PromosyonTanimi> { promosyon };
-            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i31-" + Guid.NewGuid().ToString("N"));
+            AppBase.VeriKlasoru = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "offline-" + Guid.NewGuid().ToString("N"));
 
             PromosyonTanimiParametreSqlite.PromosyonUygunlukKontoluYap(evrak);
             Assert.True(promosyon.uygulanacak_cari_kodlari_uygun);

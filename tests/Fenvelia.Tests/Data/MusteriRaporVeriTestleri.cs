@@ -22,7 +22,7 @@ public class MusteriRaporVeriTestleri
     private readonly SqlStandInFixture _sql;
     public MusteriRaporVeriTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    private static string YeniDb() => "MikroDB_V16_H19" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static string YeniDb() => "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     private void Siparis(string db, string seri, int sira, DateTime tarih, string cari, string satici, double miktar, double tutar,
         int cins = 0, int onaylayan = 0, bool kapali = false, double kur = 1)

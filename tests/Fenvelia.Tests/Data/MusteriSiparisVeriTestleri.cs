@@ -18,7 +18,7 @@ public class MusteriSiparisVeriTestleri
     private readonly SqlStandInFixture _sql;
     public MusteriSiparisVeriTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    private static string YeniDb() => "MikroDB_V16_H13" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static string YeniDb() => "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     private void Hareket(string db, string kod, int cins, int tip, double meblag, DateTime tarih, int sira,
         int grupNo = 0, int kasaHizmet = 0, string kasaHizKod = "", int karsiGrupNo = 0)

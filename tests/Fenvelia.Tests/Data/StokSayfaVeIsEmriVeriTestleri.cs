@@ -20,7 +20,7 @@ public class StokSayfaVeIsEmriVeriTestleri
     private readonly SqlStandInFixture _sql;
     public StokSayfaVeIsEmriVeriTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    private static string YeniDb() => "MikroDB_V16_H22" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static string YeniDb() => "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     private void Stok(string db, string kod, string isim, string anaGrup = "", string altGrup = "", string marka = "", double standartMaliyet = 0)
         => _sql.Calistir(db,

@@ -23,7 +23,7 @@ public class StokVeriTestleri
     private readonly SqlStandInFixture _sql;
     public StokVeriTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    private static string YeniDb(string surum = "MikroDB_V16_") => surum + "H14" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static string YeniDb(string surum = "MikroDB_V16_") => surum + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     private void Stok(string db, string kod, string isim, int toptanVergi = 0, int perakendeVergi = 0, string beden = "",
         double birim2Katsayi = 0, double standartMaliyet = 0, string kalKon = "")

@@ -25,7 +25,7 @@ public class EvrakBaglariTestleri
 
     private string YeniDb(string onek)
     {
-        var db = onek + "_H27" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = onek + "_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Vida'), ('S2', 'Somun')");
         _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Müşteri')");
         return db;

@@ -24,7 +24,7 @@ public class EvrakMotoruTestleri
     private readonly SqlStandInFixture _sql;
     public EvrakMotoruTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    internal static string YeniDb() => "MikroDB_V16_H18" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    internal static string YeniDb() => "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     /// <summary>Parameters with VAT pointer 1 at 20 %.</summary>
     internal static Parametreler Parametreler()

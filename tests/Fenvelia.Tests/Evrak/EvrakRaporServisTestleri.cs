@@ -51,7 +51,7 @@ public sealed class EvrakRaporTestSunucusu : IDisposable
 [Collection(SqlStandInCollection.Ad)]
 public class EvrakRaporServisTestleri : IClassFixture<EvrakRaporTestSunucusu>
 {
-    private const string Kullanici = "h27", Sifre = "s1";
+    private const string Kullanici = "rapor", Sifre = "s1";
     private static readonly object _ayarKilit = new();
     private readonly SqlStandInFixture _sql;
     private readonly HttpClient _http;
@@ -71,7 +71,7 @@ public class EvrakRaporServisTestleri : IClassFixture<EvrakRaporTestSunucusu>
     /// <summary>A firm database with the user, two stocks, the customer and its invoice "F" (and waybill "I").</summary>
     private string YeniDb()
     {
-        var db = "MikroDB_V16_H27" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db,
             "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAdi, ParametreDegeri) VALUES ('akilli', @p0, 'Sifre', @p1), ('akilli', @p0, 'Vergi1Yuzde', '20')",
             Kullanici, GenelUtility.EncryptText("ENCRYPTION_KEY_PLACEHOLDER", Sifre, true));

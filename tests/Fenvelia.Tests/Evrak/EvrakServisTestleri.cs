@@ -49,7 +49,7 @@ public sealed class EvrakServisTestSunucusu : IDisposable
 [Collection(SqlStandInCollection.Ad)]
 public class EvrakServisTestleri : IClassFixture<EvrakServisTestSunucusu>
 {
-    private const string Kullanici = "h18", Sifre = "s1";
+    private const string Kullanici = "evrak", Sifre = "s1";
     private static readonly object _ayarKilit = new();
     private readonly SqlStandInFixture _sql;
     private readonly HttpClient _http;

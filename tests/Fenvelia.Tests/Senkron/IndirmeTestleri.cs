@@ -65,7 +65,7 @@ public class IndirmeTestleri : IClassFixture<IndirmeTestSunucusu>
     private readonly SqlStandInFixture _sql;
     private readonly IndirmeTestSunucusu _sunucu;
     private readonly string _kullanici = "h16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
-    private readonly string _db = "MikroDB_V16_H16" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private readonly string _db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
     private static readonly int StoklarId = TabloHelperV16.GetMikroV16DefaultTablolar(16).Single(t => t.TabloAdi == "STOKLAR").TabloID;
 
     public IndirmeTestleri(SqlStandInFixture sql, IndirmeTestSunucusu sunucu)

@@ -27,7 +27,7 @@ namespace Fenvelia.Tests.ServisHandler;
 /// </summary>
 public sealed class CariRaporSunucusu : IDisposable
 {
-    public const string Sifre = "h20 ş%";
+    public const string Sifre = "cari ş%";
     public static readonly (string Ozel, string Acik) Anahtar = SorguZarfiKriptosu.AnahtarUret();
     private static readonly object _kilit = new();
     private readonly WebApplication _app;

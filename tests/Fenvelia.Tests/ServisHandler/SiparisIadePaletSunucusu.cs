@@ -26,7 +26,7 @@ namespace Fenvelia.Tests.ServisHandler;
 /// </summary>
 public sealed class SiparisIadePaletSunucusu : IDisposable
 {
-    public const string Sifre = "h24 ş%";
+    public const string Sifre = "iade ş%";
     private readonly WebApplication _app;
     public HttpClient Http { get; }
     /// <summary>host:port, as the 012 clients take the service address.</summary>

@@ -96,14 +96,14 @@ public sealed class StandIn : IDisposable
 /// </summary>
 public sealed class SqlliServis : IDisposable
 {
-    public const string SenkronId = "3", SenkronAnahtari = "h12-anahtar";
+    public const string SenkronId = "3", SenkronAnahtari = "senkron-anahtar";
     public const string FirmaDb = "MikroDB_V16_H12FIRMA", SenkronDb = "MikroDB_V16_H12SENKRON";
 
     private readonly object _kilit = new();
     private readonly StringBuilder _cikti = new();
     private Process? _surec;
     private StandIn? _lisansSunucusu;
-    public string Klasor { get; } = Path.Combine(Path.GetTempPath(), "fenvelia-h12-servis-" + Guid.NewGuid().ToString("N"));
+    public string Klasor { get; } = Path.Combine(Path.GetTempPath(), "fenvelia-servis-" + Guid.NewGuid().ToString("N"));
     public int AnaPort { get; private set; }
     public int LisansPort { get; private set; }
     public int SenkronPort { get; private set; }

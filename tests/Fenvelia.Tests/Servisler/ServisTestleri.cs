@@ -17,7 +17,7 @@ public class ServisTestleri
     private readonly SqlStandInFixture _sql;
     public ServisTestleri(SqlStandInFixture sql) => _sql = sql;
 
-    private static string YeniDb() => "MikroDB_V16_H17" + Guid.NewGuid().ToString("N").Substring(0, 8);
+    private static string YeniDb() => "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
     [Fact]
     public async Task Stok_servisi_toplu_kartlari_repository_uzerinden_okur()

@@ -24,7 +24,7 @@ namespace Fenvelia.Tests.Yazdirma;
 [Collection(SqlStandInCollection.Ad)]
 public class EvrakYazdirmaTestleri : IClassFixture<SqlliServis>
 {
-    private const string Kullanici = "h34", Sifre = "yaz 1";
+    private const string Kullanici = "yazici", Sifre = "yaz 1";
     private readonly SqlStandInFixture _sql;
     private readonly SqlliServis _servis;
 
@@ -42,7 +42,7 @@ public class EvrakYazdirmaTestleri : IClassFixture<SqlliServis>
     /// </summary>
     private string YeniDb(int port, params (string Ad, string Deger)[] parametreler)
     {
-        var db = "MikroDB_V16_H34" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        var db = "MikroDB_V16_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         _sql.Calistir(db, "INSERT INTO STOKLAR (sto_kod, sto_isim) VALUES ('S1', 'Vida'), ('S2', 'Somun')");
         _sql.Calistir(db, "INSERT INTO CARI_HESAPLAR (cari_kod, cari_unvan1) VALUES ('C1', 'Müşteri Şirketi')");
         Assert.Equal(1, EvrakMotoruTestleri.Kaydet(_sql, db, EvrakMotoruTestleri.IkiSatirliEvrak(enum_GenelEvrakTipleri.SatisFaturasi, "F")));

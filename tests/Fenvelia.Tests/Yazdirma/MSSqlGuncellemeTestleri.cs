@@ -65,9 +65,9 @@ public class MSSqlGuncellemeTestleri : IClassFixture<SqlliServis>
     private (string kod, string kaynak) Kaynak(string fieldlar)
     {
         AppBase.MikroVersiyonu = 16;
-        string kod = "H34" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        string kod = "KYN" + Guid.NewGuid().ToString("N").Substring(0, 8);
         string kaynak = "MikroDB_V16_" + kod;
-        _sql.Calistir("MikroDB_V16", "INSERT INTO VERI_TABANLARI (DB_kod, DB_isim) VALUES (@p0, 'h34 kaynak')", kod);
+        _sql.Calistir("MikroDB_V16", "INSERT INTO VERI_TABANLARI (DB_kod, DB_isim) VALUES (@p0, 'kaynak')", kod);
 
         Ayar(kaynak, "GenelAyarlar", "", "HedefAdi", "MERKEZ");
         Ayar(kaynak, "GenelAyarlar", "", "HedefAdresi", "127.0.0.1:" + _servis.SenkronPort);
