@@ -2165,7 +2165,7 @@ CREATE TABLE "KUR_ISIMLERI" (
   "Kur_adi" nvarchar(50) DEFAULT ('') COLLATE NOCASE
 );
 
--- Stock side (issue 10): variant cards, work orders with their plan and production rows, purchase/sales
+-- Stock side: variant cards, work orders with their plan and production rows, purchase/sales
 -- conditions and the definition lists of TanimListesiSqlRepository; columns from the SQL that reads them.
 CREATE TABLE "VARYANT_TANIMLARI" (
   "Varyant_Guid" uniqueidentifier NOT NULL DEFAULT (tsql_newid()) COLLATE NOCASE PRIMARY KEY,
@@ -2621,7 +2621,7 @@ CREATE TABLE "MUHUR_PALETLERI" (
   "Okutuldu" bit DEFAULT (0)
 );
 
--- Tables the mobile device's copy is synced from (TabloHelperV16; issue 25) that the tables above lack. No SQL in
+-- Tables the mobile device's copy is synced from (TabloHelperV16) that the tables above lack. No SQL in
 -- the tree reads them on the server; the columns are those the device-side code names (CariYetkili, Ziyaret, the
 -- multi-code and local-bank readers). PROFORMA_SIPARISLER and STOK_CARI_ISKONTO_TANIMLARI: no code names a column
 -- other than the key. URUN_RECETELERI gets the Guid key the sync needs.
