@@ -96,6 +96,46 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         /// <summary>
+        /// A cash row and a cheque row with the same serial and sequence become two documents; with the document-number check
+        /// on, the cheque document is rejected for a payment already carrying its number, and only the cheque row stays
+        /// ticked with the rejection, while the cash row is shown as transferred.
+        /// </summary>
+        [Fact]
+        public void Ayni_sira_nolu_nakit_ve_cek_evraklarinin_sonucu_kendi_satirlarina_yazilir()
+        {
+            const string firma = "MikroDB_V16_TAHSILATCINS";
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAP_HAREKETLERI (cha_Guid, cha_evrak_tip, cha_evrakno_seri, cha_evrakno_sira, cha_belge_no) VALUES (@p0, 64, 'BB', 1, 'B1')", Guid.NewGuid());
+            _sql.Calistir(firma, "INSERT INTO CARI_HESAPLAR (cari_Guid, cari_kod, cari_unvan1) VALUES (@p0, @p1, @p2)", Guid.NewGuid(), "120.60", "Altmis Ticaret");
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "tahsilatcins", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                foreach (var cinsi in new[] { enum_tahsilat_cinsi.Nakit, enum_tahsilat_cinsi.CEK_TAHSILATI })
+                {
+                    TahsilatEvrakSatir s = satirlar.AddNew();
+                    s.evraknosira = 5;
+                    s.belgeno = "B1";
+                    s.cari = CariData.GetCariByCariKod(((ZendeFen.Core.Data.Sql.SqlDB)typeof(SatirBazliTahsilatEvrakGirisi)
+                        .GetField("Db", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran)).Connection, "120.60");
+                    s.satir_cinsi = cinsi;
+                    s.satir_kasa_banka_kodu = "K01";
+                    s.satir_tutar = 100;
+                }
+                Kontrol<CheckBox>(ekran, "cb_belgeno_kontrolu_yap").Checked = true;
+                Assert.Equal("İşlem tamam", Aktar(ekran, d));
+                Assert.Equal(enum_GenelEvrakAktarimDurumu.AKTARILDI, satirlar[0].AktarimDurumu);
+                Assert.False(satirlar[0].Aktar);
+                Assert.Equal(enum_GenelEvrakAktarimDurumu.YAZILIM_VERSIYON_HATALI, satirlar[1].AktarimDurumu);
+                Assert.True(satirlar[1].Aktar);
+                d.Calistir(() => ekran.Close());
+            }
+            Assert.Equal(1L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI WHERE cha_kod = @p0", "120.60")));
+        }
+
+        /// <summary>
         /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid as keys
         /// (a code then typed that is in no list is not taken) and shows the cash box's name in "Hesap adı"; a typed row
         /// without a customer stops the transfer until its customer's code is typed, whose name the row then shows in

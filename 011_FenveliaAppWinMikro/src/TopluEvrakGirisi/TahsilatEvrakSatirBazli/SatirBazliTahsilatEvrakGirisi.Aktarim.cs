@@ -42,8 +42,8 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
                         // Row kind decides the voucher type: cheque rows become SENET, note rows
                         // become BONO, and every other kind becomes TAHSILAT. The same mapping is
-                        // written out twice more below. All three copies must stay identical, or a
-                        // row will not find the voucher that was created for it.
+                        // written out three more times below. All four copies must stay identical,
+                        // or a row will not find the voucher that was created for it.
                         enum_GenelEvrakTipleri evraktipi = enum_GenelEvrakTipleri.TAHSILAT;
                         switch (a.satir_cinsi)
                         {
@@ -645,11 +645,13 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                 foreach (IxmeTro.TahsilatEvrakSatir a in _satirlar._satirlar)
                 {
 
-                    // Every selected row with this voucher's serial and sequence receives the
-                    // status and Aktar value computed above.
+                    // Every selected row with this voucher's type, serial and sequence receives
+                    // the status and Aktar value computed above.
                     if ((a.Aktar == true)
                         &&
                         (
+                            (a.satir_cinsi == enum_tahsilat_cinsi.CEK_TAHSILATI ? enum_GenelEvrakTipleri.SENET : a.satir_cinsi == enum_tahsilat_cinsi.SENET_TAHSILATI ? enum_GenelEvrakTipleri.BONO : enum_GenelEvrakTipleri.TAHSILAT) == Kaydedilecek.evraktipi
+                            &&
                             a.evraknoseri == Kaydedilecek.EvrakNoSeri
                             &&
                             a.evraknosira == Kaydedilecek.EvrakNoSira
