@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
+using ZendeFen.Core.Data.Sql;
 using ZendeFen.Mikro.CariHesaplar;
 using ZendeFen.Mikro.Data.Sql;
 using ZendeFen.Mikro.Enumler;
 using ZendeFen.Mikro.ParametreTanimlari;
 using ZendeFen.Mikro.Stoklar;
+using ZendeFen.Mikro.Teklif;
 
 namespace Fenvelia.Tests.Data;
 
@@ -143,6 +145,28 @@ public class CariVeriTestleri
         istek.Imlec = 0;
         istek.Adet = 0;
         Assert.Equal(new[] { "C1" }, (await repo.GetListeAsync(istek)).Satirlar.Select(s => s.cari_kod));
+    }
+
+    [Fact]
+    public void Aday_karti_cari_olarak_yazilinca_adresi_mahalle_semt_apartman_ve_daire_noyla_yazilir()
+    {
+        var db = YeniDb();
+        var kart = new AdayCariKarti
+        {
+            AdayGuid = Guid.NewGuid(), Kod = "ADAY.001", Unvan1 = "Yol Market", Cadde = "Atatürk Cd.", Mahalle = "Cumhuriyet Mh.",
+            Sokak = "Lale Sk.", Semt = "Merkez", AptNo = "12", DaireNo = "4", Ilce = "Çankaya", Il = "Ankara"
+        };
+
+        using (var c = _sql.Ac(db))
+            AdayCariEsleyici.CariyeCevir(kart).KaydetYeniCari(c, db, 1);
+
+        using var oku = _sql.Ac(db);
+        using var cmd = oku.CreateCommand();
+        cmd.CommandText = "SELECT adr_cadde, adr_mahalle, adr_sokak, adr_Semt, adr_Apt_No, adr_Daire_No FROM CARI_HESAP_ADRESLERI WHERE adr_cari_kod = 'ADAY.001'";
+        using var r = cmd.ExecuteReader();
+        Assert.True(r.Read());
+        Assert.Equal(("Atatürk Cd.", "Cumhuriyet Mh.", "Lale Sk.", "Merkez", "12", "4"),
+            (r.GetSafeString(0), r.GetSafeString(1), r.GetSafeString(2), r.GetSafeString(3), r.GetSafeString(4), r.GetSafeString(5)));
     }
 }
 

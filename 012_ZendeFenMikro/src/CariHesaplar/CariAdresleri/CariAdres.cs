@@ -6,7 +6,11 @@ public class CariAdres
     public int adr_adres_no { get; set; }
     public string adr_cari_kod { get; set; } = "";
     public string adr_cadde { get; set; } = "";
+    public string adr_mahalle { get; set; } = "";
     public string adr_sokak { get; set; } = "";
+    public string adr_Semt { get; set; } = "";
+    public string adr_Apt_No { get; set; } = "";
+    public string adr_Daire_No { get; set; } = "";
     public string adr_posta_kodu { get; set; } = "";
     public string adr_ilce { get; set; } = "";
     public string adr_il { get; set; } = "";
