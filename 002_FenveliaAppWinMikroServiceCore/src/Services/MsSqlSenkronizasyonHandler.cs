@@ -75,6 +75,11 @@ public static class MSSqlSenkronizasyonHandler
 		var MikroDBName = ConfigHelper.GetMSSqlSenkronMikroDbName(veritabaniid, key);
 
 		if (!await HedefGecerli(ctx, MikroDBName, tabloadi, tabloguidadi, tablolastupdateadi)) return;
+		if (!SenkronSqlKoruma.KosulGecerli(kontrolif))
+		{
+			await ResponseHelper.WriteBinaryError(ctx, "Geçersiz koşul: " + kontrolif);
+			return;
+		}
 
 		SqlBaglantiBilgileri baglantibilgileri;
 		try { baglantibilgileri = ConfigHelper.GetBaglantiBilgileri(); }

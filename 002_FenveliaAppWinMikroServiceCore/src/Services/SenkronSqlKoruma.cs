@@ -1,13 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Fenvelia.App.Win.MikroService.Core.Helpers;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace Fenvelia.App.Win.MikroService.Core.Services
 {
     /// <summary>
-    /// Senkronizasyon (MSSql) hattında SQL'e metin olarak eklenen tanımlayıcılar için allow-list geçidi.
+    /// Senkronizasyon (MSSql) hattında SQL'e metin olarak eklenen tanımlayıcılar ve koşullar için allow-list geçidi.
     ///
     /// `data/senkron_sql_koruma_kapali.txt` var iken tüm denetimler geçer. Reddedilen değer loglanır
     /// ve false döner.
@@ -92,6 +94,18 @@ namespace Fenvelia.App.Win.MikroService.Core.Services
             if (!KorumaAktif) return true;
             foreach (var f in fieldlarListesi) if (!AlanListesiGecerli(f)) return false;
             return true;
+        }
+
+        /// <summary>
+        /// Koşul (kontrolif) — boş ise koşul yoktur; değilse tek bir T-SQL boolean ifadesi olarak hatasız ayrışmalı
+        /// (IF'i kapatıp deyim ekleyen metin ayrışmaz) ve OPENQUERY/OPENROWSET/OPENDATASOURCE ile başka sunucuya SQL geçirmemeli.
+        /// </summary>
+        public static bool KosulGecerli(string kosul)
+        {
+            if (!KorumaAktif || string.IsNullOrEmpty(kosul)) return true;
+            var ifade = new TSql160Parser(true).ParseBooleanExpression(new StringReader(kosul), out IList<ParseError> hatalar);
+            if (ifade != null && hatalar.Count == 0 && !ifade.ScriptTokenStream.Any(t => t.TokenType == TSqlTokenType.OpenQuery || t.TokenType == TSqlTokenType.OpenRowSet || t.TokenType == TSqlTokenType.OpenDataSource)) return true;
+            return Reddet("kosul", kosul);
         }
 
         /// <summary>Sayi (id) — long olarak ayrıştırılabilen değerler geçer.</summary>
