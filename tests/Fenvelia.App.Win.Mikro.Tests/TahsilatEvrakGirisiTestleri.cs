@@ -136,6 +136,32 @@ namespace Fenvelia.App.Win.Mikro.Tests
         }
 
         /// <summary>
+        /// Numbering with merging: a cash row without a number takes the number of the earlier cash row of the same document,
+        /// even when a growth-account cheque row of that document, which is numbered in its own sequence, comes before it.
+        /// </summary>
+        [Fact]
+        public void Birlestirilen_satir_diger_gruptan_satirdan_sonraki_ayni_grup_satirinin_numarasini_alir()
+        {
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, "MikroDB_V16_TAHSILATBIRLESTIR"), "tahsilatbirlestir", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                foreach (var (sira, cinsi) in new[] { (4, enum_tahsilat_cinsi.BuyumeCariCeki), (7, enum_tahsilat_cinsi.Nakit), (0, enum_tahsilat_cinsi.Nakit) })
+                {
+                    TahsilatEvrakSatir s = satirlar.AddNew();
+                    s.evraknosira = sira;
+                    s.satir_cinsi = cinsi;
+                }
+                d.Calistir(() => Menu(ekran, "otomatikEvrakSiraNoVerToolStripMenuItem").PerformClick());
+                Assert.Equal(7, satirlar[2].evraknosira);
+                d.Calistir(() => ekran.Close());
+            }
+        }
+
+        /// <summary>
         /// A TXT row whose customer the template's default lookup finds by code gets its cash code typed in the grid as keys
         /// (a code then typed that is in no list is not taken) and shows the cash box's name in "Hesap adı"; a typed row
         /// without a customer stops the transfer until its customer's code is typed, whose name the row then shows in

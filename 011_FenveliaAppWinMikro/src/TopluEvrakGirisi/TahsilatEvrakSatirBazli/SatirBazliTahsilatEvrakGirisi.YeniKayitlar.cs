@@ -79,14 +79,14 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                                                                                 {
                                                                                     gelen_row_bcs = true;
                                                                                 }
+                                                                                // The search stops at the first row of the same group
+                                                                                // matching on every field. A row of the other group
+                                                                                // is passed over.
                                                                                 if (new_row_bcs == gelen_row_bcs)
                                                                                 {
                                                                                     r_evraknosira = gelen_satir.evraknosira;
+                                                                                    break;//aynı belge içinde aynı tarihli satırlar birleşmiş olacak
                                                                                 }
-                                                                                // The search stops at the first row matching on
-                                                                                // every field. If that row is in the other group, no
-                                                                                // number is taken and a new one is assigned below.
-                                                                                break;//aynı belge içinde aynı tarihli satırlar birleşmiş olacak
                                                                             }
                                                                         }
                                                                     }
