@@ -180,6 +180,8 @@ namespace ZendeFen.Mikro.Teklif
                 cari_bolge_kodu = Metin(kart.BolgeKodu),
                 cari_grup_kodu = Metin(kart.GrupKodu),
                 cari_sektor_kodu = Metin(kart.SektorKodu),
+                cari_Email = Metin(kart.Email),
+                cari_wwwadresi = Metin(kart.WebAdresi),
                 cari_doviz_cinsi1 = DovizYok,
                 cari_doviz_cinsi2 = DovizYok,
                 cari_sevk_adres_no = SevkAdresNo,

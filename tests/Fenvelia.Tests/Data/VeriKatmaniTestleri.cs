@@ -148,12 +148,12 @@ public class CariVeriTestleri
     }
 
     [Fact]
-    public void Aday_karti_cari_olarak_yazilinca_adresi_mahalle_semt_apartman_ve_daire_noyla_yazilir()
+    public void Aday_karti_cari_olarak_yazilinca_e_postasi_web_adresi_ve_adresin_mahalle_semt_apartman_ve_daire_nosu_yazilir()
     {
         var db = YeniDb();
         var kart = new AdayCariKarti
         {
-            AdayGuid = Guid.NewGuid(), Kod = "ADAY.001", Unvan1 = "Yol Market", Cadde = "Atatürk Cd.", Mahalle = "Cumhuriyet Mh.",
+            AdayGuid = Guid.NewGuid(), Kod = "ADAY.001", Unvan1 = "Yol Market", Email = "bilgi@yolmarket.com.tr", WebAdresi = "www.yolmarket.com.tr", Cadde = "Atatürk Cd.", Mahalle = "Cumhuriyet Mh.",
             Sokak = "Lale Sk.", Semt = "Merkez", AptNo = "12", DaireNo = "4", Ilce = "Çankaya", Il = "Ankara"
         };
 
@@ -167,6 +167,11 @@ public class CariVeriTestleri
         Assert.True(r.Read());
         Assert.Equal(("Atatürk Cd.", "Cumhuriyet Mh.", "Lale Sk.", "Merkez", "12", "4"),
             (r.GetSafeString(0), r.GetSafeString(1), r.GetSafeString(2), r.GetSafeString(3), r.GetSafeString(4), r.GetSafeString(5)));
+        r.Close();
+        cmd.CommandText = "SELECT cari_EMail, cari_wwwadresi FROM CARI_HESAPLAR WHERE cari_kod = 'ADAY.001'";
+        using var k = cmd.ExecuteReader();
+        Assert.True(k.Read());
+        Assert.Equal(("bilgi@yolmarket.com.tr", "www.yolmarket.com.tr"), (k.GetSafeString(0), k.GetSafeString(1)));
     }
 }
 
