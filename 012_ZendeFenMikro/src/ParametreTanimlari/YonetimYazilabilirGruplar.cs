@@ -4,19 +4,6 @@ using System.Linq;
 
 namespace ZendeFen.Mikro.ParametreTanimlari;
 
-public enum YonetimGrupSekli
-{
-    Singleton,
-    KodBazliUser,
-    Nested,
-    TableHeader,
-
-    // Names the service's admin handler uses for the shapes above (same value).
-    AnahtarsizTekKayit = Singleton,
-    AnahtarliCokKayit = KodBazliUser,
-    IkiliModelliGrup = Nested
-}
-
 /// <summary>
 /// One level of a nested group, identified by AnaGrubu; listed levels hold several rows told apart
 /// by AltKodKimlikAlani.
