@@ -275,5 +275,64 @@ namespace Fenvelia.App.Win.Mikro.Tests
             }
             Assert.Equal(0L, Convert.ToInt64(Deger(_sql, firma, "SELECT COUNT(*) FROM CARI_HESAP_HAREKETLERI")));
         }
+
+        /// <summary>
+        /// A SQL import whose first row has an empty sequence: every row is added, that row without a number (to be numbered
+        /// later) and the next row with its own.
+        /// </summary>
+        [Fact]
+        public void Sql_aktarimindaki_sira_nosu_bos_satir_sonraki_satirlarla_eklenir()
+        {
+            const string firma = "MikroDB_V16_SIRABOSSQL";
+            foreach (var (ad, deger) in new[] { ("SqlServer", _sql.Sunucu), ("SqlUserName", "sa"), ("SqlPassword", "x"), ("DBName", firma),
+                ("Query", "SELECT '', 40 UNION ALL SELECT '8', 10"), ("evrak_sira_baslangic", "1"), ("satir_tutar_baslangic", "2") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'SqlAktarimSablon', 'BOS', 0, @p0, @p1)", ad, deger);
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "sirabossql", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_Sql_Al").PerformClick(), f =>
+                {
+                    var aktarim = (SqlImport)f;
+                    aktarim.cb_aktarimayarlari.SelectedItem = "BOS";
+                    aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                });
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                Assert.Empty(d.Mesajlar);
+                Assert.Equal(new[] { 0, 8 }, satirlar.Select(s => s.evraknosira));
+                d.Calistir(() => ekran.Close());
+            }
+        }
+
+        /// <summary>The same for a TXT import: a line with an empty sequence does not end the import.</summary>
+        [Fact]
+        public void Txt_aktarimindaki_sira_nosu_bos_satir_sonraki_satirlarla_eklenir()
+        {
+            const string firma = "MikroDB_V16_SIRABOSTXT";
+            foreach (var (ad, deger) in new[] { ("ayrac_karakteri", ";"), ("ayrac_karakteri_kullan", "1"), ("evrak_sira_baslangic", "1"), ("satir_tutar_baslangic", "2") })
+                _sql.Calistir(firma, "INSERT INTO _FENVELIA_PARAMETRELER (ParametreProgram, ParametreUser, ParametreAnaGrubu, ParametreAltGrubu, ParametreID, ParametreAdi, ParametreDegeri) VALUES ('TahsilatAktarim', '', 'TxtCsvAktarimSablon', 'BOS', 0, @p0, @p1)", ad, deger);
+            string dosya = Path.Combine(Path.GetTempPath(), "sirabos-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(dosya, ";40\r\n8;10\r\n");
+            var d = new Diyaloglar();
+            using (var ekran = new SatirBazliTahsilatEvrakGirisi(Bilgiler(_sql, firma), "sirabostxt", "Satır Bazlı Tahsilat Evrak Girişi"))
+            {
+                ekran.Show();
+                Application.DoEvents();
+                d.Calistir(() => Kontrol<SimpleButton>(ekran, "sb_TxtCsv_Al").PerformClick(), f =>
+                {
+                    var aktarim = (TxtCsvImport)f;
+                    aktarim.te_dosyaadi.Text = dosya;
+                    aktarim.cb_aktarimayarlari.SelectedItem = "BOS";
+                    aktarim.Controls.OfType<SimpleButton>().Single(b => b.Text == "Tamam").PerformClick();
+                });
+                var satirlar = ((TahsilatEvrakSatirBaslik)typeof(SatirBazliTahsilatEvrakGirisi)
+                    .GetField("_satirlar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ekran))._satirlar;
+                Assert.Empty(d.Mesajlar);
+                Assert.Equal(new[] { 0, 8 }, satirlar.Select(s => s.evraknosira));
+                d.Calistir(() => ekran.Close());
+            }
+        }
     }
 }

@@ -2159,10 +2159,10 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
 
                     if (evrak_sira_baslangic != 0)
                     {
-                        // int.Parse throws on an empty or non-numeric sequence value, which ends
-                        // the import through the catch block. Without a column, the sequence
-                        // carries over from the previous row, starting at 0.
-                        evrak_sira = int.Parse(reader[evrak_sira_baslangic - 1].ToString().Trim());
+                        // An empty or non-numeric sequence value gives 0, so the row is numbered
+                        // later. Without a column, the sequence carries over from the previous
+                        // row, starting at 0.
+                        int.TryParse(reader[evrak_sira_baslangic - 1].ToString().Trim(), out evrak_sira);
                     }
 
                     // The receipt date defaults to the document date of this row unless a separate

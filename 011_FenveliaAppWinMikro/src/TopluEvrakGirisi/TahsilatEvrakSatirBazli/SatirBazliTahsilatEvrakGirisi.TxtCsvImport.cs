@@ -3267,17 +3267,17 @@ namespace Fenvelia.App.Win.Mikro.TopluEvrakGirisi.TahsilatEvrakSatirBazli
                             }
 
                             // When the sequence is not mapped, it keeps its previous value,
-                            // starting at 0. Numbering may be filled in later by
-                            // OtomatikEvrakSiraNoVer.
+                            // starting at 0. An empty or non-numeric value gives 0. Numbering may
+                            // be filled in later by OtomatikEvrakSiraNoVer.
                             if ((evrak_sira_baslangic != 0) || (evrak_sira_uzunluk != 0))
                             {
                                 if (ayrac_karakteri_kullan)
                                 {
-                                    evrak_no_sira = int.Parse(aFields[evrak_sira_baslangic - 1]);
+                                    int.TryParse(aFields[evrak_sira_baslangic - 1], out evrak_no_sira);
                                 }
                                 else
                                 {
-                                    evrak_no_sira = int.Parse(line.Substring(evrak_sira_baslangic - 1, evrak_sira_uzunluk).Trim());
+                                    int.TryParse(line.Substring(evrak_sira_baslangic - 1, evrak_sira_uzunluk).Trim(), out evrak_no_sira);
                                 }
                             }
 
