@@ -12,6 +12,7 @@ using Fenvelia.App.Win.MikroService.Core.Helpers;
 using ZendeFen.Core;
 using ZendeFen.Core.Data.Sql;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Http.Features;
 using Microsoft.Data.SqlClient;
 
 namespace Fenvelia.App.Win.MikroService.Core.Services;
@@ -65,7 +66,10 @@ public static class MSSqlSenkronizasyonHandler
 		tabloguidadi = WebUtility.UrlDecode(tabloguidadi);
 		tablolastupdateadi = WebUtility.UrlDecode(tablolastupdateadi);
 		lastupdatekontrolu = WebUtility.UrlDecode(lastupdatekontrolu);
-		kontrolif = WebUtility.UrlDecode(kontrolif);
+		// The route value was already percent-decoded once; decoding it again would turn "%01" into a
+		// control character and a sent "+" (%2B) into a space. The condition is decoded once from the
+		// last segment as it was sent ("+" for a space, %2F for "/").
+		kontrolif = WebUtility.UrlDecode(ctx.Features.Get<IHttpRequestFeature>().RawTarget.Split('?')[0].Split('/')[^1]);
 
 		if (kontrolif != "")
 		{

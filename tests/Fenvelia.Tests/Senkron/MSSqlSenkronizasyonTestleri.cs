@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
+using System.Web;
 using Fenvelia.Tests.ServisHandler;
 using Xunit;
 using ZendeFen.Mikro.Utility;
@@ -114,6 +115,24 @@ public class MSSqlSenkronizasyonTestleri : IClassFixture<SqlliServis>
         Assert.Equal((true, b.ToString()), silme);
         cariler = Cariler();
         Assert.Equal((true, false), (cariler.ContainsKey(a), cariler.ContainsKey(b)));
+    }
+
+    [Fact]
+    public async Task Kosul_gonderen_tarafin_yazdigi_haliyle_uygulanir()
+    {
+        // The sending side puts "1" + the table's condition, URL-encoded, in the last segment.
+        Guid a = Guid.NewGuid(), b = Guid.NewGuid();
+        var t = new DateTime(2025, 3, 1, 10, 0, 0);
+        var yol = $"/InsertOrUpdateRecord/{SqlliServis.SenkronId}/{SqlliServis.SenkronAnahtari}/CARI_HESAPLAR/cari_Guid/cari_lastup_date/1/"
+            + HttpUtility.UrlEncode("1" + "@cari_kod LIKE '%01'");
+
+        var cevap = await Gonder(yol, NrbfBasitKok.GzipPaketle(Tablo(CariKolonlari,
+            new object[] { a, "K01", "Birinci", t },
+            new object[] { b, "K02", "Ikinci", t })));
+
+        Assert.True(cevap.ok, cevap.metin);
+        var cariler = Cariler();
+        Assert.Equal(("Birinci", false), (cariler.GetValueOrDefault(a), cariler.ContainsKey(b)));
     }
 
     [Fact]
