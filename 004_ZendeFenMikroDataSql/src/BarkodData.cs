@@ -144,13 +144,13 @@ namespace ZendeFen.Mikro.Data.Sql
                          "FROM BARKOD_TANIMLARI WITH(NOLOCK) " +
                          "WHERE bar_kodu=@Barkod";
 
-            SqlDB db = new SqlDB();
+            using SqlDB db = new SqlDB();
             db.ConnectionOpen(BaglantiBilgileri, DBName);
 
-            SqlCommand command = new SqlCommand(sql);
+            using SqlCommand command = new SqlCommand(sql);
             command.Parameters.AddWithValue("@Barkod", Barkod);
 
-            SqlDataReader reader = db.ExecuteReader(command);
+            using SqlDataReader reader = db.ExecuteReader(command);
 
             if (reader.HasRows)
             {
